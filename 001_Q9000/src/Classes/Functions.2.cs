@@ -18,6 +18,21 @@ namespace Q9000.Classes
     internal partial class Functions
     {
         /// <summary>
+        /// Scan types passed to DataScan_Measure.
+        /// </summary>
+        public enum ScanType { BlankScan = 17, MeasureScan = 18 }
+
+        /// <summary>
+        /// Lines of the CSV report that DataExport_ToFile_CSV writes.
+        /// </summary>
+        private static List<string> m_rowContentList = new List<string>();
+
+        /// <summary>
+        /// Horizontal stretch of the absorbance curve drawing.
+        /// </summary>
+        private static float m_dringRitoX = 1.0025f;
+
+        /// <summary>
         /// Lets the formatter resolve only double[]. Any other type name throws
         /// SerializationException, which Deserialize_StandardCurve catches and reports.
         /// </summary>

@@ -10,6 +10,11 @@ namespace Q9000.Classes
     internal partial class Functions
     {
         /// <summary>
+        /// Set while a measurement finds a reading that another optic path would measure better.
+        /// </summary>
+        private static bool m_showRecommendation = false;
+
+        /// <summary>
         /// Takes a sample scan, scales it to a 10 mm equivalent curve, stores it as record
         /// numberRecords, and adds it to the top of both tables and the chart. numberRecords goes
         /// up by one only when the scan succeeds; maxAbsorbance receives the chart ceiling.

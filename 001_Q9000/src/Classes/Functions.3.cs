@@ -15,6 +15,42 @@ namespace Q9000.Classes
 {
     partial class Functions
     {
+        /// <summary>
+        /// Set once an append to the log has failed; later entries are dropped.
+        /// </summary>
+        private static bool m_isAccessDenied = false;
+
+        /// <summary>
+        /// Set by MoveTo after a sensor error, cleared after a completed move.
+        /// </summary>
+        private static bool m_isFailedAgain = false;
+
+        /// <summary>
+        /// Seconds a motor move may take before error 2014.
+        /// </summary>
+        private static int _movingTimeOutSeconds = 30;
+
+        /// <summary>
+        /// True when the engineer's service key (key.dat on a removable drive) is present.
+        /// </summary>
+        public static bool EngineerKey_Looking()
+        {
+            DriveInfo drive = SearchUSB();
+            return drive != null && File.Exists(drive.Name + "key.dat");
+        }
+
+        /// <summary>
+        /// Deletes the folder with all it holds, if it exists.
+        /// </summary>
+        public static void Directory_Delete(string _dirName)
+        {
+            LOG(System.Reflection.MethodBase.GetCurrentMethod().Name, _dirName);
+            if (Directory.Exists(_dirName))
+            {
+                Directory.Delete(_dirName, true);
+            }
+        }
+
         public static void LOG(string log)
         {
             // Once any append has failed, the flag stays set and every later entry from this
@@ -1091,7 +1127,7 @@ namespace Q9000.Classes
                 b = document.TopMargin;
                 System.Drawing.Image img = screen.Image;
                 // The picture is embedded as JPEG, not as PNG.
-                iTextSharp.text.Image itextImg = iTextSharp.text.Image.GetInstance(img, System.Drawing.Imaging.ImageFormat.Jpeg);
+                iTextSharp.text.Image itextImg = PdfImage(img, System.Drawing.Imaging.ImageFormat.Jpeg);
                 document.Open();
                 document.Add(itextImg);
                 document.Close();

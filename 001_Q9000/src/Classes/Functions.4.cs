@@ -16,6 +16,19 @@ namespace Q9000.Classes
         #region Screen capture & report
 
         /// <summary>
+        /// The PDF library takes a picture as encoded bytes, so the image is saved in the given
+        /// format first.
+        /// </summary>
+        public static iTextSharp.text.Image PdfImage(System.Drawing.Image image, System.Drawing.Imaging.ImageFormat format)
+        {
+            using (MemoryStream stream = new MemoryStream())
+            {
+                image.Save(stream, format);
+                return iTextSharp.text.Image.GetInstance(stream.ToArray());
+            }
+        }
+
+        /// <summary>
         /// Capture current screen.
         /// </summary>
         public static void Screen_Capture(string destPath, SplitContainer screen, Panel board)
@@ -39,7 +52,7 @@ namespace Q9000.Classes
                 string pdfPath = destPath.Substring(0, nameIndex);
                 PdfWriter.GetInstance(pdfDoc, new FileStream(pdfPath + ".pdf", FileMode.Create));
                 float pdfHeight = pdfDoc.Top - pdfDoc.TopMargin;
-                iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(bm, System.Drawing.Imaging.ImageFormat.Bmp);
+                iTextSharp.text.Image img = PdfImage(bm, System.Drawing.Imaging.ImageFormat.Bmp);
                 // A4 is 595 x 842 pt. With 20 pt side margins Right is 575, so width is capped at
                 // 555, and Top minus TopMargin is 802 - 40 = 762. A 1024 x 768 capture becomes
                 // about 555 x 416, keeping its aspect ratio. A capture narrower than 575 keeps its
@@ -79,8 +92,8 @@ namespace Q9000.Classes
             try
             {
                 // Font content.
-                iTextSharp.text.Font fontContentTitle = FontFactory.GetFont("Tahoma", "Identity-H", 20f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK);
-                iTextSharp.text.Font fontContent = FontFactory.GetFont("Tahoma", "Identity-H", 10f, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+                iTextSharp.text.Font fontContentTitle = FontFactory.GetFont("Tahoma", "Identity-H", 20f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
+                iTextSharp.text.Font fontContent = FontFactory.GetFont("Tahoma", "Identity-H", 10f, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
                 // Create a PDF file.
                 Document pdfDoc = new Document(iTextSharp.text.PageSize.A4, 20, 20, 60, 60);
@@ -108,7 +121,7 @@ namespace Q9000.Classes
                 System.Drawing.Image picChart = screen.Image;
                 // The chart is embedded as JPEG. A PictureBox with no image throws here and ends
                 // in the catch.
-                iTextSharp.text.Image bmpChart = iTextSharp.text.Image.GetInstance(picChart, System.Drawing.Imaging.ImageFormat.Jpeg);
+                iTextSharp.text.Image bmpChart = PdfImage(picChart, System.Drawing.Imaging.ImageFormat.Jpeg);
                 
                 PdfPTable reportTable = new PdfPTable(1);
                 Phrase phraseLine = new Phrase("\r\r", fontContent);

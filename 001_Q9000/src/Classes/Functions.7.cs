@@ -702,8 +702,8 @@ namespace Q9000.Classes
             try
             {
                 iTextSharp.text.FontFactory.RegisterDirectories();
-                iTextSharp.text.Font font = iTextSharp.text.FontFactory.GetFont("Tahoma", "Identity-H", 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK);
-                iTextSharp.text.Font WordFont = iTextSharp.text.FontFactory.GetFont("Tahoma", "Identity-H", 10, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+                iTextSharp.text.Font font = iTextSharp.text.FontFactory.GetFont("Tahoma", "Identity-H", 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
+                iTextSharp.text.Font WordFont = iTextSharp.text.FontFactory.GetFont("Tahoma", "Identity-H", 10, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
                 // More than 15 columns shrink both fonts to 6 pt. More than 10 columns also switch
                 // to landscape A4 with negative side margins. shift follows the margin and is

@@ -20,15 +20,17 @@ namespace Q9000.Classes
          [StructLayout(LayoutKind.Sequential)]
         private struct SYSTEMTIME
         {
-            public short wYear;
-            public short wMonth;
-            public short wDayOfWeek;
-            public short wDay;
-            public short wHour;
-            public short wMinute;
-            public short wSecond;
-            public short wMilliseconds;
+            public ushort wYear;
+            public ushort wMonth;
+            public ushort wDayOfWeek;
+            public ushort wDay;
+            public ushort wHour;
+            public ushort wMinute;
+            public ushort wSecond;
+            public ushort wMilliseconds;
         }
+
+        private static SYSTEMTIME m_systemTime;
 
         [DllImport("kernel32.dll")]
         private static extern void GetSystemTime(ref SYSTEMTIME lpSystemTime);
@@ -57,6 +59,13 @@ namespace Q9000.Classes
         /// </summary>
         public const UInt32 WM_SYSCOMMAND = 0x112;
         public const UInt32 SC_MONITORPOWER = 0xF170;
+        [StructLayout(LayoutKind.Sequential)]
+        public struct LASTINPUTINFO
+        {
+            public int cbSize;
+            public uint dwTime;
+        }
+
         [DllImport("user32.dll")]
         public static extern bool GetLastInputInfo(ref LASTINPUTINFO plii);
 

@@ -495,6 +495,16 @@ namespace Q9000.Classes
         public enum ConnectionType { Cable, iWiFi, uWiFi, None }
 
         /// <summary>
+        /// Values of controlParameter.autoPathModeType (0 = OFF ; 1 = 0.5 and 0.25 ; 2 = 0.25 and
+        /// 0.05 with the cuvette holder ; 3 = 0.5, 0.25 and 0.05).
+        /// </summary>
+        public static class AutoPathModeType
+        {
+            public const int without = 0;
+            public const int cuvetteMount = 2;
+        }
+
+        /// <summary>
         /// Structure for Spectrophotometer internal flags & path setting
         /// </summary>
         public struct SystemParameter

@@ -86,8 +86,8 @@ namespace Q9000.Classes
         {
             base.OnEndPage(writer, document);
 
-            var headerFont = new Font(Font.FontFamily.HELVETICA, fontSize, Font.NORMAL, BaseColor.BLACK);
-            var footerFont = new Font(Font.FontFamily.HELVETICA, fontSize, Font.BOLD, BaseColor.BLACK);
+            var headerFont = new Font(Font.HELVETICA, fontSize, Font.NORMAL, BaseColor.Black);
+            var footerFont = new Font(Font.HELVETICA, fontSize, Font.BOLD, BaseColor.Black);
             var title = new Phrase(_title, headerFont);
             var pageText = "Page " + writer.PageNumber + " of ";
 

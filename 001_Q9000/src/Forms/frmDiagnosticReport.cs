@@ -501,9 +501,9 @@ namespace Q9000.Forms
                 // Identity-H encodes the text as Unicode.
                 iTextSharp.text.FontFactory.RegisterDirectories();          // font name able to apply
 
-                iTextSharp.text.Font Font_Bold = iTextSharp.text.FontFactory.GetFont("Tahoma", "Identity-H", 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK);
-                iTextSharp.text.Font Font_Normal = iTextSharp.text.FontFactory.GetFont("Tahoma", "Identity-H", 10, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
-                iTextSharp.text.Font Font_Title = iTextSharp.text.FontFactory.GetFont("Tahoma", "Identity-H", 22, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+                iTextSharp.text.Font Font_Bold = iTextSharp.text.FontFactory.GetFont("Tahoma", "Identity-H", 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
+                iTextSharp.text.Font Font_Normal = iTextSharp.text.FontFactory.GetFont("Tahoma", "Identity-H", 10, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
+                iTextSharp.text.Font Font_Title = iTextSharp.text.FontFactory.GetFont("Tahoma", "Identity-H", 22, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
                 float posX = 60;
                 // A4 with no side margins and 60 pt at top and bottom. The same 60 is passed to

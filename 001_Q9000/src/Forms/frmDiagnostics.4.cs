@@ -10,7 +10,6 @@ using Microsoft.VisualBasic;
 using System.Security.Cryptography;
 
 using Q9000.Classes;
-using Q9000.src.Classes;
 
 using System.Windows.Forms;
 

@@ -26,9 +26,9 @@ namespace Q9000.Forms
                 // Registering system font folders lets GetFont find Tahoma by name; style 1 is
                 // bold, 0 is normal.
                 FontFactory.RegisterDirectories();
-                Font font = FontFactory.GetFont("Tahoma", "Identity-H", 10f, 1, BaseColor.BLACK);
-                Font font2 = FontFactory.GetFont("Tahoma", "Identity-H", 10f, 0, BaseColor.BLACK);
-                Font font3 = FontFactory.GetFont("Tahoma", "Identity-H", 22f, 0, BaseColor.BLACK);
+                Font font = FontFactory.GetFont("Tahoma", "Identity-H", 10f, 1, BaseColor.Black);
+                Font font2 = FontFactory.GetFont("Tahoma", "Identity-H", 10f, 0, BaseColor.Black);
+                Font font3 = FontFactory.GetFont("Tahoma", "Identity-H", 22f, 0, BaseColor.Black);
                 float num = 60f;
                 // No side margins and 60pt top and bottom; the page event gets the same 60 as
                 // PosX.

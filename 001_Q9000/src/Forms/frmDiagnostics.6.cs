@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Q9000.BLL;
 
-using OOI = NETOmniDriver;
 using System.Collections.Generic;
 using System.IO;
 using Microsoft.VisualBasic.FileIO;

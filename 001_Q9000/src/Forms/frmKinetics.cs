@@ -3722,7 +3722,7 @@ namespace Q9000.Forms
                     _y1 = _y2;
 
                     // Set the current point
-                    _x2 = Q9000.Classes.Functions.PixelToWavelength(i) - Global.myWindow.MinWave;
+                    _x2 = (float)(Q9000.Classes.Functions.PixelToWavelength(i) - Global.myWindow.MinWave);
                     _x2 *= m_converterX_Abs;
                     _x2 += m_frameEdge + m_marginLeft;
                     _x2 *= 1000.0F;

@@ -122,14 +122,14 @@ namespace Q9000.Forms
                 return;
             }
 
-            DialogResult result;
+            DlgResult result;
             result = frmMessageBox.ShowDlg("Are you sure to exit " +
                      this.Text + " application?", "Exit", MsgBoxBtns.YesNo,
                      MsgBoxIcon.Question);
 
             // On Yes, in engineer mode, the boxcar width typed here becomes the global value.
             // Convert.ToInt32 needs txtBoxcarWidth to hold digits at this point.
-            if (result == DialogResult.Yes)
+            if (result == DlgResult.Yes)
             {
                 //clean up
                 Functions.Array_CleanUp(17);

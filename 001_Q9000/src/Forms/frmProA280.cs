@@ -22,6 +22,8 @@ namespace Q9000.Forms
         private ToolStripItem m_menuItem;
         private bool mIsSelectAllRecords;
 
+        private enum VirtualKeys : byte { VK_CONTROL = 0x11 }
+
         [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "keybd_event")]
         private static extern void keybd_event(byte bVk, byte bScan, uint dwFlags, uint dwExtraInfo);
 

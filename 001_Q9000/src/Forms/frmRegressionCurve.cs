@@ -59,8 +59,8 @@ namespace Q9000.Forms
             Global.myWindow.Width = picSpectrum.Width;
             Global.myWindow.Height = picSpectrum.Height;
             // The X axis is concentration from 0 to 200.
-            Global.myWindow.MinWave = 0F;
-            Global.myWindow.MaxWave = 200F;
+            Global.myWindow.MinWave = 0;
+            Global.myWindow.MaxWave = 200;
             Global.myWindow.MarginLeft = 90;
             Global.myWindow.MarginRight = 10;
             Global.myWindow.MarginTop = 10;

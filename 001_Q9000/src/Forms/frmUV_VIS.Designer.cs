@@ -8,9 +8,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Q9000.Classes;
-using Q9000.ClassLibrary;
-using Q9000.ClassLibrary.DataCollection;
-using Q9000.FormUIs.Shared;
 using Q9000.SelfControls;
 
 namespace Q9000.Forms

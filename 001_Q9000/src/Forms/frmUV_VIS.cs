@@ -7,12 +7,9 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using System.Runtime.InteropServices;
 using System.Threading;
-using Q9000.ClassLibrary;
 using Q9000.Classes;
-using Q9000.ClassLibrary.DataCollection;
 using Q9000.Properties;
 using Q9000.Forms;
-using Q9000.FormUIs.Shared;
 
 namespace Q9000.Forms
 {

@@ -1,0 +1,47 @@
+#!/bin/sh
+# Starts the instrument program (Q9000.exe, the default) or the updater (UpdateApp.exe) under
+# Mono with the stand-ins of stubs/: the simulated spectrometer (OmniDriver), the controller
+# board behind a serial device, the Windows entry points (native/), the Windows programs (bin/)
+# and the Wi-Fi (Wlan).
+#
+#   stubs/start.sh [Q9000|UpdateApp]
+#
+# Environment: Q9000_BOARD=off starts without the controller board (the program then shows
+# error 9001); Q9000_SPECTROMETER=none without the spectrometer (error 3001); Q9000_SAMPLE=FILE
+# puts a sample (wavelength absorbance points) in the light path. Without DISPLAY the program
+# is shown on a new Xvfb display.
+set -e
+ROOT=$(cd "$(dirname "$0")/.." && pwd)
+PROG=${1:-Q9000}
+
+cd "$ROOT"
+dotnet build Q9000.sln -nologo -v quiet
+make -s -C stubs/native
+cp stubs/native/libwin32stub.so 001_Q9000/bin/Debug/
+
+if [ "$Q9000_BOARD" = off ]; then
+    stubs/ControllerBoard/start-board.sh stop
+else
+    stubs/ControllerBoard/start-board.sh start
+fi
+
+# The start-up data, on the archive drive (the first fixed drive other than C:, "/" here).
+mkdir -p /Q9000/System
+cp -n 001_Q9000/System/* /Q9000/System/
+
+# Drive-letter paths (D:\...) are read by Mono as folders named "D:" under the working folder.
+mkdir -p run
+cd run
+export PATH="$ROOT/stubs/bin:$PATH"
+export MONO_IOMAP=all
+export LD_PRELOAD="$ROOT/stubs/ControllerBoard/bin/ptyserial.so"
+
+case "$PROG" in
+    UpdateApp) EXE="$ROOT/002_Q9000Update/bin/Debug/UpdateApp.exe" ;;
+    *) EXE="$ROOT/001_Q9000/bin/Debug/Q9000.exe" ;;
+esac
+
+if [ -z "$DISPLAY" ]; then
+    exec xvfb-run -a -s "-screen 0 1024x768x24" mono "$EXE"
+fi
+exec mono "$EXE"
