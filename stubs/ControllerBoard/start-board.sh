@@ -45,7 +45,7 @@ build() {
 }
 
 start() {
-    if is_running; then
+    if is_running && [ -e "$DEV" ]; then
         echo "Board already running on $DEV (pid $(cat "$PIDFILE"))."
         return 0
     fi
@@ -61,7 +61,7 @@ start() {
     fi
     : > "$LOG"
     Q9K_HEAT_SECONDS=${Q9K_HEAT_SECONDS:-10} Q9K_MOVE_MS=${Q9K_MOVE_MS:-600} \
-        nohup socat "PTY,link=$DEV,raw,echo=0" \
+        setsid socat "PTY,link=$DEV,raw,echo=0" \
         "EXEC:mono $EXE $STATE" >>"$LOG" 2>&1 </dev/null &
     echo $! > "$PIDFILE"
     # Wait for the device link and for the board to report it is ready.

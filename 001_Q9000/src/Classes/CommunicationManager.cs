@@ -16,7 +16,7 @@ namespace Q9000.Classes
     /// </summary>
     class CommunicationManager
     {
-        public enum TransmissionType { Text, Hex }
+        public enum TransmissionType { Text }
 
         private const string NO_DEVICE = "No device has been connected.";
 
@@ -77,7 +77,7 @@ namespace Q9000.Classes
         }
 
         /// <summary>
-        /// Sends a command to the board. In Hex mode the text is hex byte values, such as "7B 47 56 7D".
+        /// Sends a command to the board.
         /// </summary>
         public void WriteData(string msg)
         {
@@ -90,15 +90,7 @@ namespace Q9000.Classes
             _status = "busy";
             try
             {
-                if (_transType == TransmissionType.Hex)
-                {
-                    byte[] data = HexToByte(msg);
-                    comPort.Write(data, 0, data.Length);
-                }
-                else
-                {
-                    comPort.Write(msg);
-                }
+                comPort.Write(msg);
             }
             catch (Exception)
             {
@@ -250,14 +242,7 @@ namespace Q9000.Classes
                     continue;
                 }
 
-                if (_transType == TransmissionType.Hex)
-                {
-                    _status = ByteToHex(buffer, count);
-                }
-                else
-                {
-                    TakeText(Encoding.ASCII.GetString(buffer, 0, count));
-                }
+                TakeText(Encoding.ASCII.GetString(buffer, 0, count));
             }
         }
 
@@ -283,27 +268,6 @@ namespace Q9000.Classes
                     }
                 }
             }
-        }
-
-        private byte[] HexToByte(string msg)
-        {
-            msg = msg.Replace(" ", "");
-            byte[] comBuffer = new byte[msg.Length / 2];
-            for (int i = 0; i < msg.Length - 1; i += 2)
-            {
-                comBuffer[i / 2] = Convert.ToByte(msg.Substring(i, 2), 16);
-            }
-            return comBuffer;
-        }
-
-        private string ByteToHex(byte[] comByte, int count)
-        {
-            StringBuilder builder = new StringBuilder(count * 3);
-            for (int i = 0; i < count; i++)
-            {
-                builder.Append(Convert.ToString(comByte[i], 16).PadLeft(2, '0').PadRight(3, ' '));
-            }
-            return builder.ToString().ToUpper().Trim();
         }
     }
 }

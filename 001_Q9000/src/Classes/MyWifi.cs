@@ -51,40 +51,34 @@ namespace Q9000.Classes
         /// </summary>
         public string ConnectToSSIDKey(WIFISSID ssid, string key, string auth, string enc)
         {
-            string profileXml = string.Format(
-                "<?xml version=\"1.0\"?>" +
-                "<WLANProfile xmlns=\"http://www.microsoft.com/networking/WLAN/profile/v1\">" +
-                "<name>{0}</name>" +
-                "<SSIDConfig><SSID><name>{0}</name></SSID></SSIDConfig>" +
-                "<connectionType>ESS</connectionType>" +
-                "<connectionMode>auto</connectionMode>" +
-                "<MSM><security>" +
-                "<authEncryption><authentication>{1}</authentication><encryption>{2}</encryption><useOneX>false</useOneX></authEncryption>" +
-                "<sharedKey><keyType>passPhrase</keyType><protected>false</protected><keyMaterial>{3}</keyMaterial></sharedKey>" +
-                "</security></MSM>" +
-                "</WLANProfile>",
-                SecurityElement.Escape(ssid.SSID), SecurityElement.Escape(auth), SecurityElement.Escape(enc),
-                SecurityElement.Escape(key ?? string.Empty));
-            return Connect(ssid, profileXml);
+            string security = string.Format(
+                "<authEncryption><authentication>{0}</authentication><encryption>{1}</encryption><useOneX>false</useOneX></authEncryption>" +
+                "<sharedKey><keyType>passPhrase</keyType><protected>false</protected><keyMaterial>{2}</keyMaterial></sharedKey>",
+                SecurityElement.Escape(auth), SecurityElement.Escape(enc), SecurityElement.Escape(key ?? string.Empty));
+            return Connect(ssid, Profile(ssid, "auto", security));
         }
 
         /// <summary>Joins an open network. Returns "Successful" or "Failed".</summary>
         public string ConnectToSSID(WIFISSID ssid)
         {
-            string profileXml = string.Format(
+            string security = "<authEncryption><authentication>open</authentication><encryption>none</encryption><useOneX>false</useOneX></authEncryption>";
+            string result = Connect(ssid, Profile(ssid, "manual", security));
+            return result == "KEY_MISMATCH" ? "Failed" : result;
+        }
+
+        // The WLAN profile XML for the network, with the given connection mode and security.
+        private static string Profile(WIFISSID ssid, string mode, string security)
+        {
+            return string.Format(
                 "<?xml version=\"1.0\"?>" +
                 "<WLANProfile xmlns=\"http://www.microsoft.com/networking/WLAN/profile/v1\">" +
                 "<name>{0}</name>" +
                 "<SSIDConfig><SSID><name>{0}</name></SSID></SSIDConfig>" +
                 "<connectionType>ESS</connectionType>" +
-                "<connectionMode>manual</connectionMode>" +
-                "<MSM><security>" +
-                "<authEncryption><authentication>open</authentication><encryption>none</encryption><useOneX>false</useOneX></authEncryption>" +
-                "</security></MSM>" +
+                "<connectionMode>{1}</connectionMode>" +
+                "<MSM><security>{2}</security></MSM>" +
                 "</WLANProfile>",
-                SecurityElement.Escape(ssid.SSID));
-            string result = Connect(ssid, profileXml);
-            return result == "KEY_MISMATCH" ? "Failed" : result;
+                SecurityElement.Escape(ssid.SSID), mode, security);
         }
 
         public void Disconnect(WIFISSID ssid)

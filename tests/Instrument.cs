@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Q9000.Classes;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Q9000.Tests
+{
+    /// <summary>
+    /// The simulated instrument for the tests: a fresh archive folder with the shipped start-up
+    /// data, the stand-ins on PATH, the controller board, and one UI thread on which every test
+    /// runs its forms, pumping messages while it waits and answering the program's message boxes.
+    /// </summary>
+    public static class Instrument
+    {
+        public static readonly string Root = FindRoot();
+        public static string Archive;
+        /// <summary>Title and text of each message box the program showed, answered with its first button.</summary>
+        public static readonly List<string[]> Dialogs = new List<string[]>();
+
+        private static readonly BlockingCollection<Action> s_work = new BlockingCollection<Action>();
+
+        static Instrument()
+        {
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Root, "stubs", "bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            BlockingCollection<Action> work = s_work;
+            Thread ui = new Thread(() =>
+            {
+                // As Application.Run does, so that background workers report back on this thread.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new UiContext());
+                foreach (Action a in work.GetConsumingEnumerable()) a();
+            });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            // The program's globals hold forms, which belong to the thread that makes them.
+            ManualResetEvent made = new ManualResetEvent(false);
+            work.Add(() => { Global.archiveDrive = string.Empty; made.Set(); });
+            made.WaitOne();
+        }
+
+        /// <summary>Posts to this thread's message queue through a control made on it.</summary>
+        private sealed class UiContext : SynchronizationContext
+        {
+            private readonly Control m_control = new Control();
+
+            public UiContext() { m_control.CreateControl(); }
+
+            public override void Post(SendOrPostCallback d, object state) { m_control.BeginInvoke(d, state); }
+
+            public override void Send(SendOrPostCallback d, object state) { m_control.Invoke(d, state); }
+
+            public override SynchronizationContext CreateCopy() { return this; }
+        }
+
+        private static string FindRoot()
+        {
+            string dir = Path.GetDirectoryName(typeof(Instrument).Assembly.Location);
+            while (!File.Exists(Path.Combine(dir, "Q9000.sln"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            return dir;
+        }
+
+        /// <summary>A new archive drive folder holding the shipped System files, and a spectrometer
+        /// whose stored configuration is a fresh copy of the shipped one.</summary>
+        public static void NewArchive()
+        {
+            Archive = Path.Combine(Path.GetTempPath(), "q9000-test-" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(Archive + "System");
+            foreach (string f in Directory.GetFiles(Path.Combine(Root, "001_Q9000", "System")))
+                File.Copy(f, Archive + "System/" + Path.GetFileName(f));
+            File.Copy(Path.Combine(Root, "stubs", "OmniDriver", "OmniDriver.eeprom"), Archive + "OmniDriver.eeprom");
+            Environment.SetEnvironmentVariable("Q9000_EEPROM", Archive + "OmniDriver.eeprom");
+            Environment.SetEnvironmentVariable("Q9000_SPECTROMETER", null);
+            Environment.SetEnvironmentVariable("Q9000_SAMPLE", null);
+            Global.archiveDrive = Archive;
+            Global.tempInstallation = Archive + @"_temp_installation\";
+            Global.currentUID = string.Empty;
+            Global.userArray = new Global.User[51];
+            Global.USER = new UserManager();
+            Dialogs.Clear();
+        }
+
+        /// <summary>Starts the controller-board stand-in (stubs/ControllerBoard/start-board.sh).</summary>
+        public static void Board(string command)
+        {
+            Process p = Process.Start(new ProcessStartInfo(Path.Combine(Root, "stubs", "ControllerBoard", "start-board.sh"), command) { UseShellExecute = false });
+            p.WaitForExit();
+        }
+
+        /// <summary>Runs the action on the UI thread, answering message boxes, then closes every form.</summary>
+        public static void OnUi(Action action)
+        {
+            Exception error = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            s_work.Add(() =>
+            {
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+                answer.Tick += (s, e) => AnswerDialogs();
+                answer.Start();
+                try { action(); }
+                catch (Exception ex) { error = ex; }
+                answer.Stop();
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--) Application.OpenForms[i].Close();
+                Application.DoEvents();
+                done.Set();
+            });
+            done.WaitOne();
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        /// <summary>Pumps messages until the condition holds; false on time-out.</summary>
+        public static bool Until(Func<bool> condition, int seconds)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.Elapsed.TotalSeconds > seconds) return false;
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        public static Form OpenForm(string name)
+        {
+            foreach (Form f in Application.OpenForms) if (f.Name == name) return f;
+            return null;
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Calls a handler of the form as a touch on the control would.</summary>
+        public static void Touch(Form form, string handler, string control)
+        {
+            object sender = Field<object>(form, control);
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { sender, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+        }
+
+        private static void AnswerDialogs()
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                if (f.Name != "frmMessageBox" || !f.Visible) continue;
+                Dialogs.Add(new[] { Field<Label>(f, "m_lblTitle").Text, Field<Label>(f, "m_lblContent").Text });
+                f.GetType().GetMethod("m_PicBtn1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+                return;
+            }
+        }
+    }
+}
