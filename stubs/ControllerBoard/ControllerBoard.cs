@@ -174,17 +174,8 @@ namespace ControllerBoard
                 int generation;
                 lock (stateLock)
                 {
-                    if (isHot)
-                    {
-                        heaterOn = true;
-                        generation = -1;
-                    }
-                    else
-                    {
-                        heaterOn = true;
-                        heatGeneration++;
-                        generation = heatGeneration;
-                    }
+                    heaterOn = true;
+                    generation = isHot ? -1 : ++heatGeneration;
                 }
                 if (generation < 0)
                 {

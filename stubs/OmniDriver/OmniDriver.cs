@@ -78,7 +78,6 @@ namespace OmniDriver
         private int m_boxcar = 0;
         private int m_scans = 1;
         private bool m_electricalDark = false;
-        private bool m_nonlinearity = false;
         private bool m_strobe = false;
         internal int strobeDelay = 0;
 
@@ -117,7 +116,7 @@ namespace OmniDriver
         public void setBoxcarWidth(int index, int width) { m_boxcar = Math.Max(0, width); }
         public void setScansToAverage(int index, int scans) { m_scans = Math.Max(1, scans); }
         public void setCorrectForElectricalDark(int index, int enable) { m_electricalDark = enable != 0; }
-        public void setCorrectForDetectorNonlinearity(int index, int enable) { m_nonlinearity = enable != 0; }
+        public void setCorrectForDetectorNonlinearity(int index, int enable) { }
         public void setStrobeEnable(int index, int enable) { m_strobe = enable != 0; }
 
         public int isFeatureSupportedContinuousStrobe(int index) { return 1; }
@@ -208,10 +207,7 @@ namespace OmniDriver
             SortedDictionary<double, double> points = new SortedDictionary<double, double>();
             foreach (string line in File.ReadAllLines(path))
             {
-                string text = line;
-                int hash = text.IndexOf('#');
-                if (hash >= 0) text = text.Substring(0, hash);
-                string[] parts = text.Split(new[] { ' ', '\t', ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] parts = Eeprom.StripComment(line).Split(new[] { ' ', '\t', ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
                 double wl, a;
                 if (parts.Length >= 2
                     && double.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out wl)
@@ -258,6 +254,13 @@ namespace OmniDriver
             return Path.Combine(dir, "OmniDriver.eeprom");
         }
 
+        /// <summary>The line without its '#' comment.</summary>
+        internal static string StripComment(string line)
+        {
+            int hash = line.IndexOf('#');
+            return hash >= 0 ? line.Substring(0, hash) : line;
+        }
+
         /// <summary>Returns at least minLength values; slots not stored read as 0.</summary>
         internal static double[] Read(int minLength)
         {
@@ -282,10 +285,7 @@ namespace OmniDriver
             List<double> values = new List<double>();
             foreach (string line in lines)
             {
-                string text = line;
-                int hash = text.IndexOf('#');
-                if (hash >= 0) text = text.Substring(0, hash);
-                text = text.Trim();
+                string text = StripComment(line).Trim();
                 if (text.Length == 0) continue;
                 double d;
                 values.Add(double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? d : double.NaN);
