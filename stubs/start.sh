@@ -8,8 +8,8 @@
 #
 # Environment: Q9000_BOARD=off starts without the controller board (the program then shows
 # error 9001); Q9000_SPECTROMETER=none without the spectrometer (error 3001); Q9000_SAMPLE=FILE
-# puts a sample (wavelength absorbance points) in the light path. Without DISPLAY the program
-# is shown on a new Xvfb display.
+# puts a sample (wavelength absorbance points per 10 mm) in the light path. Without DISPLAY the
+# program is shown on a new Xvfb display.
 set -e
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 PROG=${1:-Q9000}
@@ -41,7 +41,9 @@ case "$PROG" in
     *) EXE="$ROOT/001_Q9000/bin/Debug/Q9000.exe" ;;
 esac
 
+# The touch keyboard types through SendKeys, which Mono sends to the window that a window
+# manager names active; the new display gets one (openbox).
 if [ -z "$DISPLAY" ]; then
-    exec xvfb-run -a -s "-screen 0 1024x768x24" mono "$EXE"
+    exec xvfb-run -a -s "-screen 0 1024x768x24" sh -c 'openbox >/dev/null 2>&1 & exec mono "$0"' "$EXE"
 fi
 exec mono "$EXE"

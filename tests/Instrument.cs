@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Q9000.Classes;
+using Q9000.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -24,6 +25,8 @@ namespace Q9000.Tests
         public static string Archive;
         /// <summary>Title and text of each message box the program showed, answered with its first button.</summary>
         public static readonly List<string[]> Dialogs = new List<string[]>();
+        /// <summary>How the program's other dialogs are answered, by form name.</summary>
+        public static readonly Dictionary<string, Action<Form>> Answers = new Dictionary<string, Action<Form>>();
 
         private static readonly BlockingCollection<Action> s_work = new BlockingCollection<Action>();
 
@@ -86,6 +89,57 @@ namespace Q9000.Tests
             Global.userArray = new Global.User[51];
             Global.USER = new UserManager();
             Dialogs.Clear();
+            Answers.Clear();
+            Answers["frmCreateProject"] = f => Call(f, "picOk_Click", f, EventArgs.Empty);
+        }
+
+        /// <summary>The sample in the light path: "wavelength absorbance" lines (per 10 mm), or
+        /// none (a blank).</summary>
+        public static void Sample(string points)
+        {
+            string file = Archive + "sample.txt";
+            if (points != null) File.WriteAllText(file, points);
+            Environment.SetEnvironmentVariable("Q9000_SAMPLE", points == null ? null : file);
+        }
+
+        /// <summary>On the UI thread: the start on the simulated instrument, the first logon of
+        /// admin with its forced password change, and the menu.</summary>
+        public static void StartToMenu()
+        {
+            Board("start");
+            new frmStartup().Show();
+            Assert.True(Until(() => OpenForm("frmLogon") != null, 90), "logon screen not shown");
+            Form logon = OpenForm("frmLogon");
+            Field<TextBox>(logon, "txtUID").Text = "admin";
+            Field<TextBox>(logon, "txtPassword").Text = "password";
+            Touch(logon, "picLogin_MouseUp", "picLogin");
+            Field<TextBox>(logon, "txtPassword_Current").Text = "password";
+            Field<TextBox>(logon, "txtPassword_New").Text = "secret123";
+            Field<TextBox>(logon, "txtPassword_Confirm").Text = "secret123";
+            Touch(logon, "picLogin_MouseUp", "picSave");
+            Assert.Equal("admin", Global.currentUID);
+        }
+
+        /// <summary>Opens a menu panel (frmPageTwo) and touches one of its applications.</summary>
+        public static Form OpenScreen(string panel, string button, string screen)
+        {
+            frmPageTwo page = new frmPageTwo(panel);
+            page.Show();
+            Touch(page, "picdsDNA_Click", button);
+            return OpenForm(screen);
+        }
+
+        /// <summary>A touch on a control of a screen (by default one of its main buttons), in a
+        /// later second than the screen's last action, as its guards against repeated taps need.</summary>
+        public static void Press(Form screen, string control, string handler = "picButtons_MouseDown")
+        {
+            Until(() => false, 1);
+            Touch(screen, handler, control);
+        }
+
+        public static object Call(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
         }
 
         /// <summary>Starts the controller-board stand-in (stubs/ControllerBoard/start-board.sh).</summary>
@@ -107,9 +161,10 @@ namespace Q9000.Tests
                 answer.Start();
                 try { action(); }
                 catch (Exception ex) { error = ex; }
-                answer.Stop();
+                // Screens ask before they close; the timer answers that too.
                 for (int i = Application.OpenForms.Count - 1; i >= 0; i--) Application.OpenForms[i].Close();
                 Application.DoEvents();
+                answer.Stop();
                 done.Set();
             });
             done.WaitOne();
@@ -143,18 +198,22 @@ namespace Q9000.Tests
         /// <summary>Calls a handler of the form as a touch on the control would.</summary>
         public static void Touch(Form form, string handler, string control)
         {
-            object sender = Field<object>(form, control);
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(form, new object[] { sender, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+            Call(form, handler, Field<object>(form, control), new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
         }
 
         private static void AnswerDialogs()
         {
             foreach (Form f in Application.OpenForms)
             {
+                Action<Form> answer;
+                if (f.Visible && Answers.TryGetValue(f.Name, out answer))
+                {
+                    answer(f);
+                    return;
+                }
                 if (f.Name != "frmMessageBox" || !f.Visible) continue;
                 Dialogs.Add(new[] { Field<Label>(f, "m_lblTitle").Text, Field<Label>(f, "m_lblContent").Text });
-                f.GetType().GetMethod("m_PicBtn1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+                Call(f, "m_PicBtn1_Click", f, EventArgs.Empty);
                 return;
             }
         }

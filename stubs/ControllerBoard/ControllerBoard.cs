@@ -25,6 +25,7 @@
 //     arm    "open" or "close" (missing = closed)
 //     fan    "run" or "stop"   (missing = running)
 //     paths  the three stored path values, one per line (kept across restarts)
+//     position  the motor position (HOME, A, B or C), written here for the spectrometer stand-in
 //   Environment: Q9K_HEAT_SECONDS (default 10) = time from {HEAT_ON} to "HOT";
 //                Q9K_MOVE_MS (default 600) = time a motor move takes.
 // A log of commands and replies goes to stderr.
@@ -49,7 +50,6 @@ namespace ControllerBoard
 
         // Board state
         static bool armOpen = false;        // as last seen by WatchStateFiles
-        static string position = "HOME";
         static bool heaterOn = false;
         static bool isHot = false;
         static int heatGeneration = 0;
@@ -67,6 +67,7 @@ namespace ControllerBoard
 
             Directory.CreateDirectory(stateDir);
             LoadPaths();
+            SetPosition("HOME");
             armOpen = ArmOpen();
 
             stdout = Console.OpenStandardOutput();
@@ -125,7 +126,7 @@ namespace ControllerBoard
                     Reply("FAILED");
                     return;
                 }
-                lock (stateLock) position = "HOME";
+                SetPosition("HOME");
                 Reply("DONE");
             }
             else if (cmd.StartsWith("GOH") || cmd.StartsWith("GOTO"))
@@ -148,17 +149,8 @@ namespace ControllerBoard
                     Reply("SENSOR ERROR");
                     return;
                 }
-                lock (stateLock)
-                {
-                    if (target == "")
-                    {
-                        if (cmd.StartsWith("GOH")) position = "HOME";
-                    }
-                    else
-                    {
-                        position = target;
-                    }
-                }
+                if (target != "") SetPosition(target);
+                else if (cmd.StartsWith("GOH")) SetPosition("HOME");
                 Reply("DONE");
             }
             else if (cmd == "SENSOR")
@@ -294,6 +286,14 @@ namespace ControllerBoard
                 Log("arm " + (open ? "opened" : "closed"));
                 if (message != null) Reply(message);
             }
+        }
+
+        /// <summary>Moves the optic path and writes it to the state file "position", which the
+        /// spectrometer stand-in reads for the path length of the light through the sample.</summary>
+        static void SetPosition(string target)
+        {
+            try { File.WriteAllText(Path.Combine(stateDir, "position"), target); }
+            catch (Exception e) { Log("cannot save position: " + e.Message); }
         }
 
         static string ReadStateFile(string name)

@@ -5,8 +5,12 @@
 // Environment:
 //   Q9000_SPECTROMETER  "none" = no spectrometer plugged in (openAllSpectrometers returns 0);
 //                       unset/empty = a USB4000; any other value = a spectrometer reporting that name.
-//   Q9000_SAMPLE        text file of "wavelength absorbance" points in the light path (read on every
-//                       lit scan); unset, empty or missing file = blank (A = 0).
+//   Q9000_SAMPLE        text file of "wavelength absorbance" points of the sample, absorbance for a
+//                       10 mm path (read on every lit scan); unset, empty or missing file = blank
+//                       (A = 0). The light crosses the sample over the optic path that the
+//                       controller-board stand-in's motor has set (its state file "position" in
+//                       Q9K_BOARD_STATE, default /tmp/q9000-board: A 0.5 mm, B 0.25 mm, C 0.05 mm),
+//                       otherwise over 10 mm.
 //   Q9000_EEPROM        file holding the stored configuration (irradiance-calibration slots);
 //                       default: OmniDriver.eeprom beside this assembly.
 using System;
@@ -141,6 +145,7 @@ namespace OmniDriver
             double offset = m_electricalDark ? 12 : 1150;   // counts; electrical-dark correction removes most of the baseline
             double ms = m_integration / 1000.0;
             Sample sample = m_strobe ? Sample.Load(Environment.GetEnvironmentVariable("Q9000_SAMPLE")) : null;
+            double path = m_strobe ? OpticPath() : 0;
 
             lock (s_random)
             {
@@ -150,7 +155,7 @@ namespace OmniDriver
                     if (m_strobe)
                     {
                         double wl = getWavelength(0, p);
-                        light = LampRate(wl) * ms * Math.Pow(10, -sample.Absorbance(wl));
+                        light = LampRate(wl) * ms * Math.Pow(10, -sample.Absorbance(wl) * path / 10);
                     }
                     // Per-scan noise: read noise plus shot noise; averaging n scans divides it by sqrt(n).
                     double sigma = Math.Sqrt(16 + 0.5 * light) / Math.Sqrt(m_scans);
@@ -159,6 +164,21 @@ namespace OmniDriver
                 }
             }
             return Boxcar(raw, m_boxcar / 2);
+        }
+
+        /// <summary>The optic path in mm from the board's motor position.</summary>
+        private static double OpticPath()
+        {
+            string dir = Environment.GetEnvironmentVariable("Q9K_BOARD_STATE");
+            string file = Path.Combine(string.IsNullOrEmpty(dir) ? "/tmp/q9000-board" : dir, "position");
+            string position = File.Exists(file) ? File.ReadAllText(file).Trim() : "";
+            switch (position)
+            {
+                case "A": return 0.5;
+                case "B": return 0.25;
+                case "C": return 0.05;
+                default: return 10;
+            }
         }
 
         /// <summary>Lamp counts per millisecond of integration: a broad xenon-flash continuum with two near-IR lines.</summary>

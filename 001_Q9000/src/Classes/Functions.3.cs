@@ -1091,7 +1091,7 @@ namespace Q9000.Classes
                 board.BringToFront();
                 Application.DoEvents();
 
-                bit.Save(destPath, System.Drawing.Imaging.ImageFormat.Png);
+                using (FileStream png = File.Create(destPath)) bit.Save(png, System.Drawing.Imaging.ImageFormat.Png);
                 bit.Dispose();
                 g.Dispose();
                 System.Threading.Thread.Sleep(1000);

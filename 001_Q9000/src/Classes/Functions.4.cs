@@ -41,7 +41,7 @@ namespace Q9000.Classes
                 // Create a PNG image.
                 Bitmap bm = new Bitmap(screen.Bounds.Width, screen.Bounds.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                 screen.DrawToBitmap(bm, new System.Drawing.Rectangle(0, 0, screen.Width, screen.Height));
-                bm.Save(destPath, System.Drawing.Imaging.ImageFormat.Png);
+                using (FileStream png = File.Create(destPath)) bm.Save(png, System.Drawing.Imaging.ImageFormat.Png);
 
                 // Create a PDF file.
                 Document pdfDoc = new Document(iTextSharp.text.PageSize.A4, 20, 20, 40, 40);

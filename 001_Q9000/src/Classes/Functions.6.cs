@@ -518,10 +518,10 @@ namespace Q9000.Classes
 				_gridFull.Rows[0].Cells[4].Value = Global.archiveCurve.SampleTypeValue;
 				_gridFull.Rows[0].Cells[5].Value = concentration;
 				_gridFull.Rows[0].Cells[6].Value = comparative_pro;
-				_gridFull.Rows[0].Cells[7].Value = absorbanceNum;
-				_gridFull.Rows[0].Cells[8].Value = absorbanceProA;
-				_gridFull.Rows[0].Cells[9].Value = Global.waveObserved;
-				_gridFull.Rows[0].Cells[10].Value = absorbance;
+				_gridFull.Rows[0].Cells[7].Value = Global.waveObserved;
+				_gridFull.Rows[0].Cells[8].Value = absorbance;
+				_gridFull.Rows[0].Cells[9].Value = absorbanceNum;
+				_gridFull.Rows[0].Cells[10].Value = absorbanceProA;
 				m_jcnt = 11;
 			}
 			else

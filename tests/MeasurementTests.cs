@@ -1,0 +1,239 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Windows.Forms;
+using Q9000.Classes;
+using Q9000.Forms;
+using Xunit;
+
+namespace Q9000.Tests
+{
+    /// <summary>The measurement screens from the menu, on the simulated instrument: a blank, two
+    /// samples (absorbance files, per 10 mm, with flat bands at the wavelengths read), the
+    /// results the screen computes, and their export.</summary>
+    public class MeasurementTests
+    {
+        private static string Bands(params double[] nmAbs)
+        {
+            string text = "190 0\n";
+            for (int i = 0; i < nmAbs.Length; i += 2)
+                text += string.Format(CultureInfo.InvariantCulture, "{0} 0\n{1} {3}\n{2} {3}\n{4} 0\n",
+                    nmAbs[i] - 9, nmAbs[i] - 7, nmAbs[i] + 7, nmAbs[i + 1], nmAbs[i] + 9);
+            return text + "900 0\n";
+        }
+
+        private static double Cell(DataGridView grid, int row, int column)
+        {
+            return Convert.ToDouble(grid.Rows[row].Cells[column].Value, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Blank, then one measure per sample; the grid of the screen.</summary>
+        private static DataGridView Measure(Form screen, params string[] samples)
+        {
+            Instrument.Sample(null);
+            Instrument.Press(screen, "picBlank");
+            Assert.True(Global.isBlankDone, "no blank");
+            foreach (string sample in samples)
+            {
+                Instrument.Sample(sample);
+                Instrument.Press(screen, "picMeasure");
+            }
+            DataGridView grid = Instrument.Field<DataGridView>(screen, "gridRecord_Full");
+            Assert.Equal(samples.Length, Instrument.Field<int>(screen, "m_numberRecords"));
+            return grid;
+        }
+
+        /// <summary>Export Data from the table view to My Share; the CSV's lines.</summary>
+        private static string[] Export(Form screen)
+        {
+            string name = "test-" + Guid.NewGuid().ToString("N");
+            Instrument.Answers["frmExportData"] = f =>
+            {
+                Instrument.Field<TextBox>(f, "txtFileName").Text = name;
+                Instrument.Call(f, "picOk_Click", f, EventArgs.Empty);
+            };
+            Instrument.Press(screen, "tsmData_Table", "tsmItem_Click");
+            Instrument.Press(screen, "picBlank");
+            string file = "/MyShare/Export Data/" + name + ".csv";
+            Assert.True(File.Exists(file), "no export");
+            string[] lines = File.ReadAllLines(file);
+            File.Delete(file);
+            return lines;
+        }
+
+        /// <summary>The fields of the exported record with that number.</summary>
+        private static string[] Row(string[] csv, int record)
+        {
+            foreach (string line in csv) if (line.StartsWith(record + ",")) return line.Split(',');
+            throw new Exception("record " + record + " not exported");
+        }
+
+        private static double Number(string field)
+        {
+            return double.Parse(field, CultureInfo.InvariantCulture);
+        }
+
+        private static string[] Results(Form screen)
+        {
+            return Directory.GetFiles(Global.archiveLocation + "Data/" + Global.projectName.TrimEnd('\\'));
+        }
+
+        [Fact]
+        public void ProteinA280GivesConcentrationWithTheFactorAndExportsIt()
+        {
+            Instrument.NewArchive();
+            string[] csv = null;
+            Instrument.OnUi(() =>
+            {
+                Instrument.StartToMenu();
+                Form screen = Instrument.OpenScreen("ProteinA280", "picProteinA280_BSA", "frmProA280");
+
+                // Measure before a blank is refused.
+                Instrument.Press(screen, "picMeasure");
+                Assert.Equal(0, Instrument.Field<int>(screen, "m_numberRecords"));
+
+                DataGridView grid = Measure(screen, Bands(260, 7, 280, 10), Bands(260, 4, 280, 8));
+                // Newest first: concentration = A280 x 1.5 (BSA), then 260/280.
+                Assert.Equal(12.0, Cell(grid, 0, 5), 1);
+                Assert.Equal(0.5, Cell(grid, 0, 6), 1);
+                Assert.Equal(15.0, Cell(grid, 1, 5), 1);
+                Assert.Equal(0.7, Cell(grid, 1, 6), 1);
+                Assert.Equal(280.0, Cell(grid, 1, 7));
+                Assert.Equal(2, Results(screen).Length);
+                Assert.EndsWith("9.pro", Results(screen)[0]);
+
+                csv = Export(screen);
+
+                Instrument.Press(screen, "picMeasure");   // Clear Data in the table view
+                Assert.Equal(0, Instrument.Field<int>(screen, "m_numberRecords"));
+            });
+            Assert.StartsWith("No.,Sample ID,ID#,Sample Type,Ext. Coeff.,Conc.", csv[2]);
+            Assert.Equal("BSA", Row(csv, 1)[3]);
+            Assert.Equal(15.0, Number(Row(csv, 1)[5]), 1);
+            Assert.Equal(12.0, Number(Row(csv, 2)[5]), 1);
+        }
+
+        [Fact]
+        public void LabeledProteinsGiveProteinAndDyeConcentrations()
+        {
+            Instrument.NewArchive();
+            Instrument.OnUi(() =>
+            {
+                Instrument.StartToMenu();
+                Form screen = Instrument.OpenScreen("LabeledProtein", "picLabeledProteins_IgG", "frmLabeledProteins");
+                Global.FluorescentDye dye = Global.DyeArray[0];
+                Assert.Equal(dye.name, Instrument.Field<TextBox>(screen, "txtDye1").Text);
+
+                DataGridView grid = Measure(screen, Bands(280, 6, dye.wave, 3), Bands(280, 2, dye.wave, 1.5));
+                // Protein: A280 x 0.73 (IgG); dye: 10^7 / extinction x A(10 mm) / 10 in uM.
+                Assert.Equal(2 * 0.73, Cell(grid, 0, 5), 1);
+                Assert.Equal(6 * 0.73, Cell(grid, 1, 5), 1);
+                Assert.Equal(dye.name, grid.Rows[1].Cells[11].Value);
+                Assert.Equal(3.0, Cell(grid, 1, 13), 1);
+                Assert.Equal(1e7 / dye.extinction * 0.3, Cell(grid, 1, 14), 1);
+                Assert.Equal(1e7 / dye.extinction * 0.15, Cell(grid, 0, 14), 1);
+
+                string[] csv = Export(screen);
+                Assert.Equal(2 * 0.73, Number(Row(csv, 2)[5]), 1);
+                Assert.Equal(dye.name, Row(csv, 2)[11]);
+            });
+        }
+
+        [Fact]
+        public void UvVisReadsTheChosenWavelengthAndSavesTheScreen()
+        {
+            Instrument.NewArchive();
+            Instrument.OnUi(() =>
+            {
+                Instrument.StartToMenu();
+                Form screen = Instrument.OpenScreen("Others", "picUV_Vis", "frmUV_VIS");
+                // The wavelength is typed on the screen's keypad into txtWave.
+                Instrument.Touch(screen, "Editing_TextBox_Click", "txtWave");
+                Instrument.Field<TextBox>(screen, "txtWave").Text = "450";
+                Assert.Equal(450, Global.waveObserved);
+                Control keypad = Instrument.Field<Control>(screen, "Keyboard_Digital");
+                Instrument.Call(keypad, "picNumberKey_MouseDown", Instrument.Field<object>(keypad, "picOK"), null);
+                Assert.False(keypad.Visible);
+
+                DataGridView grid = Measure(screen, Bands(450, 2.5, 350, 1), Bands(450, 0.8, 350, 1));
+                Assert.Equal(450.0, Cell(grid, 0, 3));
+                Assert.Equal(0.8, Cell(grid, 0, 4), 1);
+                Assert.Equal(2.5, Cell(grid, 1, 4), 1);
+                Assert.EndsWith("9.uv", Results(screen)[0]);
+
+                string png = "/MyShare/Export Data/" + Guid.NewGuid().ToString("N");
+                Instrument.Answers["frmExportData"] = f =>
+                {
+                    Instrument.Field<TextBox>(f, "txtFileName").Text = Path.GetFileName(png);
+                    Instrument.Call(f, "picOk_Click", f, EventArgs.Empty);
+                };
+                Instrument.Press(screen, "picGraphic");
+                Assert.True(File.Exists(png + ".png"), "no screen saved");
+                File.Delete(png + ".png");
+
+                string[] csv = Export(screen);
+                Assert.Equal("450", Row(csv, 1)[3]);
+                Assert.Equal(2.5, Number(Row(csv, 1)[4]), 1);
+            });
+        }
+
+        [Fact]
+        public void CellGivesOd600AndMeasuresAutomaticallyWhenTheArmCloses()
+        {
+            Instrument.NewArchive();
+            Instrument.OnUi(() =>
+            {
+                Instrument.StartToMenu();
+                Form screen = Instrument.OpenScreen("Others", "picCell", "frmCell");
+                DataGridView grid = Measure(screen, Bands(600, 1.2), Bands(600, 0.6));
+                Assert.Equal(0.6, Cell(grid, 0, 5), 1);
+                Assert.Equal(1.2, Cell(grid, 1, 5), 1);
+
+                // Auto measure: the board reports AUTO_START when the arm closes on a sample.
+                Instrument.Press(screen, "picAutoMeasure", "AutoMeasure_MouseUp");
+                Assert.True(Global.isAutoMeasurement_On);
+                Instrument.Sample(Bands(600, 0.9));
+                Instrument.Board("arm open");
+                Instrument.Until(() => false, 1);
+                Instrument.Board("arm close");
+                Assert.True(Instrument.Until(() => Instrument.Field<int>(screen, "m_numberRecords") == 3, 30), "no auto measure");
+                Assert.Equal(0.9, Cell(grid, 0, 5), 1);
+                Instrument.Press(screen, "picAutoMeasure", "AutoMeasure_MouseUp");
+                Assert.False(Global.isAutoMeasurement_On);
+
+                string[] csv = Export(screen);
+                Assert.Equal(0.9, Number(Row(csv, 3)[5]), 1);
+            });
+        }
+
+        [Fact]
+        public void CreateProjectNamesTheFolderOfTheResults()
+        {
+            Instrument.NewArchive();
+            Global.archiveLocation = Instrument.Archive + "Users/admin/";
+            Instrument.Answers.Clear();
+            Instrument.OnUi(() =>
+            {
+                frmCreateProject dialog = new frmCreateProject("UV-Vis");
+                dialog.Show();
+                TextBox name = Instrument.Field<TextBox>(dialog, "txtProjectName");
+                Assert.StartsWith("UV-Vis ", name.Text);
+                name.Text = "  ";
+                Instrument.Call(dialog, "picOk_Click", dialog, EventArgs.Empty);
+                Assert.Equal("There must be a project name.", Instrument.Dialogs[0][1]);
+                Assert.Equal(string.Empty, Global.projectName);
+                name.Text = "Run 7";
+                Instrument.Call(dialog, "picOk_Click", dialog, EventArgs.Empty);
+            });
+            Global.fileExtension = "9.uv";
+            Global.curveDictionary.Clear();
+            Global.curveNameList = new System.Collections.Generic.List<string>();   // as frmMain makes it
+            Global.archiveCurve.Acquisition_Date = new DateTime(2026, 12, 14, 9, 30, 0);
+            Global.archiveCurve.Acquisition_Mod = "Normal";
+            Global.archiveCurve.Acquisition_Module = Global.archiveCurve.SampleName = Global.archiveCurve.SampleType = "UV-Vis";
+            Global.archiveCurve.DataSize = 0;
+            Functions.Data_Write(1);
+            Assert.True(File.Exists(Instrument.Archive + "Users/admin/Data/Run 7/202612140930009.uv"));
+        }
+    }
+}
