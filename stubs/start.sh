@@ -30,9 +30,11 @@ mkdir -p /Q9000/System
 cp -n 001_Q9000/System/* /Q9000/System/
 
 # Drive-letter paths (D:\...) are read by Mono as folders named "D:" under the working folder.
-mkdir -p run
+mkdir -p "run/D:/Q9000/System"
 cd run
 export PATH="$ROOT/stubs/bin:$PATH"
+# The time zone the Settings screen chose (through the tzutil stand-in).
+export TZ="$(tzutil.exe /g 2>/dev/null)"
 export MONO_IOMAP=all
 export LD_PRELOAD="$ROOT/stubs/ControllerBoard/bin/ptyserial.so"
 

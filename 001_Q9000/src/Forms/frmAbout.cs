@@ -77,7 +77,7 @@ namespace Q9000.Forms
             lblVersion_USB.Text = string.Empty;
 
             string codeBase = Assembly.GetExecutingAssembly().GetName().CodeBase;
-            lblTime.Text = System.IO.File.GetLastWriteTime(codeBase.Substring(8)).ToString(); 
+            lblTime.Text = System.IO.File.GetLastWriteTime(new Uri(codeBase).LocalPath).ToString(); 
         }
 
         private void ShowSystermConfiguratin()

@@ -120,7 +120,7 @@ namespace Q9000.Forms
                     frmMessageBox.ShowDlg("The system need re-boot to apply the new time zone.", "Warining !", MsgBoxBtns.OK, MsgBoxIcon.Information);
                     
                     StreamWriter streamWriter = new StreamWriter(localPath);
-                    streamWriter.WriteLine(TimeZoneInfo.Local.Id);
+                    streamWriter.WriteLine(Global.currentTimeZoneID);
                     streamWriter.Close();
                     streamWriter.Dispose();
                 }

@@ -404,6 +404,8 @@ namespace Q9000.Forms
 
                 pnlMessage.Visible = false;
                 pnlMessage.SendToBack();
+                // Mono does not close a disabled form.
+                this.Enabled = true;
                 Close();
             }
         }

@@ -513,7 +513,7 @@ namespace Q9000.Forms
                         return;
                     }
                 case "picSettings":
-                    formName = "Q9000.Forms.frmSettings";
+                    formName = "Q9000.Forms.frmChangeDateTime";
                     break;
                 case "picUsers":
                     formName = "Q9000.Forms.frmUserManager";

@@ -267,8 +267,14 @@ namespace Q9000.Forms
                         }
                 }
 
-                // The serial number comes from the computer name, not from the device memory.
-                Classes.Global.controlParameter.SystemSerialNumber = System.Environment.MachineName;
+                // injected system serial number field (index 31 - 40)
+                _strName = string.Empty;
+
+                for (int i = 31; i <= 40 && Classes.Global.memoryUSB[i] != 0; i++)
+                {
+                    _strName += Convert.ToChar(Convert.ToInt32(Classes.Global.memoryUSB[i]));
+                }
+                Classes.Global.controlParameter.SystemSerialNumber = _strName.Trim();
 
                 Classes.Global.controlParameter.PCBVersion = Convert.ToInt32(Classes.Global.memoryUSB[41]);
                 int _year = (int)Classes.Global.memoryUSB[45];
