@@ -22,6 +22,12 @@ namespace Q9000.Tests
             return text + "900 0\n";
         }
 
+        /// <summary>Within 1 % (the simulated instrument's noise).</summary>
+        private static void Near(double expected, double actual)
+        {
+            Assert.InRange(actual, expected * 0.99 - 0.005, expected * 1.01 + 0.005);
+        }
+
         private static double Cell(DataGridView grid, int row, int column)
         {
             return Convert.ToDouble(grid.Rows[row].Cells[column].Value, CultureInfo.InvariantCulture);
@@ -94,10 +100,10 @@ namespace Q9000.Tests
 
                 DataGridView grid = Measure(screen, Bands(260, 7, 280, 10), Bands(260, 4, 280, 8));
                 // Newest first: concentration = A280 x 1.5 (BSA), then 260/280.
-                Assert.Equal(12.0, Cell(grid, 0, 5), 1);
-                Assert.Equal(0.5, Cell(grid, 0, 6), 1);
-                Assert.Equal(15.0, Cell(grid, 1, 5), 1);
-                Assert.Equal(0.7, Cell(grid, 1, 6), 1);
+                Near(12.0, Cell(grid, 0, 5));
+                Near(0.5, Cell(grid, 0, 6));
+                Near(15.0, Cell(grid, 1, 5));
+                Near(0.7, Cell(grid, 1, 6));
                 Assert.Equal(280.0, Cell(grid, 1, 7));
                 Assert.Equal(2, Results(screen).Length);
                 Assert.EndsWith("9.pro", Results(screen)[0]);
@@ -109,8 +115,8 @@ namespace Q9000.Tests
             });
             Assert.StartsWith("No.,Sample ID,ID#,Sample Type,Ext. Coeff.,Conc.", csv[2]);
             Assert.Equal("BSA", Row(csv, 1)[3]);
-            Assert.Equal(15.0, Number(Row(csv, 1)[5]), 1);
-            Assert.Equal(12.0, Number(Row(csv, 2)[5]), 1);
+            Near(15.0, Number(Row(csv, 1)[5]));
+            Near(12.0, Number(Row(csv, 2)[5]));
         }
 
         [Fact]
@@ -126,15 +132,15 @@ namespace Q9000.Tests
 
                 DataGridView grid = Measure(screen, Bands(280, 6, dye.wave, 3), Bands(280, 2, dye.wave, 1.5));
                 // Protein: A280 x 0.73 (IgG); dye: 10^7 / extinction x A(10 mm) / 10 in uM.
-                Assert.Equal(2 * 0.73, Cell(grid, 0, 5), 1);
-                Assert.Equal(6 * 0.73, Cell(grid, 1, 5), 1);
+                Near(2 * 0.73, Cell(grid, 0, 5));
+                Near(6 * 0.73, Cell(grid, 1, 5));
                 Assert.Equal(dye.name, grid.Rows[1].Cells[11].Value);
-                Assert.Equal(3.0, Cell(grid, 1, 13), 1);
-                Assert.Equal(1e7 / dye.extinction * 0.3, Cell(grid, 1, 14), 1);
-                Assert.Equal(1e7 / dye.extinction * 0.15, Cell(grid, 0, 14), 1);
+                Near(3.0, Cell(grid, 1, 13));
+                Near(1e7 / dye.extinction * 0.3, Cell(grid, 1, 14));
+                Near(1e7 / dye.extinction * 0.15, Cell(grid, 0, 14));
 
                 string[] csv = Export(screen);
-                Assert.Equal(2 * 0.73, Number(Row(csv, 2)[5]), 1);
+                Near(2 * 0.73, Number(Row(csv, 2)[5]));
                 Assert.Equal(dye.name, Row(csv, 2)[11]);
             });
         }
@@ -157,8 +163,8 @@ namespace Q9000.Tests
 
                 DataGridView grid = Measure(screen, Bands(450, 2.5, 350, 1), Bands(450, 0.8, 350, 1));
                 Assert.Equal(450.0, Cell(grid, 0, 3));
-                Assert.Equal(0.8, Cell(grid, 0, 4), 1);
-                Assert.Equal(2.5, Cell(grid, 1, 4), 1);
+                Near(0.8, Cell(grid, 0, 4));
+                Near(2.5, Cell(grid, 1, 4));
                 Assert.EndsWith("9.uv", Results(screen)[0]);
 
                 string png = "/MyShare/Export Data/" + Guid.NewGuid().ToString("N");
@@ -173,7 +179,7 @@ namespace Q9000.Tests
 
                 string[] csv = Export(screen);
                 Assert.Equal("450", Row(csv, 1)[3]);
-                Assert.Equal(2.5, Number(Row(csv, 1)[4]), 1);
+                Near(2.5, Number(Row(csv, 1)[4]));
             });
         }
 
@@ -186,8 +192,8 @@ namespace Q9000.Tests
                 Instrument.StartToMenu();
                 Form screen = Instrument.OpenScreen("Others", "picCell", "frmCell");
                 DataGridView grid = Measure(screen, Bands(600, 1.2), Bands(600, 0.6));
-                Assert.Equal(0.6, Cell(grid, 0, 5), 1);
-                Assert.Equal(1.2, Cell(grid, 1, 5), 1);
+                Near(0.6, Cell(grid, 0, 5));
+                Near(1.2, Cell(grid, 1, 5));
 
                 // Auto measure: the board reports AUTO_START when the arm closes on a sample.
                 Instrument.Press(screen, "picAutoMeasure", "AutoMeasure_MouseUp");
@@ -197,12 +203,25 @@ namespace Q9000.Tests
                 Instrument.Until(() => false, 1);
                 Instrument.Board("arm close");
                 Assert.True(Instrument.Until(() => Instrument.Field<int>(screen, "m_numberRecords") == 3, 30), "no auto measure");
-                Assert.Equal(0.9, Cell(grid, 0, 5), 1);
+                Near(0.9, Cell(grid, 0, 5));
                 Instrument.Press(screen, "picAutoMeasure", "AutoMeasure_MouseUp");
                 Assert.False(Global.isAutoMeasurement_On);
 
                 string[] csv = Export(screen);
-                Assert.Equal(0.9, Number(Row(csv, 3)[5]), 1);
+                Near(0.9, Number(Row(csv, 3)[5]));
+
+                // With the report type PDF (Config.xml) the export is a PDF.
+                Global.UserConfig.FileType = "PDF";
+                string name = "test-" + Guid.NewGuid().ToString("N");
+                Instrument.Answers["frmExportData"] = f =>
+                {
+                    Instrument.Field<TextBox>(f, "txtFileName").Text = name;
+                    Instrument.Call(f, "picOk_Click", f, EventArgs.Empty);
+                };
+                Instrument.Press(screen, "picBlank");
+                string pdf = "/MyShare/Export Data/" + name + ".pdf";
+                Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+                File.Delete(pdf);
             });
         }
 

@@ -384,7 +384,7 @@ namespace Q9000.Forms
                 return;
             }
 
-            Global.isDllExisted = File.Exists(Application.StartupPath + "\\itextsharp.dll");
+            Global.isDllExisted = File.Exists(Application.StartupPath + "\\iTextSharp.LGPLv2.Core.dll");
 
             int nFile = Microsoft.VisualBasic.FileSystem.FreeFile();
             Microsoft.VisualBasic.FileSystem.FileOpen(nFile, Global.archiveDrive + "System\\Dye.dat", OpenMode.Binary, OpenAccess.Read, OpenShare.LockRead, -1);
