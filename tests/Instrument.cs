@@ -120,12 +120,14 @@ namespace Q9000.Tests
             Assert.Equal("admin", Global.currentUID);
         }
 
-        /// <summary>Opens a menu panel (frmPageTwo) and touches one of its applications.</summary>
-        public static Form OpenScreen(string panel, string button, string screen)
+        /// <summary>Opens a menu panel (frmPageTwo) and touches one of its buttons, which must be
+        /// shown (the measurement buttons' handler by default).</summary>
+        public static Form OpenScreen(string panel, string button, string screen, string handler = "picdsDNA_Click")
         {
             frmPageTwo page = new frmPageTwo(panel);
             page.Show();
-            Touch(page, "picdsDNA_Click", button);
+            Assert.True(Field<PictureBox>(page, button).Visible, button + " not shown");
+            Touch(page, handler, button);
             return OpenForm(screen);
         }
 

@@ -49,8 +49,9 @@ namespace Q9000.Tests
             return grid;
         }
 
-        /// <summary>Export Data from the table view to My Share; the CSV's lines.</summary>
-        private static string[] Export(Form screen)
+        /// <summary>Answers the next export dialog (frmExportData) with a new file name; the
+        /// file's path in My Share without its extension.</summary>
+        private static string AnswerExport()
         {
             string name = "test-" + Guid.NewGuid().ToString("N");
             Instrument.Answers["frmExportData"] = f =>
@@ -58,9 +59,15 @@ namespace Q9000.Tests
                 Instrument.Field<TextBox>(f, "txtFileName").Text = name;
                 Instrument.Call(f, "picOk_Click", f, EventArgs.Empty);
             };
+            return "/MyShare/Export Data/" + name;
+        }
+
+        /// <summary>Export Data from the table view to My Share; the CSV's lines.</summary>
+        private static string[] Export(Form screen)
+        {
+            string file = AnswerExport() + ".csv";
             Instrument.Press(screen, "tsmData_Table", "tsmItem_Click");
             Instrument.Press(screen, "picBlank");
-            string file = "/MyShare/Export Data/" + name + ".csv";
             Assert.True(File.Exists(file), "no export");
             string[] lines = File.ReadAllLines(file);
             File.Delete(file);
@@ -79,7 +86,7 @@ namespace Q9000.Tests
             return double.Parse(field, CultureInfo.InvariantCulture);
         }
 
-        private static string[] Results(Form screen)
+        private static string[] Results()
         {
             return Directory.GetFiles(Global.archiveLocation + "Data/" + Global.projectName.TrimEnd('\\'));
         }
@@ -105,8 +112,8 @@ namespace Q9000.Tests
                 Near(15.0, Cell(grid, 1, 5));
                 Near(0.7, Cell(grid, 1, 6));
                 Assert.Equal(280.0, Cell(grid, 1, 7));
-                Assert.Equal(2, Results(screen).Length);
-                Assert.EndsWith("9.pro", Results(screen)[0]);
+                Assert.Equal(2, Results().Length);
+                Assert.EndsWith("9.pro", Results()[0]);
 
                 csv = Export(screen);
 
@@ -165,17 +172,12 @@ namespace Q9000.Tests
                 Assert.Equal(450.0, Cell(grid, 0, 3));
                 Near(0.8, Cell(grid, 0, 4));
                 Near(2.5, Cell(grid, 1, 4));
-                Assert.EndsWith("9.uv", Results(screen)[0]);
+                Assert.EndsWith("9.uv", Results()[0]);
 
-                string png = "/MyShare/Export Data/" + Guid.NewGuid().ToString("N");
-                Instrument.Answers["frmExportData"] = f =>
-                {
-                    Instrument.Field<TextBox>(f, "txtFileName").Text = Path.GetFileName(png);
-                    Instrument.Call(f, "picOk_Click", f, EventArgs.Empty);
-                };
+                string png = AnswerExport() + ".png";
                 Instrument.Press(screen, "picGraphic");
-                Assert.True(File.Exists(png + ".png"), "no screen saved");
-                File.Delete(png + ".png");
+                Assert.True(File.Exists(png), "no screen saved");
+                File.Delete(png);
 
                 string[] csv = Export(screen);
                 Assert.Equal("450", Row(csv, 1)[3]);
@@ -212,14 +214,8 @@ namespace Q9000.Tests
 
                 // With the report type PDF (Config.xml) the export is a PDF.
                 Global.UserConfig.FileType = "PDF";
-                string name = "test-" + Guid.NewGuid().ToString("N");
-                Instrument.Answers["frmExportData"] = f =>
-                {
-                    Instrument.Field<TextBox>(f, "txtFileName").Text = name;
-                    Instrument.Call(f, "picOk_Click", f, EventArgs.Empty);
-                };
+                string pdf = AnswerExport() + ".pdf";
                 Instrument.Press(screen, "picBlank");
-                string pdf = "/MyShare/Export Data/" + name + ".pdf";
                 Assert.StartsWith("%PDF", File.ReadAllText(pdf));
                 File.Delete(pdf);
             });

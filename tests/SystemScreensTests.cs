@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Q9000.Classes;
 using Q9000.Forms;
@@ -12,11 +11,6 @@ namespace Q9000.Tests
     /// <summary>The System and Utilities screens, each opened from the menu (frmPageTwo).</summary>
     public class SystemScreensTests
     {
-        private static object Call(object owner, string method, params object[] args)
-        {
-            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
-        }
-
         /// <summary>What the next start reads: the spectrometer's stored configuration
         /// (frmStartup), then Dye.dat, Config.xml and Users.dat (frmMain).</summary>
         private static void Restart()
@@ -27,19 +21,15 @@ namespace Q9000.Tests
             Global.USER = new UserManager();
             Global.wrongUSBinfo = Global.wrongModelName = false;
             Global.wrapper.openAllSpectrometers();
-            Call(new frmStartup(), "SystemConfiguration_Get");
+            Instrument.Call(new frmStartup(), "SystemConfiguration_Get");
             Global.controlParameter.FirmwareVersion = "1.0.0";   // the board's answer at the start
-            Call(new frmMain(), "System_Initialization");
+            Instrument.Call(new frmMain(), "System_Initialization");
         }
 
-        /// <summary>Opens the menu page and touches one of its buttons, which must be shown.</summary>
+        /// <summary>Opens the menu page and touches one of its System/Utilities buttons.</summary>
         private static Form Menu(string page, string button, string form)
         {
-            frmPageTwo menu = new frmPageTwo(page);
-            menu.Show();
-            Assert.True(Instrument.Field<PictureBox>(menu, button).Visible, button + " not shown");
-            Instrument.Touch(menu, "picDiagnostics_Click", button);
-            return Instrument.OpenForm(form);
+            return Instrument.OpenScreen(page, button, form, "picDiagnostics_Click");
         }
 
         private static string LastDialog() { return Instrument.Dialogs[Instrument.Dialogs.Count - 1][1]; }
@@ -280,7 +270,7 @@ namespace Q9000.Tests
                 dye = Menu("Utilities", "picDyeEditor", "frmDye");
                 grid = Instrument.Field<DataGridView>(dye, "gridDyeList");
                 grid.CurrentCell = grid.Rows[4].Cells[0];
-                Call(dye, "gridDyeList_CellClick", grid, new DataGridViewCellEventArgs(0, 4));
+                Instrument.Call(dye, "gridDyeList_CellClick", grid, new DataGridViewCellEventArgs(0, 4));
                 Instrument.Touch(dye, "picButtons_MouseDown", "picDelete");
                 Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
 
