@@ -31,6 +31,18 @@ cp -n 001_Q9000/System/* /Q9000/System/
 
 # Drive-letter paths (D:\...) are read by Mono as folders named "D:" under the working folder.
 mkdir -p "run/D:/Q9000/System"
+
+# A removable drive: the folder run/USB mounted at /media/Q9000-USB (Mono on Linux reports no
+# drive as removable; the program takes one mounted under /media). A Wi-Fi adapter: a network link
+# named "Wi-Fi" (one end of a veth pair), which the Wi-Fi stand-in brings up while connected.
+# Both need root; without them the program finds no USB drive and no Wi-Fi adapter.
+mkdir -p run/USB
+if mkdir -p /media/Q9000-USB 2>/dev/null && ! mountpoint -q /media/Q9000-USB; then
+    mount --bind run/USB /media/Q9000-USB 2>/dev/null || true
+fi
+if [ ! -e /sys/class/net/Wi-Fi ]; then
+    { ip link add Wi-Fi type veth peer name wifi-peer && ip link set wifi-peer up; } 2>/dev/null || true
+fi
 cd run
 export PATH="$ROOT/stubs/bin:$PATH"
 # The time zone the Settings screen chose (through the tzutil stand-in).

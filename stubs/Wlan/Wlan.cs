@@ -10,11 +10,16 @@
 //  * the connection state lives in $Q9000_WIFI_STATE (default
 //    ~/.q9000-wifi-state, one "adapter<TAB>SSID" line per connected adapter),
 //    so, as on Windows, it outlives the program.
+//  * as a Windows Wi-Fi adapter's, the adapter's network link (which the
+//    program reads through NetworkInterface) is up while it is connected and
+//    down otherwise: set with "ip link" where the machine has a link of the
+//    adapter's name (stubs/start.sh makes one).
 //
 // The types sit in the global namespace, where the program uses them without a
 // using directive (Wlan.WlanInterfaceState.Connected).
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Xml;
 
@@ -94,6 +99,7 @@ public class WlanClient
         {
             m_name = name;
             m_description = description;
+            State.Link(name, State.Get(name) != null);
         }
 
         /// <summary>The adapter's network connection name (as NetworkInterface.Name).</summary>
@@ -335,6 +341,22 @@ public class WlanClient
                 foreach (KeyValuePair<string, string> kv in map)
                     lines.Add(kv.Key + "\t" + kv.Value);
                 File.WriteAllLines(Path(), lines.ToArray());
+            }
+            Link(adapter, ssid != null);
+        }
+
+        /// <summary>Brings the machine's link of that name up or down, if it has one.</summary>
+        public static void Link(string adapter, bool up)
+        {
+            string operstate = "/sys/class/net/" + adapter + "/operstate";
+            if (!File.Exists(operstate) || (File.ReadAllText(operstate).Trim() == "up") == up)
+                return;
+            try
+            {
+                Process.Start(new ProcessStartInfo("ip", "link set dev " + adapter + (up ? " up" : " down")) { UseShellExecute = false }).WaitForExit();
+            }
+            catch (Exception)
+            {
             }
         }
     }

@@ -552,8 +552,9 @@ namespace Q9000.Classes
             foreach (DriveInfo drive in drives)
             {
                 // Returns the first removable drive whether or not it is ready, or null when there
-                // is none.
-                if (drive.DriveType == DriveType.Removable)
+                // is none. Mono on Linux reports no drive as removable; there removable media are
+                // mounted under /media.
+                if (drive.DriveType == DriveType.Removable || drive.Name.StartsWith("/media/"))
                 {
                     return drive;
                 }

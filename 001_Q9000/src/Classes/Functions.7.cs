@@ -934,6 +934,27 @@ namespace Q9000.Classes
                 frmMessageBox.ShowDlg("There is issue with the USB drever.  File export is failed.", "Error on File Exporting !", MsgBoxBtns.OK, MsgBoxIcon.Error);
             }
         }
+
+        /// <summary>
+        /// Bytes of all the files in the folder and its subfolders.
+        /// </summary>
+        public static long GetDirectorySpace(string _dirName)
+        {
+            long size = 0;
+            foreach (FileInfo file in new DirectoryInfo(_dirName).GetFiles("*", SearchOption.AllDirectories))
+            {
+                size += file.Length;
+            }
+            return size;
+        }
+
+        /// <summary>
+        /// True when the path is an existing folder; false for a file or a path that is gone.
+        /// </summary>
+        public static bool IsDierctory(string _path)
+        {
+            return Directory.Exists(_path);
+        }
         #endregion
     }
 }

@@ -50,6 +50,52 @@ namespace Q9000.Classes
                 ref int numberOfFreeClusters, // number of free clusters
                 ref int totalNumbeOfClusters // total number of clusters
             );
+
+        /// <summary>
+        /// Free bytes on the drive of that letter ("E" for "E:\"). Under Mono the archive root "/"
+        /// gives "/:\", which the GetDiskFreeSpace stand-in resolves to its nearest folder, "/".
+        /// </summary>
+        public static long GetHardDiskFreeSpace(string driveName)
+        {
+            int sectorsPerCluster = 0, bytesPerSector = 0, freeClusters = 0, totalClusters = 0;
+            GetDiskFreeSpace(driveName + @":\", ref sectorsPerCluster, ref bytesPerSector, ref freeClusters, ref totalClusters);
+            return (long)sectorsPerCluster * bytesPerSector * freeClusters;
+        }
+
+        /// <summary>
+        /// Size in bytes of the drive of that letter, as GetHardDiskFreeSpace.
+        /// </summary>
+        public static long GetHardDiskSpace(string driveName)
+        {
+            int sectorsPerCluster = 0, bytesPerSector = 0, freeClusters = 0, totalClusters = 0;
+            GetDiskFreeSpace(driveName + @":\", ref sectorsPerCluster, ref bytesPerSector, ref freeClusters, ref totalClusters);
+            return (long)sectorsPerCluster * bytesPerSector * totalClusters;
+        }
+
+        /// <summary>
+        /// Bytes in the largest unit that keeps the number at 1 or more, with that many decimals:
+        /// 1536 and 1 give "1.5 KB".
+        /// </summary>
+        public static string SizeFormat(long bytes, int decimals)
+        {
+            string[] units = { "Bytes", "KB", "MB", "GB", "TB" };
+            double size = bytes;
+            int unit = 0;
+            while (size >= 1024 && unit < units.Length - 1)
+            {
+                size /= 1024;
+                unit++;
+            }
+            return size.ToString("F" + decimals) + " " + units[unit];
+        }
+
+        /// <summary>
+        /// Bytes in KB with that many decimals, as a file list shows them: 1536 and 0 give "2 KB".
+        /// </summary>
+        public static string SizeFormatKB(long bytes, int decimals)
+        {
+            return (bytes / 1024.0).ToString("N" + decimals) + " KB";
+        }
         #endregion
 
         #region PPT ActiveControl & Monitor Activate

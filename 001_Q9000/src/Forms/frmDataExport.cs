@@ -1240,11 +1240,9 @@ namespace Q9000.Forms
         {
             string drive = Path.GetPathRoot(Global.archiveLocation);
 
-            // The root is expected as "X:\". Dropping its last two characters leaves the drive
-            // letter, so "E:\" gives "E".
-            int iLen = drive.Length;
-
-            string driveName = drive.Substring(0, iLen - 2);
+            // The root is expected as "X:\". Trimming its separator and colon leaves the drive
+            // letter, so "E:\" gives "E"; the Unix root "/" stays "/".
+            string driveName = drive.TrimEnd('\\', ':');
 
             long lFreeBytes = Functions.GetHardDiskFreeSpace(driveName);
             long maxDistBytes = Functions.GetHardDiskSpace(driveName);

@@ -616,6 +616,7 @@ namespace Q9000.Forms
             this.picWIFI.TabIndex = 138;
             this.picWIFI.TabStop = false;
             this.picWIFI.Visible = false;
+            this.picWIFI.Click += (s, e) => Q9000.Classes.Functions.CreateOrActivateForm("Q9000.Forms.frmNetwork");
             // 
             // picFan
             // 

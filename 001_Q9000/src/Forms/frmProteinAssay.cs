@@ -3440,6 +3440,7 @@ namespace Q9000.Forms
             this.picWIFI.TabIndex = 138;
             this.picWIFI.TabStop = false;
             this.picWIFI.Visible = false;
+            this.picWIFI.Click += (s, e) => Q9000.Classes.Functions.CreateOrActivateForm("Q9000.Forms.frmNetwork");
             this.picFan.BackColor = Color.Transparent;
             this.picFan.Image = (Image)Resources.Fan;
             this.picFan.Location = new Point(630, 3);

@@ -119,14 +119,18 @@ namespace Q9000.Forms
                         {
                             // The cut keeps the text up to and including "AM" or "PM". IndexOf
                             // points at the space, and +3 covers " AM". For "10:35:28 AM Unit
-                            // started!" it gives 8 + 3 = 11, so the cut is "10:35:28 AM". If a
-                            // marker line holds neither, dtimeName keeps its earlier value, which
-                            // is 0 on the first marker.
+                            // started!" it gives 8 + 3 = 11, so the cut is "10:35:28 AM".
                             dtimeName = s.IndexOf(" AM ") + 3;
                         }
                         else if (s.Contains(" PM "))
                         {
                             dtimeName = s.IndexOf(" PM ") + 3;
+                        }
+                        else
+                        {
+                            // A 24-hour clock: the date and time end at the two spaces before the
+                            // text.
+                            dtimeName = s.IndexOf("  ");
                         }
 
                         //Init New struct
@@ -686,7 +690,7 @@ namespace Q9000.Forms
             string sourceFullName = Global.archiveDrive + "Log\\log.txt";
             // The target is the drive root plus "log-" and the machine name. mDriveInfo is set by
             // tmrUSB_Check, which also shows btnExport only while a drive is found.
-            string targetFullName = mDriveInfo.Name + "log";
+            string targetFullName = Path.Combine(mDriveInfo.RootDirectory.FullName, "log");
             string index = string.Empty;
 
             targetFullName += "-" + Environment.MachineName;
