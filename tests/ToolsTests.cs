@@ -44,8 +44,9 @@ namespace Q9000.Tests
             Instrument.Press(screen, "picBlank");
             Instrument.Sample("190 0\n270 1\n290 1\n900 0\n");
             Instrument.Press(screen, "picMeasure");
+            string project = Global.archiveLocation + "Data/" + Global.projectName.TrimEnd('\\');
             screen.Close();
-            return Global.archiveLocation + "Data/" + Global.projectName.TrimEnd('\\');
+            return project;
         }
 
         /// <summary>A touch on a button column of the File Manager's summary row.</summary>
@@ -174,7 +175,7 @@ namespace Q9000.Tests
                     Assert.Equal("Available", connect("Storage-Room", "wrong-key"));
                     Assert.Contains("Security Key is mis-match", LastDialog());
                     Assert.Equal("Connected", connect("Q9000-Lab", "q9000lab"));
-                    Assert.Equal(OperationalStatus(), "Up");
+                    Assert.Equal("Up", OperationalStatus());
                     using (BinaryReader saved = new BinaryReader(File.OpenRead(Instrument.Archive + "System/Passwdnt.dat")))
                     {
                         Assert.Equal("q9000lab", saved.ReadString());

@@ -146,9 +146,11 @@ namespace Q9000.Classes
                 frm.Location = new System.Drawing.Point(intX / 2, intY / 2);
             }
             frm.Show();
-            // Tag and TopMost are set after Show.
+            // Tag and TopMost are set after Show. A window manager may put a window that turns
+            // topmost under the topmost ones already shown, so it is raised.
             frm.Tag = Global.formTitle;
             frm.TopMost = true;
+            frm.BringToFront();
         }
 
 

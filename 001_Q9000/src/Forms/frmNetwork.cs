@@ -452,6 +452,9 @@ namespace Q9000.Forms
                             return;
                         }
                     }
+                    // Mono keeps the mouse captured by the touched button while its Click runs;
+                    // released, the keyboard's keys get the touches.
+                    picConnect.Capture = false;
                     Keyboard_Full.Output = string.Empty;
                     Keyboard_Full.Title = "(" + m_SSID.SSID + ")Security Key :";
                     Keyboard_Full.Location = new Point(50, 180);

@@ -220,6 +220,7 @@ namespace Q9000.Forms
             this.btnExport.TabIndex = 158;
             this.btnExport.Text = "Export";
             this.btnExport.UseVisualStyleBackColor = true;
+            this.btnExport.Visible = false;
             this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
             // 
             // lblProtected
