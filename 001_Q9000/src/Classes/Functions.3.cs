@@ -36,7 +36,7 @@ namespace Q9000.Classes
         public static bool EngineerKey_Looking()
         {
             DriveInfo drive = SearchUSB();
-            return drive != null && File.Exists(drive.Name + "key.dat");
+            return drive != null && File.Exists(Path.Combine(drive.Name, "key.dat"));
         }
 
         /// <summary>

@@ -93,7 +93,7 @@ namespace Q9000.Forms
                 // "D:\Archive\" gives "D:\MyShare\".
                 if (m_exportDataType == "Standard") { m_exportFilePath = Global.archiveLocation + @"Standard\"; }
                 else if (m_isMyShare) { m_exportFilePath = Path.GetPathRoot(Global.archiveLocation) + @"MyShare\"; }
-                else if (m_driveInfoUSB != null) { m_exportFilePath = m_driveInfoUSB.Name; }
+                else if (m_driveInfoUSB != null) { m_exportFilePath = m_driveInfoUSB.Name.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar; }
                 // Data and SaveScreen share the "Export Data" subfolder, while Standard and
                 // Diagnostic get none.
                 if (m_exportDataType == "Data" || m_exportDataType == "SaveScreen") { m_exportFilePath += "Export Data\\"; }

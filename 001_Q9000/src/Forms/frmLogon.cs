@@ -45,7 +45,7 @@ namespace Q9000.Forms
             mDriveInfo = Functions.SearchUSB();
             if (mDriveInfo != null)
             {
-                string file = mDriveInfo.Name + "key.dat";
+                string file = Path.Combine(mDriveInfo.Name, "key.dat");
                 if (File.Exists(file))
                 {
                     picEngineer.Visible = true;
@@ -398,7 +398,7 @@ namespace Q9000.Forms
                 mDriveInfo = Functions.SearchUSB();
                 if (mDriveInfo != null)
                 {
-                    file = mDriveInfo.Name + "key.dat";
+                    file = Path.Combine(mDriveInfo.Name, "key.dat");
                     if (File.Exists(file))
                     {
                         picEngineer.Visible = true;
