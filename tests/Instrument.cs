@@ -139,9 +139,13 @@ namespace Q9000.Tests
             Touch(screen, handler, control);
         }
 
+        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
         public static object Call(object owner, string method, params object[] args)
         {
-            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+            Type t = owner.GetType();
+            while (t.GetMethod(method, Members) == null) t = t.BaseType;   // a base screen's private handler
+            return t.GetMethod(method, Members).Invoke(owner, args);
         }
 
         /// <summary>Starts the controller-board stand-in (stubs/ControllerBoard/start-board.sh).</summary>
@@ -194,7 +198,9 @@ namespace Q9000.Tests
 
         public static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            Type t = owner.GetType();
+            while (t.GetField(name, Members) == null) t = t.BaseType;
+            return (T)t.GetField(name, Members).GetValue(owner);
         }
 
         /// <summary>Calls a handler of the form as a touch on the control would.</summary>

@@ -13,7 +13,7 @@ namespace Q9000.Tests
     /// results the screen computes, and their export.</summary>
     public class MeasurementTests
     {
-        private static string Bands(params double[] nmAbs)
+        internal static string Bands(params double[] nmAbs)
         {
             string text = "190 0\n";
             for (int i = 0; i < nmAbs.Length; i += 2)
@@ -23,18 +23,18 @@ namespace Q9000.Tests
         }
 
         /// <summary>Within 1 % (the simulated instrument's noise).</summary>
-        private static void Near(double expected, double actual)
+        internal static void Near(double expected, double actual)
         {
             Assert.InRange(actual, expected * 0.99 - 0.005, expected * 1.01 + 0.005);
         }
 
-        private static double Cell(DataGridView grid, int row, int column)
+        internal static double Cell(DataGridView grid, int row, int column)
         {
             return Convert.ToDouble(grid.Rows[row].Cells[column].Value, CultureInfo.InvariantCulture);
         }
 
         /// <summary>Blank, then one measure per sample; the grid of the screen.</summary>
-        private static DataGridView Measure(Form screen, params string[] samples)
+        internal static DataGridView Measure(Form screen, params string[] samples)
         {
             Instrument.Sample(null);
             Instrument.Press(screen, "picBlank");
@@ -51,7 +51,7 @@ namespace Q9000.Tests
 
         /// <summary>Answers the next export dialog (frmExportData) with a new file name; the
         /// file's path in My Share without its extension.</summary>
-        private static string AnswerExport()
+        internal static string AnswerExport()
         {
             string name = "test-" + Guid.NewGuid().ToString("N");
             Instrument.Answers["frmExportData"] = f =>
@@ -63,7 +63,7 @@ namespace Q9000.Tests
         }
 
         /// <summary>Export Data from the table view to My Share; the CSV's lines.</summary>
-        private static string[] Export(Form screen)
+        internal static string[] Export(Form screen)
         {
             string file = AnswerExport() + ".csv";
             Instrument.Press(screen, "tsmData_Table", "tsmItem_Click");
@@ -75,13 +75,13 @@ namespace Q9000.Tests
         }
 
         /// <summary>The fields of the exported record with that number.</summary>
-        private static string[] Row(string[] csv, int record)
+        internal static string[] Row(string[] csv, int record)
         {
             foreach (string line in csv) if (line.StartsWith(record + ",")) return line.Split(',');
             throw new Exception("record " + record + " not exported");
         }
 
-        private static double Number(string field)
+        internal static double Number(string field)
         {
             return double.Parse(field, CultureInfo.InvariantCulture);
         }

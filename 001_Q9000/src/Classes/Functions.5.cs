@@ -108,7 +108,7 @@ namespace Q9000.Classes {
                         }
                         else
                         {
-                            tableFull.Columns.Add("abc6", "Conc. (mg/mL)");
+                            tableFull.Columns.Add("abc6", "Conc. (ng/uL)");
                         }
 
                         tableFull.Columns.Add("abc7", "260/280");

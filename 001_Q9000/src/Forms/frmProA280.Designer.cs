@@ -1106,7 +1106,7 @@ namespace Q9000.Forms
         private System.Windows.Forms.GroupBox grpCuvette;
         private System.Windows.Forms.GroupBox grpButtons;
         private System.Windows.Forms.Panel pnlTable_Full;
-        private System.Windows.Forms.DataGridView gridRecord_Full;
+        protected System.Windows.Forms.DataGridView gridRecord_Full;
         private System.Windows.Forms.Timer tmrClock;
         private System.Windows.Forms.Timer tmrBlank_TimeOut;
         private System.Windows.Forms.SplitContainer spcGraphic;
@@ -1176,7 +1176,7 @@ namespace Q9000.Forms
         private System.Windows.Forms.ToolStripMenuItem tsmCuvette_2mm;
         private System.Windows.Forms.ToolStripMenuItem tsmCuvette_1mm;
         private System.Windows.Forms.ToolStripMenuItem tsmData_Graphic;
-        private System.Windows.Forms.ToolStripMenuItem tsmData_Table;
+        protected System.Windows.Forms.ToolStripMenuItem tsmData_Table;
         private System.Windows.Forms.ToolStripMenuItem tsmExit;
         private System.Windows.Forms.Timer tmrGoHome;
     }
