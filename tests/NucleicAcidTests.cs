@@ -10,16 +10,16 @@ namespace Q9000.Tests
     /// reopened from View History, and their Normalization.</summary>
     public class NucleicAcidTests
     {
-        private static readonly string Sample1 = Bands(230, 0.4, 260, 1.0, 280, 0.5);
-        private static readonly string Sample2 = Bands(230, 0.8, 260, 2.0, 280, 1.25);
+        private static readonly string Sample1 = Bands(230, 1.6, 260, 4.0, 280, 2.0);
+        private static readonly string Sample2 = Bands(230, 3.2, 260, 8.0, 280, 5.0);
 
         /// <summary>Concentration A260 x factor, 260/280, 260/230 of the two samples, newest first.</summary>
         private static void AssertResults(DataGridView grid, double factor)
         {
-            Near(2.0 * factor, Cell(grid, 0, 5));
+            Near(8.0 * factor, Cell(grid, 0, 5));
             Near(1.6, Cell(grid, 0, 6));
             Near(2.5, Cell(grid, 0, 7));
-            Near(1.0 * factor, Cell(grid, 1, 5));
+            Near(4.0 * factor, Cell(grid, 1, 5));
             Near(2.0, Cell(grid, 1, 6));
             Near(2.5, Cell(grid, 1, 7));
         }
@@ -36,7 +36,7 @@ namespace Q9000.Tests
                 string[] csv = Export(screen);
                 Assert.StartsWith("No.,Sample ID,ID#,Sample Type,Ext. Coeff.,Conc. (ng/uL),260/280,260/230", csv[2]);
                 Assert.Equal("dsDNA", Row(csv, 2)[3]);
-                Near(100, Number(Row(csv, 2)[5]));
+                Near(400, Number(Row(csv, 2)[5]));
                 screen.Close();
 
                 screen = Instrument.OpenScreen("NucleicAcid", "picDNA_RNA", "frmNucleicAcid");
@@ -53,16 +53,16 @@ namespace Q9000.Tests
                 Instrument.StartToMenu();
                 Form screen = Instrument.OpenScreen("MicroArray", "picMicroArray_dsDNA", "frmMicroArray");
                 Global.FluorescentDye dye = Global.DyeArray[0];
-                DataGridView grid = Measure(screen, Bands(260, 1.0, 280, 0.5, dye.wave, 0.4));
+                DataGridView grid = Measure(screen, Bands(260, 4.0, 280, 2.0, dye.wave, 1.6));
                 // dsDNA: A260 x 50; dye: 10^7 / extinction x A(10 mm) / 10 in uM.
-                Near(50, Cell(grid, 0, 5));
+                Near(200, Cell(grid, 0, 5));
                 Near(2.0, Cell(grid, 0, 6));
                 Assert.Equal(dye.name, grid.Rows[0].Cells[11].Value);
-                Near(1e7 / dye.extinction * 0.04, Cell(grid, 0, 14));
+                Near(1e7 / dye.extinction * 0.16, Cell(grid, 0, 14));
                 Assert.EndsWith("9.micro", Directory.GetFiles(Global.archiveLocation + "Data/" + Global.projectName.TrimEnd('\\'))[0]);
                 string[] csv = Export(screen);
                 Assert.Contains(",Conc. (ng/uL),", csv[2]);
-                Near(50, Number(Row(csv, 1)[5]));
+                Near(200, Number(Row(csv, 1)[5]));
             });
         }
 
@@ -102,8 +102,8 @@ namespace Q9000.Tests
                     DataGridView grid = Instrument.Field<DataGridView>(f, "gridNormalization");
                     Assert.Equal(2, grid.Rows.Count);
                     Assert.Equal(results.Rows[0].Cells[1].Value, grid.Rows[0].Cells[4].Value);
-                    Near(100, Cell(grid, 0, 3));
-                    Near(50, Cell(grid, 1, 3));
+                    Near(400, Cell(grid, 0, 3));
+                    Near(200, Cell(grid, 1, 3));
                     TextBox volume = Instrument.Field<TextBox>(f, "txtVolumn");
                     Control keypad = Instrument.Field<Control>(f, "Keyboard_Digital");
                     volumes = new string[2];
