@@ -8,14 +8,15 @@
 #
 # Environment: Q9000_BOARD=off starts without the controller board (the program then shows
 # error 9001); Q9000_SPECTROMETER=none without the spectrometer (error 3001); Q9000_SAMPLE=FILE
-# puts a sample (wavelength absorbance points per 10 mm) in the light path. Without DISPLAY the
-# program is shown on a new Xvfb display.
+# puts a sample (wavelength absorbance points per 10 mm) in the light path; Q9000_BUILD=no starts
+# the programs as they are, without building them first (as a software update left them). Without
+# DISPLAY the program is shown on a new Xvfb display.
 set -e
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 PROG=${1:-Q9000}
 
 cd "$ROOT"
-dotnet build Q9000.sln -nologo -v quiet
+[ "$Q9000_BUILD" = no ] || dotnet build Q9000.sln -nologo -v quiet
 make -s -C stubs/native
 cp stubs/native/libwin32stub.so 001_Q9000/bin/Debug/
 

@@ -6,6 +6,7 @@ using System.IO;
 using System.Security.AccessControl;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace Q9000_Update {
     public class frmUpdate : Form {
@@ -131,7 +132,7 @@ namespace Q9000_Update {
             LOG(m_nameCurrentMethod);
 
             m_marker = Get_Mark(out m_pathMarker);
-            m_sourceDirName = Path.GetDirectoryName(m_marker);
+            m_sourceDirName = (m_marker == string.Empty)? string.Empty: Path.GetDirectoryName(m_marker);
             string exePath = m_sourceDirName + "\\" + m_appName + ".exe";
 
             if(m_pathMarker == string.Empty || !File.Exists(m_marker) || exePath == string.Empty || !File.Exists(exePath)) {
@@ -155,19 +156,20 @@ namespace Q9000_Update {
 
             LOG(m_nameCurrentMethod, "Process_Endding");
             Process_Endding();
-            SetFolderACL(m_destDirName, SystemInformation.UserName, FileSystemRights.FullControl, AccessControlType.Allow);
+            if(Environment.OSVersion.Platform == PlatformID.Win32NT)   // Mono has no Windows access control lists
+                SetFolderACL(m_destDirName, SystemInformation.UserName, FileSystemRights.FullControl, AccessControlType.Allow);
 
             m_sourceDirName = Directory.GetParent(m_marker).FullName;
-            #region *** copy files to C: drive ***
-            string destPath = "C:\\app\\" + m_appName + ".exe";
+            #region *** copy files to the running program's folder ***
+            string destPath = m_destDirName + "\\" + m_appName + ".exe";
             string sourcePath = m_sourceDirName + "\\" + m_appName + ".exe";
             FileVersionInfo myFileVersionInfoSource = FileVersionInfo.GetVersionInfo(sourcePath);
             File.Delete(destPath);
             File.Copy(sourcePath, destPath);
             LOG("Copy", "new (" + myFileVersionInfoSource.FileVersion + ") " + sourcePath);
 
-            string destPath2 = "C:\\app\\itextsharp.dll";
-            string sourcePath2 = m_sourceDirName + "\\itextsharp.dll";
+            string destPath2 = m_destDirName + "\\iTextSharp.LGPLv2.Core.dll";
+            string sourcePath2 = m_sourceDirName + "\\iTextSharp.LGPLv2.Core.dll";
             if(!File.Exists(destPath2) && File.Exists(sourcePath2))
                 File.Copy(sourcePath2, destPath2, true);
             #endregion
@@ -176,7 +178,7 @@ namespace Q9000_Update {
             string sourceSysDirName = m_sourceDirName + "\\System\\";
             if(Directory.Exists(sourceSysDirName)) {
                 m_sourceDirName = sourceSysDirName;
-                m_destDirName = "D:\\" + m_appName + "\\System\\";
+                m_destDirName = m_archiveDrive + "System\\";
                 LOG(m_nameCurrentMethod, "System files");
 
                 Copy_Directory();
@@ -192,10 +194,12 @@ namespace Q9000_Update {
             LOG(m_nameCurrentMethod);
 
             foreach(Process item in Process.GetProcesses()) {
-                if(item.ProcessName == m_appName || item.ProcessName == (m_appName + ".vshost")) {
-                    m_destDirName = Directory.GetParent(item.Modules[0].FileName).FullName;
+                // Under Mono the process is the runtime (mono-sgen); its command line names the program.
+                string program = item.ProcessName.StartsWith("mono") ? Array.Find(File.ReadAllText("/proc/" + item.Id + "/cmdline").Split('\0'), a => Path.GetFileName(a) == m_appName + ".exe") : null;
+                if(item.ProcessName == m_appName || item.ProcessName == (m_appName + ".vshost") || program != null) {
+                    m_destDirName = Directory.GetParent(program ?? item.Modules[0].FileName).FullName;
                     item.Kill();
-                    LOG(m_nameCurrentMethod, item.Modules[0].FileName);
+                    LOG(m_nameCurrentMethod, program ?? item.Modules[0].FileName);
                     item.WaitForExit();
                 }
             }
@@ -284,16 +288,14 @@ namespace Q9000_Update {
             string marker = string.Empty;
             bool isPath = false;
 
-            markerPath = "D:\\" + m_appName + "\\System\\" + "Mark.txt";
-            if(!File.Exists(markerPath))
-                markerPath = "E:\\" + m_appName + "\\System\\" + "Mark.txt";
+            markerPath = Path.GetPathRoot(m_archiveDrive) + "_temp_installation\\Mark.xml";   // as Q9000 writes it (UpdateMark_Set)
             if(File.Exists(markerPath))
                 isPath = true;
 
             if(isPath) {
-                StreamReader sr = new StreamReader(markerPath);
-                marker = sr.ReadLine();
-                sr.Close();
+                XmlDocument doc = new XmlDocument();
+                doc.Load(markerPath);
+                marker = doc.SelectSingleNode("SW_Update/Marker").InnerText;
             }
 
             return marker;
@@ -304,9 +306,10 @@ namespace Q9000_Update {
             LOG(m_nameCurrentMethod, marker);
 
             if(path != string.Empty) {
-                StreamWriter sw = new StreamWriter(path);
-                sw.WriteLine(marker);
-                sw.Close();
+                XmlDocument doc = new XmlDocument();
+                doc.Load(path);
+                doc.SelectSingleNode("SW_Update/Marker").InnerText = marker;
+                doc.Save(path);
             }
         }
 

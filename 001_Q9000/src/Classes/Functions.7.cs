@@ -859,7 +859,7 @@ namespace Q9000.Classes
                 tmpUpdate.AppendChild(tmpElement);
 
                 tmpElement = doc.CreateElement("Files");
-                tmpElement.InnerText = "itextsharp.dll";
+                tmpElement.InnerText = "iTextSharp.LGPLv2.Core.dll";
                 tmpUpdate.AppendChild(tmpElement);
 
                 tmpElement = doc.CreateElement("Folders");

@@ -505,7 +505,8 @@ namespace Q9000.Forms
                     string strMessage;
                     strMessage = "Start update processing. (" + m_pathUpdate + m_UpdateApp + ")";
                     Functions.LOG(strMessage);
-                    System.Diagnostics.Process.Start(m_pathUpdate + m_UpdateApp);
+                    // The full path in the system's own form, in which Mono finds the updater's folder (its config and libraries).
+                    System.Diagnostics.Process.Start(Path.GetFullPath(m_pathUpdate + m_UpdateApp));
                 }
             }
             catch (Exception x)

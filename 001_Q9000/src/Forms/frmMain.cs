@@ -184,7 +184,7 @@ namespace Q9000.Forms
                         if (File.Exists(m_marker))
                         {
                             Functions.LOG("Start update processing. (" + m_marker + ")");
-                            System.Diagnostics.Process.Start(m_marker);
+                            System.Diagnostics.Process.Start(Path.GetFullPath(m_marker));
                         }
                         else
                             tmrApp_Startup.Enabled = true;
@@ -545,7 +545,7 @@ namespace Q9000.Forms
             else
             {
                 Functions.LOG("Start update processing. (" + m_marker + ")");
-                System.Diagnostics.Process.Start(m_marker);
+                System.Diagnostics.Process.Start(Path.GetFullPath(m_marker));
             }
 
 
