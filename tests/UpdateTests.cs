@@ -96,6 +96,7 @@ namespace Q9000.Tests
                     Assert.Equal(Newer, Instrument.Field<Label>(about, "lblVersion_MyShare").Text);
                     Button update = Instrument.Field<Button>(about, "btnUpdate");
                     Assert.True(update.Visible && update.Enabled, "no update offered");
+                    Instrument.Dialogs.Clear();
                     Instrument.Touch(about, "btnUpdate_Click", "btnUpdate");
                     Assert.Empty(Instrument.Dialogs);
 
