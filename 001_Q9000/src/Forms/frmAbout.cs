@@ -393,7 +393,7 @@ namespace Q9000.Forms
             }
             else
             {
-                string usbPath = m_DriveInfo.Name + @"SW Update\";
+                string usbPath = Path.Combine(m_DriveInfo.Name, @"SW Update\");
                 string progPath = usbPath + Application.ProductName + ".exe";
 
                 if (File.Exists(usbPath + m_UpdateApp))
@@ -459,7 +459,7 @@ namespace Q9000.Forms
                     picMyShare.Image = Q9000.Properties.Resources.radioUnChecked_Clean;
 
                     m_newVersion = lblVersion_USB.Text;
-                    m_pathUpdate = m_DriveInfo.Name + @"SW Update\";
+                    m_pathUpdate = Path.Combine(m_DriveInfo.Name, @"SW Update\");
                 }
             }
             Update_CheckButton();

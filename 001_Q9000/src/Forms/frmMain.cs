@@ -836,7 +836,7 @@ namespace Q9000.Forms
                     else
                     {
 
-                        localPath = Path.GetPathRoot(USBdrive.Name) + @"SW Update\";
+                        localPath = Path.Combine(USBdrive.Name, @"SW Update\");
                         updateApp = localPath + Application.ProductName + ".exe";
 
                         Functions.LOG(@"Looking @ USB " + localPath);
