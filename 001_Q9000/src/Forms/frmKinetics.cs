@@ -2357,6 +2357,8 @@ namespace Q9000.Forms
             Functions.LOG(Classes.Global.nameCurrentMethod);
 
             Global.kspPath_InProcessing = Global.kspPath;
+            // The scans are read against the blank of the current cuvette size.
+            m_Blank = Global.tempDataBlank;
 
             picSpectrum.Image = m_bgImage_Chart_Layout;
             picWaveMonitor.Image = m_bgImage_Monitor_Layout;
@@ -2531,8 +2533,8 @@ namespace Q9000.Forms
 
                 gridVector.Rows[i].Cells[0].Value = m_Vector[i + m_indexFirstRow]._name;
                 gridVector.Rows[i].Cells[1].Value = m_Vector[i + m_indexFirstRow]._wavelength;
-                gridVector.Rows[i].Cells[2].Value = m_Vector[i + m_indexFirstRow]._timePoint1;
-                gridVector.Rows[i].Cells[3].Value = m_Vector[i + m_indexFirstRow]._timePoint2;
+                gridVector.Rows[i].Cells[2].Value = Global.kinetics_scanPoints[m_Vector[i + m_indexFirstRow]._timePoint1];
+                gridVector.Rows[i].Cells[3].Value = Global.kinetics_scanPoints[m_Vector[i + m_indexFirstRow]._timePoint2];
                 gridVector.Rows[i].Cells[4].Value = m_Vector[i + m_indexFirstRow]._intercept;
                 gridVector.Rows[i].Cells[5].Value = m_Vector[i + m_indexFirstRow]._slope;
 
@@ -2629,7 +2631,7 @@ namespace Q9000.Forms
             Application.DoEvents();
 
             int _col = gridVector.Columns.Count;
-            int _row = m_numberRecords + 1;
+            int _row = m_Vector.Count + 1;
 
             Global.dataForExport = new object[_row, _col];
 
@@ -4431,7 +4433,7 @@ namespace Q9000.Forms
                 {
                     Get_Fittings(Global.curveType, _wave, _tp1, _tp2);
 
-                    gridVector.Rows[i].Cells[4].Value = Global.regressionIntercept.ToString("0.00000");
+                    gridVector.Rows[i].Cells[4].Value = Global.regressionSlope.ToString("0.00000");
                     gridVector.Rows[i].Cells[5].Value = Global.regressionCoefficient.ToString("0.00000");
 
                     int k;
