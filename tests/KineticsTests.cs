@@ -13,10 +13,13 @@ namespace Q9000.Tests
     /// wavelengths, a slope (vector) and its export.</summary>
     public class KineticsTests
     {
-        /// <summary>A sample of absorbance a below 400 nm and b above 420 nm (per 10 mm).</summary>
+        /// <summary>A sample that Kinetics reads as absorbance a below 400 nm and b above 420 nm.
+        /// The simulated instrument has no cuvette path of its own: the sample lies in the path the
+        /// motor set, which Kinetics keeps at its measure position (0.25 mm), a 40th of the 10 mm
+        /// the sample file is written for.</summary>
         private static string Sample(double a, double b)
         {
-            return string.Format(CultureInfo.InvariantCulture, "190 {0}\n400 {0}\n420 {1}\n900 {1}\n", a, b);
+            return string.Format(CultureInfo.InvariantCulture, "190 {0}\n400 {0}\n420 {1}\n900 {1}\n", a * 40, b * 40);
         }
 
         /// <summary>Within 1 % (the simulated instrument's noise).</summary>
@@ -55,19 +58,9 @@ namespace Q9000.Tests
             {
                 Instrument.Call(f, "frmPopupMenu_Activated", f, EventArgs.Empty);   // no window manager here
                 Label entry = Entry(f, text);
-                File.AppendAllText("/tmp/k6/log", "pick " + text + " " + (entry != null) + "\n");
-                if (entry == null) { Dump(f); f.Close(); return; }
+                if (entry == null) { f.Close(); return; }   // fails below, as nothing was picked
                 Instrument.Call(f, "Label_MouseUp", entry, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
             };
-        }
-
-        private static void Dump(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                File.AppendAllText("/tmp/k6/log", c.Name + " v=" + c.Visible + " t=" + c.Text + "\n");
-                Dump(c);
-            }
         }
 
         private static Label Entry(Control parent, string text)
@@ -85,55 +78,34 @@ namespace Q9000.Tests
         public void ProcedureMadeInTheEditorRunsWithTheSampleChangedBetweenScans()
         {
             Instrument.NewArchive();
-            string csv = null;
             Instrument.OnUi(() =>
             {
                 Instrument.StartToMenu();
                 Form screen = Instrument.OpenScreen("Others", "picKinetics", "frmKinetics");
-                File.AppendAllText("/tmp/k6/log", "step 1\n");
 
                 // The editor: two wavelengths, four scans three seconds apart.
                 Instrument.Touch(screen, "picProcedure_MouseUp", "picProcedure_Edit");
-                File.AppendAllText("/tmp/k6/log", "step 2\n");
                 Form editor = Instrument.OpenForm("frmKineticsEditor");
-                File.AppendAllText("/tmp/k6/log", "step 3\n");
                 Type(editor, "txtName", "Fast", "txtText_Click");
-                File.AppendAllText("/tmp/k6/log", "step 4\n");
                 Type(editor, "txtInterval1", "3");
-                File.AppendAllText("/tmp/k6/log", "step 5\n");
                 Type(editor, "txtRepeats1", "4");
-                File.AppendAllText("/tmp/k6/log", "step 6\n");
                 Type(editor, "txtWave1", "340");
-                File.AppendAllText("/tmp/k6/log", "step 7\n");
                 Type(editor, "txtWave2", "500");
-                File.AppendAllText("/tmp/k6/log", "step 8\n");
                 Instrument.Touch(editor, "picButtons_MouseDown", "picSave");
-                File.AppendAllText("/tmp/k6/log", "step 9\n");
                 Assert.True(File.Exists(Global.archiveLocation + "Procedure/Fast.ksp"));
-                File.AppendAllText("/tmp/k6/log", "step 10\n");
                 Instrument.Touch(editor, "picButtons_MouseDown", "picClose");
-                File.AppendAllText("/tmp/k6/log", "step 11\n");
 
                 // Change: the procedure from the list.
                 Pick("Fast");
-                File.AppendAllText("/tmp/k6/log", "step 12\n");
                 Instrument.Touch(screen, "picProcedure_MouseUp", "picProcedure_Change");
-                File.AppendAllText("/tmp/k6/log", "step 13\n");
                 Assert.Equal("Fast", Instrument.Field<TextBox>(screen, "txtProcedure").Text);
-                File.AppendAllText("/tmp/k6/log", "step 14\n");
                 Assert.Equal(new[] { 0, 3, 6, 9 }, Global.kinetics_scanPoints.ToArray());
-                File.AppendAllText("/tmp/k6/log", "step 15\n");
                 Assert.Equal(new[] { 340, 500 }, Global.kinetics_waveRank.ToArray());
-                File.AppendAllText("/tmp/k6/log", "step 16\n");
 
                 Instrument.Sample(null);
-                File.AppendAllText("/tmp/k6/log", "step 17\n");
                 Instrument.Press(screen, "picBlank");
-                File.AppendAllText("/tmp/k6/log", "step 18\n");
                 Instrument.Sample(Sample(0.2, 1.0));
-                File.AppendAllText("/tmp/k6/log", "step 19\n");
                 Instrument.Press(screen, "picMeasure");
-                File.AppendAllText("/tmp/k6/log", "step 20\n");
                 // A new sample after each scan: at 340 nm the absorbance rises by 0.2 a scan.
                 for (int scan = 2; scan <= 4; scan++)
                 {
@@ -142,14 +114,10 @@ namespace Q9000.Tests
                     Instrument.Sample(Sample(0.2 * scan, 1.0 - 0.1 * done));
                 }
                 Assert.True(Instrument.Until(() => !Global.isKineticsInProcessing, 10), "run not done");
-                File.AppendAllText("/tmp/k6/log", "step 21\n");
                 Assert.Equal("Kinetics Processing DONE !", Instrument.Dialogs[Instrument.Dialogs.Count - 1][1]);
-                File.AppendAllText("/tmp/k6/log", "step 22\n");
 
                 double[,] absorbance = Instrument.Field<double[,]>(screen, "m_Absorbance");
-                File.AppendAllText("/tmp/k6/log", "step 23\n");
                 int at340 = Functions.WavelengthToPixel(340), at500 = Functions.WavelengthToPixel(500);
-                File.AppendAllText("/tmp/k6/log", "step 24\n");
                 for (int record = 1; record <= 4; record++)
                 {
                     Near(0.2 * record, absorbance[record, at340]);
@@ -158,57 +126,37 @@ namespace Q9000.Tests
 
                 // Monitor: a vector (slope) at 340 nm from 3 s to 9 s.
                 Instrument.Press(screen, "tsmMonitor", "tsmItem_Click");
-                File.AppendAllText("/tmp/k6/log", "step 25\n");
                 Type(screen, "txtVector_Name", "Rise", "txtSampleID_Click");
-                File.AppendAllText("/tmp/k6/log", "step 26\n");
                 Pick("340");
-                File.AppendAllText("/tmp/k6/log", "step 27\n");
                 Instrument.Call(screen, "txtVector_Wave_Click", Instrument.Field<TextBox>(screen, "txtVector_Wave"), EventArgs.Empty);
-                File.AppendAllText("/tmp/k6/log", "step 28\n");
                 Pick("3");
-                File.AppendAllText("/tmp/k6/log", "step 29\n");
                 Instrument.Call(screen, "txtVector_Time_Click", Instrument.Field<TextBox>(screen, "txtVector_Time1"), EventArgs.Empty);
-                File.AppendAllText("/tmp/k6/log", "step 30\n");
                 Pick("9");
-                File.AppendAllText("/tmp/k6/log", "step 31\n");
                 Instrument.Call(screen, "txtVector_Time_Click", Instrument.Field<TextBox>(screen, "txtVector_Time2"), EventArgs.Empty);
-                File.AppendAllText("/tmp/k6/log", "step 32\n");
                 Instrument.Press(screen, "picVector_Add");
-                File.AppendAllText("/tmp/k6/log", "step 33\n");
+
+                string png = MeasurementTests.AnswerExport() + ".png";
+                Instrument.Press(screen, "picGraphic");   // Save Screen
+                Assert.True(File.Exists(png), "no screen saved");
+                File.Delete(png);
 
                 // Vector: the slope, 0.2 per 3 s.
                 Instrument.Press(screen, "tsmVector", "tsmItem_Click");
-                File.AppendAllText("/tmp/k6/log", "step 34\n");
                 DataGridView grid = Instrument.Field<DataGridView>(screen, "gridVector");
-                File.AppendAllText("/tmp/k6/log", "step 35\n");
                 Assert.Equal("Rise", grid.Rows[0].Cells[0].Value);
-                File.AppendAllText("/tmp/k6/log", "step 36\n");
                 Assert.Equal("340", grid.Rows[0].Cells[1].Value.ToString());
-                File.AppendAllText("/tmp/k6/log", "step 37\n");
                 Assert.Equal("3", grid.Rows[0].Cells[2].Value.ToString());
-                File.AppendAllText("/tmp/k6/log", "step 38\n");
                 Assert.Equal("9", grid.Rows[0].Cells[3].Value.ToString());
-                File.AppendAllText("/tmp/k6/log", "step 39\n");
                 Near(0.2 / 3, double.Parse(grid.Rows[0].Cells[4].Value.ToString(), CultureInfo.InvariantCulture));
-                File.AppendAllText("/tmp/k6/log", "step 40\n");
                 Near(1.0, double.Parse(grid.Rows[0].Cells[5].Value.ToString(), CultureInfo.InvariantCulture));
-                File.AppendAllText("/tmp/k6/log", "step 41\n");
 
-                string name = "test-" + Guid.NewGuid().ToString("N");
-                File.AppendAllText("/tmp/k6/log", "step 42\n");
-                Instrument.Answers["frmExportData"] = f =>
-                {
-                    Instrument.Field<TextBox>(f, "txtFileName").Text = name;
-                    Instrument.Call(f, "picOk_Click", f, EventArgs.Empty);
-                };
-                File.AppendAllText("/tmp/k6/log", "step 43\n");
+                string csv = MeasurementTests.AnswerExport() + ".csv";
                 Instrument.Press(screen, "picMeasure");   // Export Vector
-                csv = "/MyShare/Export Data/" + name + ".csv";
-                File.AppendAllText("/tmp/k6/log", "step 44\n");
+                string row = Array.Find(File.ReadAllLines(csv), line => line.StartsWith("Rise,340,3,9,"));
+                Assert.True(row != null, "vector not exported");
+                Near(0.2 / 3, double.Parse(row.Split(',')[4], CultureInfo.InvariantCulture));
+                File.Delete(csv);
             });
-            foreach (string[] d in Instrument.Dialogs) Console.WriteLine("dialog: " + d[0] + " | " + d[1]);
-            Assert.True(File.Exists(csv), "no export");
-            Console.WriteLine(File.ReadAllText(csv));
         }
 
         [Fact]

@@ -51,7 +51,7 @@ namespace Q9000.Tests
 
         /// <summary>Answers the next export dialog (frmExportData) with a new file name; the
         /// file's path in My Share without its extension.</summary>
-        private static string AnswerExport()
+        internal static string AnswerExport()
         {
             string name = "test-" + Guid.NewGuid().ToString("N");
             Instrument.Answers["frmExportData"] = f =>
