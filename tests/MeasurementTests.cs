@@ -13,7 +13,7 @@ namespace Q9000.Tests
     /// results the screen computes, and their export.</summary>
     public class MeasurementTests
     {
-        private static string Bands(params double[] nmAbs)
+        internal static string Bands(params double[] nmAbs)
         {
             string text = "190 0\n";
             for (int i = 0; i < nmAbs.Length; i += 2)
@@ -51,7 +51,7 @@ namespace Q9000.Tests
 
         /// <summary>Answers the next export dialog (frmExportData) with a new file name; the
         /// file's path in My Share without its extension.</summary>
-        private static string AnswerExport()
+        internal static string AnswerExport()
         {
             string name = "test-" + Guid.NewGuid().ToString("N");
             Instrument.Answers["frmExportData"] = f =>

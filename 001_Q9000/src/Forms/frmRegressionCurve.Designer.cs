@@ -54,6 +54,7 @@ namespace Q9000.Forms
             this.picDelete = new System.Windows.Forms.PictureBox();
             this.picSave = new System.Windows.Forms.PictureBox();
             this.picIgnore = new System.Windows.Forms.PictureBox();
+            this.picExport = new System.Windows.Forms.PictureBox();
             this.tmrClock = new System.Windows.Forms.Timer(this.components);
             this.pnlRegressionCurve.SuspendLayout();
             this.menuStripControl.SuspendLayout();
@@ -76,6 +77,7 @@ namespace Q9000.Forms
             ((System.ComponentModel.ISupportInitialize)(this.picDelete)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picSave)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picIgnore)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picExport)).BeginInit();
             this.SuspendLayout();
             // 
             // lblTitle
@@ -472,6 +474,7 @@ namespace Q9000.Forms
             this.grpButtons.Controls.Add(this.picDelete);
             this.grpButtons.Controls.Add(this.picSave);
             this.grpButtons.Controls.Add(this.picIgnore);
+            this.grpButtons.Controls.Add(this.picExport);
             this.grpButtons.Location = new System.Drawing.Point(6, 40);
             this.grpButtons.Name = "grpButtons";
             this.grpButtons.Size = new System.Drawing.Size(788, 65);
@@ -549,6 +552,20 @@ namespace Q9000.Forms
             this.picIgnore.Paint += new System.Windows.Forms.PaintEventHandler(this.picButtons_Paint);
             this.picIgnore.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picButtons_MouseUp);
             // 
+            // picExport
+            // 
+            this.picExport.Image = Q9000.Properties.Resources.KeyboardBigBtn;
+            this.picExport.Location = new System.Drawing.Point(450, 15);
+            this.picExport.Name = "picExport";
+            this.picExport.Size = new System.Drawing.Size(100, 44);
+            this.picExport.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.picExport.TabIndex = 131;
+            this.picExport.TabStop = false;
+            this.picExport.Tag = "Export";
+            this.picExport.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picButtons_MouseDown);
+            this.picExport.Paint += new System.Windows.Forms.PaintEventHandler(this.picButtons_Paint);
+            this.picExport.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picButtons_MouseUp);
+            // 
             // tmrClock
             // 
             this.tmrClock.Tick += new System.EventHandler(this.tmrClock_Tick);
@@ -594,6 +611,7 @@ namespace Q9000.Forms
             ((System.ComponentModel.ISupportInitialize)(this.picDelete)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picSave)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picIgnore)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picExport)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -625,6 +643,7 @@ namespace Q9000.Forms
         internal System.Windows.Forms.Label lblR_squared;
         private System.Windows.Forms.SplitContainer spcBody;
         private System.Windows.Forms.PictureBox picIgnore;
+        private System.Windows.Forms.PictureBox picExport;
         private System.Windows.Forms.PictureBox picDelete;
         private System.Windows.Forms.PictureBox picSave;
         internal System.Windows.Forms.Label lblStatus_Records;

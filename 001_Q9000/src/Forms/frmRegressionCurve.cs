@@ -116,6 +116,8 @@ namespace Q9000.Forms
 
         private void gridStandards_Initial()
         {
+            // Loading sets the grid up again, so it starts from an empty grid.
+            gridStandards.Columns.Clear();
             gridStandards.Font = new Font("Segoe UI", 9);
             gridStandards.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
             gridStandards.RowTemplate.Height = 39;
@@ -365,8 +367,9 @@ namespace Q9000.Forms
                 else if (e.ColumnIndex == 1 && Global.regression_availableOD[e.RowIndex, e.ColumnIndex-1] == 1)
                 {
                     // An ignored row is crossed out on its name, and its average cell is set to 0
-                    // at paint time.
-                    gridStandards.Rows[e.RowIndex].Cells[3].Value = 0;
+                    // at paint time (once: a new value repaints the cell).
+                    if (!Equals(gridStandards.Rows[e.RowIndex].Cells[3].Value, 0))
+                        gridStandards.Rows[e.RowIndex].Cells[3].Value = 0;
                     dd = true;
                 }
                 if (dd)
@@ -675,7 +678,8 @@ namespace Q9000.Forms
 
                 // The writer is closed before Notepad opens the file so all text is on disk.
                 SW.Close();
-                System.Diagnostics.Process.Start("notepad.exe", PN);
+                // Quoted: the name has a space.
+                System.Diagnostics.Process.Start("notepad.exe", "\"" + PN + "\"");
                 SW.Dispose();
             }
             catch (Exception ex)
@@ -688,7 +692,7 @@ namespace Q9000.Forms
 
             picButtons_Enable();
             this.Enabled = true;
-            picLoad.Image = Q9000.Properties.Resources.KeyboardBigBtn;
+            picExport.Image = Q9000.Properties.Resources.KeyboardBigBtn;
         }
 
         private void Data_Ignore()
