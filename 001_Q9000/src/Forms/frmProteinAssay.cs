@@ -2528,6 +2528,9 @@ namespace Q9000.Forms
         {
             int columnIndex = this.gridStandards.CurrentCell.ColumnIndex;
             int rowIndex = this.gridStandards.CurrentCell.RowIndex;
+            // Mono's grid ends an edit at every touch, so this also runs for the Name column.
+            if (columnIndex != 1)
+                return;
             double num1 = Global.regression_OpticalDensity[rowIndex, 0];
             double num2 = Convert.ToDouble(this.gridStandards.CurrentCell.Value);
             if (rowIndex != 0 && num1 != 0.0 && num2 == 0.0)
