@@ -17,52 +17,6 @@ namespace Q9000.Forms
 {
     public partial class frmDiagnostics : Form
     {
-        #region Shared Variables
-        /// <summary>
-        /// Count of data rows in gridRecord. The grid shows the newest record at row 0, and the
-        /// parallel lists below store the oldest first.
-        /// </summary>
-        private int m_numberRecords;
-        private bool m_isBlankDone;
-        private DlgResult m_dialogResult;
-        private float m_Target;
-        private bool m_cancel;
-
-        /// <summary>
-        /// Blank spectra kept per path length, so switching paths does not reuse a blank taken at
-        /// another path.
-        /// </summary>
-        private double[] m_BlankData_005mm;
-        private double[] m_BlankData_025mm;
-        private double[] m_BlankData_05mm;
-        private double[] m_BlankData_1mm;
-        private double[] m_BlankData_2mm;
-        private double[] m_BlankData_5mm;
-        private double[] m_BlankData_10mm;
-
-        /// <summary>
-        /// Per-path blank flags. m_isBlankDone is reloaded from these whenever the path or mode
-        /// changes.
-        /// </summary>
-        private bool m_isBlankDone_005mm;
-        private bool m_isBlankDone_025mm;
-        private bool m_isBlankDone_05mm;
-        private bool m_isBlankDone_1mm;
-        private bool m_isBlankDone_2mm;
-        private bool m_isBlankDone_5mm;
-        private bool m_isBlankDone_10mm;
-
-        private ToolStripItem m_menuItem;
-        private bool m_isFull_Table;
-        private bool m_isAllow_Delete;
-        private string[] m_DiagnosticRecords;
-        private bool m_isAllow_OpenHistory;
-        private bool m_isHeat_On;
-        private bool m_isStir_On;
-        private string m_currentPath_Micro;
-        private string m_currentPath_Cuvette;
-        #endregion
-
         #region gr (Init)
         private void gridRecord_Initial()
         {
@@ -466,7 +420,6 @@ namespace Q9000.Forms
         #endregion
 
         #region pic Image Setup
-        private int m_valueBaseline;
         private void picBaseline_Click(object sender, EventArgs e)
         {
             m_timeMouseClick = DateTime.Now;
@@ -821,21 +774,5 @@ namespace Q9000.Forms
             m_timeEnableAccess = DateTime.Now;
             Functions.LOG("Blank data collected at is complated!");
         }
-        private bool m_isBlankCycle;
-        /// <summary>
-        /// These lists run parallel to Global.curveNameList, oldest record first, and are indexed
-        /// together in Data_Delete.
-        /// </summary>
-        private List<double> m_350absorbanceList = new List<double>();
-        private List<bool> m_isBlankCycleList = new List<bool>();
-        /// <summary>
-        /// m_Adjust is the stored correction factor for the current path. m_Adjust_New is the
-        /// working value shown beside it in engineer mode.
-        /// </summary>
-        private double m_Adjust;
-        private double m_Adjust_New;
-
-        private DateTime m_timeEnableAccess = DateTime.Now;
-        private DateTime m_timeMouseClick = DateTime.Now;
     }
 }

@@ -20,14 +20,6 @@ namespace Q9000.Forms
     public partial class frmDiagnostics : Form
     {
 
-        static bool m_isBlankDone_005mm, m_isBlankDone_025mm, m_isBlankDone_05mm;
-        /// <summary>
-        /// Static, so blank flags and blank curves outlive this form instance. There is one set per
-        /// optic path, so a blank taken at one path is never applied to another. Each array holds
-        /// Global.archiveCurve.DataSize points.
-        /// </summary>
-        static double[] m_BlankData_005mm = new double[Global.archiveCurve.DataSize], m_BlankData_025mm = new double[Global.archiveCurve.DataSize], m_BlankData_05mm = new double[Global.archiveCurve.DataSize];
-
         private void Update_Displaying()
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
