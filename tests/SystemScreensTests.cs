@@ -13,7 +13,7 @@ namespace Q9000.Tests
     {
         /// <summary>What the next start reads: the spectrometer's stored configuration
         /// (frmStartup), then Dye.dat, Config.xml and Users.dat (frmMain).</summary>
-        private static void Restart()
+        internal static void Restart()
         {
             Global.DyeArray = new Global.FluorescentDye[100];
             Global.numberOfDyes = 0;
