@@ -218,6 +218,28 @@ namespace Q9000.Tests
         }
 
         [Fact]
+        public void DiagnosticsCuvetteSizeNamesThePathAndHeatAndStirDriveTheBoard()
+        {
+            Instrument.NewArchive();
+            Instrument.OnUi(() =>
+            {
+                Instrument.StartToMenu();
+                Form screen = Diagnostics();
+                Instrument.Press(screen, "tsmCuvette", "tsmItem_Click");
+                Assert.Equal("Cuvette", Global.archiveCurve.Acquisition_Mod);
+                Instrument.Touch(screen, "picCuvetteSize_Click", "picCuvetteSize");
+                Assert.Equal("5 mm", Instrument.Field<DataGridView>(screen, "gridRecord").Columns[1].HeaderText);
+
+                // Heat waits for the board's HOT; the stirrer starts low.
+                Instrument.Press(screen, "picHeat", "picHeat_MouseUp");
+                Assert.True(Global.isHeatingNow);
+                Assert.True(Instrument.Until(() => !Global.isHeatingNow, 40), "never hot");
+                Instrument.Touch(screen, "picStirControl_Click", "picStirControl");
+                Assert.True(Instrument.Until(() => Global.COMM.Status.Contains("STIR_LOW"), 5), "stirrer not started");
+            });
+        }
+
+        [Fact]
         public void CheckIntensityPassesTheLampAndFailsItWithTooShortAnIntegrationTime()
         {
             Instrument.NewArchive();
