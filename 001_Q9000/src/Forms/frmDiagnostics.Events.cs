@@ -523,7 +523,7 @@ namespace Q9000.Forms
             #region Cuvette Mod
             // Each press moves to the next cuvette in the cycle 1 → 10 → 5 → 2 → 1 mm. The target
             // scales with path length, so a 1 mm target of 0.4 gives 4.0 at 10 mm. The blank state
-            // and blank data are switched to the ones kept for the new path. A Tag outside these
+            // is switched to the one kept for the new path, and its blank data when it has one. A Tag outside these
             // four values changes nothing.
             string _Mod = picCuvetteSize.Tag.ToString();
             if (_Mod == "1 mm")
@@ -532,7 +532,8 @@ namespace Q9000.Forms
                 m_currentCuvetteMod = "Cuvette10";
                 m_Target = Q9000.Classes.Global.controlParameter.targetAbsorbance_1mm * 10;
                 m_isBlankDone = m_isBlankDone_10mm;
-                Classes.Global.tempDataBlank = m_BlankData_10mm;
+                if (m_isBlankDone)
+                    Classes.Global.tempDataBlank = m_BlankData_10mm;
             }
             else if (_Mod == "10 mm")
             {
@@ -540,7 +541,8 @@ namespace Q9000.Forms
                 m_currentCuvetteMod = "Cuvette5";
                 m_Target = Q9000.Classes.Global.controlParameter.targetAbsorbance_1mm * 5;
                 m_isBlankDone = m_isBlankDone_5mm;
-                Classes.Global.tempDataBlank = m_BlankData_5mm;
+                if (m_isBlankDone)
+                    Classes.Global.tempDataBlank = m_BlankData_5mm;
             }
             else if (_Mod == "5 mm")
             {
@@ -548,7 +550,8 @@ namespace Q9000.Forms
                 m_currentCuvetteMod = "Cuvette2";
                 m_Target = Q9000.Classes.Global.controlParameter.targetAbsorbance_1mm * 2;
                 m_isBlankDone = m_isBlankDone_2mm;
-                Classes.Global.tempDataBlank = m_BlankData_2mm;
+                if (m_isBlankDone)
+                    Classes.Global.tempDataBlank = m_BlankData_2mm;
             }
             else if (_Mod == "2 mm")
             {
@@ -556,7 +559,8 @@ namespace Q9000.Forms
                 m_currentCuvetteMod = "Cuvette1";
                 m_Target = Q9000.Classes.Global.controlParameter.targetAbsorbance_1mm;
                 m_isBlankDone = m_isBlankDone_1mm;
-                Classes.Global.tempDataBlank = m_BlankData_1mm;
+                if (m_isBlankDone)
+                    Classes.Global.tempDataBlank = m_BlankData_1mm;
             }
             #endregion
 
