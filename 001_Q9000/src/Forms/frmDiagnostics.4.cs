@@ -156,6 +156,7 @@ namespace Q9000.Forms
             }
 
             sum = m_350absorbanceList[i];
+            m_Maximum = m_Minimum = sum;
             n = 1;
             for (int j = i + 1; j < m_numberRecords; j++)
             {
