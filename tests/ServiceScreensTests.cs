@@ -109,10 +109,11 @@ namespace Q9000.Tests
                 Assert.True(File.Exists(png), "no screen saved");
                 File.Delete(png);
 
-                // 0.05 mm, target 0.0337: the table is cleared first (its data archived).
-                Instrument.Answers.Remove("frmExportData");
+                // 0.05 mm, target 0.0337: the table is saved and cleared first.
+                string saved = AnswerExport("/MyShare/Export Data/") + ".csv";
                 Instrument.Press(screen, "pic005mm", "picOpticPath_MouseUp");
                 Assert.Equal(0, Instrument.Field<int>(screen, "m_numberRecords"));
+                File.Delete(saved);
                 Measure(screen, 6.74);
                 Assert.Equal("0.0337", Cell(summary, 0, 1));
                 Assert.Equal("Pass", Cell(grid, 0, 1));
