@@ -57,9 +57,7 @@ namespace Q9000.Classes
         /// </summary>
         public static long GetHardDiskFreeSpace(string driveName)
         {
-            int sectorsPerCluster = 0, bytesPerSector = 0, freeClusters = 0, totalClusters = 0;
-            GetDiskFreeSpace(driveName + @":\", ref sectorsPerCluster, ref bytesPerSector, ref freeClusters, ref totalClusters);
-            return (long)sectorsPerCluster * bytesPerSector * freeClusters;
+            return DiskBytes(driveName, true);
         }
 
         /// <summary>
@@ -67,9 +65,14 @@ namespace Q9000.Classes
         /// </summary>
         public static long GetHardDiskSpace(string driveName)
         {
+            return DiskBytes(driveName, false);
+        }
+
+        private static long DiskBytes(string driveName, bool free)
+        {
             int sectorsPerCluster = 0, bytesPerSector = 0, freeClusters = 0, totalClusters = 0;
             GetDiskFreeSpace(driveName + @":\", ref sectorsPerCluster, ref bytesPerSector, ref freeClusters, ref totalClusters);
-            return (long)sectorsPerCluster * bytesPerSector * totalClusters;
+            return (long)sectorsPerCluster * bytesPerSector * (free ? freeClusters : totalClusters);
         }
 
         /// <summary>
