@@ -190,6 +190,9 @@ namespace Q9000.Tests
             return true;
         }
 
+        /// <summary>The text of the last message box the program showed.</summary>
+        public static string LastDialog() { return Dialogs[Dialogs.Count - 1][1]; }
+
         public static Form OpenForm(string name)
         {
             foreach (Form f in Application.OpenForms) if (f.Name == name) return f;

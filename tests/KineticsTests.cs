@@ -22,12 +22,6 @@ namespace Q9000.Tests
             return string.Format(CultureInfo.InvariantCulture, "190 {0}\n400 {0}\n420 {1}\n900 {1}\n", a * 40, b * 40);
         }
 
-        /// <summary>Within 1 % (the simulated instrument's noise).</summary>
-        private static void Near(double expected, double actual)
-        {
-            Assert.InRange(actual, expected * 0.99 - 0.005, expected * 1.01 + 0.005);
-        }
-
         /// <summary>Touches a box of a screen: its keyboard opens, the text is typed and the
         /// keyboard is closed (OK of the keypad, Enter of the full keyboard).</summary>
         private static void Type(Form screen, string box, string text, string handler = "Editing_TextBox_Click")
@@ -114,14 +108,14 @@ namespace Q9000.Tests
                     Instrument.Sample(Sample(0.2 * scan, 1.0 - 0.1 * done));
                 }
                 Assert.True(Instrument.Until(() => !Global.isKineticsInProcessing, 10), "run not done");
-                Assert.Equal("Kinetics Processing DONE !", Instrument.Dialogs[Instrument.Dialogs.Count - 1][1]);
+                Assert.Equal("Kinetics Processing DONE !", Instrument.LastDialog());
 
                 double[,] absorbance = Instrument.Field<double[,]>(screen, "m_Absorbance");
                 int at340 = Functions.WavelengthToPixel(340), at500 = Functions.WavelengthToPixel(500);
                 for (int record = 1; record <= 4; record++)
                 {
-                    Near(0.2 * record, absorbance[record, at340]);
-                    Near(1.0 - 0.1 * (record - 1), absorbance[record, at500]);
+                    MeasurementTests.Near(0.2 * record, absorbance[record, at340]);
+                    MeasurementTests.Near(1.0 - 0.1 * (record - 1), absorbance[record, at500]);
                 }
 
                 // Monitor: a vector (slope) at 340 nm from 3 s to 9 s.
@@ -147,14 +141,14 @@ namespace Q9000.Tests
                 Assert.Equal("340", grid.Rows[0].Cells[1].Value.ToString());
                 Assert.Equal("3", grid.Rows[0].Cells[2].Value.ToString());
                 Assert.Equal("9", grid.Rows[0].Cells[3].Value.ToString());
-                Near(0.2 / 3, double.Parse(grid.Rows[0].Cells[4].Value.ToString(), CultureInfo.InvariantCulture));
-                Near(1.0, double.Parse(grid.Rows[0].Cells[5].Value.ToString(), CultureInfo.InvariantCulture));
+                MeasurementTests.Near(0.2 / 3, double.Parse(grid.Rows[0].Cells[4].Value.ToString(), CultureInfo.InvariantCulture));
+                MeasurementTests.Near(1.0, double.Parse(grid.Rows[0].Cells[5].Value.ToString(), CultureInfo.InvariantCulture));
 
                 string csv = MeasurementTests.AnswerExport() + ".csv";
                 Instrument.Press(screen, "picMeasure");   // Export Vector
                 string row = Array.Find(File.ReadAllLines(csv), line => line.StartsWith("Rise,340,3,9,"));
                 Assert.True(row != null, "vector not exported");
-                Near(0.2 / 3, double.Parse(row.Split(',')[4], CultureInfo.InvariantCulture));
+                MeasurementTests.Near(0.2 / 3, double.Parse(row.Split(',')[4], CultureInfo.InvariantCulture));
                 File.Delete(csv);
             });
         }
@@ -184,7 +178,7 @@ namespace Q9000.Tests
                 Type(editor, "txtWave2", "900");
                 Instrument.Touch(editor, "picButtons_MouseDown", "picSave");
                 Assert.Equal("Out Off Range !", Instrument.Dialogs[Instrument.Dialogs.Count - 1][0]);
-                Assert.Contains("between 200 and 800", Instrument.Dialogs[Instrument.Dialogs.Count - 1][1]);
+                Assert.Contains("between 200 and 800", Instrument.LastDialog());
                 Assert.False(File.Exists(Global.archiveLocation + "Procedure/Wide.ksp"));
             });
         }

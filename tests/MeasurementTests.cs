@@ -50,8 +50,9 @@ namespace Q9000.Tests
         }
 
         /// <summary>Answers the next export dialog (frmExportData) with a new file name; the
-        /// file's path in My Share without its extension.</summary>
-        internal static string AnswerExport()
+        /// file's path in the folder the export goes to (My Share's Export Data unless named)
+        /// without its extension.</summary>
+        internal static string AnswerExport(string folder = "/MyShare/Export Data/")
         {
             string name = "test-" + Guid.NewGuid().ToString("N");
             Instrument.Answers["frmExportData"] = f =>
@@ -59,7 +60,7 @@ namespace Q9000.Tests
                 Instrument.Field<TextBox>(f, "txtFileName").Text = name;
                 Instrument.Call(f, "picOk_Click", f, EventArgs.Empty);
             };
-            return "/MyShare/Export Data/" + name;
+            return folder + name;
         }
 
         /// <summary>Export Data from the table view to My Share; the CSV's lines.</summary>

@@ -104,7 +104,7 @@ namespace Q9000.Tests
                 Standard(screen, 0, 0, Line(0));
                 Cell(screen, 1, 0);
                 Instrument.Press(screen, "picMeasure");
-                Assert.Equal("Please enter the concentration value.", Instrument.Dialogs[Instrument.Dialogs.Count - 1][1]);
+                Assert.Equal("Please enter the concentration value.", Instrument.LastDialog());
                 Assert.Equal(0.0, Global.regression_OpticalDensity[1, 1]);
                 Assert.False(Instrument.Field<PictureBox>(screen, "picSample").Visible);
 

@@ -32,20 +32,6 @@ namespace Q9000.Tests
             Assert.InRange(double.Parse(actual, CultureInfo.InvariantCulture), expected * 0.99 - 0.002, expected * 1.01 + 0.002);
         }
 
-        private static string LastDialog() { return Instrument.Dialogs[Instrument.Dialogs.Count - 1][1]; }
-
-        /// <summary>Answers the next export dialog with a new file name; its path without extension.</summary>
-        private static string AnswerExport(string folder)
-        {
-            string name = "test-" + Guid.NewGuid().ToString("N");
-            Instrument.Answers["frmExportData"] = f =>
-            {
-                Instrument.Field<TextBox>(f, "txtFileName").Text = name;
-                Instrument.Call(f, "picOk_Click", f, EventArgs.Empty);
-            };
-            return folder + name;
-        }
-
         private static void EngineerLogon()
         {
             frmLogon logon = new frmLogon();
@@ -104,13 +90,13 @@ namespace Q9000.Tests
                 Near(0.45 - 0.337, Cell(summary, 5, 1));
                 Near(Math.Sqrt(2.0 / 9) * (0.45 - 0.337), Cell(summary, 6, 1));
 
-                string png = AnswerExport("/MyShare/Export Data/") + ".png";
+                string png = MeasurementTests.AnswerExport() + ".png";
                 Instrument.Press(screen, "picGraphic");
                 Assert.True(File.Exists(png), "no screen saved");
                 File.Delete(png);
 
                 // 0.05 mm, target 0.0337: the table is saved and cleared first.
-                string saved = AnswerExport("/MyShare/Export Data/") + ".csv";
+                string saved = MeasurementTests.AnswerExport() + ".csv";
                 Instrument.Press(screen, "pic005mm", "picOpticPath_MouseUp");
                 Assert.Equal(0, Instrument.Field<int>(screen, "m_numberRecords"));
                 File.Delete(saved);
@@ -141,7 +127,7 @@ namespace Q9000.Tests
                 Assert.Equal(1, Instrument.Field<int>(screen, "m_numberRecords"));
                 Near(0.225, Cell(Instrument.Field<DataGridView>(screen, "gridSummary"), 2, 1));
 
-                string csv = AnswerExport("/MyShare/Export Data/") + ".csv";
+                string csv = MeasurementTests.AnswerExport() + ".csv";
                 Instrument.Press(screen, "picMeasure_Standard");   // Export
                 string[] lines = File.ReadAllLines(csv);
                 File.Delete(csv);
@@ -172,7 +158,7 @@ namespace Q9000.Tests
                 Near(0.225, Cell(history, 0, 3));
                 Assert.Equal("CCE : 1", Instrument.Field<Label>(screen, "lblValueCCE").Text);
 
-                csv = AnswerExport("/MyShare/Export Data/") + ".csv";
+                csv = MeasurementTests.AnswerExport() + ".csv";
                 Instrument.Press(screen, "picExport_History", "picButtonsHistory_MouseDown");
                 Assert.Equal(File.ReadAllText(archived[0]), File.ReadAllText(csv));
                 File.Delete(csv);
@@ -284,7 +270,7 @@ namespace Q9000.Tests
                 Instrument.Field<TextBox>(cce, "txtTimer360_1").Text = "15000";
                 Instrument.Field<TextBox>(cce, "txtTimer360_2").Text = "15000";
                 Instrument.Touch(cce, "picButtons_MouseUp", "picOk");
-                Assert.Equal("The 2 of \"0.25 mm\" values are not match.", LastDialog());
+                Assert.Equal("The 2 of \"0.25 mm\" values are not match.", Instrument.LastDialog());
                 Instrument.Field<TextBox>(cce, "txtRatio02_2").Text = "1100";
                 Instrument.Touch(cce, "picButtons_MouseUp", "picOk");
                 Assert.Null(Instrument.OpenForm("frmUpdateCCE"));
@@ -321,9 +307,9 @@ namespace Q9000.Tests
                 Assert.Equal("3", Instrument.Field<Label>(report, "lblReplicates_025").Text);
 
                 Instrument.Touch(report, "picReport_Close_MouseDown", "picReport_Create");
-                Assert.Equal("There must be a person name who creates the report .", LastDialog());
+                Assert.Equal("There must be a person name who creates the report .", Instrument.LastDialog());
                 Instrument.Field<TextBox>(report, "txtReportedBy").Text = "Tester";
-                string pdf = AnswerExport("/MyShare/") + ".pdf";
+                string pdf = MeasurementTests.AnswerExport("/MyShare/") + ".pdf";
                 Instrument.Touch(report, "picReport_Close_MouseDown", "picReport_Create");
                 Assert.True(File.Exists(Instrument.Archive + "System/report/" + Path.GetFileName(pdf)));
                 PdfReader reader = new PdfReader(pdf);

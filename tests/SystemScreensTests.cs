@@ -32,8 +32,6 @@ namespace Q9000.Tests
             return Instrument.OpenScreen(page, button, form, "picDiagnostics_Click");
         }
 
-        private static string LastDialog() { return Instrument.Dialogs[Instrument.Dialogs.Count - 1][1]; }
-
         private static void Set(Form form, string box, string text) { Instrument.Field<TextBox>(form, box).Text = text; }
 
         [Fact]
@@ -99,7 +97,7 @@ namespace Q9000.Tests
                     Assert.Equal(Global.currentTimeZoneID, File.ReadAllText(archive + "timezone").Trim());
 
                     Instrument.Touch(settings, "btnClose_Click", "btnClose");
-                    Assert.Equal("The system need re-boot to apply the new time zone.", LastDialog());
+                    Assert.Equal("The system need re-boot to apply the new time zone.", Instrument.LastDialog());
                 });
                 // The file frmMain applies at the next start.
                 Assert.Equal(Global.currentTimeZoneID, File.ReadAllLines(@"D:\" + Application.ProductName + @"\System\TimeZone.txt")[0]);
@@ -129,11 +127,11 @@ namespace Q9000.Tests
                 Form logon = Menu("SystemSet", "picChangePassword", "frmLogon");
                 Assert.True(Instrument.Field<Panel>(logon, "pnlChangePassword").Visible);
                 ChangePassword(logon, "wrong1", "second2");
-                Assert.EndsWith("The current password is wrong.", LastDialog());
+                Assert.EndsWith("The current password is wrong.", Instrument.LastDialog());
                 ChangePassword(logon, "first1", "short");
-                Assert.StartsWith("Wrong Password !\r\n\nThe new password is too short.", LastDialog());
+                Assert.StartsWith("Wrong Password !\r\n\nThe new password is too short.", Instrument.LastDialog());
                 ChangePassword(logon, "first1", "second2");
-                Assert.Equal("Password is successful changed.", LastDialog());
+                Assert.Equal("Password is successful changed.", Instrument.LastDialog());
 
                 Restart();
                 Assert.False(Global.USER.IsValidUser("admin", "first1"));
@@ -164,7 +162,7 @@ namespace Q9000.Tests
                     Set(users, "txtUserName", uid + " B");
                     Instrument.Touch(users, "picAdd_MouseUp", "picAdd");
                 }
-                Assert.Equal("bob is already existing.", LastDialog());
+                Assert.Equal("bob is already existing.", Instrument.LastDialog());
                 Assert.Equal(2, grid.Rows.Count);
                 Global.USER.Change_Password("bob", "bobpass1");
 
@@ -177,10 +175,10 @@ namespace Q9000.Tests
                 Instrument.Touch(users, "picAdd_MouseUp", "picEdit");
                 type.Stop();
                 Instrument.Touch(users, "picAdd_MouseUp", "picResetPassword");
-                Assert.Equal("Password is successful reset.", LastDialog());
+                Assert.Equal("Password is successful reset.", Instrument.LastDialog());
                 Select(grid, 1);
                 Instrument.Touch(users, "picAdd_MouseUp", "picDelete");
-                Assert.Equal("User 'carl' has been removed.", LastDialog());
+                Assert.Equal("User 'carl' has been removed.", Instrument.LastDialog());
 
                 Restart();
                 Assert.Equal(2, Global.USER.NumberUsers);
@@ -210,7 +208,7 @@ namespace Q9000.Tests
                 string stored = File.ReadAllText(eeprom);
                 Set(cfg, "txtIntegrationTime360", "5");
                 Instrument.Touch(cfg, "btnOK_Click", "btnOK");
-                Assert.Equal("Integration Time 360 is out of range (10 - 65535000).", LastDialog());
+                Assert.Equal("Integration Time 360 is out of range (10 - 65535000).", Instrument.LastDialog());
                 Assert.Equal(stored, File.ReadAllText(eeprom));
 
                 for (int i = 0; i < 3; i++) Instrument.Touch(cfg, "txtModelNumber_Click", "txtModelNumber");
@@ -256,10 +254,10 @@ namespace Q9000.Tests
                 Instrument.Touch(dye, "picButtons_MouseDown", "picNew");
                 grid.Rows[4].Cells[1].Value = "";
                 Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
-                Assert.Equal("The Dye Name (#5) is required.", LastDialog());
+                Assert.Equal("The Dye Name (#5) is required.", Instrument.LastDialog());
                 grid.Rows[4].Cells[1].Value = "MyDye";
                 Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
-                Assert.Equal("Dye data save is completed.", LastDialog());
+                Assert.Equal("Dye data save is completed.", Instrument.LastDialog());
                 dye.Close();
 
                 Restart();

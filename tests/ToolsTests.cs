@@ -17,8 +17,6 @@ namespace Q9000.Tests
     {
         private const string Usb = "/media/Q9000-USB";
 
-        private static string LastDialog() { return Instrument.Dialogs[Instrument.Dialogs.Count - 1][1]; }
-
         private static bool Shell(string command)
         {
             Process p = Process.Start(new ProcessStartInfo("sh", "-c \"" + command + "\"") { UseShellExecute = false });
@@ -85,7 +83,7 @@ namespace Q9000.Tests
                     int dialogs = Instrument.Dialogs.Count;
                     Summary(manager, 4, 5);
                     Assert.True(Instrument.Until(() => Instrument.Dialogs.Count == dialogs + 1, 30), "no export");
-                    Assert.Contains("exported successfully", LastDialog());
+                    Assert.Contains("exported successfully", Instrument.LastDialog());
                     exported = Directory.GetFiles(Usb + "/Exported/Project");
                     Assert.Contains(Path.GetFileName(results[0]), Array.ConvertAll(exported, Path.GetFileName));
 
@@ -96,7 +94,7 @@ namespace Q9000.Tests
                     Summary(manager, 4, 4);
                     Assert.True(Instrument.Until(() => Instrument.Dialogs.Count == dialogs + 3, 30), "no delete");
                     Assert.Contains("remve from this system", Instrument.Dialogs[dialogs + 1][1]);
-                    Assert.Contains("removed successfully", LastDialog());
+                    Assert.Contains("removed successfully", Instrument.LastDialog());
                     Assert.False(Directory.Exists(project));
                     Assert.Equal(0, summary.Rows[4].Cells[1].Value);
                 });
@@ -173,7 +171,7 @@ namespace Q9000.Tests
                     };
 
                     Assert.Equal("Available", connect("Storage-Room", "wrong-key"));
-                    Assert.Contains("Security Key is mis-match", LastDialog());
+                    Assert.Contains("Security Key is mis-match", Instrument.LastDialog());
                     Assert.Equal("Connected", connect("Q9000-Lab", "q9000lab"));
                     Assert.Equal("Up", OperationalStatus());
                     using (BinaryReader saved = new BinaryReader(File.OpenRead(Instrument.Archive + "System/Passwdnt.dat")))
@@ -229,7 +227,7 @@ namespace Q9000.Tests
                     Assert.True(Instrument.Until(() => export.Visible, 10), "no USB drive");
                     Instrument.Call(log, "btnExport_Click", export, EventArgs.Empty);
                     // "Log exportation is succefulss (/media/Q9000-USB/log-HOST.txt) ! "
-                    exported = LastDialog().Split('(', ')')[1];
+                    exported = Instrument.LastDialog().Split('(', ')')[1];
                     Assert.StartsWith(Usb + "/log-" + Environment.MachineName, exported);
                     Assert.Equal(File.ReadAllText(Instrument.Archive + "Log/log.txt"), File.ReadAllText(exported));
                 });
