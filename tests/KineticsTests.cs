@@ -129,10 +129,7 @@ namespace Q9000.Tests
                 Instrument.Call(screen, "txtVector_Time_Click", Instrument.Field<TextBox>(screen, "txtVector_Time2"), EventArgs.Empty);
                 Instrument.Press(screen, "picVector_Add");
 
-                string png = MeasurementTests.AnswerExport() + ".png";
-                Instrument.Press(screen, "picGraphic");   // Save Screen
-                Assert.True(File.Exists(png), "no screen saved");
-                File.Delete(png);
+                MeasurementTests.SaveScreen(screen);
 
                 // Vector: the slope, 0.2 per 3 s.
                 Instrument.Press(screen, "tsmVector", "tsmItem_Click");

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
@@ -61,6 +62,38 @@ namespace Q9000.Tests
                 Instrument.Call(f, "picOk_Click", f, EventArgs.Empty);
             };
             return folder + name;
+        }
+
+        /// <summary>Save Screen through the export dialog: the PNG holds the screen, not the
+        /// dialog (where its keyboard stood, the picture matches the screen shown afterwards).</summary>
+        internal static void SaveScreen(Form screen)
+        {
+            string png = AnswerExport() + ".png";
+            Action<Form> answer = Instrument.Answers["frmExportData"];
+            Rectangle keys = Rectangle.Empty;
+            int ticks = 0;
+            Instrument.Answers["frmExportData"] = f =>
+            {
+                // Answered on a later tick, once the dialog stands drawn on the display.
+                if (++ticks < 4) return;
+                keys = Instrument.Field<Control>(f, "fullKeyboard1").Bounds;
+                keys.Offset(f.Location.X - screen.Location.X, f.Location.Y - screen.Location.Y);
+                answer(f);
+            };
+            Instrument.Press(screen, "picGraphic");
+            Assert.True(File.Exists(png), "no screen saved");
+            Instrument.Until(() => false, 2);
+            using (Bitmap saved = new Bitmap(png))
+            using (Bitmap shown = new Bitmap(saved.Width, saved.Height))
+            {
+                using (Graphics g = Graphics.FromImage(shown)) g.CopyFromScreen(screen.Location, Point.Empty, shown.Size);
+                int differ = 0, all = 0;
+                for (int x = keys.Left; x < keys.Right; x += 4)
+                    for (int y = keys.Top; y < keys.Bottom; y += 4, all++)
+                        if (saved.GetPixel(x, y) != shown.GetPixel(x, y)) differ++;
+                Assert.True(all > 0 && differ * 20 < all, differ + " of " + all + " points differ from the screen");
+            }
+            File.Delete(png);
         }
 
         /// <summary>Export Data from the table view to My Share; the CSV's lines.</summary>
@@ -175,10 +208,7 @@ namespace Q9000.Tests
                 Near(2.5, Cell(grid, 1, 4));
                 Assert.EndsWith("9.uv", Results()[0]);
 
-                string png = AnswerExport() + ".png";
-                Instrument.Press(screen, "picGraphic");
-                Assert.True(File.Exists(png), "no screen saved");
-                File.Delete(png);
+                SaveScreen(screen);
 
                 string[] csv = Export(screen);
                 Assert.Equal("450", Row(csv, 1)[3]);

@@ -1076,6 +1076,13 @@ namespace Q9000.Classes
         #region ScreenCapture
         public static void Screen_Capture(string destPath, Form screen, Panel board)
         {
+            // Under X a dialog closed just before leaves the display, and the screen repaints
+            // where it stood, only as their events come in, so they are let in first.
+            for (int i = 0; i < 25; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
             screen.Refresh();
             try
             {
