@@ -206,6 +206,15 @@ namespace Q9000.Tests
             return (T)t.GetField(name, Members).GetValue(owner);
         }
 
+        /// <summary>Touches a key of a touch keyboard: its MouseDown and MouseUp, with every
+        /// handler that the program joins to them.</summary>
+        public static void Key(Control keyboard, string key)
+        {
+            MouseEventArgs touch = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
+            Call(Field<Control>(keyboard, key), "OnMouseDown", touch);
+            Call(Field<Control>(keyboard, key), "OnMouseUp", touch);
+        }
+
         /// <summary>Calls a handler of the form as a touch on the control would.</summary>
         public static void Touch(Form form, string handler, string control)
         {

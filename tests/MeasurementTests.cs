@@ -194,12 +194,21 @@ namespace Q9000.Tests
             {
                 Instrument.StartToMenu();
                 Form screen = Instrument.OpenScreen("Others", "picUV_Vis", "frmUV_VIS");
-                // The wavelength is typed on the screen's keypad into txtWave.
+                // The wavelength is typed on the screen's keypad into txtWave: Del three times
+                // from the caret before the 3 empties it, which OK refuses, then 450.
                 Instrument.Touch(screen, "Editing_TextBox_Click", "txtWave");
-                Instrument.Field<TextBox>(screen, "txtWave").Text = "450";
-                Assert.Equal(450, Global.waveObserved);
+                TextBox wave = Instrument.Field<TextBox>(screen, "txtWave");
+                wave.Select();
+                wave.Select(0, 0);
                 Control keypad = Instrument.Field<Control>(screen, "Keyboard_Digital");
-                Instrument.Call(keypad, "picNumberKey_MouseDown", Instrument.Field<object>(keypad, "picOK"), null);
+                for (int i = 0; i < 3; i++) Instrument.Key(keypad, "picDel");
+                Assert.Equal("", wave.Text);
+                Instrument.Key(keypad, "picOK");
+                Assert.StartsWith("The value should be between", Instrument.LastDialog());
+                Assert.True(keypad.Visible);
+                wave.Text = "450";
+                Assert.Equal(450, Global.waveObserved);
+                Instrument.Key(keypad, "picOK");
                 Assert.False(keypad.Visible);
 
                 DataGridView grid = Measure(screen, Bands(450, 2.5, 350, 1), Bands(450, 0.8, 350, 1));

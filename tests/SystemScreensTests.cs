@@ -256,6 +256,20 @@ namespace Q9000.Tests
                 Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
                 Assert.Equal("The Dye Name (#5) is required.", Instrument.LastDialog());
                 grid.Rows[4].Cells[1].Value = "MyDye";
+                // The nm cell (550) edited on the keypad: Del three times empties it, which Save
+                // refuses, then 600.
+                grid.CurrentCell = grid.Rows[4].Cells[3];
+                Instrument.Call(dye, "gridDyeList_CellClick", grid, new DataGridViewCellEventArgs(3, 4));
+                grid.BeginEdit(false);
+                TextBox cell = (TextBox)grid.EditingControl;
+                cell.Select(0, 0);
+                Control keypad = Instrument.Field<Control>(dye, "Keyboard_Digital");
+                for (int i = 0; i < 3; i++) Instrument.Key(keypad, "picDel");
+                Assert.Equal("", cell.Text);
+                Instrument.Key(keypad, "picOK");
+                Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
+                Assert.Equal("The wave length is not empty.", Instrument.LastDialog());
+                cell.Text = "600";
                 Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
                 Assert.Equal("Dye data save is completed.", Instrument.LastDialog());
                 dye.Close();
@@ -263,6 +277,7 @@ namespace Q9000.Tests
                 Restart();
                 Assert.Equal(5, Global.numberOfDyes);
                 Assert.Equal("MyDye", Global.DyeArray[4].name);
+                Assert.Equal(600, Global.DyeArray[4].wave);
                 Assert.Equal("*", Global.DyeArray[0].asterisk);
 
                 dye = Menu("Utilities", "picDyeEditor", "frmDye");

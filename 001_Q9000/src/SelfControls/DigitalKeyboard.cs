@@ -63,7 +63,7 @@ namespace Q9000.SelfControls
             // Delete is sent once at once, then tmrStart is armed so holding repeats it.
             if (pic.Name == "picDel")
             {
-                SendKeys.Send("{DEL}");
+                Send(this, "{DEL}");
 
                 m_count = 0;
                 m_cmd = "{DEL}";
@@ -209,8 +209,36 @@ namespace Q9000.SelfControls
 
         private void tmrProcess_Tick(object sender, EventArgs e)
         {
-            SendKeys.Send(m_cmd);
+            Send(this, m_cmd);
             return;
+        }
+
+        /// <summary>
+        /// Sends the keys to the focused control. Mono's SendKeys types Delete ({DEL}, {DELETE})
+        /// as the "." key (both are code 46), so Delete removes the selection, or the character
+        /// after the caret, of the focused text box or grid cell editor itself. As on Windows, it
+        /// does nothing to a read-only box or to a grid cell that is not being edited.
+        /// </summary>
+        internal static void Send(Control keyboard, string keys)
+        {
+            if (keys != "{DEL}" && keys != "{DELETE}")
+            {
+                SendKeys.Send(keys);
+                return;
+            }
+            Control focused = keyboard.FindForm();
+            while (focused is ContainerControl && ((ContainerControl) focused).ActiveControl != null)
+            {
+                focused = ((ContainerControl) focused).ActiveControl;
+            }
+            if (focused is DataGridView)
+            {
+                focused = ((DataGridView) focused).EditingControl;
+            }
+            TextBoxBase box = focused as TextBoxBase;
+            if (box == null || box.ReadOnly) return;
+            if (box.SelectionLength == 0) box.SelectionLength = 1;
+            box.SelectedText = string.Empty;
         }
 
         protected override void Dispose(bool disposing)

@@ -58,7 +58,7 @@ namespace Q9000.SelfControls
             }
             else if (pic.Name == "picDel")
             {
-                System.Windows.Forms.SendKeys.Send("{DEL}");
+                DigitalKeyboard.Send(this, "{DEL}");
                 m_count = 0;
                 m_cmd = "{DEL}";
                 tmrStart.Enabled = true;
@@ -179,7 +179,7 @@ namespace Q9000.SelfControls
         {
             // Resends the held key every 50 ms, about 20 keystrokes a second, until MouseUp stops
             // the timer.
-            SendKeys.Send(m_cmd);
+            DigitalKeyboard.Send(this, m_cmd);
         }
     }
 }

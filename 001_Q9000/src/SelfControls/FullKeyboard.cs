@@ -294,7 +294,7 @@ namespace Q9000.SelfControls
                     str = " ";
                     break;
             }
-            SendKeys.Send(str);
+            DigitalKeyboard.Send(this, str);
         }
 
         /// <summary>
@@ -680,7 +680,7 @@ namespace Q9000.SelfControls
         /// </summary>
         private void tmrProcess_Tick(object sender, EventArgs e)
         {
-            SendKeys.Send(this.m_cmd);
+            DigitalKeyboard.Send(this, this.m_cmd);
         }
 
         protected override void Dispose(bool disposing)
