@@ -90,10 +90,7 @@ namespace Q9000.Tests
                 Near(0.45 - 0.337, Cell(summary, 5, 1));
                 Near(Math.Sqrt(2.0 / 9) * (0.45 - 0.337), Cell(summary, 6, 1));
 
-                string png = MeasurementTests.AnswerExport() + ".png";
-                Instrument.Press(screen, "picGraphic");
-                Assert.True(File.Exists(png), "no screen saved");
-                File.Delete(png);
+                MeasurementTests.SaveScreen(screen);
 
                 // 0.05 mm, target 0.0337: the table is saved and cleared first.
                 string saved = MeasurementTests.AnswerExport() + ".csv";
