@@ -241,6 +241,26 @@ namespace Q9000.Tests
             });
         }
 
+        /// <summary>Edits row 5's nm cell on the keypad: Del three times from its start, OK,
+        /// and Save's refusal of the empty cell. Returns the cell's editor.</summary>
+        private static TextBox EmptyNmOnKeypad(Form dye)
+        {
+            DataGridView grid = Instrument.Field<DataGridView>(dye, "gridDyeList");
+            grid.CurrentCell = grid.Rows[4].Cells[3];
+            Instrument.Call(dye, "gridDyeList_CellClick", grid, new DataGridViewCellEventArgs(3, 4));
+            grid.BeginEdit(false);
+            TextBox cell = (TextBox)grid.EditingControl;
+            cell.Select(0, 0);
+            Control keypad = Instrument.Field<Control>(dye, "Keyboard_Digital");
+            for (int i = 0; i < 3; i++) Instrument.Key(keypad, "picDel");
+            Assert.Equal("", cell.Text);
+            Instrument.Key(keypad, "picOK");
+            Assert.False(keypad.Visible);
+            Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
+            Assert.Equal("The wave length is not empty.", Instrument.LastDialog());
+            return cell;
+        }
+
         [Fact]
         public void DyeEditorRefusesEmptyNameAndKeepsNewAndDeletedDyesInDyeDat()
         {
@@ -256,20 +276,8 @@ namespace Q9000.Tests
                 Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
                 Assert.Equal("The Dye Name (#5) is required.", Instrument.LastDialog());
                 grid.Rows[4].Cells[1].Value = "MyDye";
-                // The nm cell (550) edited on the keypad: Del three times empties it, which Save
-                // refuses, then 600.
-                grid.CurrentCell = grid.Rows[4].Cells[3];
-                Instrument.Call(dye, "gridDyeList_CellClick", grid, new DataGridViewCellEventArgs(3, 4));
-                grid.BeginEdit(false);
-                TextBox cell = (TextBox)grid.EditingControl;
-                cell.Select(0, 0);
-                Control keypad = Instrument.Field<Control>(dye, "Keyboard_Digital");
-                for (int i = 0; i < 3; i++) Instrument.Key(keypad, "picDel");
-                Assert.Equal("", cell.Text);
-                Instrument.Key(keypad, "picOK");
-                Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
-                Assert.Equal("The wave length is not empty.", Instrument.LastDialog());
-                cell.Text = "600";
+                // The nm cell (550) emptied on the keypad, which Save refuses, then 600.
+                EmptyNmOnKeypad(dye).Text = "600";
                 Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
                 Assert.Equal("Dye data save is completed.", Instrument.LastDialog());
                 dye.Close();
@@ -279,6 +287,15 @@ namespace Q9000.Tests
                 Assert.Equal("MyDye", Global.DyeArray[4].name);
                 Assert.Equal(600, Global.DyeArray[4].wave);
                 Assert.Equal("*", Global.DyeArray[0].asterisk);
+
+                // The same on the saved dye: the emptied cell counts as a change, then 610.
+                dye = Menu("Utilities", "picDyeEditor", "frmDye");
+                EmptyNmOnKeypad(dye).Text = "610";
+                Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
+                Assert.Equal("Dye data save is completed.", Instrument.LastDialog());
+                dye.Close();
+                Restart();
+                Assert.Equal(610, Global.DyeArray[4].wave);
 
                 dye = Menu("Utilities", "picDyeEditor", "frmDye");
                 grid = Instrument.Field<DataGridView>(dye, "gridDyeList");

@@ -665,6 +665,10 @@ namespace Q9000.Forms
                 // Built-in dyes are not edited, so they are not compared.
                 if (Global.DyeArray[i].asterisk != "*")
                 {
+                    // An emptied cell is a change, which Save refuses with its own message.
+                    for (int j = 2; j <= 5; j++)
+                        if (gridDyeList.Rows[i].Cells[j].EditedFormattedValue.ToString() == "") return true;
+
                     if (Global.DyeArray[i].name != gridDyeList.Rows[i].Cells[1].EditedFormattedValue.ToString() ||
                        Global.DyeArray[i].wave != Convert.ToInt32(gridDyeList.Rows[i].Cells[3].EditedFormattedValue) ||
                        Global.DyeArray[i].correction260 != Convert.ToSingle(gridDyeList.Rows[i].Cells[4].EditedFormattedValue) ||
