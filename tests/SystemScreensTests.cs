@@ -241,23 +241,23 @@ namespace Q9000.Tests
             });
         }
 
-        /// <summary>Edits row 5's nm cell on the keypad: Del three times from its start, OK,
-        /// and Save's refusal of the empty cell. Returns the cell's editor.</summary>
-        private static TextBox EmptyNmOnKeypad(Form dye)
+        /// <summary>Edits a cell of row 5 on the keypad: Del from its start until it is empty,
+        /// OK, and Save's refusal of the empty cell. Returns the cell's editor.</summary>
+        private static TextBox EmptyOnKeypad(Form dye, int column, string refusal)
         {
             DataGridView grid = Instrument.Field<DataGridView>(dye, "gridDyeList");
-            grid.CurrentCell = grid.Rows[4].Cells[3];
-            Instrument.Call(dye, "gridDyeList_CellClick", grid, new DataGridViewCellEventArgs(3, 4));
+            grid.CurrentCell = grid.Rows[4].Cells[column];
+            Instrument.Call(dye, "gridDyeList_CellClick", grid, new DataGridViewCellEventArgs(column, 4));
             grid.BeginEdit(false);
             TextBox cell = (TextBox)grid.EditingControl;
             cell.Select(0, 0);
             Control keypad = Instrument.Field<Control>(dye, "Keyboard_Digital");
-            for (int i = 0; i < 3; i++) Instrument.Key(keypad, "picDel");
+            for (int i = cell.Text.Length; i > 0; i--) Instrument.Key(keypad, "picDel");
             Assert.Equal("", cell.Text);
             Instrument.Key(keypad, "picOK");
             Assert.False(keypad.Visible);
             Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
-            Assert.Equal("The wave length is not empty.", Instrument.LastDialog());
+            Assert.Equal(refusal, Instrument.LastDialog());
             return cell;
         }
 
@@ -277,7 +277,7 @@ namespace Q9000.Tests
                 Assert.Equal("The Dye Name (#5) is required.", Instrument.LastDialog());
                 grid.Rows[4].Cells[1].Value = "MyDye";
                 // The nm cell (550) emptied on the keypad, which Save refuses, then 600.
-                EmptyNmOnKeypad(dye).Text = "600";
+                EmptyOnKeypad(dye, 3, "The wave length is not empty.").Text = "600";
                 Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
                 Assert.Equal("Dye data save is completed.", Instrument.LastDialog());
                 dye.Close();
@@ -288,14 +288,17 @@ namespace Q9000.Tests
                 Assert.Equal(600, Global.DyeArray[4].wave);
                 Assert.Equal("*", Global.DyeArray[0].asterisk);
 
-                // The same on the saved dye: the emptied cell counts as a change, then 610.
+                // The same on the saved dye: an emptied cell counts as a change, then 0.50 % and 610.
                 dye = Menu("Utilities", "picDyeEditor", "frmDye");
-                EmptyNmOnKeypad(dye).Text = "610";
+                EmptyOnKeypad(dye, 4, "The value of last two columns shoudn't be empty.");
+                Instrument.Field<DataGridView>(dye, "gridDyeList").Rows[4].Cells[4].Value = "0.50";
+                EmptyOnKeypad(dye, 3, "The wave length is not empty.").Text = "610";
                 Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
                 Assert.Equal("Dye data save is completed.", Instrument.LastDialog());
                 dye.Close();
                 Restart();
                 Assert.Equal(610, Global.DyeArray[4].wave);
+                Assert.Equal(0.5f, Global.DyeArray[4].correction260);
 
                 dye = Menu("Utilities", "picDyeEditor", "frmDye");
                 grid = Instrument.Field<DataGridView>(dye, "gridDyeList");

@@ -188,7 +188,7 @@ namespace Q9000.Forms
                     }
                 }
             }
-            else if (e.ColumnIndex >= 4 && gridDyeList.CurrentCell.Value != null)
+            else if (e.ColumnIndex >= 4 && Convert.ToString(gridDyeList.CurrentCell.Value) != "")
             {
                 string err = string.Empty;
                 try
@@ -204,7 +204,7 @@ namespace Q9000.Forms
                     gridDyeList.CurrentCell.Value = m_value;
                 }
             }
-            else if (e.ColumnIndex >= 2 && gridDyeList.CurrentCell.Value != null)
+            else if (e.ColumnIndex >= 2 && Convert.ToString(gridDyeList.CurrentCell.Value) != "")
             {
                 string err = string.Empty;
                 try
