@@ -223,6 +223,9 @@ namespace Q9000.Classes
                 // Types 2 and 3 move to 0.05 mm above 1.5, and type 3 moves to 0.5 mm at 0.6 or
                 // below. For example, 1.8 under type 2 rescans at 0.05 mm with factor 200.
                 bool reMeasure = false;
+                var keptBlank = Global.tempDataBlank;
+                double keptAdjustment = adjustment;
+                double keptFactor = factor;
                 if (Global.Baseline != 0)
                 {
                     basePixelIndex = WavelengthToPixel(Global.Baseline);
@@ -263,6 +266,13 @@ namespace Q9000.Classes
                     adjustment = Global.controlParameter.CCE05mm;
                     factor = 20.0;
                     LOG("New Scan - 0.5 mm", "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
+                }
+
+                if (!reMeasure)
+                {
+                    Global.tempDataBlank = keptBlank;
+                    adjustment = keptAdjustment;
+                    factor = keptFactor;
                 }
 
                 // The rescan replaces tempDataAbsorbance, so all later steps use it with the new
