@@ -934,8 +934,11 @@ namespace Q9000.Classes
                             //Connect to a network
                             MyWifi wifi = new MyWifi();
                             wifi.ScanSSID();
-                            String newConnectionSSID = wifi.ssids[0].wlanInterface.CurrentConnection.profileName;
-                            return newConnectionSSID;
+                            if (wifi.ssids.Count > 0)
+                            {
+                                String newConnectionSSID = wifi.ssids[0].wlanInterface.CurrentConnection.profileName;
+                                return newConnectionSSID;
+                            }
                         }
                     }
                 }
@@ -1041,9 +1044,9 @@ namespace Q9000.Classes
                                             if (statusA == "Successful")
                                             {
                                                 // A "Successful" reply is confirmed by checking the
-                                                // first interface's current profile against the
+                                                // joined interface's current profile against the
                                                 // stored name.
-                                                if (status == wifi.ssids[0].wlanInterface.CurrentConnection.profileName)
+                                                if (status == wifi.ssids[i].wlanInterface.CurrentConnection.profileName)
                                                 {
                                                     LOG("WIFI", status + " has been connected.");
                                                     return status;
