@@ -605,6 +605,7 @@ namespace Q9000.Classes
                 sErr = DataExport_CurveDataBuilder();
                 if (sErr != string.Empty)
                 {
+                    board.Visible = false;
                     Forms.frmMessageBox.ShowDlg(sErr, "Failed to Export Curve", Forms.MsgBoxBtns.OK, Forms.MsgBoxIcon.Error);
                     return;
                 }
@@ -626,6 +627,7 @@ namespace Q9000.Classes
                         sErr = DataExport_CurveDataBuilder(curveInfo);
                         if (sErr != string.Empty)
                         {
+                            board.Visible = false;
                             Forms.frmMessageBox.ShowDlg(sErr, "Failed to Export Curve", Forms.MsgBoxBtns.OK, Forms.MsgBoxIcon.Error);
                             return;
                         }
@@ -635,6 +637,7 @@ namespace Q9000.Classes
                 sErr = DataExport_ToFile_CSV(destPath);
                 if (sErr != string.Empty)
                 {
+                    board.Visible = false;
                     Forms.frmMessageBox.ShowDlg(sErr, "Failed to Export Curve", Forms.MsgBoxBtns.OK, Forms.MsgBoxIcon.Error);
                     return;
                 }
