@@ -194,9 +194,12 @@ namespace Q9000.Classes
 
 				indexAbs = WavelengthToPixel(wave1);
 				abs1 = Math.Round(Global.myCurveArray[indexAbs], 3);
-				extinction = Global.DyeArray[index].extinction;
-				// One tenth of the rounded absorbance is passed; for example 0.250 becomes 0.025.
-				conc1 = Get_Fluorescence(abs1/10, extinction);
+				if (index < Global.numberOfDyes)
+				{
+					extinction = Global.DyeArray[index].extinction;
+					// One tenth of the rounded absorbance is passed; for example 0.250 becomes 0.025.
+					conc1 = Get_Fluorescence(abs1/10, extinction);
+				}
 			}
 
 			if (oSeq2 != "None")
@@ -212,8 +215,11 @@ namespace Q9000.Classes
 
 				indexAbs = WavelengthToPixel(wave2);
 				abs2 = Math.Round(Global.myCurveArray[indexAbs], 3);
-				extinction = Global.DyeArray[index].extinction;
-				conc2 = Get_Fluorescence(abs2/10, extinction);
+				if (index < Global.numberOfDyes)
+				{
+					extinction = Global.DyeArray[index].extinction;
+					conc2 = Get_Fluorescence(abs2/10, extinction);
+				}
 			}
 
 			#endregion
