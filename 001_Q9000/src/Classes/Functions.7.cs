@@ -18,6 +18,8 @@ namespace Q9000.Classes
 {
     partial class Functions
     {
+        private static bool pdfExportFailed;
+
         /// <summary>
         /// Resets the measurement screen to an empty table. Blank flags are reset only while the
         /// form is loading, so a completed blank survives a Clear.
@@ -185,7 +187,7 @@ namespace Q9000.Classes
                         if (frmEportData.UserSelection == "OK")
                         {
                             DataPresentation_Data_Export(frmEportData.ExportFilePath, m_numberRecords, pnlMessage, gridFull, master);
-                            responseToClear = true;
+                            responseToClear = Global.isDataArchived;
                         }
                         else
                             responseToClear = false;
@@ -275,6 +277,14 @@ namespace Q9000.Classes
                 }
                 DataExport_Table(gridFull, destPath);              
             }            
+
+            if (Global.UserConfig.FileType == "PDF" && pdfExportFailed)
+            {
+                lblScanType.Visible = true;
+                pnlMessage.Visible = false;
+                master.Enabled = true;
+                return;
+            }
 
             Global.isDataArchived = true;
 
@@ -699,6 +709,7 @@ namespace Q9000.Classes
                         
         public static void DataExport_ToFile_PDF(DataGridView Dv, string FilePath)
         {
+            pdfExportFailed = false;
             try
             {
                 iTextSharp.text.FontFactory.RegisterDirectories();
@@ -790,6 +801,7 @@ namespace Q9000.Classes
             }
             catch (IOException)
             {
+                pdfExportFailed = true;
                 frmMessageBox.ShowDlg("The selected file has been opened.", "Wrong File Name !", MsgBoxBtns.OK, MsgBoxIcon.Information);
             }
         }
