@@ -365,7 +365,7 @@ namespace Q9000.Classes
                     // Wavelength tick step rounded to a multiple of 10 that gives about seven
                     // intervals. Example: a 700 nm range gives 10 * round(10) = 100 nm.
                     // Convert.ToInt32 rounds halves to even.
-                    XDelta = 10 * System.Convert.ToInt32(XDelta / 70);
+                    XDelta = 10 * Math.Max(1, System.Convert.ToInt32(XDelta / 70));
                 }
 
                 fpAlup_x = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft) * factor;
