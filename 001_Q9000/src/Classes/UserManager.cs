@@ -51,6 +51,7 @@ namespace Q9000.Classes
             Global.userArray[_numberUsres].uPassword = MD5Hash(_defaultPassword);
 
             _numberUsres++;
+            if (_numberUsres == 50) _isAllowAddUser = false; //Users data is full
 
             return this.Update_UserData();
 
@@ -78,6 +79,7 @@ namespace Q9000.Classes
             Global.userArray[i].uPassword = string.Empty;
 
             _numberUsres--;
+            _isAllowAddUser = true;
 
             return this.Update_UserData();
         }
@@ -136,6 +138,7 @@ namespace Q9000.Classes
                 Global.userArray[_numberUsres].uId = uid;
                 Global.userArray[_numberUsres].uName = "Administrator";
                 Global.userArray[_numberUsres].uPassword = MD5Hash(pw);
+                _numberUsres++;
                 return Update_UserData(); //User is not exist
             }
 
