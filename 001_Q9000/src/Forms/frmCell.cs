@@ -115,8 +115,9 @@ namespace Q9000.Forms
 			}
 
 			// In history view the device was never driven, so heat, stir, auto and the motor are
-			// left alone. Home is position 1 when autoPathModeType is 1, otherwise 2.
-			if (!Global.viewHistory) {
+			// left alone, unless the carriage was moved to the high-concentration position. Home
+			// is position 1 when autoPathModeType is 1, otherwise 2.
+			if (!Global.viewHistory || !m_atHome) {
 				lblAction.Text = "Please wait ...";
 				lblScanType.Visible = false;
 				pnlMessage.Visible = true;
@@ -934,7 +935,7 @@ namespace Q9000.Forms
 				return;
 
 			for (int i = 0; i <= gridRecord_Partial.Rows.Count - 1; i++) {
-				if (txtSampleID.Text == gridRecord_Partial.Rows[i].Cells[1].Value.ToString()) {
+				if (txtSampleID.Text == Convert.ToString(gridRecord_Partial.Rows[i].Cells[1].Value)) {
 					txtIDNumber.Text = gridRecord_Partial.Rows[i].Cells[2].Value.ToString();
 					return;
 				}
