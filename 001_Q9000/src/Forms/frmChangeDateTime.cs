@@ -204,6 +204,11 @@ namespace Q9000.Forms
             }
 
             TextBox textBox = (TextBox)sender;
+            if (e.KeyChar < '0' || e.KeyChar > '9')
+            {
+                e.Handled = true;
+                return;
+            }
             int month = 0;
             int year = 0;
             int cursorPosition = textBox.SelectionStart;
