@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -35,6 +36,10 @@ namespace Q9000.Forms
         /// until the first tap.
         /// </summary>
         private TextBox m_activeTextBox;
+        /// <summary>
+        /// Fixed optic path when the window opened, put back when Cancel closes it.
+        /// </summary>
+        private float m_fixedOpticPathAtOpen;
 
         private void Control_Click(object sender, EventArgs e)
         {
@@ -63,7 +68,7 @@ namespace Q9000.Forms
 
         /// <summary>
         /// Shared by the calendar's OK and close images. OK writes the date to the active box in
-        /// the current culture's short pattern and leaves the calendar open; only close hides it.
+        /// the configured layout and leaves the calendar open; only close hides it.
         /// </summary>
         private void picOK_Click(object sender, EventArgs e)
         {
@@ -75,7 +80,8 @@ namespace Q9000.Forms
             }
             else
             {
-                m_activeTextBox.Text = touchCalender1.myValue.ToShortDateString();
+                string pattern = Date_Pattern();
+                m_activeTextBox.Text = (pattern != null) ? touchCalender1.myValue.ToString(pattern) : touchCalender1.myValue.ToShortDateString();
             }
         }
 
@@ -117,6 +123,7 @@ namespace Q9000.Forms
             // be rewritten without editing a field.
             btnOK.Enabled = Global.wrongUSBinfo;
             m_isEditEnabled = false;
+            m_fixedOpticPathAtOpen = Global.sngFixedOpticPath;
 
             txtSerialNumberUSB.Text = Global.engineerData.usbSerialNumber;
             // Engineer mode shows the erase button here; picShow_EraseButton_DoubleClick can also
@@ -191,7 +198,7 @@ namespace Q9000.Forms
 
                 // The layout follows UserConfig.DateFormat matched exactly, two spaces included.
                 // Any other format leaves both date boxes empty under the designer labels.
-                // Convert.ToDateTime later reads these texts with the current culture.
+                // Parse_Date later reads these texts in the same layout.
                 if (Global.UserConfig.DateFormat == "yyyy-MM-dd  HH:mm:ss")
                 {
                     lblDate_Calibrated.Text = "yyyy/mm/dd";
@@ -322,8 +329,8 @@ namespace Q9000.Forms
             string sngtemp = txtWaveBeingShifted.Text;
 
             float a = 0.0F;
-            // A lone sign or point would make Convert.ToSingle throw, so it is reset to "0".
-            if (sngtemp == "-" || sngtemp == "." || sngtemp == "-.")
+            // An empty box or a lone sign or point would make Convert.ToSingle throw, so it is reset to "0".
+            if (sngtemp == "" || sngtemp == "-" || sngtemp == "." || sngtemp == "-.")
             {
                 txtWaveBeingShifted.Text = "0";
                 return;
@@ -431,6 +438,7 @@ namespace Q9000.Forms
                 }
                 else
                 {
+                    Global.sngFixedOpticPath = m_fixedOpticPathAtOpen;
                     this.Close();
                 }
             }
@@ -450,7 +458,11 @@ namespace Q9000.Forms
                     }
                 }
 
-                if (m_isClose) this.Close();
+                if (m_isClose)
+                {
+                    Global.sngFixedOpticPath = m_fixedOpticPathAtOpen;
+                    this.Close();
+                }
             }
         }
 
@@ -517,8 +529,8 @@ namespace Q9000.Forms
             // check comes later.
             if (m_activeTextBox == txtDate_Calibrated || m_activeTextBox == txtDate_Manufactured)
             {
-                // Parsed with the current culture; unparsable text throws.
-                touchCalender1.myValue = Convert.ToDateTime(m_activeTextBox.Text);
+                // Parsed in the configured layout; unparsable text throws.
+                touchCalender1.myValue = Parse_Date(m_activeTextBox.Text);
                 touchCalender1.BringToFront();
                 touchCalender1.Visible = true;
             }
@@ -633,14 +645,14 @@ namespace Q9000.Forms
                 Global.controlParameter.PCBVersion = Convert.ToInt32(txtPCBVersion.Text.Trim());
                 Global.memoryUSB[41] = Convert.ToDouble(Global.controlParameter.PCBVersion);
 
-                Global.controlParameter.DateManufactured = Convert.ToDateTime(txtDate_Manufactured.Text);
+                Global.controlParameter.DateManufactured = Parse_Date(txtDate_Manufactured.Text);
                 // Year, month and day each get their own slot, so 27 Dec 2016 gives 2016, 12 and
                 // 27.
                 Global.memoryUSB[45] = Convert.ToDouble(Global.controlParameter.DateManufactured.Year.ToString());
                 Global.memoryUSB[46] = Convert.ToDouble(Global.controlParameter.DateManufactured.Month.ToString());
                 Global.memoryUSB[47] = Convert.ToDouble(Global.controlParameter.DateManufactured.Day.ToString());
 
-                Global.controlParameter.DateCalibrated = Convert.ToDateTime(txtDate_Calibrated.Text);
+                Global.controlParameter.DateCalibrated = Parse_Date(txtDate_Calibrated.Text);
                 Global.memoryUSB[48] = Convert.ToDouble(Global.controlParameter.DateCalibrated.Year.ToString());
                 Global.memoryUSB[49] = Convert.ToDouble(Global.controlParameter.DateCalibrated.Month.ToString());
                 Global.memoryUSB[50] = Convert.ToDouble(Global.controlParameter.DateCalibrated.Day.ToString());
@@ -798,12 +810,12 @@ namespace Q9000.Forms
                     btnOK.Enabled = true;
                     return;
                 }
-                if (Global.controlParameter.DateCalibrated != Convert.ToDateTime(txtDate_Calibrated.Text))
+                if (Global.controlParameter.DateCalibrated != Parse_Date(txtDate_Calibrated.Text))
                 {
                     btnOK.Enabled = true;
                     return;
                 }
-                if (Global.controlParameter.DateManufactured != Convert.ToDateTime(txtDate_Manufactured.Text))
+                if (Global.controlParameter.DateManufactured != Parse_Date(txtDate_Manufactured.Text))
                 {
                     btnOK.Enabled = true;
                     return;
@@ -843,7 +855,7 @@ namespace Q9000.Forms
                     btnOK.Enabled = true;
                     return;
                 }
-                if (Global.controlParameter.targetAbsorbance_1mm != Convert.ToSingle(txtCCE_Cuvette.Text))
+                if (Global.controlParameter.targetAbsorbance_1mm != Convert.ToSingle(txtTarget_1.Text))
                 {
                     btnOK.Enabled = true;
                     return;
@@ -1055,7 +1067,7 @@ namespace Q9000.Forms
                 if (!m_isClose) return;
 
                 //CHECK THE CALIBRATED DATE LATER OR SAME AS MANUFACTURED DATE
-                if (Convert.ToDateTime(txtDate_Calibrated.Text) < Convert.ToDateTime(txtDate_Manufactured.Text))
+                if (Parse_Date(txtDate_Calibrated.Text) < Parse_Date(txtDate_Manufactured.Text))
                 {
                     frmMessageBox.ShowDlg("Calibration date should be same or later than the manufacture data.", "Entry Error", MsgBoxBtns.OK, MsgBoxIcon.Error);
                     m_isClose = false;
@@ -1074,7 +1086,7 @@ namespace Q9000.Forms
         private string Date_Validation(TextBox _date)
         {
             // Returns an empty string for a valid date and the message otherwise. The year must
-            // lie from 2015 to the current year. The text is parsed with the current culture, and
+            // lie from 2015 to the current year. The text is parsed in the configured layout, and
             // unparsable text throws to Validation.
             string result = string.Empty;
 
@@ -1090,9 +1102,9 @@ namespace Q9000.Forms
 
             int iDay, iMonth, iYear;
 
-            iDay = Convert.ToDateTime(_date.Text).Day;
-            iMonth = Convert.ToDateTime(_date.Text).Month;
-            iYear = Convert.ToDateTime(_date.Text).Year;
+            iDay = Parse_Date(_date.Text).Day;
+            iMonth = Parse_Date(_date.Text).Month;
+            iYear = Parse_Date(_date.Text).Year;
 
             if (iYear < 2015 || iYear > DateTime.Today.Year)
             {
@@ -1343,7 +1355,7 @@ namespace Q9000.Forms
         private void txtFixedOpticPath_Click(object sender, EventArgs e)
         {
             // Toggles between 0.25 and 0.5 mm and updates Global.sngFixedOpticPath at the tap, so
-            // the global changes before OK and Cancel does not restore it.
+            // the global changes before OK; Cancel puts back the value from opening.
             if (txtFixedOpticPath.Text == "0.25 mm")
             {
                 txtFixedOpticPath.Text = "0.5 mm";
@@ -1354,6 +1366,29 @@ namespace Q9000.Forms
                 txtFixedOpticPath.Text = "0.25 mm";
                 Global.sngFixedOpticPath = 0.25F;
             }
+
+            Track_Changes();
+        }
+
+        private string Date_Pattern()
+        {
+            // Layout of the date boxes for the configured date order, or null for any other order.
+            if (Global.UserConfig.DateFormat == "yyyy-MM-dd  HH:mm:ss") return "yyyy/MM/dd";
+            if (Global.UserConfig.DateFormat == "dd-MM-yyyy  HH:mm:ss") return "dd/MM/yyyy";
+            if (Global.UserConfig.DateFormat == "MM-dd-yyyy  HH:mm:ss") return "MM/dd/yyyy";
+            return null;
+        }
+
+        private DateTime Parse_Date(string text)
+        {
+            // Reads a date box in the configured layout, else with the current culture.
+            DateTime value;
+            string pattern = Date_Pattern();
+            if (pattern != null && DateTime.TryParseExact(text, pattern, CultureInfo.CurrentCulture, DateTimeStyles.None, out value))
+            {
+                return value;
+            }
+            return Convert.ToDateTime(text);
         }
         #endregion Program - Custom Mehtods and Functions     
 
