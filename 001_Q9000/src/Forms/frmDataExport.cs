@@ -179,6 +179,16 @@ namespace Q9000.Forms
             // Operation Completed Event Handler
             m_bgwProgressing.RunWorkerCompleted += (ss, ee) =>
             {
+                if (ee.Error != null)
+                {
+                    pnlActionBoard.Visible = false;
+                    Functions.LOG(lblTitle_Action.Text, ee.Error.Message);
+                    gridSummarizing_FilesAndSelection.Rows[m_iDataType].Cells[1].Value = Get_NumberFiles(m_iDataType);
+                    FreeSpace_Present();
+                    frmMessageBox.ShowDlg(ee.Error.Message, lblTitle_Action.Text + " !", MsgBoxBtns.OK, MsgBoxIcon.Warning);
+                    return;
+                }
+
                 // The full count is shown, then DoEvents paints it and the form is held for a
                 // second before the board hides. Sleep blocks the UI thread.
                 lblRateOfPregress.Text = m_Selection.Count.ToString() + " of " + m_Selection.Count.ToString() + " completed";
@@ -642,9 +652,9 @@ namespace Q9000.Forms
                     lblFiles_Selected.Text = "0";
                     lblFiles_Total.Text = "0";
 
-                    // The listing is taken from the chosen user's "Data" folder.
+                    // The listing is taken from the chosen user's folder for the current data type.
                     strUsersPath = Path.Combine(m_pathUsers, picUser.Tag.ToString());
-                    strUsersPath = Path.Combine(strUsersPath, "Data");
+                    strUsersPath = Path.Combine(strUsersPath, m_sDataDirectory[m_iDataType]);
                     FileSelectionList_Refresh(strUsersPath);
 
                     break;
@@ -786,9 +796,9 @@ namespace Q9000.Forms
                     j = fileInfo[i].Name.LastIndexOf('.');
 
                     // Fill row with data
-                    gridList_FileNames.Rows[i].Cells[0].Value = fileInfo[i].Name.Remove(j);
+                    gridList_FileNames.Rows[i].Cells[0].Value = (j < 0) ? fileInfo[i].Name : fileInfo[i].Name.Remove(j);
                     gridList_FileNames.Rows[i].Cells[1].Value = fileInfo[i].CreationTime.ToString();
-                    gridList_FileNames.Rows[i].Cells[2].Value = fileInfo[i].Extension.Substring(1).ToUpper();
+                    gridList_FileNames.Rows[i].Cells[2].Value = fileInfo[i].Extension.TrimStart('.').ToUpper();
                     gridList_FileNames.Rows[i].Cells[3].Value = Functions.SizeFormatKB(fileInfo[i].Length, 0);
                     // The hidden column carries the full path. The selection is built from it, not
                     // from the visible name.
