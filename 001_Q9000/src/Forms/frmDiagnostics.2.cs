@@ -429,10 +429,12 @@ namespace Q9000.Forms
 
             if (m_valueBaseline == 0)
             {
+                // A blank or non-integer baseline text leaves the baseline off.
+                int baseline;
+                if (!int.TryParse(txtBaseline.Text, out baseline))
+                    return;
                 picBaseline.Image = Properties.Resources.ON;
-                // Convert.ToInt32 throws a FormatException on a blank or non-integer baseline
-                // text.
-                m_valueBaseline = Convert.ToInt32(txtBaseline.Text);
+                m_valueBaseline = baseline;
             }
             else
             {
