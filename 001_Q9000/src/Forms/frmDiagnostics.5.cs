@@ -142,9 +142,8 @@ namespace Q9000.Forms
                 // Closing the document flushes and closes the output stream, so the copy below
                 // must come after it to get a complete file.
                 document.Close();
-                // File.Copy does not overwrite, so an archive file with the same name raises
-                // IOException and ends up in the catch below.
-                File.Copy(FilePath, path);
+                // An archive file with the same name is replaced by the new report.
+                File.Copy(FilePath, path, true);
             }
             catch (IOException)
             {
