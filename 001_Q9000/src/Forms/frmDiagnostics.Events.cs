@@ -763,6 +763,10 @@ namespace Q9000.Forms
                     m_Target = Q9000.Classes.Global.controlParameter.targetAbsorbance_1mm * 10 / 40;
                 }
             }
+
+            // During a blank cycle the target is always 0, whatever the path.
+            if (_isBlankCycle)
+                m_Target = 0;
             #endregion
 
             #region Display Report
