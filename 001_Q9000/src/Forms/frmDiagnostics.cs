@@ -176,7 +176,7 @@ namespace Q9000.Forms
             // at index i in both m_OpticPath and m_reportData.
             m_OpticPath.Add("name");
             // The row count is one header row plus one row per available path: 2 for a fixed path,
-            // 3 for modes 0 and 1, and 4 otherwise.
+            // 3 for modes 0 and 2, and 4 otherwise.
             if (Global.isWithoutMotor)
             {
                 m_reportData = new string[2, 7];
@@ -199,7 +199,7 @@ namespace Q9000.Forms
                     m_reportData[1, 2] = "0.3370";
                 }
             }
-            else if ((Global.controlParameter.autoPathModeType == 0) || (Global.controlParameter.autoPathModeType == 1))
+            else if ((Global.controlParameter.autoPathModeType == 0) || (Global.controlParameter.autoPathModeType == 2))
             {
                 m_reportData = new string[3, 7];
                 m_OpticPath.Add("0.25 mm");
