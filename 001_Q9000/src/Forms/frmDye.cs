@@ -34,7 +34,7 @@ namespace Q9000.Forms
 
         /// <summary>
         /// Text of the cell as it was when editing began. CellEndEdit puts it back when the typed
-        /// number overflows.
+        /// number overflows or is not a number.
         /// </summary>
         private string m_value = string.Empty;
 
@@ -90,7 +90,7 @@ namespace Q9000.Forms
                 // Scrolls so the clicked row becomes the eighth (bottom) visible row. The
                 // keyboards are placed over the upper part of the grid, so this keeps the edited
                 // cell in view.
-                m_indexFirstRow = e.RowIndex - 7;
+                m_indexFirstRow = Math.Max(0, e.RowIndex - 7);
                 gridDyeList.FirstDisplayedScrollingRowIndex = m_indexFirstRow;
 
                 if (e.ColumnIndex == 1)
@@ -203,6 +203,11 @@ namespace Q9000.Forms
                     frmMessageBox.ShowDlg(err, "Wrong Input Data !", MsgBoxBtns.OK, MsgBoxIcon.Warning);
                     gridDyeList.CurrentCell.Value = m_value;
                 }
+                catch (FormatException)
+                {
+                    frmMessageBox.ShowDlg("The value is not a valid number.", "Wrong Input Data !", MsgBoxBtns.OK, MsgBoxIcon.Warning);
+                    gridDyeList.CurrentCell.Value = m_value;
+                }
             }
             else if (e.ColumnIndex >= 2 && Convert.ToString(gridDyeList.CurrentCell.Value) != "")
             {
@@ -222,6 +227,11 @@ namespace Q9000.Forms
                     else if (e.ColumnIndex == 3) err = "The \"nm\" value is to large.";
 
                     frmMessageBox.ShowDlg(err, "Wrong Input Data !", MsgBoxBtns.OK, MsgBoxIcon.Warning);
+                    gridDyeList.CurrentCell.Value = m_value;
+                }
+                catch (FormatException)
+                {
+                    frmMessageBox.ShowDlg("The value is not a valid number.", "Wrong Input Data !", MsgBoxBtns.OK, MsgBoxIcon.Warning);
                     gridDyeList.CurrentCell.Value = m_value;
                 }
             }
@@ -305,7 +315,7 @@ namespace Q9000.Forms
             for (int i = 0; i < gridDyeList.Rows.Count; i++)
             {
                 // Built-in rows are skipped and keep their stored values.
-                if (gridDyeList.Rows[i].Cells[1].Value.ToString().Contains("*") == false)
+                if (Convert.ToString(gridDyeList.Rows[i].Cells[1].Value).Contains("*") == false)
                 {
                     if (gridDyeList.Rows[i].Cells[1].Value == null)
                     {
@@ -434,7 +444,7 @@ namespace Q9000.Forms
             // From here on the grid is the saved state, and it becomes the baseline for
             // DyeList_Changed.
             m_numberDyes = m_numberRecords;
-            // New is switched off only when a save leaves exactly 100 dyes.
+            // New is switched off when a save leaves exactly 100 dyes.
             if (m_numberDyes == 100)
                 m_isAllow_New = false;
 
@@ -526,7 +536,7 @@ namespace Q9000.Forms
 
             m_numberRecords++;
             // Scrolls so the new row is the last of the eight visible rows.
-            m_indexFirstRow = gridDyeList.Rows.Count - 8;
+            m_indexFirstRow = Math.Max(0, gridDyeList.Rows.Count - 8);
             gridDyeList.FirstDisplayedScrollingRowIndex = m_indexFirstRow;
             gridDyeList.Rows[gridDyeList.Rows.Count - 1].Selected = true;
 
@@ -590,7 +600,7 @@ namespace Q9000.Forms
 
             // Dyes are stored contiguously from index 0. The first null or empty name ends the
             // list.
-            while (Global.DyeArray[m_numberRecords].name != null &&
+            while (m_numberRecords < Global.DyeArray.Length && Global.DyeArray[m_numberRecords].name != null &&
                    Global.DyeArray[m_numberRecords].name != string.Empty)
             {
                 gridDyeList.Rows.Add();
@@ -797,6 +807,8 @@ namespace Q9000.Forms
 
         private void picButtons_Enable()
         {
+            m_isAllow_New = m_numberRecords < 100;
+
             if (m_isDyeModified == true)
                 picSave.Image = global::Q9000.Properties.Resources.KeyboardBigBtn;
             else
