@@ -1185,6 +1185,7 @@ namespace Q9000.Forms
 
             picDown.Image = Q9000.Properties.Resources.arrayDown_enabled;
             picUp.Image = Q9000.Properties.Resources.arrayUp_enabled;
+            m_indexFirstRow = 0;
 
             // A single match counts as all selected, so the Select All box is ticked.
             if (m_numberRecords == 1)
