@@ -113,8 +113,8 @@ namespace Q9000.Forms
             }
 
             // History viewing sent no heat, stir, auto or move commands, so none are undone on
-            // close.
-            if (!Global.viewHistory)
+            // close, unless it moved the carriage to the high-concentration position.
+            if (!Global.viewHistory || !m_atHome)
             {
                 lblAction.Text = "Please wait ...";
                 lblScanType.Visible = false;
@@ -1209,7 +1209,7 @@ namespace Q9000.Forms
                     // a new Sample ID resets it to 0. History mode leaves it alone.
                     for (int rowIndex = 0; rowIndex < gridRecord_Partial.Rows.Count; rowIndex++)
                     {
-                        if (txtSampleID.Text == gridRecord_Partial.Rows[rowIndex].Cells[1].Value.ToString()) //sample ID
+                        if (txtSampleID.Text == Convert.ToString(gridRecord_Partial.Rows[rowIndex].Cells[1].Value)) //sample ID
                         {
                             txtIDNumber.Text = gridRecord_Partial.Rows[rowIndex].Cells[2].Value.ToString(); //ID
                             return;
@@ -1603,7 +1603,7 @@ namespace Q9000.Forms
 
             int i = 0;
             // The name must exist in DyeArray; the popup supplies it. If no name matches, i ends
-            // at numberOfDyes and the index below is past the last dye.
+            // at numberOfDyes and nothing is filled in.
             do
             {
                 if (Global.DyeArray[i].name == txtDye1.Text)
@@ -1612,6 +1612,7 @@ namespace Q9000.Forms
                 }
                 i += 1;
             } while (i < Global.numberOfDyes);
+            if (i >= Global.numberOfDyes) return;
             txtDye1_Wave.Text = Global.DyeArray[i].wave.ToString();
             // Absorbance and concentration need a measured curve, so they are filled only when
             // records exist.
@@ -1655,6 +1656,7 @@ namespace Q9000.Forms
                 }
                 i += 1;
             } while (i < Global.numberOfDyes);
+            if (i >= Global.numberOfDyes) return;
             txtDye2_Wave.Text = Global.DyeArray[i].wave.ToString();
             if (m_numberRecords > 0)
             {
