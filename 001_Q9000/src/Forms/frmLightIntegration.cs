@@ -1304,8 +1304,8 @@ namespace Q9000.Forms
             if (!Information.IsNumeric(e.KeyChar))
             {
                 var chr = e.KeyChar;
-                // Besides digits, only the dot and backspace (char 8) get through.
-                if (chr.ToString() != "." && e.KeyChar != '.' && e.KeyChar != (char)8)
+                // Besides digits, only backspace (char 8) gets through.
+                if (chr != (char)8)
                 {
                     e.Handled = true;
                 }
@@ -1554,7 +1554,6 @@ namespace Q9000.Forms
                 return;
             }
             //End Button Clicked effect
-            picButtons.MouseDown -= picButtons_MouseDown;
             picButtons.Image = Properties.Resources.KeyboardBigBtn;
         }
 
