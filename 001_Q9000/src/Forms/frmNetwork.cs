@@ -134,6 +134,7 @@ namespace Q9000.Forms
             task.RunWorkerAsync();
             task.RunWorkerCompleted += (ss, ee) =>
             {
+                if (gridWireless.SelectedRows.Count == 0) { pnlMessage.Visible = false; return; }
                 int index = Convert.ToInt32(gridWireless.SelectedRows[0].Cells[4].Value);
                 m_SSID = m_wifi.ssids[index];
                 if (gridWireless.SelectedRows[0].Cells[2].Value.ToString() == "Connected")
@@ -210,7 +211,7 @@ namespace Q9000.Forms
                 }
             }
             m_numberRecords = total;
-            if (gridWireless.SelectedRows[0].Cells[2].Value.ToString() == "Connected")
+            if (gridWireless.SelectedRows.Count > 0 && gridWireless.SelectedRows[0].Cells[2].Value.ToString() == "Connected")
             {
                 picConnect.Tag = "Disconnect";
             }
@@ -435,7 +436,7 @@ namespace Q9000.Forms
                         msg = m_wifi.ConnectToSSIDKey(m_SSID, key, authenication, encryption);
                         if (msg != "KEY_MISMATCH" && msg != "Failed")
                         {
-                            if (m_SSID.SSID == m_wifi.ssids[0].wlanInterface.CurrentConnection.profileName)
+                            if (m_SSID.SSID == m_SSID.wlanInterface.CurrentConnection.profileName)
                             {
                                 pnlMessage.Visible = false;
                                 picConnect.Tag = "Disconnect";
@@ -477,7 +478,7 @@ namespace Q9000.Forms
                         pnlMessage.Visible = false;
                         return;
                     }
-                    if (m_SSID.SSID == m_wifi.ssids[0].wlanInterface.CurrentConnection.profileName)
+                    if (m_SSID.SSID == m_SSID.wlanInterface.CurrentConnection.profileName)
                     {
                         FileStream fs = new FileStream(fileName, FileMode.OpenOrCreate);
                         BinaryWriter bw = new BinaryWriter(fs);
@@ -540,6 +541,7 @@ namespace Q9000.Forms
             pic.Image = Properties.Resources.KeyboardBigBtn;
             pic.Refresh();
             scanSSID(m_adapterName);
+            if (gridWireless.SelectedRows.Count == 0) { pnlMessage.Visible = false; return; }
             index = Convert.ToInt32(gridWireless.SelectedRows[0].Cells[4].Value);
             m_SSID = m_wifi.ssids[index];
 
