@@ -174,6 +174,7 @@ namespace Q9000.Forms
             catch (Exception eLOG)
             {
                 Classes.Functions.LOG("Err: Export Normalization Data", eLOG.Message + "\r" + eLOG.StackTrace);
+                pnlMessage.Visible = false;
                 frmMessageBox.ShowDlg(eLOG.Message, "Failed to Export Data", MsgBoxBtns.OK, MsgBoxIcon.Error);
                 this.Enabled = true;
                 return;
