@@ -319,6 +319,7 @@ namespace Q9000.Forms
                     Global.formTitle = "DNA - Other";
                     Global.archiveCurve.SampleType = "Other";
                     Global.archiveCurve.SampleTypeValue = 1f;
+                    Global.fileExtension = "9.dna";
                     break;
                 case "picMicroArray_dsDNA":
                     formName = "Q9000.Forms.frmMicroArray";
