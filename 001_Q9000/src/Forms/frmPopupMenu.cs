@@ -1384,6 +1384,11 @@ namespace Q9000.Forms
 			string _a1 = this.Tag.ToString();
 			if (Q9000.Classes.Global.popupMenu_Requestor == "Applications" | Q9000.Classes.Global.popupMenu_Requestor == "Procedure" | Q9000.Classes.Global.popupMenu_Requestor == "Users" | Q9000.Classes.Global.popupMenu_Requestor == "SleepTime" | Q9000.Classes.Global.popupMenu_Requestor == "StandardCurve") {
 				ListContents_Build();
+				// With nothing to list the popup closes and the current value stays.
+				if (m_numberItems == 0) {
+					this.Close();
+					return;
+				}
 				m_activePanel = pnlApplications;
 				if (m_numberItems <= 6) {
 					pnlApplications.Width = 206;
@@ -1461,7 +1466,7 @@ namespace Q9000.Forms
 				// Keeps all five rows filled. With 31 entries and Tag "30", _k is 29; 29 + 5 > 31,
 				// so the list starts at 26 and shows entries 27 to 31.
 				if (m_index_1st + 5 > m_numberItems) {
-					m_index_1st = m_numberItems - 5;
+					m_index_1st = Math.Max(0, m_numberItems - 5);
 				}
 
 				ListUpdate_Calendar();
@@ -1646,14 +1651,13 @@ namespace Q9000.Forms
 
 		/// <summary>
 		/// Fills m_listContents for the list requestors and sets m_numberItems from it. The
-		/// previous array is cleared in place first. For Procedure and StandardCurve the array is
-		/// the Global one itself, so both that clear and the name stripping below change the shared
-		/// array.
+		/// previous array reference is dropped first. For Procedure and StandardCurve the array is
+		/// the Global one itself, so the name stripping below changes the shared array.
 		/// </summary>
 		private void ListContents_Build()
 		{
 			if (m_listContents != null) {
-				Array.Clear(m_listContents, 0, m_listContents.Length);
+				m_listContents = null;
 			}
 
 			string _a1 = Q9000.Classes.Global.popupMenu_Requestor;
@@ -1673,10 +1677,9 @@ namespace Q9000.Forms
 				break;
 			case "Procedure":
 				m_listContents = Q9000.Classes.Global.kspProcedures;
-				// With no procedures this returns before m_numberItems is set, so it keeps its
-				// previous value.
+				// With no procedures there is nothing to strip, and m_numberItems becomes 0.
 				if (m_listContents.Length == 0) {
-					return;
+					break;
 				}
 				for (int _j = 0; _j < m_listContents.Length; _j++) {
 					m_listContents[_j] = Path.GetFileNameWithoutExtension(m_listContents[_j]);
@@ -1886,7 +1889,7 @@ namespace Q9000.Forms
 			// At either end the press does nothing. Otherwise the button shows its pressed image
 			// until MouseUp.
 			if (_p18.Name.Contains("picDown")) {
-				if (m_index_1st + _i32 == m_numberItems) {
+				if (m_index_1st + _i32 >= m_numberItems) {
 					return;
 				}
 				_p18.Image = Resources.arrayDown_actived;
@@ -1921,7 +1924,7 @@ namespace Q9000.Forms
 			}
 
 			if (_p18.Name.Contains("picDown")) {
-				if (m_index_1st + _i32 == m_numberItems) {
+				if (m_index_1st + _i32 >= m_numberItems) {
 					return;
 				}
 				_p18.Image = Resources.arrayDown_disabled;
@@ -2044,6 +2047,9 @@ namespace Q9000.Forms
 
 		private void ListUpdate_Application()
 		{
+			if (m_numberItems == 0) {
+				return;
+			}
 			lblApp1.Text = m_listContents[m_index_1st];
 			if (m_numberItems > 1) {
 				lblApp2.Text = m_listContents[m_index_1st + 1];
@@ -2171,17 +2177,18 @@ namespace Q9000.Forms
 		}
 
 		/// <summary>
-		/// Reads six entries from m_index_1st with no count check, so the dye list must hold at
-		/// least m_index_1st + 6 names.
+		/// Reads up to six entries from m_index_1st; rows past the end of the dye list are hidden.
 		/// </summary>
 		private void ListUpdate_Dye()
 		{
 			label1.Text = m_listContents[m_index_1st];
-			label2.Text = m_listContents[m_index_1st + 1];
-			label3.Text = m_listContents[m_index_1st + 2];
-			label4.Text = m_listContents[m_index_1st + 3];
-			label5.Text = m_listContents[m_index_1st + 4];
-			label6.Text = m_listContents[m_index_1st + 5];
+			Label[] rows = { label2, label3, label4, label5, label6 };
+			for (int row = 0; row < rows.Length; row++) {
+				rows[row].Visible = m_index_1st + row + 1 < m_numberItems;
+				if (m_index_1st + row + 1 < m_numberItems) {
+					rows[row].Text = m_listContents[m_index_1st + row + 1];
+				}
+			}
 
 			foreach (Control _c12 in pnlDyeList.Controls) {
 				if (_c12.Text == this.Tag.ToString()) {
@@ -2229,7 +2236,7 @@ namespace Q9000.Forms
 
 
 		/// <summary>
-		/// Same rule as the dye list: Global.timeZone must hold six entries from m_index_1st.
+		/// Global.timeZone must hold six entries from m_index_1st.
 		/// </summary>
 		private void ListUpdate_TimeZone()
 		{
