@@ -461,7 +461,7 @@ namespace Q9000.Forms
                                 gridStandards.Rows[ir].Cells[ii + m_indexFirstCell].Value = "";
                             }
                             ii++;
-                        } while ((ii != 5) & (Global.regression_OpticalDensity[ir, ii + 1] != 0));
+                        } while ((ii != 5) && (Global.regression_OpticalDensity[ir, ii + 1] != 0));
                     }
 
                     if (ii > 5)
@@ -527,7 +527,7 @@ namespace Q9000.Forms
                                 gridStandards.Rows[ir].Cells[ii + m_indexFirstCell].Value = "";
                             }
                             ii++;
-                        } while ((ii != 5) & (Global.regression_OpticalDensity[ir, ii + 1] != 0));
+                        } while ((ii != 5) && (Global.regression_OpticalDensity[ir, ii + 1] != 0));
                     }
                     
                     if (ii > 5)
@@ -853,14 +853,12 @@ namespace Q9000.Forms
                 Microsoft.VisualBasic.FileSystem.FilePut(DestFile, M, -1, false, false);
                 // FileClose with no argument closes every file opened through FileOpen.
                 Microsoft.VisualBasic.FileSystem.FileClose();
-            }
-            catch (System.FieldAccessException er)
-            {
-                frmMessageBox.ShowDlg(er.Message, "Error", MsgBoxBtns.OK, MsgBoxIcon.Error);
-            }
-            finally
-            {
                 frmMessageBox.ShowDlg("Standard Curve has been archived.", "Save Data !", MsgBoxBtns.OK, MsgBoxIcon.Information);
+            }
+            catch (System.Exception er)
+            {
+                Microsoft.VisualBasic.FileSystem.FileClose();
+                frmMessageBox.ShowDlg(er.Message, "Error", MsgBoxBtns.OK, MsgBoxIcon.Error);
             }
 
             picSave.Image = Q9000.Properties.Resources.KeyboardBigBtn;
@@ -1675,7 +1673,7 @@ namespace Q9000.Forms
                     intwave = Global.myWindow.MaxWave - Global.myWindow.MinWave;
                     // Tick spacing is a multiple of 10 near a seventieth of the range. 200 / 70 =
                     // 2.857 rounds to 3, so the step is 30 and the ticks are 0, 30, ..., 180.
-                    intwave = 10 * Convert.ToInt32(intwave / 70);
+                    intwave = 10 * Math.Max(1, Convert.ToInt32(intwave / 70));
                 }
 
                 x1 = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft) * PU;
