@@ -59,6 +59,11 @@ namespace Q9000.Forms
             // UI thread. That makes it the place to show forms.
             worker.RunWorkerCompleted += (ss, ee) =>
             {
+                if (ee.Error != null)
+                {
+                    _noDetector = true;
+                }
+
                 if (_noDetector)
                 {
                     string _ErrorCode = "Error Code: 3001";
@@ -72,6 +77,7 @@ namespace Q9000.Forms
                     if (Classes.Global.inSimulationMode == true)
                     {
                         Close();
+                        return;
                     }
 
                     Classes.Functions.LOG("Process", "End");
@@ -94,6 +100,7 @@ namespace Q9000.Forms
                     if (Classes.Global.inSimulationMode == true)
                     {
                         Close();
+                        return;
                     }
 
                     Classes.Functions.LOG("Process", "End");
