@@ -98,9 +98,9 @@ namespace Q9000.Forms
                 return;
             }
 
-            // Instrument cleanup happens only for live sessions. History viewing never started
-            // heat, stir, auto or a carriage move.
-            if (!Global.viewHistory)
+            // Instrument cleanup happens for live sessions, and for history viewing when the
+            // carriage was moved to the high-concentration position.
+            if (!Global.viewHistory || !m_atHome)
             {
                 lblAction.Text = "Please wait ...";
                 lblScanType.Visible = false;
@@ -1155,7 +1155,7 @@ namespace Q9000.Forms
             // "0".
             for (int rowNo = 0; rowNo < gridRecord_Partial.Rows.Count; rowNo++)
             {
-                if (txtSampleID.Text == gridRecord_Partial.Rows[rowNo].Cells[1].Value.ToString())
+                if (txtSampleID.Text == Convert.ToString(gridRecord_Partial.Rows[rowNo].Cells[1].Value))
                 {
                     txtIDNumber.Text = gridRecord_Partial.Rows[rowNo].Cells[2].Value.ToString();
                     return;
