@@ -335,17 +335,17 @@ namespace Q9000.SelfControls
             {
                 nSatPos = 7;
             }
-            // Month lengths come from the current UI culture's calendar.
-            int nCountDay = Thread.CurrentThread.CurrentUICulture.Calendar.GetDaysInMonth(m_currentYear, m_currentMonth);
+            // Month lengths come from the Gregorian calendar.
+            int nCountDay = DateTime.DaysInMonth(m_currentYear, m_currentMonth);
 
             int lastMonthCountDay = 30;
             if (m_currentMonth == 1)
             {
-                lastMonthCountDay = Thread.CurrentThread.CurrentUICulture.Calendar.GetDaysInMonth(m_currentYear - 1, 12);
+                lastMonthCountDay = DateTime.DaysInMonth(m_currentYear - 1, 12);
             }
             else
             {
-                lastMonthCountDay = Thread.CurrentThread.CurrentUICulture.Calendar.GetDaysInMonth(m_currentYear, m_currentMonth - 1);
+                lastMonthCountDay = DateTime.DaysInMonth(m_currentYear, m_currentMonth - 1);
             }
           
             // Index of the month's last day. For example, a 31-day month starting Wednesday
@@ -606,10 +606,9 @@ namespace Q9000.SelfControls
                         break;
 
                     case "Year":
-                        // Paging stops only when the limit year appears literally in the title,
-                        // i.e. as a decade or century endpoint. For example, the default 2099
-                        // stops at "2090 - 2099".
-                        if (lblTitle.Text.Contains(m_dateMax.Year.ToString()))
+                        // Paging stops once the titled decade reaches the limit year. For
+                        // example, the default 2099 stops at "2090 - 2099".
+                        if ((m_date.Year / 10) * 10 + 9 >= m_dateMax.Year)
                         {
                             return;
                         }
@@ -619,7 +618,7 @@ namespace Q9000.SelfControls
                         break;
 
                     case "Years":
-                        if (lblTitle.Text.Contains(m_dateMax.Year.ToString()))
+                        if ((m_date.Year / 100) * 100 + 99 >= m_dateMax.Year)
                         {
                             return;
                         }
@@ -660,7 +659,7 @@ namespace Q9000.SelfControls
                         break;
 
                     case "Year":
-                        if (lblTitle.Text.Contains(m_dateMin.Year.ToString()))
+                        if ((m_date.Year / 10) * 10 <= m_dateMin.Year)
                         {
                             return;
                         }
@@ -669,7 +668,7 @@ namespace Q9000.SelfControls
                         break;
 
                     case "Years":
-                        if (lblTitle.Text.Contains(m_dateMin.Year.ToString()))
+                        if ((m_date.Year / 100) * 100 <= m_dateMin.Year)
                         {
                             return;
                         }
