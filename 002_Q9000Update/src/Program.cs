@@ -20,6 +20,7 @@ namespace Q9000_Update {
             if(createdNew) {
                 frmUpdate.LOG(DateTime.Now, Application.ProductName + "V (" + Application.ProductVersion + ") started!");
                 Application.Run(new frmUpdate());
+                GC.KeepAlive(mutex);
             } else {
                 string message = string.Format("The Program \"{0}\" is already running", Application.ProductName);
                 MessageBox.Show(message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
