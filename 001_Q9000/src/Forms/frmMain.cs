@@ -395,7 +395,7 @@ namespace Q9000.Forms
             Microsoft.VisualBasic.FileSystem.FileGet(nFile, ref temp, -1, false, false);
             Microsoft.VisualBasic.FileSystem.FileClose();
 
-            for (int ii = 0; ii <= 100; ii++)
+            for (int ii = 0; ii < Global.DyeArray.Length; ii++)
             {
                 Global.DyeArray[ii] = (Global.FluorescentDye)temp.GetValue(ii);
                 if (Global.DyeArray[ii].name == null) { break; }
