@@ -1541,6 +1541,9 @@ namespace Q9000.Forms
                     // Mode 1 (0.5 and 0.25 mm): above 1.2 at 0.5 mm the sample is rescanned at
                     // 0.25 mm. Modes 2 and 3: above 1.5 go to 0.05 mm. Mode 3 only: 0.6 or less
                     // goes to 0.5 mm, e.g. 0.45 at 0.25 mm is rescanned at 0.5 mm with factor 20.
+                    var keptBlank = Global.tempDataBlank;
+                    double keptAdjustment = num4;
+                    double keptFactor = num5;
                     if (Global.controlParameter.autoPathModeType == (sbyte)1)
                     {
                         // This literal is 1.2f widened to double, so it matches the 1.2f threshold
@@ -1572,7 +1575,13 @@ namespace Q9000.Forms
                     }
                     // flag2 is set only when a move was requested and succeeded. On a rescan,
                     // blank, adjustment and factor have already been switched to the new path, so
-                    // the processing below uses them.
+                    // the processing below uses them; without one they are put back.
+                    if (!flag2)
+                    {
+                        Global.tempDataBlank = keptBlank;
+                        num4 = keptAdjustment;
+                        num5 = keptFactor;
+                    }
                     if (flag2)
                     {
                         flag1 = Functions.DataScan_Measure((byte)18, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
