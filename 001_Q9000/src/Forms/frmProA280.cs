@@ -101,8 +101,8 @@ namespace Q9000.Forms
                 return;
             }
             // In history view no hardware was driven, so heat, stir, auto mode and position are
-            // left alone.
-            if (!Classes.Global.viewHistory)
+            // left alone, unless the carriage was moved to the high-concentration position.
+            if (!Classes.Global.viewHistory || !m_atHome)
             {
                 lblAction.Text = "Please wait ...";
                 lblScanType.Visible = false;
@@ -1184,7 +1184,7 @@ namespace Q9000.Forms
             // "0". Every partial row needs non-null values in cells 1 and 2 here.
             for (int i = 0; i < gridRecord_Partial.Rows.Count; i++)
             {
-                if (txtSampleID.Text == gridRecord_Partial.Rows[i].Cells[1].Value.ToString())
+                if (txtSampleID.Text == Convert.ToString(gridRecord_Partial.Rows[i].Cells[1].Value))
                 {
                     txtIDNumber.Text = gridRecord_Partial.Rows[i].Cells[2].Value.ToString();
                     return;
