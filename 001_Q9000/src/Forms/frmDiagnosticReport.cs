@@ -638,9 +638,8 @@ namespace Q9000.Forms
                 // The document must be closed first so the file is complete before it is copied.
                 document.Close();
 
-                // File.Copy does not overwrite. An existing archive file of that name raises
-                // IOException, which the catch below reports.
-                File.Copy(FilePath, archivepath);
+                // An archive file with the same name is replaced by the new report.
+                File.Copy(FilePath, archivepath, true);
             }
             catch (System.IO.IOException)
             {
