@@ -183,6 +183,24 @@ namespace Q9000.Tests
                 string[] csv = Export(screen);
                 Near(2 * 0.73, Number(Row(csv, 2)[5]));
                 Assert.Equal(dye.name, Row(csv, 2)[11]);
+
+                // Dye 1's popup lists the shipped four dyes but Dye 2, and None: four rows, which
+                // Down does not move, and touching the second picks the third dye.
+                string firstRow = null;
+                bool fifthRow = true;
+                MouseEventArgs touch = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
+                Instrument.Answers["frmPopupMenu"] = f =>
+                {
+                    Instrument.Call(f, "frmPopupMenu_Activated", f, EventArgs.Empty);   // no window manager here
+                    Instrument.Call(f, "picUpDown_MouseUp", Instrument.Field<PictureBox>(f, "picDown_Dye"), touch);
+                    firstRow = Instrument.Field<Label>(f, "label1").Text;
+                    fifthRow = Instrument.Field<Label>(f, "label5").Visible;
+                    Instrument.Call(f, "Label_MouseUp", Instrument.Field<Label>(f, "label2"), touch);
+                };
+                Instrument.Call(screen, "txtDye_Click", Instrument.Field<TextBox>(screen, "txtDye1"), EventArgs.Empty);
+                Assert.Equal(dye.name, firstRow);
+                Assert.False(fifthRow);
+                Assert.Equal(Global.DyeArray[2].name, Instrument.Field<TextBox>(screen, "txtDye1").Text);
             });
         }
 
@@ -248,6 +266,26 @@ namespace Q9000.Tests
                 Near(0.9, Cell(grid, 0, 5));
                 Instrument.Press(screen, "picAutoMeasure", "AutoMeasure_MouseUp");
                 Assert.False(Global.isAutoMeasurement_On);
+
+                // Clear, saving first to a PDF that another program holds open: the write fails
+                // and the records stay.
+                string fileType = Global.UserConfig.FileType;
+                Global.UserConfig.FileType = "PDF";
+                string held = AnswerExport() + ".pdf";
+                // Answered once, after the timer's tick, which then answers the question whether to
+                // overwrite the file.
+                Action<Form> answer = Instrument.Answers["frmExportData"];
+                Instrument.Answers["frmExportData"] = f => { Instrument.Answers.Remove("frmExportData"); f.BeginInvoke(answer, f); };
+                Directory.CreateDirectory(Path.GetDirectoryName(held));
+                using (new FileStream(held, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                {
+                    Instrument.Press(screen, "tsmData_Table", "tsmItem_Click");
+                    Instrument.Press(screen, "picMeasure");   // Clear Data in the table view
+                }
+                File.Delete(held);
+                Assert.Contains(Instrument.Dialogs, d => d[1] == "The selected file has been opened.");
+                Assert.Equal(3, Instrument.Field<int>(screen, "m_numberRecords"));
+                Global.UserConfig.FileType = fileType;
 
                 string[] csv = Export(screen);
                 Near(0.9, Number(Row(csv, 3)[5]));

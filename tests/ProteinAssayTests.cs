@@ -177,6 +177,7 @@ namespace Q9000.Tests
                 MeasureStandards(screen);
                 // A second, wrong reading of Standard 3 pulls the curve off the line.
                 Standard(screen, 3, 80, 6.5);
+                Standard(screen, 2, 40, Line(40), Line(40), Line(40), Line(40));
                 Form curve = ViewStandard(screen);
                 Instrument.Press(curve, "tsmStandard_Data", "tsmItem_Click");
                 Assert.True(Number(curve, "txtSlope") > 0.051, "the wrong reading left out");
@@ -200,6 +201,13 @@ namespace Q9000.Tests
                 Cell(curve, 3, 5);
                 Instrument.Press(curve, "picDelete");
                 Assert.Equal(0.0, Global.regression_OpticalDensity[3, 2]);
+                OnTheLine(curve);
+
+                // Standard 2 read five times: deleting its first reading moves the other four up.
+                Cell(curve, 2, 4);
+                Instrument.Press(curve, "picDelete");
+                Assert.Equal(0.0, Global.regression_OpticalDensity[2, 5]);
+                Assert.NotEqual(0.0, Global.regression_OpticalDensity[2, 4]);
                 OnTheLine(curve);
 
                 // Export: a CSV in the archive's Export folder, opened with notepad.exe.

@@ -221,6 +221,11 @@ namespace Q9000.Tests
                 Set(cfg, "txtIntegrationTime850", "30000");
                 Set(cfg, "txtCCE_05mm", "1.25");
                 Set(cfg, "txtStrobeDelay", "4000");
+                // The wavelength shift emptied, then the keypad's OK: it reads 0.
+                Set(cfg, "txtWaveBeingShifted", "");
+                Instrument.Touch(cfg, "Decimal_TextBox_Click", "txtWaveBeingShifted");
+                Instrument.Key(Instrument.Field<Control>(cfg, "Keyboard_Digital"), "picOK");
+                Assert.Equal("0", Instrument.Field<TextBox>(cfg, "txtWaveBeingShifted").Text);
                 Set(cfg, "txtWaveBeingShifted", "-1.5");
                 Assert.True(Instrument.Field<Button>(cfg, "btnOK").Enabled);
                 Instrument.Touch(cfg, "btnOK_Click", "btnOK");
@@ -288,10 +293,21 @@ namespace Q9000.Tests
                 Assert.Equal(600, Global.DyeArray[4].wave);
                 Assert.Equal("*", Global.DyeArray[0].asterisk);
 
-                // The same on the saved dye: an emptied cell counts as a change, then 0.50 % and 610.
+                // On the saved dye, two points in the 260 nm % cell: refused, and the cell keeps
+                // its value.
                 dye = Menu("Utilities", "picDyeEditor", "frmDye");
+                grid = Instrument.Field<DataGridView>(dye, "gridDyeList");
+                string correction = Convert.ToString(grid.Rows[4].Cells[4].Value);
+                grid.CurrentCell = grid.Rows[4].Cells[4];
+                Instrument.Call(dye, "gridDyeList_CellClick", grid, new DataGridViewCellEventArgs(4, 4));
+                grid.BeginEdit(false);
+                grid.EditingControl.Text = "0..5";
+                Instrument.Key(Instrument.Field<Control>(dye, "Keyboard_Digital"), "picOK");
+                Assert.Equal("The value is not a valid number.", Instrument.LastDialog());
+                Assert.Equal(correction, Convert.ToString(grid.Rows[4].Cells[4].Value));
+                // The same on the saved dye: an emptied cell counts as a change, then 0.50 % and 610.
                 EmptyOnKeypad(dye, 4, "The value of last two columns shoudn't be empty.");
-                Instrument.Field<DataGridView>(dye, "gridDyeList").Rows[4].Cells[4].Value = "0.50";
+                grid.Rows[4].Cells[4].Value = "0.50";
                 EmptyOnKeypad(dye, 3, "The wave length is not empty.").Text = "610";
                 Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
                 Assert.Equal("Dye data save is completed.", Instrument.LastDialog());
