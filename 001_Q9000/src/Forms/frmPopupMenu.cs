@@ -1381,7 +1381,7 @@ namespace Q9000.Forms
 
 			// On entry Tag holds the current value. The matching row is highlighted and paging
 			// starts at it.
-			string _a1 = this.Tag.ToString();
+			string currentValue = this.Tag.ToString();
 			if (Q9000.Classes.Global.popupMenu_Requestor == "Applications" | Q9000.Classes.Global.popupMenu_Requestor == "Procedure" | Q9000.Classes.Global.popupMenu_Requestor == "Users" | Q9000.Classes.Global.popupMenu_Requestor == "SleepTime" | Q9000.Classes.Global.popupMenu_Requestor == "StandardCurve") {
 				ListContents_Build();
 				// With nothing to list the popup closes and the current value stays.
@@ -1399,10 +1399,10 @@ namespace Q9000.Forms
 				} else {
 					pnlApplicationList.Height = 6 + (38 * m_numberItems);
 					pnlApplications.Size = new Size(300, 232);
-					string _s1;
+					string listEntry;
 					while (m_index_1st < m_numberItems) {
-						_s1 = m_listContents[m_index_1st];
-						if (_s1 == this.Tag.ToString()) {
+						listEntry = m_listContents[m_index_1st];
+						if (listEntry == this.Tag.ToString()) {
 							break;
 						}
 						m_index_1st += 1;
@@ -1448,23 +1448,23 @@ namespace Q9000.Forms
 				// Outside the Year case the Tag is a one-based value used directly as an index, so
 				// it must parse as an integer. For a year the loop finds the position of the value
 				// instead, and five or fewer years start at 0.
-				int _k = System.Convert.ToInt32(this.Tag) - 1;
+				int calendarIndex = System.Convert.ToInt32(this.Tag) - 1;
 				if (Q9000.Classes.Global.popupMenu_Requestor.Contains("Year")) {
 					if (m_numberItems > 5) {
-						for (int _i = 0; _i < m_numberItems; _i++) {
-							if (_k + 1 == Q9000.Classes.Global.Calendar[_i]) {
-								_k = _i;
+						for (int i = 0; i < m_numberItems; i++) {
+							if (calendarIndex + 1 == Q9000.Classes.Global.Calendar[i]) {
+								calendarIndex = i;
 								break;
 							}
 						}
 					} else {
-						_k = 0;
+						calendarIndex = 0;
 					}
 				}
 
-				m_index_1st = _k;
-				// Keeps all five rows filled. With 31 entries and Tag "30", _k is 29; 29 + 5 > 31,
-				// so the list starts at 26 and shows entries 27 to 31.
+				m_index_1st = calendarIndex;
+				// Keeps all five rows filled. With 31 entries and Tag "30", calendarIndex is 29;
+				// 29 + 5 > 31, so the list starts at 26 and shows entries 27 to 31.
 				if (m_index_1st + 5 > m_numberItems) {
 					m_index_1st = Math.Max(0, m_numberItems - 5);
 				}
@@ -1552,11 +1552,11 @@ namespace Q9000.Forms
 					// slot. With five dyes and otherDye one of them there are five slots: four
 					// names plus "None". With otherDye "None" there are six slots: five names plus
 					// "None".
-					int _i = -1;
-					for (int _j = 0; _j < Q9000.Classes.Global.numberOfDyes; _j++) {
-						if (Q9000.Classes.Global.otherDye != Q9000.Classes.Global.DyeArray[_j].name) {
-							_i++;
-							m_listContents[_i] = Q9000.Classes.Global.DyeArray[_j].name;
+					int slot = -1;
+					for (int dyeIndex = 0; dyeIndex < Q9000.Classes.Global.numberOfDyes; dyeIndex++) {
+						if (Q9000.Classes.Global.otherDye != Q9000.Classes.Global.DyeArray[dyeIndex].name) {
+							slot++;
+							m_listContents[slot] = Q9000.Classes.Global.DyeArray[dyeIndex].name;
 						}
 					}
 					m_listContents[m_numberItems - 1] = "None";
@@ -1564,7 +1564,7 @@ namespace Q9000.Forms
 
 					m_activePanel = pnlDye;
 
-					lblCurrent.Text = _a1;
+					lblCurrent.Text = currentValue;
 					lblName_DyeList.Text = Q9000.Classes.Global.nameDyeCurrent;
 					picUp_Dye.Image = Resources.arrayUp_enabled;
 					picDown_Dye.Image = Resources.arrayDown_disabled;
@@ -1572,7 +1572,7 @@ namespace Q9000.Forms
 				} else {
 					// The Tag text decides between cuvette path (contains "mm") and stirring
 					// speed.
-					if ((_a1.Contains("mm"))) {
+					if ((currentValue.Contains("mm"))) {
 						m_activePanel = pnlCuvettePath;
 					} else {
 						m_activePanel = pnlStirControl;
@@ -1604,7 +1604,7 @@ namespace Q9000.Forms
 		/// </summary>
 		private void Form_Layout()
 		{
-			string _a1 = this.Tag.ToString();
+			string currentValue = this.Tag.ToString();
 
 			lblCuvetteSize_1mm.BackColor = Color.LavenderBlush;
 			lblCuvetteSize_2mm.BackColor = Color.LavenderBlush;
@@ -1613,7 +1613,7 @@ namespace Q9000.Forms
 			lblStirControl_High.BackColor = Color.LavenderBlush;
 			lblStirControl_Low.BackColor = Color.LavenderBlush;
 			lblStirControl_OFF.BackColor = Color.LavenderBlush;
-			string switchExpr1 = _a1;
+			string switchExpr1 = currentValue;
 			switch (switchExpr1) {
 			case "1 mm":
 				m_activePanel = pnlCuvettePath;
@@ -1660,8 +1660,8 @@ namespace Q9000.Forms
 				m_listContents = null;
 			}
 
-			string _a1 = Q9000.Classes.Global.popupMenu_Requestor;
-			switch (_a1) {
+			string requestor = Q9000.Classes.Global.popupMenu_Requestor;
+			switch (requestor) {
 			case "Applications":
 				m_listContents = new string[10];
 				m_listContents[0] = "Nucleic Acid";
@@ -1681,36 +1681,36 @@ namespace Q9000.Forms
 				if (m_listContents.Length == 0) {
 					break;
 				}
-				for (int _j = 0; _j < m_listContents.Length; _j++) {
-					m_listContents[_j] = Path.GetFileNameWithoutExtension(m_listContents[_j]);
+				for (int index = 0; index < m_listContents.Length; index++) {
+					m_listContents[index] = Path.GetFileNameWithoutExtension(m_listContents[index]);
 				}
 				break;
 			case "Projects":
-				string _s = Q9000.Classes.Global.archiveLocation + "Data\\";
+				string dataFolder = Q9000.Classes.Global.archiveLocation + "Data\\";
 
-				DirectoryInfo _io = new DirectoryInfo(_s);
+				DirectoryInfo folderInfo = new DirectoryInfo(dataFolder);
 
-				string[] _ss = System.IO.Directory.GetDirectories(_s);
+				string[] projectFolders = System.IO.Directory.GetDirectories(dataFolder);
 
-				if (_ss.Length == 0) {
+				if (projectFolders.Length == 0) {
 					m_listContents = new string[] { "No project" };
 				} else {
-					m_listContents = _ss;
-					for (int _k = 0; _k < _ss.Length; _k++) {
-						_io = new DirectoryInfo(_ss[_k]);
-						m_listContents[_k] = _io.Name;
+					m_listContents = projectFolders;
+					for (int index = 0; index < projectFolders.Length; index++) {
+						folderInfo = new DirectoryInfo(projectFolders[index]);
+						m_listContents[index] = folderInfo.Name;
 					}
 				}
 				break;
 			case "DiagnosticData":
-				string _s2 = Q9000.Classes.Global.archiveLocation + "Data\\Diagnostics\\";
+				string diagnosticsFolder = Q9000.Classes.Global.archiveLocation + "Data\\Diagnostics\\";
 
-				var _s10 = new string[0];
-				var _s1 = new string[0];
-				var _w10 = new string[0];
-				var _w0 = new string[0];
-				var _x10 = new string[0];
-				var _x0 = new string[0];
+				var csvFiles05mm = new string[0];
+				var csvFiles025mm = new string[0];
+				var txtFiles05mm = new string[0];
+				var csvFiles005mm = new string[0];
+				var txtFiles025mm = new string[0];
+				var txtFiles005mm = new string[0];
 
 				// The auto-path mode decides which optical paths are listed. Without a motor only
 				// the fixed path's files are read, and a FixedOpticPath other than 0.5 or 0.25
@@ -1718,61 +1718,61 @@ namespace Q9000.Forms
 				if (Q9000.Classes.Global.controlParameter.autoPathModeType == Q9000.Classes.Global.AutoPathModeType.without) {
 					if (Q9000.Classes.Global.isWithoutMotor) {
 						if (Q9000.Classes.Global.controlParameter.FixedOpticPath == 0.5F) {
-							_s10 = System.IO.Directory.GetFiles(_s2, "0.5 mm*.csv");
-							_w10 = System.IO.Directory.GetFiles(_s2, "0.5 mm*.txt");
+							csvFiles05mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.5 mm*.csv");
+							txtFiles05mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.5 mm*.txt");
 						} else if (Q9000.Classes.Global.controlParameter.FixedOpticPath == 0.25F) {
-							_s1 = System.IO.Directory.GetFiles(_s2, "0.25 mm*.csv");
-							_x10 = System.IO.Directory.GetFiles(_s2, "0.25 mm*.txt");
+							csvFiles025mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.25 mm*.csv");
+							txtFiles025mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.25 mm*.txt");
 						}
 					} else {
-						_s1 = System.IO.Directory.GetFiles(_s2, "0.25 mm*.csv");
-						_w0 = System.IO.Directory.GetFiles(_s2, "0.05 mm*.csv");
-						_x10 = System.IO.Directory.GetFiles(_s2, "0.25 mm*.txt");
-						_x0 = System.IO.Directory.GetFiles(_s2, "0.05 mm*.txt");
+						csvFiles025mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.25 mm*.csv");
+						csvFiles005mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.05 mm*.csv");
+						txtFiles025mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.25 mm*.txt");
+						txtFiles005mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.05 mm*.txt");
 					}
 				} else {
 					if (Q9000.Classes.Global.controlParameter.autoPathModeType == Q9000.Classes.Global.AutoPathModeType.cuvetteMount) {
-						_s1 = System.IO.Directory.GetFiles(_s2, "0.25 mm*.csv");
-						_w0 = System.IO.Directory.GetFiles(_s2, "0.05 mm*.csv");
-						_x10 = System.IO.Directory.GetFiles(_s2, "0.25 mm*.txt");
-						_x0 = System.IO.Directory.GetFiles(_s2, "0.05 mm*.txt");
+						csvFiles025mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.25 mm*.csv");
+						csvFiles005mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.05 mm*.csv");
+						txtFiles025mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.25 mm*.txt");
+						txtFiles005mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.05 mm*.txt");
 					} else {
-						_s10 = System.IO.Directory.GetFiles(_s2, "0.5 mm*.csv");
-						_s1 = System.IO.Directory.GetFiles(_s2, "0.25 mm*.csv");
-						_w0 = System.IO.Directory.GetFiles(_s2, "0.05 mm*.csv");
-						_w10 = System.IO.Directory.GetFiles(_s2, "0.5 mm*.txt");
-						_x10 = System.IO.Directory.GetFiles(_s2, "0.25 mm*.txt");
-						_x0 = System.IO.Directory.GetFiles(_s2, "0.05 mm*.txt");
+						csvFiles05mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.5 mm*.csv");
+						csvFiles025mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.25 mm*.csv");
+						csvFiles005mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.05 mm*.csv");
+						txtFiles05mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.5 mm*.txt");
+						txtFiles025mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.25 mm*.txt");
+						txtFiles005mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.05 mm*.txt");
 					}
 				}
 
 				// Totals the files over all path patterns. If none are found, the list holds a
 				// single "No project" entry.
-				int _i = _s10.Length + _s1.Length + _w0.Length;
-				_i += _w10.Length + _x10.Length + _x0.Length;
+				int fileCount = csvFiles05mm.Length + csvFiles025mm.Length + csvFiles005mm.Length;
+				fileCount += txtFiles05mm.Length + txtFiles025mm.Length + txtFiles005mm.Length;
 
-				if (_i == 0) {
+				if (fileCount == 0) {
 					m_listContents = new string[] { "No project" };
 					break;
 				}
 
-				m_listContents = new string[_i];
+				m_listContents = new string[fileCount];
 
 				// Concatenates in the fixed order 0.5 mm, 0.25 mm, 0.05 mm, with .csv before .txt
 				// for each. Entries keep their full paths, and ListUpdate_DiagnosticData strips
 				// them for display.
-				_i = 0;
-				_s10.CopyTo(m_listContents, _i);
-				_i += _s10.Length;
-				_w10.CopyTo(m_listContents, _i);
-				_i += _w10.Length;
-				_s1.CopyTo(m_listContents, _i);
-				_i += _s1.Length;
-				_x10.CopyTo(m_listContents, _i);
-				_i += _x10.Length;
-				_w0.CopyTo(m_listContents, _i);
-				_i += _w0.Length;
-				_x0.CopyTo(m_listContents, _i);
+				fileCount = 0;
+				csvFiles05mm.CopyTo(m_listContents, fileCount);
+				fileCount += csvFiles05mm.Length;
+				txtFiles05mm.CopyTo(m_listContents, fileCount);
+				fileCount += txtFiles05mm.Length;
+				csvFiles025mm.CopyTo(m_listContents, fileCount);
+				fileCount += csvFiles025mm.Length;
+				txtFiles025mm.CopyTo(m_listContents, fileCount);
+				fileCount += txtFiles025mm.Length;
+				csvFiles005mm.CopyTo(m_listContents, fileCount);
+				fileCount += csvFiles005mm.Length;
+				txtFiles005mm.CopyTo(m_listContents, fileCount);
 				break;
 			case "SleepTime":
 				m_listContents = new string[13];
@@ -1792,30 +1792,30 @@ namespace Q9000.Forms
 				break;
 			case "StandardCurve":
 				m_listContents = Q9000.Classes.Global.standardCurveFileNames;
-				int _i1 = 0;
-				while (_i1 < m_listContents.Length) {
-					m_listContents[_i1] = System.IO.Path.GetFileNameWithoutExtension(m_listContents[_i1]);
-					_i1++;
+				int curveIndex = 0;
+				while (curveIndex < m_listContents.Length) {
+					m_listContents[curveIndex] = System.IO.Path.GetFileNameWithoutExtension(m_listContents[curveIndex]);
+					curveIndex++;
 				}
 				break;
 			case "Users":
-				var _s12 = System.IO.Directory.GetDirectories(Q9000.Classes.Global.archiveDrive + "Users\\");
-				var _l1 = new List<string>();
+				var userFolders = System.IO.Directory.GetDirectories(Q9000.Classes.Global.archiveDrive + "Users\\");
+				var userNames = new List<string>();
 
-				foreach (var _s11 in _s12) {
-					DirectoryInfo _io1 = new DirectoryInfo(_s11);
+				foreach (var userFolder in userFolders) {
+					DirectoryInfo userFolderInfo = new DirectoryInfo(userFolder);
 
 					// An admin is not shown the Engineer user folder.
-					if (Q9000.Classes.Global.currentUID == "admin" && _io1.Name == "Engineer") {
+					if (Q9000.Classes.Global.currentUID == "admin" && userFolderInfo.Name == "Engineer") {
 					} else {
-						_l1.Add(_io1.Name);
+						userNames.Add(userFolderInfo.Name);
 					}
 				}
-				m_listContents = new string[_l1.Count];
-				int _x = 0;
-				while (_x < _l1.Count) {
-					m_listContents[_x] = _l1[_x];
-					_x++;
+				m_listContents = new string[userNames.Count];
+				int userIndex = 0;
+				while (userIndex < userNames.Count) {
+					m_listContents[userIndex] = userNames[userIndex];
+					userIndex++;
 				}
 				break;
 			}
@@ -1828,8 +1828,8 @@ namespace Q9000.Forms
 		/// </summary>
 		private void Label_MouseDown(object sender, MouseEventArgs e)
 		{
-			Label _l18 = (Label)sender;
-			_l18.BackColor = Color.LightBlue;
+			Label label = (Label)sender;
+			label.BackColor = Color.LightBlue;
 		}
 
 		/// <summary>
@@ -1838,76 +1838,76 @@ namespace Q9000.Forms
 		/// </summary>
 		private void Label_MouseUp(object sender, MouseEventArgs e)
 		{
-			Label _l18 = (Label)sender;
-			if (_l18.Name.Contains("Applications")) {
-				foreach (Control _c18 in pnlApplicationList.Controls) {
-					_c18.BackColor = Color.LavenderBlush;
+			Label label = (Label)sender;
+			if (label.Name.Contains("Applications")) {
+				foreach (Control control in pnlApplicationList.Controls) {
+					control.BackColor = Color.LavenderBlush;
 				}
-			} else if (_l18.Name.Contains("Calendar")) {
-				foreach (Control _c18 in pnlCalendarList.Controls) {
-					_c18.BackColor = Color.LavenderBlush;
+			} else if (label.Name.Contains("Calendar")) {
+				foreach (Control control in pnlCalendarList.Controls) {
+					control.BackColor = Color.LavenderBlush;
 				}
-			} else if (_l18.Name.Contains("Dye")) {
-				foreach (Control _c18 in pnlDyeList.Controls) {
-					_c18.BackColor = Color.LavenderBlush;
+			} else if (label.Name.Contains("Dye")) {
+				foreach (Control control in pnlDyeList.Controls) {
+					control.BackColor = Color.LavenderBlush;
 				}
-			} else if (_l18.Name.Contains("StirControl")) {
+			} else if (label.Name.Contains("StirControl")) {
 				lblStirControl_High.BackColor = Color.LavenderBlush;
 				lblStirControl_Low.BackColor = Color.LavenderBlush;
 				lblStirControl_OFF.BackColor = Color.LavenderBlush;
-			} else if (_l18.Name.Contains("TimeZone")) {
-				foreach (Control _c18 in pnlTimeZoneList.Controls) {
-					_c18.BackColor = Color.LavenderBlush;
+			} else if (label.Name.Contains("TimeZone")) {
+				foreach (Control control in pnlTimeZoneList.Controls) {
+					control.BackColor = Color.LavenderBlush;
 				}
-			} else if (_l18.Name.Contains("Wave")) {
-				foreach (Control _c18 in pnlWave.Controls) {
-					_c18.BackColor = Color.LavenderBlush;
+			} else if (label.Name.Contains("Wave")) {
+				foreach (Control control in pnlWave.Controls) {
+					control.BackColor = Color.LavenderBlush;
 				}
 			} else {
-				foreach (Control _c18 in pnlTimeList.Controls) {
-					_c18.BackColor = Color.LavenderBlush;
+				foreach (Control control in pnlTimeList.Controls) {
+					control.BackColor = Color.LavenderBlush;
 				}
 			}
 			// Labels whose name contains "Std" keep their colour.
-			if (!_l18.Name.Contains("Std")) {
-				_l18.BackColor = Color.LightSkyBlue;
+			if (!label.Name.Contains("Std")) {
+				label.BackColor = Color.LightSkyBlue;
 			}
 			// Tag carries the chosen text back to the caller, which reads it after Close.
-			this.Tag = _l18.Text;
+			this.Tag = label.Text;
 			this.Close();
 		}
 
 		private void picUpDown_MouseDown(object sender, MouseEventArgs e)
 		{
 			// Rows per page: six, or five on the calendar panel.
-			int _i32 = 6;
-			PictureBox _p18 = (PictureBox)sender;
-			if (_p18.Name.Contains("Calendar")) {
-				_i32 = 5;
+			int rowsPerPage = 6;
+			PictureBox button = (PictureBox)sender;
+			if (button.Name.Contains("Calendar")) {
+				rowsPerPage = 5;
 			}
 
 			// At either end the press does nothing. Otherwise the button shows its pressed image
 			// until MouseUp.
-			if (_p18.Name.Contains("picDown")) {
-				if (m_index_1st + _i32 >= m_numberItems) {
+			if (button.Name.Contains("picDown")) {
+				if (m_index_1st + rowsPerPage >= m_numberItems) {
 					return;
 				}
-				_p18.Image = Resources.arrayDown_actived;
-			} else if (_p18.Name.Contains("picUp")) {
+				button.Image = Resources.arrayDown_actived;
+			} else if (button.Name.Contains("picUp")) {
 				if (m_index_1st == 0) {
 					return;
 				}
-				_p18.Image = Resources.arrayUp_actived;
-			} else if (_p18.Name.Contains("picPageDown")) {
-				if (m_index_1st + _i32 == m_numberItems) {
+				button.Image = Resources.arrayUp_actived;
+			} else if (button.Name.Contains("picPageDown")) {
+				if (m_index_1st + rowsPerPage == m_numberItems) {
 					return;
 				}
-				_p18.Image = Resources.pageDown_actived;
-			} else if (_p18.Name.Contains("picPageUp")) {
+				button.Image = Resources.pageDown_actived;
+			} else if (button.Name.Contains("picPageUp")) {
 				if (m_index_1st == 0) {
 					return;
 				}
-				_p18.Image = Resources.pageUp_actived;
+				button.Image = Resources.pageUp_actived;
 			}
 		}
 
@@ -1917,126 +1917,126 @@ namespace Q9000.Forms
 		/// </summary>
 		private void picUpDown_MouseUp(object sender, MouseEventArgs e)
 		{
-			int _i32 = 6;
-			PictureBox _p18 = (PictureBox)sender;
-			if (_p18.Name.Contains("Calendar")) {
-				_i32 = 5;
+			int rowsPerPage = 6;
+			PictureBox button = (PictureBox)sender;
+			if (button.Name.Contains("Calendar")) {
+				rowsPerPage = 5;
 			}
 
-			if (_p18.Name.Contains("picDown")) {
-				if (m_index_1st + _i32 >= m_numberItems) {
+			if (button.Name.Contains("picDown")) {
+				if (m_index_1st + rowsPerPage >= m_numberItems) {
 					return;
 				}
-				_p18.Image = Resources.arrayDown_disabled;
+				button.Image = Resources.arrayDown_disabled;
 				m_index_1st += 1;
 
-				if (_p18.Parent.Name.Contains("TimeZone")) {
+				if (button.Parent.Name.Contains("TimeZone")) {
 					picUp_TimeZone.Image = Resources.arrayUp_disabled;
 					picPageUp_TimeZone.Image = Resources.pageUp_disabled;
 				}
 
-				if (m_index_1st == m_numberItems - _i32) {
-					_p18.Image = Resources.arrayDown_enabled;
-					if (_p18.Parent.Name.Contains("TimeZone")) {
+				if (m_index_1st == m_numberItems - rowsPerPage) {
+					button.Image = Resources.arrayDown_enabled;
+					if (button.Parent.Name.Contains("TimeZone")) {
 						picPageDown_TimeZone.Image = Resources.pageDown_enabled;
 					}
 				}
 				// Once the list has moved off the top, the up marker goes back to its _disabled
 				// image.
 				if (m_index_1st > 0) {
-					if (_p18.Name.Contains("Applications")) {
+					if (button.Name.Contains("Applications")) {
 						picUp_Applications.Image = Resources.arrayUp_disabled;
-					} else if (_p18.Name.Contains("Calendar")) {
+					} else if (button.Name.Contains("Calendar")) {
 						picUp_Calendar.Image = Resources.arrayUp_disabled;
-					} else if (_p18.Name.Contains("Dye")) {
+					} else if (button.Name.Contains("Dye")) {
 						picUp_Dye.Image = Resources.arrayUp_disabled;
-					} else if (_p18.Name.Contains("Vector")) {
+					} else if (button.Name.Contains("Vector")) {
 						picUp_Vector.Image = Resources.arrayUp_disabled;
 					}
 				}
-			} else if (_p18.Name.Contains("picUp")) {
+			} else if (button.Name.Contains("picUp")) {
 				if (m_index_1st == 0) {
 					return;
 				}
-				_p18.Image = Resources.arrayUp_disabled;
+				button.Image = Resources.arrayUp_disabled;
 				m_index_1st -= 1;
-				if (_p18.Parent.Name.Contains("TimeZone")) {
+				if (button.Parent.Name.Contains("TimeZone")) {
 					picDown_TimeZone.Image = Resources.arrayDown_disabled;
 					picPageDown_TimeZone.Image = Resources.pageDown_disabled;
 				}
 				if (m_index_1st == 0) {
-					_p18.Image = Resources.arrayUp_enabled;
-					if (_p18.Parent.Name.Contains("TimeZone")) {
+					button.Image = Resources.arrayUp_enabled;
+					if (button.Parent.Name.Contains("TimeZone")) {
 						picPageUp_TimeZone.Image = Resources.pageUp_enabled;
 					}
 				}
-				if (m_index_1st < m_numberItems - _i32) {
-					if (_p18.Name.Contains("Applications")) {
+				if (m_index_1st < m_numberItems - rowsPerPage) {
+					if (button.Name.Contains("Applications")) {
 						picDown_Applications.Image = Resources.arrayDown_disabled;
-					} else if (_p18.Name.Contains("Calendar")) {
+					} else if (button.Name.Contains("Calendar")) {
 						picUp_Calendar.Image = Resources.arrayLeft_disabled;
-					} else if (_p18.Name.Contains("Dye")) {
+					} else if (button.Name.Contains("Dye")) {
 						picDown_Dye.Image = Resources.arrayLeft_disabled;
-					} else if (_p18.Name.Contains("Vector")) {
+					} else if (button.Name.Contains("Vector")) {
 						picDown_Vector.Image = Resources.arrayDown_disabled;
 					}
 				}
-			} else if (_p18.Name.Contains("picPageDown")) {
-				if (m_index_1st + _i32 == m_numberItems) {
+			} else if (button.Name.Contains("picPageDown")) {
+				if (m_index_1st + rowsPerPage == m_numberItems) {
 					return;
 				}
-				_p18.Image = Resources.pageDown_disabled;
-				m_index_1st += _i32;
+				button.Image = Resources.pageDown_disabled;
+				m_index_1st += rowsPerPage;
 				picUp_TimeZone.Image = Resources.arrayUp_disabled;
 				picPageUp_TimeZone.Image = Resources.pageUp_disabled;
 				// A full page can overshoot the end. With 20 items and start 12, 12 + 6 = 18 is
 				// clamped to 14, so the last page stays full.
-				if (m_index_1st > m_numberItems - _i32) {
-					m_index_1st = m_numberItems - _i32;
-					_p18.Image = Resources.pageDown_enabled;
+				if (m_index_1st > m_numberItems - rowsPerPage) {
+					m_index_1st = m_numberItems - rowsPerPage;
+					button.Image = Resources.pageDown_enabled;
 					picDown_TimeZone.Image = Resources.arrayDown_enabled;
 				}
-			} else if (_p18.Name.Contains("picPageUp")) {
+			} else if (button.Name.Contains("picPageUp")) {
 				if (m_index_1st == 0) {
 					return;
 				}
-				_p18.Image = Resources.pageUp_disabled;
-				m_index_1st -= _i32;
+				button.Image = Resources.pageUp_disabled;
+				m_index_1st -= rowsPerPage;
 				picDown_TimeZone.Image = Resources.arrayDown_disabled;
 				picPageDown_TimeZone.Image = Resources.pageDown_disabled;
 				// Page up from start 4 gives -2, which is clamped to 0.
 				if (m_index_1st <= 0) {
 					m_index_1st = 0;
-					_p18.Image = Resources.pageUp_enabled;
+					button.Image = Resources.pageUp_enabled;
 					picUp_TimeZone.Image = Resources.arrayUp_enabled;
 				}
 			}
 
 
-			if (_p18.Name.Contains("Dye")) {
+			if (button.Name.Contains("Dye")) {
 				ListUpdate_Dye();
-			} else if (_p18.Name.Contains("TimeZone")) {
+			} else if (button.Name.Contains("TimeZone")) {
 				if (Q9000.Classes.Global.popupMenu_Requestor.Contains("TimeZone")) {
 					ListUpdate_TimeZone();
 				} else {
 					ListUpdate_DiagnosticData();
 				}
-			} else if (_p18.Name.Contains("Applications")) {
+			} else if (button.Name.Contains("Applications")) {
 				ListUpdate_Application();
-			} else if (_p18.Name.Contains("Calendar")) {
+			} else if (button.Name.Contains("Calendar")) {
 				ListUpdate_Calendar();
 			} else {
 				ListUpdate_Time();
 			}
 			if (Q9000.Classes.Global.popupMenu_Requestor == "DiagnosticData") {
-				if (_p18.Name.Contains("picDown")) {
-					if (m_index_1st + _i32 == m_numberItems) {
+				if (button.Name.Contains("picDown")) {
+					if (m_index_1st + rowsPerPage == m_numberItems) {
 						picDown_TimeZone.Image = Resources.arrayDown_enabled;
 						picPageDown_TimeZone.Image = Resources.pageDown_enabled;
 					}
 				}
 
-				if (_p18.Name.Contains("picUp")) {
+				if (button.Name.Contains("picUp")) {
 					if (m_index_1st == 0) {
 						picUp_TimeZone.Image = Resources.arrayUp_enabled;
 						picPageUp_TimeZone.Image = Resources.pageUp_enabled;
@@ -2067,11 +2067,11 @@ namespace Q9000.Forms
 				lblApp6.Text = m_listContents[m_index_1st + 5];
 			}
 
-			foreach (Control _c12 in pnlApplicationList.Controls) {
-				if (_c12.Text == this.Tag.ToString()) {
-					_c12.BackColor = Color.LightSkyBlue;
+			foreach (Control control in pnlApplicationList.Controls) {
+				if (control.Text == this.Tag.ToString()) {
+					control.BackColor = Color.LightSkyBlue;
 				} else {
-					_c12.BackColor = Color.LavenderBlush;
+					control.BackColor = Color.LavenderBlush;
 				}
 			}
 
@@ -2083,7 +2083,7 @@ namespace Q9000.Forms
 
 		private void ListUpdate_Calendar()
 		{
-			int _i6 = Q9000.Classes.Global.Calendar.Length;
+			int entryCount = Q9000.Classes.Global.Calendar.Length;
 			lblCalendar_1.Text = Q9000.Classes.Global.Calendar[m_index_1st].ToString();
 			// The current value is shown in yellow on this panel, not the light blue used
 			// elsewhere.
@@ -2093,7 +2093,7 @@ namespace Q9000.Forms
 				lblCalendar_1.BackColor = Color.LavenderBlush;
 			}
 
-			if (_i6 > 1) {
+			if (entryCount > 1) {
 				lblCalendar_2.Text = Q9000.Classes.Global.Calendar[m_index_1st + 1].ToString();
 				if (lblCalendar_2.Text == this.Tag.ToString()) {
 					lblCalendar_2.BackColor = Color.Yellow;
@@ -2102,7 +2102,7 @@ namespace Q9000.Forms
 				}
 			}
 
-			if (_i6 > 2) {
+			if (entryCount > 2) {
 				lblCalendar_3.Text = Q9000.Classes.Global.Calendar[m_index_1st + 2].ToString();
 				if (lblCalendar_3.Text == this.Tag.ToString()) {
 					lblCalendar_3.BackColor = Color.Yellow;
@@ -2111,7 +2111,7 @@ namespace Q9000.Forms
 				}
 			}
 
-			if (_i6 > 3) {
+			if (entryCount > 3) {
 				lblCalendar_4.Text = Q9000.Classes.Global.Calendar[m_index_1st + 3].ToString();
 				if (lblCalendar_4.Text == this.Tag.ToString()) {
 					lblCalendar_4.BackColor = Color.Yellow;
@@ -2120,7 +2120,7 @@ namespace Q9000.Forms
 				}
 			}
 
-			if (_i6 > 4) {
+			if (entryCount > 4) {
 				lblCalendar_5.Text = Q9000.Classes.Global.Calendar[m_index_1st + 4].ToString();
 				if (lblCalendar_5.Text == this.Tag.ToString()) {
 					lblCalendar_5.BackColor = Color.Yellow;
@@ -2129,8 +2129,8 @@ namespace Q9000.Forms
 				}
 			}
 
-			lblCalendar_1st.Text = (m_index_1st + 1).ToString() + " / " + _i6.ToString();
-			lblCalendar_Last.Text = (m_index_1st + 5).ToString() + " / " + _i6.ToString();
+			lblCalendar_1st.Text = (m_index_1st + 1).ToString() + " / " + entryCount.ToString();
+			lblCalendar_Last.Text = (m_index_1st + 5).ToString() + " / " + entryCount.ToString();
 
 			// End markers follow the same rule as elsewhere: _enabled when the first or last five
 			// entries are showing.
@@ -2139,7 +2139,7 @@ namespace Q9000.Forms
 			if (m_index_1st > 0) {
 				picUp_Calendar.Image = Resources.arrayUp_disabled;
 			}
-			if (m_index_1st + 5 < _i6) {
+			if (m_index_1st + 5 < entryCount) {
 				picDown_Calendar.Image = Resources.arrayDown_disabled;
 			}
 		}
@@ -2167,11 +2167,11 @@ namespace Q9000.Forms
 				lblTimeZone_6.Text = Path.GetFileNameWithoutExtension(m_listContents[m_index_1st + 5]);
 			}
 
-			foreach (Control _c12 in pnlTimeZoneList.Controls) {
-				if (_c12.Text == this.Tag.ToString()) {
-					_c12.BackColor = Color.LightSkyBlue;
+			foreach (Control control in pnlTimeZoneList.Controls) {
+				if (control.Text == this.Tag.ToString()) {
+					control.BackColor = Color.LightSkyBlue;
 				} else {
-					_c12.BackColor = Color.LavenderBlush;
+					control.BackColor = Color.LavenderBlush;
 				}
 			}
 		}
@@ -2190,11 +2190,11 @@ namespace Q9000.Forms
 				}
 			}
 
-			foreach (Control _c12 in pnlDyeList.Controls) {
-				if (_c12.Text == this.Tag.ToString()) {
-					_c12.BackColor = Color.LightSkyBlue;
+			foreach (Control control in pnlDyeList.Controls) {
+				if (control.Text == this.Tag.ToString()) {
+					control.BackColor = Color.LightSkyBlue;
 				} else {
-					_c12.BackColor = Color.LavenderBlush;
+					control.BackColor = Color.LavenderBlush;
 				}
 			}
 
@@ -2204,34 +2204,34 @@ namespace Q9000.Forms
 
 		private void ListUpdate_Time()
 		{
-			int _i32 = Q9000.Classes.Global.kinetics_scanPoints.Count;
+			int pointCount = Q9000.Classes.Global.kinetics_scanPoints.Count;
 			lblTime_1.Text = Q9000.Classes.Global.kinetics_scanPoints[m_index_1st].ToString();
-			if (_i32 > 1) {
+			if (pointCount > 1) {
 				lblTime_2.Text = Q9000.Classes.Global.kinetics_scanPoints[m_index_1st + 1].ToString();
 			}
-			if (_i32 > 2) {
+			if (pointCount > 2) {
 				lblTime_3.Text = Q9000.Classes.Global.kinetics_scanPoints[m_index_1st + 2].ToString();
 			}
-			if (_i32 > 3) {
+			if (pointCount > 3) {
 				lblTime_4.Text = Q9000.Classes.Global.kinetics_scanPoints[m_index_1st + 3].ToString();
 			}
-			if (_i32 > 4) {
+			if (pointCount > 4) {
 				lblTime_5.Text = Q9000.Classes.Global.kinetics_scanPoints[m_index_1st + 4].ToString();
 			}
-			if (_i32 > 5) {
+			if (pointCount > 5) {
 				lblTime_6.Text = Q9000.Classes.Global.kinetics_scanPoints[m_index_1st + 5].ToString();
 			}
 
-			foreach (Control _c12 in pnlTimeList.Controls) {
-				if (_c12.Text == this.Tag.ToString()) {
-					_c12.BackColor = Color.LightSkyBlue;
+			foreach (Control control in pnlTimeList.Controls) {
+				if (control.Text == this.Tag.ToString()) {
+					control.BackColor = Color.LightSkyBlue;
 				} else {
-					_c12.BackColor = Color.LavenderBlush;
+					control.BackColor = Color.LavenderBlush;
 				}
 			}
 
-			lblTime_1st.Text = (m_index_1st + 1).ToString() + " / " + _i32.ToString();
-			lblTime_Last.Text = (m_index_1st + 6).ToString() + " / " + _i32.ToString();
+			lblTime_1st.Text = (m_index_1st + 1).ToString() + " / " + pointCount.ToString();
+			lblTime_Last.Text = (m_index_1st + 6).ToString() + " / " + pointCount.ToString();
 		}
 
 
@@ -2247,11 +2247,11 @@ namespace Q9000.Forms
 			lblTimeZone_5.Text = Q9000.Classes.Global.timeZone[m_index_1st + 4].ToString();
 			lblTimeZone_6.Text = Q9000.Classes.Global.timeZone[m_index_1st + 5].ToString();
 
-			foreach (Control _c12 in pnlTimeZoneList.Controls) {
-				if (_c12.Text == this.Tag.ToString()) {
-					_c12.BackColor = Color.LightSkyBlue;
+			foreach (Control control in pnlTimeZoneList.Controls) {
+				if (control.Text == this.Tag.ToString()) {
+					control.BackColor = Color.LightSkyBlue;
 				} else {
-					_c12.BackColor = Color.LavenderBlush;
+					control.BackColor = Color.LavenderBlush;
 				}
 			}
 		}
@@ -2260,56 +2260,56 @@ namespace Q9000.Forms
 		{
 			// Shows up to kinetics_numWavesMonitored rows, at most six. Rows beyond that keep
 			// their previous text and colour.
-			int _i6 = Q9000.Classes.Global.kinetics_numWavesMonitored;
-			string _a1 = this.Tag.ToString();
+			int waveCount = Q9000.Classes.Global.kinetics_numWavesMonitored;
+			string currentValue = this.Tag.ToString();
 
 			lblWave_0.Text = Q9000.Classes.Global.kinetics_waveRank[0].ToString();
 
-			if (_a1 != lblWave_0.Text) {
+			if (currentValue != lblWave_0.Text) {
 				lblWave_0.BackColor = Color.LavenderBlush;
 			} else {
 				lblWave_0.BackColor = Color.LightSkyBlue;
 			}
 
-			if (_i6 > 1) {
+			if (waveCount > 1) {
 				lblWave_1.Text = Q9000.Classes.Global.kinetics_waveRank[1].ToString();
-				if (_a1 != lblWave_1.Text) {
+				if (currentValue != lblWave_1.Text) {
 					lblWave_1.BackColor = Color.LavenderBlush;
 				} else {
 					lblWave_1.BackColor = Color.LightSkyBlue;
 				}
 			}
 
-			if (_i6 > 2) {
+			if (waveCount > 2) {
 				lblWave_2.Text = Q9000.Classes.Global.kinetics_waveRank[2].ToString();
-				if (_a1 != lblWave_2.Text) {
+				if (currentValue != lblWave_2.Text) {
 					lblWave_2.BackColor = Color.LavenderBlush;
 				} else {
 					lblWave_2.BackColor = Color.LightSkyBlue;
 				}
 			}
 
-			if (_i6 > 3) {
+			if (waveCount > 3) {
 				lblWave_3.Text = Q9000.Classes.Global.kinetics_waveRank[3].ToString();
-				if (_a1 != lblWave_3.Text) {
+				if (currentValue != lblWave_3.Text) {
 					lblWave_3.BackColor = Color.LavenderBlush;
 				} else {
 					lblWave_3.BackColor = Color.LightSkyBlue;
 				}
 			}
 
-			if (_i6 > 4) {
+			if (waveCount > 4) {
 				lblWave_4.Text = Q9000.Classes.Global.kinetics_waveRank[4].ToString();
-				if (_a1 != lblWave_4.Text) {
+				if (currentValue != lblWave_4.Text) {
 					lblWave_4.BackColor = Color.LavenderBlush;
 				} else {
 					lblWave_4.BackColor = Color.LightSkyBlue;
 				}
 			}
 
-			if (_i6 > 5) {
+			if (waveCount > 5) {
 				lblWave_5.Text = Q9000.Classes.Global.kinetics_waveRank[5].ToString();
-				if (_a1 != lblWave_5.Text) {
+				if (currentValue != lblWave_5.Text) {
 					lblWave_5.BackColor = Color.LavenderBlush;
 				} else {
 					lblWave_5.BackColor = Color.LightSkyBlue;
