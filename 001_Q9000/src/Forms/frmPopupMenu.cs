@@ -1613,8 +1613,7 @@ namespace Q9000.Forms
 			lblStirControl_High.BackColor = Color.LavenderBlush;
 			lblStirControl_Low.BackColor = Color.LavenderBlush;
 			lblStirControl_OFF.BackColor = Color.LavenderBlush;
-			string switchExpr1 = currentValue;
-			switch (switchExpr1) {
+			switch (currentValue) {
 			case "1 mm":
 				m_activePanel = pnlCuvettePath;
 				lblCuvetteSize_1mm.BackColor = Color.LightSkyBlue;
