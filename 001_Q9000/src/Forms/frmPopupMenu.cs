@@ -1716,10 +1716,10 @@ namespace Q9000.Forms
 				// reads none.
 				if (Q9000.Classes.Global.controlParameter.autoPathModeType == Q9000.Classes.Global.AutoPathModeType.without) {
 					if (Q9000.Classes.Global.isWithoutMotor) {
-						if (Q9000.Classes.Global.controlParameter.FixedOpticPath == 0.5F) {
+						if (Q9000.Classes.Global.controlParameter.FixedOpticPath == Q9000.Classes.Global.FIXED_OPTIC_PATH_050MM) {
 							csvFiles05mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.5 mm*.csv");
 							txtFiles05mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.5 mm*.txt");
-						} else if (Q9000.Classes.Global.controlParameter.FixedOpticPath == 0.25F) {
+						} else if (Q9000.Classes.Global.controlParameter.FixedOpticPath == Q9000.Classes.Global.FIXED_OPTIC_PATH_025MM) {
 							csvFiles025mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.25 mm*.csv");
 							txtFiles025mm = System.IO.Directory.GetFiles(diagnosticsFolder, "0.25 mm*.txt");
 						}
