@@ -88,8 +88,8 @@ namespace Q9000.SelfControls
 
             // Only digit keys reach here, so the name after "pic" is a single digit and ToByte
             // cannot fail.
-            string num = pic.Name.Substring(3);
-            string strcmd = Convert.ToByte(num).ToString();
+            string digit = pic.Name.Substring(3);
+            string strcmd = Convert.ToByte(digit).ToString();
 
             SendKeys.Send(strcmd);
 
@@ -123,16 +123,16 @@ namespace Q9000.SelfControls
         private void picNumberKey_Paint(object sender, PaintEventArgs e)
         {
             // The label is the name after "pic", so picDel shows "Del".
-            string str = ((PictureBox) sender).Name.Substring(3);
-            if (str == "OK")
+            string caption = ((PictureBox) sender).Name.Substring(3);
+            if (caption == "OK")
             {
-                str = "OK/Close";
+                caption = "OK/Close";
             }
 
             float width;
             float height;
 
-            SizeF size = e.Graphics.MeasureString(str, m_font);
+            SizeF size = e.Graphics.MeasureString(caption, m_font);
             width = size.Width;
             // Centres the label, e.g. a 52-pixel key with a 20-pixel label draws at x = 16.
             width = (((PictureBox) sender).Width - width) / 2;
@@ -141,7 +141,7 @@ namespace Q9000.SelfControls
             height = e.Graphics.MeasureString("Bug", m_font).Height;
             height = (((PictureBox) sender).Height - height) / 2;
 
-            e.Graphics.DrawString(str, m_font, m_brush, width, height);
+            e.Graphics.DrawString(caption, m_font, m_brush, width, height);
 
             return;
         }
@@ -152,17 +152,17 @@ namespace Q9000.SelfControls
             // afterwards for the other keys.
             m_font = new Font("Segoe UI", 20, FontStyle.Bold);
 
-            string str = ".";
+            string caption = ".";
 
             float width;
             float height;
 
-            SizeF size = e.Graphics.MeasureString(str, m_font);
+            SizeF size = e.Graphics.MeasureString(caption, m_font);
             width = size.Width;
             width = (((PictureBox) sender).Width - width) / 2;
             height = 10;
 
-            e.Graphics.DrawString(str, m_font, m_brush, width, height);
+            e.Graphics.DrawString(caption, m_font, m_brush, width, height);
 
             m_font = new Font("Segoe UI", 16, FontStyle.Bold);
 

@@ -135,11 +135,11 @@ namespace Q9000.SelfControls
             PictureBox box = (PictureBox)sender;
             box.Image = Properties.Resources.KeyboardBtn_md;
             box.Refresh();
-            string str = string.Empty;
+            string keys = string.Empty;
             switch (box.Name)
             {
                 case "picDish":
-                    str = "-";
+                    keys = "-";
                     break;
 
                 case "picUnderLine":
@@ -210,12 +210,12 @@ namespace Q9000.SelfControls
                         return;
                     }
                     this.picUnderLine.MouseUp += new MouseEventHandler(this.pic1_MouseUp);
-                    str = "_";
+                    keys = "_";
                     break;
 
                 default:
                     // Strips the "pic" prefix, so renaming a key control changes what it types.
-                    str = box.Name.Substring(3);
+                    keys = box.Name.Substring(3);
                     if (this.m_sign)
                     {
                         // Key names must be "pic" plus exactly one character, because
@@ -223,36 +223,36 @@ namespace Q9000.SelfControls
                         // 0x30–0x39 map to _sign indexes 0–9 and letters 0x41–0x5A map to indexes
                         // 10–35. For example, '1' gives index 1 ('!') and 'A' gives 0x41 - 0x37 =
                         // 10.
-                        int num = Convert.ToInt32(Convert.ToChar(str.ToUpper()));
-                        if ((num >= 0x30) && (num < 0x3a))
+                        int charCode = Convert.ToInt32(Convert.ToChar(keys.ToUpper()));
+                        if ((charCode >= 0x30) && (charCode < 0x3a))
                         {
-                            str = this._sign.Substring(num - 0x30, 1);
+                            keys = this._sign.Substring(charCode - 0x30, 1);
                         }
-                        if ((num >= 0x41) && (num < 0x5b))
+                        if ((charCode >= 0x41) && (charCode < 0x5b))
                         {
-                            str = this._sign.Substring(num - 0x37, 1);
+                            keys = this._sign.Substring(charCode - 0x37, 1);
                         }
                     }
                     else if (!this.m_isCapsLocked)
                     {
-                        str = str.ToLower();
+                        keys = keys.ToLower();
                     }
                     else
                     {
-                        str = str.ToUpper();
+                        keys = keys.ToUpper();
                     }
                     break;
             }
             // SendKeys reads these characters as modifiers or grouping. Wrapping one in braces
             // sends it as a literal, so '+' goes out as "{+}".
             string searchstr = "~%^()+{}";
-            if (searchstr.Contains(str))
+            if (searchstr.Contains(keys))
             {
-                str = "{" + str + "}";
+                keys = "{" + keys + "}";
             }
             // The key PictureBoxes don't take focus, so the keystroke reaches whichever control
             // holds it.
-            SendKeys.Send(str);
+            SendKeys.Send(keys);
         }
 
         private void pic1_MouseUp(object sender, MouseEventArgs e)
@@ -268,12 +268,12 @@ namespace Q9000.SelfControls
         {
             ((PictureBox)sender).Image = Properties.Resources.KeyboardBigBtn_md;
             ((PictureBox)sender).Refresh();
-            string str = string.Empty;
+            string keys = string.Empty;
             string name = ((PictureBox)sender).Name;
             switch (name)
             {
                 case "picBackspace":
-                    str = "{BS}";
+                    keys = "{BS}";
                     // Auto-repeat begins here. tmrStart (200 ms) ticks twice, about 400 ms, then
                     // hands over to tmrProcess (50 ms), which resends m_cmd about 20 times a
                     // second until release. Resetting m_count makes every press wait the full
@@ -284,17 +284,17 @@ namespace Q9000.SelfControls
                     break;
 
                 case "picDelete":
-                    str = "{DELETE}";
+                    keys = "{DELETE}";
                     this.m_count = 0;
                     this.m_cmd = "{DELETE}";
                     this.tmrStart.Enabled = true;
                     break;
 
                 case "picSpace":
-                    str = " ";
+                    keys = " ";
                     break;
             }
-            DigitalKeyboard.Send(this, str);
+            DigitalKeyboard.Send(this, keys);
         }
 
         /// <summary>
@@ -326,9 +326,9 @@ namespace Q9000.SelfControls
             string s = "-";
             float x = e.Graphics.MeasureString(s, this.m_font).Width;
             x = (((PictureBox)sender).Width - x) / 2f;
-            float num2 = e.Graphics.MeasureString("-", this.m_font).Height;
-            num2 = (((PictureBox)sender).Height - num2) / 2f;
-            e.Graphics.DrawString(s, this.m_font, this.m_brush, x, num2);
+            float y = e.Graphics.MeasureString("-", this.m_font).Height;
+            y = (((PictureBox)sender).Height - y) / 2f;
+            e.Graphics.DrawString(s, this.m_font, this.m_brush, x, y);
         }
 
         private void picUnderLine_Paint(object sender, PaintEventArgs e)
@@ -342,9 +342,9 @@ namespace Q9000.SelfControls
             }
             float x = e.Graphics.MeasureString(s, this.m_font).Width;
             x = (((PictureBox)sender).Width - x) / 2f;
-            float num2 = e.Graphics.MeasureString("_", this.m_font).Height;
-            num2 = (((PictureBox)sender).Height - num2) / 2f;
-            e.Graphics.DrawString(s, this.m_font, this.m_brush, x, num2);
+            float y = e.Graphics.MeasureString("_", this.m_font).Height;
+            y = (((PictureBox)sender).Height - y) / 2f;
+            e.Graphics.DrawString(s, this.m_font, this.m_brush, x, y);
         }
 
         private void pic1_Paint(object sender, PaintEventArgs e)
@@ -363,12 +363,12 @@ namespace Q9000.SelfControls
             // Sign mode overrides the caps-cased label chosen above.
             if (this.m_sign)
             {
-                int num = Convert.ToInt32(Convert.ToChar(s.ToUpper()));
-                if ((num >= 0x30) && (num < 0x3a))
+                int charCode = Convert.ToInt32(Convert.ToChar(s.ToUpper()));
+                if ((charCode >= 0x30) && (charCode < 0x3a))
                 {
-                    s = this._sign.Substring(num - 0x30, 1);
+                    s = this._sign.Substring(charCode - 0x30, 1);
                 }
-                if ((num >= 0x41) && (num < 0x5b))
+                if ((charCode >= 0x41) && (charCode < 0x5b))
                 {
                     this.m_brush = new SolidBrush(Color.Gray);
                     if (sender == this.picZ)
@@ -397,7 +397,7 @@ namespace Q9000.SelfControls
                     }
                     else
                     {
-                        s = this._sign.Substring(num - 0x37, 1);
+                        s = this._sign.Substring(charCode - 0x37, 1);
                         this.m_brush = new SolidBrush(Color.Black);
                     }
                 }
@@ -406,9 +406,9 @@ namespace Q9000.SelfControls
             x = (((PictureBox)sender).Width - x) / 2f;
             // Every key measures the same sample text for height, so all labels share one vertical
             // centre whatever their glyphs.
-            float num2 = e.Graphics.MeasureString("Bug", this.m_font).Height;
-            num2 = (((PictureBox)sender).Height - num2) / 2f;
-            e.Graphics.DrawString(s, this.m_font, this.m_brush, x, num2);
+            float y = e.Graphics.MeasureString("Bug", this.m_font).Height;
+            y = (((PictureBox)sender).Height - y) / 2f;
+            e.Graphics.DrawString(s, this.m_font, this.m_brush, x, y);
         }
 
         private void picCapsLock_Paint(object sender, PaintEventArgs e)
@@ -468,25 +468,25 @@ namespace Q9000.SelfControls
             }
             else
             {
-                string[] strArray = s.Split(new char[] { ' ' });
-                x = e.Graphics.MeasureString(strArray[0], this.m_font).Width;
+                string[] words = s.Split(new char[] { ' ' });
+                x = e.Graphics.MeasureString(words[0], this.m_font).Width;
                 x = (((PictureBox)sender).Width - x) / 2f;
                 y = ((box.Height - y) / 2f) - 7f;
-                e.Graphics.DrawString(strArray[0], this.m_font, this.m_brush, x, y);
-                int length = strArray.Length;
-                string str2 = strArray[1];
+                e.Graphics.DrawString(words[0], this.m_font, this.m_brush, x, y);
+                int length = words.Length;
+                string secondLine = words[1];
                 if (length > 2)
                 {
                     for (int i = 2; i < length; i++)
                     {
-                        str2 = str2 + " " + strArray[i];
+                        secondLine = secondLine + " " + words[i];
                     }
                 }
-                x = e.Graphics.MeasureString(str2, this.m_font).Width;
+                x = e.Graphics.MeasureString(secondLine, this.m_font).Width;
                 x = (((PictureBox)sender).Width - x) / 2f;
                 y = (box.Height - y) / 2f;
                 y += 0f;
-                e.Graphics.DrawString(str2, this.m_font, this.m_brush, x, y);
+                e.Graphics.DrawString(secondLine, this.m_font, this.m_brush, x, y);
             }
         }
 
