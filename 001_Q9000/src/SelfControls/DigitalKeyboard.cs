@@ -86,12 +86,10 @@ namespace Q9000.SelfControls
                 return;
             }
 
-            // Only digit keys reach here, so the name after "pic" is a single digit and ToByte
-            // cannot fail.
+            // Only digit keys reach here, so the name after "pic" is a single digit.
             string digit = pic.Name.Substring(3);
-            string strcmd = Convert.ToByte(digit).ToString();
 
-            SendKeys.Send(strcmd);
+            SendKeys.Send(digit);
 
             return;
         }

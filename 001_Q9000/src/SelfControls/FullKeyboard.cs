@@ -485,7 +485,6 @@ namespace Q9000.SelfControls
                 x = e.Graphics.MeasureString(secondLine, this.m_font).Width;
                 x = (((PictureBox)sender).Width - x) / 2f;
                 y = (box.Height - y) / 2f;
-                y += 0f;
                 e.Graphics.DrawString(secondLine, this.m_font, this.m_brush, x, y);
             }
         }
