@@ -154,13 +154,13 @@ namespace Q9000.Forms
             
             // The sender must be a ToolStripItem, or the cast throws. Clicking the item that is
             // already active does nothing.
-            ToolStripItem m_item = (ToolStripItem)sender;
-            if ((m_item.Text == "") || (m_menuItem == m_item))
+            ToolStripItem clickedItem = (ToolStripItem)sender;
+            if ((clickedItem.Text == "") || (m_menuItem == clickedItem))
                 return;
 
-            Functions.LOG(Global.nameCurrentMethod, m_item.Text);
+            Functions.LOG(Global.nameCurrentMethod, clickedItem.Text);
 
-            if (m_item.Text == "Exit")
+            if (clickedItem.Text == "Exit")
             {
                 Close();
                 return;
@@ -172,8 +172,8 @@ namespace Q9000.Forms
             if (m_numberRecords > 0)
             {
                 if (
-                  (m_item.Name == "tsmMeasurement" && Global.archiveCurve.Acquisition_Mod == "Cuvette") ||
-                  (m_item.Name == "tsmCuvette" && Global.archiveCurve.Acquisition_Mod == "Normal"))
+                  (clickedItem.Name == "tsmMeasurement" && Global.archiveCurve.Acquisition_Mod == "Cuvette") ||
+                  (clickedItem.Name == "tsmCuvette" && Global.archiveCurve.Acquisition_Mod == "Normal"))
                     isAction = true;
 
                 if (isAction)
@@ -203,10 +203,10 @@ namespace Q9000.Forms
             grpPath_Adjustment.Visible = Global.isEngineerMode;
             pnlMessage.Visible = false;
 
-            switch (m_item.Name)
+            switch (clickedItem.Name)
             {
                 case "tsmMeasurement":
-                    m_item.Font = new Font("Segoe UI", 13, FontStyle.Bold);
+                    clickedItem.Font = new Font("Segoe UI", 13, FontStyle.Bold);
                     tsmHistory.Font = new Font("Segoe UI", 12, FontStyle.Regular);
                     tsmData.Font = new Font("Segoe UI", 12, FontStyle.Regular);
                     tsmCuvette.Font = new Font("Segoe UI", 12, FontStyle.Regular);
@@ -264,7 +264,7 @@ namespace Q9000.Forms
                     picData_Up.Visible = false;
                     break;
                 case "tsmCuvette":
-                    m_item.Font = new Font("Segoe UI", 13, FontStyle.Bold);
+                    clickedItem.Font = new Font("Segoe UI", 13, FontStyle.Bold);
                     tsmHistory.Font = new Font("Segoe UI", 12, FontStyle.Regular);
                     tsmData.Font = new Font("Segoe UI", 12, FontStyle.Regular);
                     tsmMeasurement.Font = new Font("Segoe UI", 12, FontStyle.Regular);
@@ -338,7 +338,7 @@ namespace Q9000.Forms
                     picData_Up.Visible = (m_numberRecords > 8);
                     break;
                 case "tsmHistory":
-                    m_item.Font = new Font("Segoe UI", 13, FontStyle.Bold);
+                    clickedItem.Font = new Font("Segoe UI", 13, FontStyle.Bold);
                     tsmMeasurement.Font = new Font("Segoe UI", 12, FontStyle.Regular);
                     tsmData.Font = new Font("Segoe UI", 12, FontStyle.Regular);
                     tsmCuvette.Font = new Font("Segoe UI", 12, FontStyle.Regular);
@@ -366,7 +366,7 @@ namespace Q9000.Forms
             // Heating and stirring stay on for the cuvette and full table views, and are switched
             // off when going to micro measurement or history. The flag is cleared together with
             // the command, so each command is sent once.
-            if (m_item.Name != "tsmCuvette" && m_item.Name != "tsmData")
+            if (clickedItem.Name != "tsmCuvette" && clickedItem.Name != "tsmData")
             {
                 if (m_isHeat_On)
                 {
@@ -387,7 +387,7 @@ namespace Q9000.Forms
 
             // The blank timeout timer runs only while the current path has a valid blank.
             tmrBlank_TimeOut.Enabled = m_isBlankDone;
-            m_menuItem = m_item;
+            m_menuItem = clickedItem;
             // During a blank cycle the target is shown as 0.
             if (m_isBlankCycle) m_Target = 0;
             // The engineer summary needs at least three rows, for the adjusted factor, the stored
@@ -412,7 +412,7 @@ namespace Q9000.Forms
             {
                 item.Tag = 0;
             }
-            m_item.Tag = 1;
+            clickedItem.Tag = 1;
             menuStripControl.Refresh();
 
             m_timeEnableAccess = DateTime.Now;
@@ -475,11 +475,11 @@ namespace Q9000.Forms
                         // TopMost is lowered so the export dialog can appear above this form, and
                         // restored afterwards.
                         TopMost = false;
-                        frmExportData m_ExportData = new frmExportData("Data");
-                        m_ExportData.ShowDialog();
-                        if (m_ExportData.UserSelection == "OK")
+                        frmExportData exportDialog = new frmExportData("Data");
+                        exportDialog.ShowDialog();
+                        if (exportDialog.UserSelection == "OK")
                         {
-                            Data_Export(m_ExportData.ExportFilePath);
+                            Data_Export(exportDialog.ExportFilePath);
                             isAction = true;
                         }
                         else

@@ -396,7 +396,7 @@ namespace Q9000.Forms
                 myPoint.Y = (int)(sngMarkY0 / (float)intMultiply - 5);
                 TextRenderer.DrawText(g, strLabel, myFont, myPoint, Color.Black);
             }
-            float intMultiplyX = 50;                     ////-Wavelength-
+            float sngTickSpacing = 50;                     ////-Wavelength-
             sngMarkX = (m_frameEdge + m_marginLeft) * intMultiply;
             sngMarkY0 = sngMarkX;
             sngMarkY = m_frameEdge + Global.myWindow.DrawingHeight - m_marginBottom + 5;
@@ -416,14 +416,14 @@ namespace Q9000.Forms
             intHuge = 1;
             while (intStep <= Global.myWindow.MinWave)
             {
-                intStep = (int)((intHuge) * intMultiplyX);
+                intStep = (int)((intHuge) * sngTickSpacing);
                 intHuge++;
             }
             intHuge = 0;
             sngMarkY1 = (sngMarkY / (float)intMultiply - 5) * intMultiply;
-            for (; !(intMultiplyX * intHuge + intStep > Global.myWindow.MaxWave); intHuge++)
+            for (; !(sngTickSpacing * intHuge + intStep > Global.myWindow.MaxWave); intHuge++)
             {
-                sngMarkX = intStep + intMultiplyX * intHuge;
+                sngMarkX = intStep + sngTickSpacing * intHuge;
                 // The 250 and 300 ticks are moved to 257 and 313 and labelled that way. The 350
                 // tick stays where it is. Each of the three also gets a full-height red dashed
                 // line, with its own dash pattern, through Indication.
@@ -478,14 +478,14 @@ namespace Q9000.Forms
                 myPen.Color = Color.SkyBlue;
                 myPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
                 g.DrawLine(myPen, sngMarkX, sngMarkY, sngMarkY0, sngMarkY1);
-                strLabel = Convert.ToString(intStep + intHuge * intMultiplyX);
+                strLabel = Convert.ToString(intStep + intHuge * sngTickSpacing);
                 // The label test uses the unshifted tick value, because sngMarkX has already been
                 // changed to 257 or 313 above.
-                if ((intStep + intMultiplyX * intHuge == 250))
+                if ((intStep + sngTickSpacing * intHuge == 250))
                 {
                     strLabel = "257";
                 }
-                else if ((intStep + intMultiplyX * intHuge == 300))
+                else if ((intStep + sngTickSpacing * intHuge == 300))
                 {
                     strLabel = "313";
                 }
@@ -497,7 +497,7 @@ namespace Q9000.Forms
             // Adds a MaxWave tick only when MaxWave is not on a tick and is at least 25 nm past
             // the last one. Example: ticks up to 350 with MaxWave 380 add "380". MaxWave 370 adds
             // nothing.
-            if (intMultiplyX * (intHuge - 1) + intStep != Global.myWindow.MaxWave && intMultiplyX / 2f <= Global.myWindow.MaxWave - (intMultiplyX * (intHuge - 1) + intStep))
+            if (sngTickSpacing * (intHuge - 1) + intStep != Global.myWindow.MaxWave && sngTickSpacing / 2f <= Global.myWindow.MaxWave - (sngTickSpacing * (intHuge - 1) + intStep))
             {
                 sngMarkX = Global.myWindow.MaxWave * sngRatio;         ////-Last marker-
                 sngMarkX -= Global.myWindow.MinWave;

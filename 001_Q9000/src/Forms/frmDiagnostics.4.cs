@@ -183,15 +183,15 @@ namespace Q9000.Forms
                 if (!m_isBlankCycleList[j] && Math.Abs(m_Error) < Math.Abs(m_350absorbanceList[j] - m_Target))
                     m_Error = m_350absorbanceList[j] - m_Target;
 
-            double rst = 0F;
+            double deviation = 0F;
             m_standardDeviation = 0;
             for (int j = 0; j < m_numberRecords; j++)
             {
                 if (!m_isBlankCycleList[j])
                 {
-                    rst = m_350absorbanceList[j] - m_Average;
-                    rst = Math.Pow(rst, 2);
-                    m_standardDeviation = m_standardDeviation + rst;
+                    deviation = m_350absorbanceList[j] - m_Average;
+                    deviation = Math.Pow(deviation, 2);
+                    m_standardDeviation = m_standardDeviation + deviation;
                 }
             }
 
@@ -204,14 +204,14 @@ namespace Q9000.Forms
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
 
-            int _e = 0;
+            int rowOffset = 0;
 
             // In engineer mode, rows 0 to 2 hold the new adjust, the current adjust and the
             // target, as filled in picOpticPath_Changed. The statistics therefore shift down two
             // rows. Otherwise row 0 holds the target.
             if (Global.isEngineerMode)
             {
-                _e = 2;
+                rowOffset = 2;
                 // The correction factor is scaled by target over average. For example, an adjust
                 // of 1.000 with target 0.5000 and average 0.4800 gives 1.042. m_Average must be
                 // nonzero here.
@@ -219,12 +219,12 @@ namespace Q9000.Forms
                 gridSummary.Rows[0].Cells[1].Value = m_Adjust_New.ToString("0.000");
             }
 
-            gridSummary.Rows[1 + _e].Cells[1].Value = m_350absorbanceList[m_numberRecords - 1].ToString("0.0000");    // Calc. Absorbance
-            gridSummary.Rows[2 + _e].Cells[1].Value = m_Average.ToString("0.0000");
-            gridSummary.Rows[3 + _e].Cells[1].Value = m_Maximum.ToString("0.0000");
-            gridSummary.Rows[4 + _e].Cells[1].Value = m_Minimum.ToString("0.0000");
-            gridSummary.Rows[5 + _e].Cells[1].Value = m_Error.ToString("0.0000");
-            gridSummary.Rows[6 + _e].Cells[1].Value = m_standardDeviation.ToString("0.0000");
+            gridSummary.Rows[1 + rowOffset].Cells[1].Value = m_350absorbanceList[m_numberRecords - 1].ToString("0.0000");    // Calc. Absorbance
+            gridSummary.Rows[2 + rowOffset].Cells[1].Value = m_Average.ToString("0.0000");
+            gridSummary.Rows[3 + rowOffset].Cells[1].Value = m_Maximum.ToString("0.0000");
+            gridSummary.Rows[4 + rowOffset].Cells[1].Value = m_Minimum.ToString("0.0000");
+            gridSummary.Rows[5 + rowOffset].Cells[1].Value = m_Error.ToString("0.0000");
+            gridSummary.Rows[6 + rowOffset].Cells[1].Value = m_standardDeviation.ToString("0.0000");
         }
 
         #region ""==========  OpticPath  =========="
@@ -838,7 +838,7 @@ namespace Q9000.Forms
 
             // Text that fits within 7/8 of the button width is centred on one line. Otherwise it
             // splits at the first space, for example "Measure BlankCycle" becomes "Measure" above
-            // "BlankCycle". Such a tag must contain a space, or _workString[1] throws.
+            // "BlankCycle". Such a tag must contain a space, or words[1] throws.
             if (textWidth < (pBox.Width * 7 / 8))
             {
                 textWidth = (((PictureBox)sender).Width - textWidth) / 2;
@@ -847,27 +847,27 @@ namespace Q9000.Forms
             }
             else
             {
-                string[] _workString = pBox.Tag.ToString().Split(' ');
+                string[] words = pBox.Tag.ToString().Split(' ');
 
-                textWidth = e.Graphics.MeasureString(_workString[0], fontTextbox).Width;
+                textWidth = e.Graphics.MeasureString(words[0], fontTextbox).Width;
                 textWidth = (((PictureBox)sender).Width - textWidth) / 2;
                 // Raises the first of the two lines by 7 pixels above the centre line.
                 textHeight = (pBox.Height - textHeight) / 2 - 7;
 
-                e.Graphics.DrawString(_workString[0], fontTextbox, MyBrush, textWidth, textHeight);
+                e.Graphics.DrawString(words[0], fontTextbox, MyBrush, textWidth, textHeight);
 
-                int n = _workString.Length;
-                string _string = _workString[1];
+                int n = words.Length;
+                string secondLine = words[1];
                 if (n > 2)
                 {
                     for (int i = 2; i < n; i++)
-                        _string += " " + _workString[i];
+                        secondLine += " " + words[i];
                 }
-                textWidth = e.Graphics.MeasureString(_string, fontTextbox).Width;
+                textWidth = e.Graphics.MeasureString(secondLine, fontTextbox).Width;
                 textWidth = (((PictureBox)sender).Width - textWidth) / 2;
                 textHeight = (pBox.Height - textHeight) / 2;
 
-                e.Graphics.DrawString(_string, fontTextbox, MyBrush, textWidth, textHeight);
+                e.Graphics.DrawString(secondLine, fontTextbox, MyBrush, textWidth, textHeight);
             }
 
         }
@@ -924,13 +924,13 @@ namespace Q9000.Forms
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
             Functions.LOG(Global.nameCurrentMethod);
 
-            int m_file = FileSystem.FreeFile();
-            FileSystem.FileOpen(m_file, file, OpenMode.Binary, OpenAccess.Write, OpenShare.LockRead, 1);
+            int fileNumber = FileSystem.FreeFile();
+            FileSystem.FileOpen(fileNumber, file, OpenMode.Binary, OpenAccess.Write, OpenShare.LockRead, 1);
 
             // Writes the whole curve array in binary, one element after another.
-            FileSystem.FilePut(m_file, Global.myCurveArray);
+            FileSystem.FilePut(fileNumber, Global.myCurveArray);
             // With no argument, FileClose closes every file opened through FileOpen, not just
-            // m_file.
+            // fileNumber.
             FileSystem.FileClose();
         }
 
@@ -939,12 +939,12 @@ namespace Q9000.Forms
 
             try
             {
-                int m_file = FileSystem.FreeFile();
-                FileSystem.FileOpen(m_file, file, OpenMode.Binary, OpenAccess.Read, OpenShare.LockRead, -1);
+                int fileNumber = FileSystem.FreeFile();
+                FileSystem.FileOpen(fileNumber, file, OpenMode.Binary, OpenAccess.Read, OpenShare.LockRead, -1);
 
                 Array TempCurveArray = Global.myCurveArray;
 
-                FileSystem.FileGet(m_file, ref TempCurveArray);
+                FileSystem.FileGet(fileNumber, ref TempCurveArray);
                 FileSystem.FileClose();
 
                 Array.Copy(TempCurveArray, Global.myCurveArray, Global.archiveCurve.DataSize);

@@ -19,20 +19,20 @@ namespace Q9000.Forms
             {
                 Directory.CreateDirectory(path);
             }
-            FileInfo info2 = new FileInfo(FilePath);
-            path = path + info2.Name;
+            FileInfo reportFileInfo = new FileInfo(FilePath);
+            path = path + reportFileInfo.Name;
             try
             {
                 // Registering system font folders lets GetFont find Tahoma by name; style 1 is
                 // bold, 0 is normal.
                 FontFactory.RegisterDirectories();
-                Font font = FontFactory.GetFont("Tahoma", "Identity-H", 10f, 1, BaseColor.Black);
-                Font font2 = FontFactory.GetFont("Tahoma", "Identity-H", 10f, 0, BaseColor.Black);
-                Font font3 = FontFactory.GetFont("Tahoma", "Identity-H", 22f, 0, BaseColor.Black);
-                float num = 60f;
+                Font boldFont = FontFactory.GetFont("Tahoma", "Identity-H", 10f, 1, BaseColor.Black);
+                Font normalFont = FontFactory.GetFont("Tahoma", "Identity-H", 10f, 0, BaseColor.Black);
+                Font titleFont = FontFactory.GetFont("Tahoma", "Identity-H", 22f, 0, BaseColor.Black);
+                float margin = 60f;
                 // No side margins and 60pt top and bottom; the page event gets the same 60 as
                 // PosX.
-                Document document = new Document(PageSize.A4, 0f, 0f, num, num);
+                Document document = new Document(PageSize.A4, 0f, 0f, margin, margin);
                 // FileMode.Create replaces any existing file; if another program holds it open,
                 // the IOException is caught below.
                 PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(FilePath, FileMode.Create));
@@ -40,21 +40,21 @@ namespace Q9000.Forms
                 {
                     Author = "",
                     Title = "",
-                    PosX = num,
+                    PosX = margin,
                     ShowPageNumber = false,
                     ShowReportDate = false
                 };
                 document.Open();
                 string _text = "Diagnostic Report";
-                new PdfPCell(new Phrase(_text, font3));
+                new PdfPCell(new Phrase(_text, titleFont));
                 PdfPTable table = new PdfPTable(1)
                 {
                     HeaderRows = 0
                 };
-                this.Cell_Adding(_text, ref table, font3, false, 1);
+                this.Cell_Adding(_text, ref table, titleFont, false, 1);
                 document.Add(table);
                 // Empty line used as vertical spacing between tables.
-                document.Add(new Phrase("\r\n ", font3));
+                document.Add(new Phrase("\r\n ", titleFont));
                 // Four columns with a label spanning 1 and its value spanning 3, so each pair
                 // takes one full row.
                 table = new PdfPTable(4)
@@ -62,50 +62,50 @@ namespace Q9000.Forms
                     HeaderRows = 0
                 };
                 _text = "Calibration Date :";
-                this.Cell_Adding(_text, ref table, font, false, 1);
+                this.Cell_Adding(_text, ref table, boldFont, false, 1);
                 _text = this.lblDate.Text;
-                this.Cell_Adding(_text, ref table, font2, false, 3);
+                this.Cell_Adding(_text, ref table, normalFont, false, 3);
                 _text = "Calibrated By :";
-                this.Cell_Adding(_text, ref table, font, false, 1);
+                this.Cell_Adding(_text, ref table, boldFont, false, 1);
                 _text = this.txtReportedBy.Text;
-                this.Cell_Adding(_text, ref table, font2, false, 3);
+                this.Cell_Adding(_text, ref table, normalFont, false, 3);
                 document.Add(table);
-                document.Add(new Phrase("\r\n ", font2));
+                document.Add(new Phrase("\r\n ", normalFont));
                 table = new PdfPTable(1)
                 {
                     HeaderRows = 0
                 };
                 _text = "Porduct Information :  ";
-                this.Cell_Adding(_text, ref table, font, false, 1);
+                this.Cell_Adding(_text, ref table, boldFont, false, 1);
                 document.Add(table);
                 table = new PdfPTable(2)
                 {
                     HeaderRows = 0
                 };
                 _text = "Product Name";
-                this.Cell_Adding(_text, ref table, font2, true, 1);
+                this.Cell_Adding(_text, ref table, normalFont, true, 1);
                 _text = Global.controlParameter.SystemModelName;
-                this.Cell_Adding(_text, ref table, font2, true, 1);
+                this.Cell_Adding(_text, ref table, normalFont, true, 1);
                 _text = "Product Model";
-                this.Cell_Adding(_text, ref table, font2, true, 1);
+                this.Cell_Adding(_text, ref table, normalFont, true, 1);
                 _text = Global.controlParameter.SystemModelNumber;
-                this.Cell_Adding(_text, ref table, font2, true, 1);
+                this.Cell_Adding(_text, ref table, normalFont, true, 1);
                 _text = "Serial Number";
-                this.Cell_Adding(_text, ref table, font2, true, 1);
+                this.Cell_Adding(_text, ref table, normalFont, true, 1);
                 _text = Global.controlParameter.SystemSerialNumber;
-                this.Cell_Adding(_text, ref table, font2, true, 1);
+                this.Cell_Adding(_text, ref table, normalFont, true, 1);
                 _text = "CCE";
-                this.Cell_Adding(_text, ref table, font2, true, 1);
+                this.Cell_Adding(_text, ref table, normalFont, true, 1);
                 _text = this.lblProduct_CCE.Text;
-                this.Cell_Adding(_text, ref table, font2, true, 1);
+                this.Cell_Adding(_text, ref table, normalFont, true, 1);
                 document.Add(table);
-                document.Add(new Phrase("\r\n ", font3));
+                document.Add(new Phrase("\r\n ", titleFont));
                 table = new PdfPTable(1)
                 {
                     HeaderRows = 0
                 };
                 _text = "Diagnostic Summary :  ";
-                this.Cell_Adding(_text, ref table, font, false, 1);
+                this.Cell_Adding(_text, ref table, boldFont, false, 1);
                 document.Add(table);
                 int length = this.m_reportData.GetLength(0);
                 table = new PdfPTable(length)
@@ -130,11 +130,11 @@ namespace Q9000.Forms
                         _text = this.m_reportData[j, i];
                         if ((j == 0) && (length == 4))
                         {
-                            this.Cell_Adding(_text, ref table, font, true, 2);
+                            this.Cell_Adding(_text, ref table, boldFont, true, 2);
                         }
                         else
                         {
-                            this.Cell_Adding(_text, ref table, font2, true, 1);
+                            this.Cell_Adding(_text, ref table, normalFont, true, 1);
                         }
                     }
                 }

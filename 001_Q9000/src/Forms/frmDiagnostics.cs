@@ -224,7 +224,7 @@ namespace Q9000.Forms
             }
             // The foreach casts every child of grpDiagnosticSummary to Label, so adding any other
             // kind of control to that group throws InvalidCastException here.
-            foreach (Label ctn in grpDiagnosticSummary.Controls)
+            foreach (Label label in grpDiagnosticSummary.Controls)
             {
                 if (Global.isWithoutMotor)
                 {
@@ -232,40 +232,40 @@ namespace Q9000.Forms
                     {
                         // The suffixes _05, _025 and _005 never match one another, because each
                         // begins with the underscore and "_05" is not a substring of "_005".
-                        if (ctn.Name.Contains("_05"))
-                            ctn.Visible = false;
-                        if (ctn.Name.Contains("_005"))
-                            ctn.Visible = false;
-                        if (ctn.Name.Contains("_025"))
-                            ctn.Left = 300;
+                        if (label.Name.Contains("_05"))
+                            label.Visible = false;
+                        if (label.Name.Contains("_005"))
+                            label.Visible = false;
+                        if (label.Name.Contains("_025"))
+                            label.Left = 300;
                     }
                     else if (Global.controlParameter.FixedOpticPath == 0.5f)
                     {
-                        if (ctn.Name.Contains("_025"))
-                            ctn.Visible = false;
-                        if (ctn.Name.Contains("_005"))
-                            ctn.Visible = false;
-                        if (ctn.Name.Contains("_05"))
-                            ctn.Left = 300;
+                        if (label.Name.Contains("_025"))
+                            label.Visible = false;
+                        if (label.Name.Contains("_005"))
+                            label.Visible = false;
+                        if (label.Name.Contains("_05"))
+                            label.Left = 300;
                     }
                 }
                 else if ((Global.controlParameter.autoPathModeType == 0) || (Global.controlParameter.autoPathModeType == 2))
                 {
-                    if (ctn.Name.Contains("_05"))
-                        ctn.Visible = false;
-                    if (ctn.Name.Contains("_025"))
-                        ctn.Left = 260;
-                    if (ctn.Name.Contains("_005"))
-                        ctn.Left = 400;
+                    if (label.Name.Contains("_05"))
+                        label.Visible = false;
+                    if (label.Name.Contains("_025"))
+                        label.Left = 260;
+                    if (label.Name.Contains("_005"))
+                        label.Left = 400;
                 }
-                if (ctn.Name.Contains("Absorbance"))
-                    ctn.Text = "0";
-                if (ctn.Name.Contains("MeasuredSTD"))
-                    ctn.Text = "0";
-                if (ctn.Name.Contains("Replicates"))
-                    ctn.Text = "0";
-                if (ctn.Name.Contains("Status"))
-                    ctn.Text = "Fail";
+                if (label.Name.Contains("Absorbance"))
+                    label.Text = "0";
+                if (label.Name.Contains("MeasuredSTD"))
+                    label.Text = "0";
+                if (label.Name.Contains("Replicates"))
+                    label.Text = "0";
+                if (label.Name.Contains("Status"))
+                    label.Text = "Fail";
                 // The header row is rewritten on every pass of the loop, so it is filled only if
                 // the group holds at least one control.
                 m_reportData[0, 0] = "Optic Path";
@@ -295,15 +295,15 @@ namespace Q9000.Forms
             {
                 if (Global.controlParameter.FixedOpticPath == 0.5f)
                 {
-                    float num = Global.controlParameter.CCE05mm * 1000f;
+                    float scaledCce05mm = Global.controlParameter.CCE05mm * 1000f;
                     // PadLeft only adds zeros. A product with a fraction or with more than four
                     // digits is appended in full, so the field widths are not fixed.
-                    text = num.ToString().PadLeft(4, '0');
+                    text = scaledCce05mm.ToString().PadLeft(4, '0');
                 }
                 else
                 {
-                    float num2 = Global.controlParameter.CCE02mm * 1000f;
-                    text = num2.ToString().PadLeft(4, '0');
+                    float scaledCce02mm = Global.controlParameter.CCE02mm * 1000f;
+                    text = scaledCce02mm.ToString().PadLeft(4, '0');
                 }
                 lblProduct_CCE.Text += text;
             }
@@ -313,12 +313,12 @@ namespace Q9000.Forms
                 // are always added when a motor is present.
                 if ((Global.controlParameter.autoPathModeType == 1) || (Global.controlParameter.autoPathModeType == 3))
                 {
-                    float num3 = Global.controlParameter.CCE05mm * 1000f;
-                    text = num3.ToString().PadLeft(4, '0');
+                    float scaledCce05mm = Global.controlParameter.CCE05mm * 1000f;
+                    text = scaledCce05mm.ToString().PadLeft(4, '0');
                     lblProduct_CCE.Text += text;
                 }
-                float num4 = Global.controlParameter.CCE02mm * 1000f;
-                text = num4.ToString().PadLeft(4, '0');
+                float scaledCce02mm = Global.controlParameter.CCE02mm * 1000f;
+                text = scaledCce02mm.ToString().PadLeft(4, '0');
                 lblProduct_CCE.Text += text;
                 text = (Global.controlParameter.CCE005mm * 1000f).ToString().PadLeft(4, '0');
                 lblProduct_CCE.Text += text;
@@ -451,18 +451,18 @@ namespace Q9000.Forms
             lblStatus_OpticPath.Text = "Optic Path :  " + gridRecord.Columns[1].HeaderText;
             Keyboard_Digital.picDot.Visible = false;
             picButtons_Enable();
-            string text2 = string.Empty;
-            text2 = Functions.LocalConnectionStatus();
+            string connectionStatus = string.Empty;
+            connectionStatus = Functions.LocalConnectionStatus();
             // An empty status hides the Wi-Fi icon. "No Connection" shows the off image, and any
             // other text shows the on image.
-            if (Operators.CompareString(text2, string.Empty, false) == 0)
+            if (Operators.CompareString(connectionStatus, string.Empty, false) == 0)
             {
                 picWIFI.Visible = false;
             }
             else
             {
                 picWIFI.Visible = true;
-                if (Operators.CompareString(text2, "No Connection", false) == 0)
+                if (Operators.CompareString(connectionStatus, "No Connection", false) == 0)
                 {
                     picWIFI.Image = Resources.wifi_off;
                 }
