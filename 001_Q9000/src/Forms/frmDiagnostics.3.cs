@@ -373,7 +373,7 @@ namespace Q9000.Forms
 
                 myPoint.X = m_frameEdge + m_marginLeft - 8;
                 myPoint.X = myPoint.X - (int)g.MeasureString(strLabel, myFont).Width;
-                myPoint.Y = (int)(sngMarkY0 / (float)intMultiply - 5);
+                myPoint.Y = (int)(sngMarkY0 / intMultiply - 5);
                 TextRenderer.DrawText(g, strLabel, myFont, myPoint, Color.Black);
             }
             // Adds a line at the exact maximum when it lies more than 0.2 above the last label.
@@ -393,7 +393,7 @@ namespace Q9000.Forms
                 strLabel = sngMaxAbsorbance.ToString("#0.0");
                 myPoint.X = m_frameEdge + m_marginLeft - 8;
                 myPoint.X = myPoint.X - (int)g.MeasureString(strLabel, myFont).Width;
-                myPoint.Y = (int)(sngMarkY0 / (float)intMultiply - 5);
+                myPoint.Y = (int)(sngMarkY0 / intMultiply - 5);
                 TextRenderer.DrawText(g, strLabel, myFont, myPoint, Color.Black);
             }
             float sngTickSpacing = 50;                     ////-Wavelength-
@@ -406,9 +406,9 @@ namespace Q9000.Forms
             myPen.Width = 2 * intMultiply;
             g.DrawLine(myPen, sngMarkX, sngMarkY, sngMarkY0, sngMarkY1);
             strLabel = Global.myWindow.MinWave.ToString();
-            myPoint.X = (int)(sngMarkX / (float)intMultiply);
+            myPoint.X = (int)(sngMarkX / intMultiply);
             myPoint.X = myPoint.X - (int)(g.MeasureString(strLabel, myFont).Width / 2);
-            myPoint.Y = (int)(sngMarkY / (float)intMultiply + 5);
+            myPoint.Y = (int)(sngMarkY / intMultiply + 5);
             TextRenderer.DrawText(g, strLabel, myFont, myPoint, Color.Black);
             // intStep becomes the first multiple of 50 strictly above MinWave. Example: MinWave
             // 220 gives 250, and MinWave 250 gives 300.
@@ -420,7 +420,7 @@ namespace Q9000.Forms
                 intHuge++;
             }
             intHuge = 0;
-            sngMarkY1 = (sngMarkY / (float)intMultiply - 5) * intMultiply;
+            sngMarkY1 = (sngMarkY / intMultiply - 5) * intMultiply;
             for (; !(sngTickSpacing * intHuge + intStep > Global.myWindow.MaxWave); intHuge++)
             {
                 sngMarkX = intStep + sngTickSpacing * intHuge;
@@ -489,9 +489,9 @@ namespace Q9000.Forms
                 {
                     strLabel = "313";
                 }
-                myPoint.X = (int)(sngMarkX / (float)intMultiply);
+                myPoint.X = (int)(sngMarkX / intMultiply);
                 myPoint.X = myPoint.X - (int)(g.MeasureString(strLabel, myFont).Width / 2);
-                myPoint.Y = (int)(sngMarkY / (float)intMultiply + 5);
+                myPoint.Y = (int)(sngMarkY / intMultiply + 5);
                 TextRenderer.DrawText(g, strLabel, myFont, myPoint, Color.Black);
             }
             // Adds a MaxWave tick only when MaxWave is not on a tick and is at least 25 nm past
@@ -508,9 +508,9 @@ namespace Q9000.Forms
                 myPen.Width = 2 * intMultiply;
                 g.DrawLine(myPen, sngMarkX, sngMarkY, sngMarkY0, sngMarkY1);
                 strLabel = Global.myWindow.MaxWave.ToString();
-                myPoint.X = (int)(sngMarkX / (float)intMultiply);
+                myPoint.X = (int)(sngMarkX / intMultiply);
                 myPoint.X = myPoint.X - (int)(g.MeasureString(strLabel, myFont).Width / 2);
-                myPoint.Y = (int)(sngMarkY / (float)intMultiply + 5);
+                myPoint.Y = (int)(sngMarkY / intMultiply + 5);
                 TextRenderer.DrawText(g, strLabel, myFont, myPoint, Color.Black);
             }
             if (Global.isForInternalTest)

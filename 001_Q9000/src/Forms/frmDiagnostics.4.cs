@@ -34,13 +34,13 @@ namespace Q9000.Forms
 
             // Readings are rounded to 4 decimals before the 260/280 ratio is taken, so the ratio
             // uses the displayed values.
-            xPixel = Functions.WavelengthToPixel((int)350);
+            xPixel = Functions.WavelengthToPixel(350);
             w350nm = Math.Round(Global.myCurveArray[xPixel], 4);
 
-            xPixel = Functions.WavelengthToPixel((int)260);
+            xPixel = Functions.WavelengthToPixel(260);
             w260nm = Math.Round(Global.myCurveArray[xPixel], 4);
 
-            xPixel = Functions.WavelengthToPixel((int)280);
+            xPixel = Functions.WavelengthToPixel(280);
             w280nm = Math.Round(Global.myCurveArray[xPixel], 4);
 
             // The ratio stays 0 when the 280 nm reading is 0.

@@ -506,7 +506,7 @@ namespace Q9000.Forms
 		/// This initializer runs when the form is constructed, so Global.controlParameter must
 		/// already be set by then; Load later replaces the value for the chosen path.
 		/// </summary>
-		private double m_Adjust = (double)Convert.ToSingle(Global.controlParameter.CCE02mm);
+		private double m_Adjust = Global.controlParameter.CCE02mm;
 
 		private double m_Adjust_New = 1.0;
 
