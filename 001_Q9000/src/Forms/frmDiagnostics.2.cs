@@ -703,11 +703,11 @@ namespace Q9000.Forms
             pnlMessage.BringToFront();
             Application.DoEvents();
 
-            Functions.Array_CleanUp(18);
+            Functions.Array_CleanUp(Global.MEASURE_SCAN);
 
             bool isSuccessful = false;
             string ErrorMessage = string.Empty;
-            isSuccessful = Classes.Functions.DataScan_Measure(17, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+            isSuccessful = Classes.Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
             if (!isSuccessful)
             {
                 ErrorMessage = "Failed on data collection.";

@@ -51,7 +51,7 @@ namespace Q9000.Forms
             // stale curve.
             m_bgImage_Curve_Chart = m_bgImage_Layout_Chart;
             picSpectrum.Image = m_bgImage_Curve_Chart;
-            Functions.Array_CleanUp(18);
+            Functions.Array_CleanUp(Global.MEASURE_SCAN);
             bool blnSuccess = false;
             double sngAbsorb = 0;
             double sngBaseline = 0;
@@ -66,7 +66,7 @@ namespace Q9000.Forms
             pnlMessage.BringToFront();
             // Lets the message panel paint before the blocking scan call.
             Application.DoEvents();
-            blnSuccess = Functions.DataScan_Measure(18, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+            blnSuccess = Functions.DataScan_Measure(Global.MEASURE_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
             if (!(blnSuccess))
             {
                 strMessage = "Failed on data collection.";
@@ -661,7 +661,7 @@ namespace Q9000.Forms
             // summary rebuilt afterwards reflect an empty session, including CCE (new) showing
             // 1.000.
             Form_Initialization();
-            Functions.Array_CleanUp(18);
+            Functions.Array_CleanUp(Global.MEASURE_SCAN);
             picButtons_Enable();
             SummaryTable_Initialize();
             m_bgImage_Curve_Chart = m_bgImage_Layout_Chart;

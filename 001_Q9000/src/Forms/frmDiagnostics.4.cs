@@ -335,19 +335,19 @@ namespace Q9000.Forms
                     if (Global.controlParameter.autoPathModeType < 2)  // Two-Step !!
                     {
                         // A failed move returns before the path, adjust and target are updated.
-                        if (!Functions.MoveTo(5, true, this))  // Step by step
+                        if (!Functions.MoveTo(Global.GOTO_005, true, this))  // Step by step
                             return;                            // Step by step
                     }
                     else
                     {
                         if (m_currentPath_Micro != "0.25 mm")
                         {
-                            if (!Functions.MoveTo(2, true, this))  // Step by step
+                            if (!Functions.MoveTo(Global.GOTO_025, true, this))  // Step by step
                                 return;                            // Step by step
                             Thread.Sleep(500);
                         }
 
-                        if (!Functions.MoveTo(5, false))
+                        if (!Functions.MoveTo(Global.GOTO_005, false))
                             return;
                     }
 
@@ -358,7 +358,7 @@ namespace Q9000.Forms
                     if (!Global.isEngineerMode && m_isBlankCycle)
                         m_Target = 0;
                     else
-                        m_Target = Global.controlParameter.targetAbsorbance_1mm * 10F / 200F;
+                        m_Target = Global.controlParameter.targetAbsorbance_1mm * 10F / Global.FACTOR10MM_005MM;
 
                     if (!Global.isEngineerMode)
                         m_isBlankDone = false;
@@ -381,21 +381,21 @@ namespace Q9000.Forms
                 {
                     // Only mode 1 reaches 0.25 mm by way of position 1 (0.5 mm). Modes 0, 2 and 3
                     // move directly.
-                    if (Global.controlParameter.autoPathModeType != 1)   // 0,2,3 : !2Step
+                    if (Global.controlParameter.autoPathModeType != Global.AUTO_05_025)   // 0,2,3 : !2Step
                     {
-                        if (!Functions.MoveTo(2, true, this))  // Step by step
+                        if (!Functions.MoveTo(Global.GOTO_025, true, this))  // Step by step
                             return;                            // Step by step
                     }
                     else
                     {
                         if (m_currentPath_Micro != "0.5 mm")
                         {
-                            if (!Functions.MoveTo(1, true, this))   // For Two-Step  
+                            if (!Functions.MoveTo(Global.GOTO_05, true, this))   // For Two-Step  
                                 return;                             // For Two-Step 
                             Thread.Sleep(500);
                         }
 
-                        if (!Functions.MoveTo(2, false)) // For Two-Step
+                        if (!Functions.MoveTo(Global.GOTO_025, false)) // For Two-Step
                             return;                      // For Two-Step
                     }
 
@@ -406,7 +406,7 @@ namespace Q9000.Forms
                     if (!Global.isEngineerMode && m_isBlankCycle)
                         m_Target = 0;
                     else
-                        m_Target = Global.controlParameter.targetAbsorbance_1mm * 10F / 40F;
+                        m_Target = Global.controlParameter.targetAbsorbance_1mm * 10F / Global.FACTOR10MM_02MM;
 
                     if (!Global.isEngineerMode)
                         m_isBlankDone = false;
@@ -425,23 +425,23 @@ namespace Q9000.Forms
                 {
                     // Only modes 1 and 3 move the stage here. For other modes the path is recorded
                     // without a move.
-                    if (Global.controlParameter.autoPathModeType == 1)    // One-Step
+                    if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)    // One-Step
                     {
                         // One-Step
-                        if (!Functions.MoveTo(1, true, this))      // 1:At 0.5 mm
+                        if (!Functions.MoveTo(Global.GOTO_05, true, this))      // 1:At 0.5 mm
                             return;
                     }
-                    else if (Global.controlParameter.autoPathModeType == 3)   // Two-Step
+                    else if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005)   // Two-Step
                     {
                         // Two-Step
                         if (m_currentPath_Micro != "0.25 mm")
                         {
-                            if (!Functions.MoveTo(2, true, this))   //For Two-Step
+                            if (!Functions.MoveTo(Global.GOTO_025, true, this))   //For Two-Step
                                 return;                             //For Two-Step
                             Thread.Sleep(500);
                         }
 
-                        if (!Functions.MoveTo(1, false))//For Two-Step
+                        if (!Functions.MoveTo(Global.GOTO_05, false))//For Two-Step
                             return;                     //For Two-Step
                     }
                 }
@@ -455,7 +455,7 @@ namespace Q9000.Forms
                 if (!Global.isEngineerMode && m_isBlankCycle)
                     m_Target = 0;
                 else
-                    m_Target = Global.controlParameter.targetAbsorbance_1mm * 10F / 20F;
+                    m_Target = Global.controlParameter.targetAbsorbance_1mm * 10F / Global.FACTOR10MM_05MM;
 
                 if (!Global.isEngineerMode)
                     m_isBlankDone = false;

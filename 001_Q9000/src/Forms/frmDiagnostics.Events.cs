@@ -752,15 +752,15 @@ namespace Q9000.Forms
                     // For micro paths the 1 mm target is scaled to the path length. ×10/200 is
                     // ×0.05 for 0.05 mm, ×10/20 is ×0.5 for 0.5 mm, and any other micro path gets
                     // ×10/40 = ×0.25. For example, 0.8 becomes 0.04, 0.4 or 0.2.
-                    m_Target = Q9000.Classes.Global.controlParameter.targetAbsorbance_1mm * 10 / 200;
+                    m_Target = Q9000.Classes.Global.controlParameter.targetAbsorbance_1mm * 10 / Q9000.Classes.Global.FACTOR10MM_005MM;
                 }
                 else if (m_currentPath_Micro == "0.5 mm")
                 {
-                    m_Target = Q9000.Classes.Global.controlParameter.targetAbsorbance_1mm * 10 / 20;
+                    m_Target = Q9000.Classes.Global.controlParameter.targetAbsorbance_1mm * 10 / Q9000.Classes.Global.FACTOR10MM_05MM;
                 }
                 else
                 {
-                    m_Target = Q9000.Classes.Global.controlParameter.targetAbsorbance_1mm * 10 / 40;
+                    m_Target = Q9000.Classes.Global.controlParameter.targetAbsorbance_1mm * 10 / Q9000.Classes.Global.FACTOR10MM_02MM;
                 }
             }
 

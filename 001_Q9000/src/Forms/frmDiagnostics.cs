@@ -64,7 +64,7 @@ namespace Q9000.Forms
                         if (System.IO.File.Exists(m_BlankCycleFileList[i]))
                             System.IO.File.Delete(m_BlankCycleFileList[i]);
                     }
-                    Functions.Array_CleanUp(17);
+                    Functions.Array_CleanUp(Global.BLANK_SCAN);
                     Global.projectName = string.Empty;
                     e.Cancel = false;
                 }
@@ -96,13 +96,13 @@ namespace Q9000.Forms
                         // Returns the path to its rest position: 0.5 mm through MoveTo(1) in mode
                         // 1, otherwise 0.25 mm through MoveTo(2). No move is made when
                         // m_currentPath_Micro already names that path.
-                        if (Global.controlParameter.autoPathModeType == 1)
+                        if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                         {
                             if (!Operators.CompareString(m_currentPath_Micro, "0.5 mm", false).Equals(0))
-                                Functions.MoveTo(1, true);
+                                Functions.MoveTo(Global.GOTO_05, true);
                         }
                         else if (!Operators.CompareString(m_currentPath_Micro, "0.25 mm", false).Equals(0))
-                            Functions.MoveTo(2, true);
+                            Functions.MoveTo(Global.GOTO_025, true);
                     }
                 }
                 // Resets the form's working state and clears the history flag and curve array, so
@@ -183,7 +183,7 @@ namespace Q9000.Forms
                 // Exact float comparison works here because 0.25 and 0.5 are exactly
                 // representable. Any other FixedOpticPath value leaves row 1 empty and adds no
                 // path.
-                if (Global.controlParameter.FixedOpticPath == 0.25f)
+                if (Global.controlParameter.FixedOpticPath == Global.FIXED_OPTIC_PATH_025MM)
                 {
                     m_OpticPath.Add("0.25 mm");
                     m_reportData[1, 0] = "0.25 mm";
@@ -192,14 +192,14 @@ namespace Q9000.Forms
                     // targetAbsorbance_1mm.
                     m_reportData[1, 2] = "0.1685";
                 }
-                else if (Global.controlParameter.FixedOpticPath == 0.5f)
+                else if (Global.controlParameter.FixedOpticPath == Global.FIXED_OPTIC_PATH_050MM)
                 {
                     m_OpticPath.Add("0.5 mm");
                     m_reportData[1, 0] = "0.5 mm";
                     m_reportData[1, 2] = "0.3370";
                 }
             }
-            else if ((Global.controlParameter.autoPathModeType == 0) || (Global.controlParameter.autoPathModeType == 2))
+            else if ((Global.controlParameter.autoPathModeType == Global.AUTO_OFF) || (Global.controlParameter.autoPathModeType == Global.AUTO_025_005))
             {
                 m_reportData = new string[3, 7];
                 m_OpticPath.Add("0.25 mm");
@@ -228,7 +228,7 @@ namespace Q9000.Forms
             {
                 if (Global.isWithoutMotor)
                 {
-                    if (Global.controlParameter.FixedOpticPath == 0.25f)
+                    if (Global.controlParameter.FixedOpticPath == Global.FIXED_OPTIC_PATH_025MM)
                     {
                         // The suffixes _05, _025 and _005 never match one another, because each
                         // begins with the underscore and "_05" is not a substring of "_005".
@@ -239,7 +239,7 @@ namespace Q9000.Forms
                         if (label.Name.Contains("_025"))
                             label.Left = 300;
                     }
-                    else if (Global.controlParameter.FixedOpticPath == 0.5f)
+                    else if (Global.controlParameter.FixedOpticPath == Global.FIXED_OPTIC_PATH_050MM)
                     {
                         if (label.Name.Contains("_025"))
                             label.Visible = false;
@@ -249,7 +249,7 @@ namespace Q9000.Forms
                             label.Left = 300;
                     }
                 }
-                else if ((Global.controlParameter.autoPathModeType == 0) || (Global.controlParameter.autoPathModeType == 2))
+                else if ((Global.controlParameter.autoPathModeType == Global.AUTO_OFF) || (Global.controlParameter.autoPathModeType == Global.AUTO_025_005))
                 {
                     if (label.Name.Contains("_05"))
                         label.Visible = false;
@@ -293,7 +293,7 @@ namespace Q9000.Forms
             lblProduct_CCE.Text = text;
             if (Global.isWithoutMotor)
             {
-                if (Global.controlParameter.FixedOpticPath == 0.5f)
+                if (Global.controlParameter.FixedOpticPath == Global.FIXED_OPTIC_PATH_050MM)
                 {
                     float scaledCce05mm = Global.controlParameter.CCE05mm * 1000f;
                     // PadLeft only adds zeros. A product with a fraction or with more than four
@@ -311,7 +311,7 @@ namespace Q9000.Forms
             {
                 // The 0.5 mm field is added only in modes 1 and 3. The 0.25 mm and 0.05 mm fields
                 // are always added when a motor is present.
-                if ((Global.controlParameter.autoPathModeType == 1) || (Global.controlParameter.autoPathModeType == 3))
+                if ((Global.controlParameter.autoPathModeType == Global.AUTO_05_025) || (Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005))
                 {
                     float scaledCce05mm = Global.controlParameter.CCE05mm * 1000f;
                     text = scaledCce05mm.ToString().PadLeft(4, '0');
@@ -346,7 +346,7 @@ namespace Q9000.Forms
             {
                 grpOpticPath.Visible = false;
                 grpPath_Adjustment.Visible = false;
-                if (Global.controlParameter.FixedOpticPath == 0.5f)
+                if (Global.controlParameter.FixedOpticPath == Global.FIXED_OPTIC_PATH_050MM)
                 {
                     m_Adjust = Global.controlParameter.CCE05mm;
                     m_currentPath_Micro = "0.5 mm";
@@ -363,7 +363,7 @@ namespace Q9000.Forms
                     m_Target = Global.controlParameter.targetAbsorbance_1mm * 0.25f;
                 }
             }
-            else if (Global.controlParameter.autoPathModeType == 1)
+            else if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
             {
                 m_Adjust = Global.controlParameter.CCE05mm;
                 m_currentPath_Micro = "0.5 mm";
@@ -379,7 +379,7 @@ namespace Q9000.Forms
                 pic02mm.Image = Resources.radioChecked_Clean;
                 pic05mm.Image = Resources.radioUnChecked_Clean;
                 // Only mode 3 keeps the 0.5 mm selector and its path text box.
-                if (Global.controlParameter.autoPathModeType != 3)
+                if (Global.controlParameter.autoPathModeType != Global.AUTO_05_025_005)
                 {
                     lbl05mm.Visible = false;
                     pic05mm.Visible = false;
