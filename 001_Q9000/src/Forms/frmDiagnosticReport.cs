@@ -1045,8 +1045,8 @@ namespace Q9000.Forms
             double _acceptSTD = 0;
 
             
-            double _deviationMax = Math.Abs((double)(m_target - m_report.Maximum));
-            double _deviationMin = Math.Abs((double)(m_target - m_report.Minimum));
+            double _deviationMax = Math.Abs(m_target - m_report.Maximum);
+            double _deviationMin = Math.Abs(m_target - m_report.Minimum);
             double _deviationPercent = 0;
             if (_deviationMax > _deviationMin)
             {
@@ -1056,7 +1056,7 @@ namespace Q9000.Forms
             {
                 _deviationPercent = _deviationMin;
             }
-            _deviationPercent /= (double)m_target;
+            _deviationPercent /= m_target;
 
             m_report.ErrorPercent = _deviationPercent * 100;               // max error percentage
             m_report.OpticPath = m_currentPath_Micro;                   // 0.5 mm, 0.25 mm, 0.05 mm
@@ -1096,14 +1096,14 @@ namespace Q9000.Forms
             int Row = m_OpticPath.IndexOf(m_currentPath_Micro);
 
             m_reportData[Row, 1] = m_report.Replicates.ToString();
-            m_reportData[Row, 3] = ((double)m_report.Average).ToString("0.0000");
-            m_reportData[Row, 4] = ((double)m_report.Maximum).ToString("0.0000");
-            m_reportData[Row, 5] = ((double)m_report.Minimum).ToString("0.0000");
-            m_reportData[Row, 6] = ((double)m_report.ErrorPercent).ToString("0.00") + " %";
-            m_reportData[Row, 8] = ((double)m_report.StandardDeviation).ToString("0.0000");
+            m_reportData[Row, 3] = m_report.Average.ToString("0.0000");
+            m_reportData[Row, 4] = m_report.Maximum.ToString("0.0000");
+            m_reportData[Row, 5] = m_report.Minimum.ToString("0.0000");
+            m_reportData[Row, 6] = m_report.ErrorPercent.ToString("0.00") + " %";
+            m_reportData[Row, 8] = m_report.StandardDeviation.ToString("0.0000");
             m_reportData[Row, 9] = m_report.Date;
             m_reportData[Row, 10] = m_userID;
-            if ((bool)m_report.IsPassed)
+            if (m_report.IsPassed)
             {
                 m_reportData[Row, 11] = "Pass";
             }
@@ -1121,15 +1121,15 @@ namespace Q9000.Forms
             switch (OpticPath)
             {
                 case "0.5 mm":
-                    lblAverage_05.Text = ((double)m_report.Average).ToString("0.0000");
-                    lblAbsorbance_Max_05.Text =((double)m_report.Maximum).ToString("0.0000");
-                    lblAbsorbance_Min_05.Text = ((double)m_report.Minimum).ToString("0.0000");
-                    lblError_05.Text = ((double)m_report.ErrorPercent).ToString("0.00") + " %";
-                    lblMeasuredSTD_05.Text = ((double)m_report.StandardDeviation).ToString("0.0000");
+                    lblAverage_05.Text = m_report.Average.ToString("0.0000");
+                    lblAbsorbance_Max_05.Text =m_report.Maximum.ToString("0.0000");
+                    lblAbsorbance_Min_05.Text = m_report.Minimum.ToString("0.0000");
+                    lblError_05.Text = m_report.ErrorPercent.ToString("0.00") + " %";
+                    lblMeasuredSTD_05.Text = m_report.StandardDeviation.ToString("0.0000");
 
-                    lblReplicates_05.Text = ((int)m_report.Replicates).ToString();
+                    lblReplicates_05.Text = m_report.Replicates.ToString();
 
-                    if ((bool)m_report.IsPassed)
+                    if (m_report.IsPassed)
                     {
                         lblStatus_05.Text = "Pass";
                         lblStatus_05.ForeColor = Color.Green;
@@ -1148,15 +1148,15 @@ namespace Q9000.Forms
                     break;
 
                 case "0.25 mm":
-                    lblAverage_025.Text = ((double)m_report.Average).ToString("0.0000");
-                    lblAbsorbance_Max_025.Text = ((double)m_report.Maximum).ToString("0.0000");
-                    lblAbsorbance_Min_025.Text = ((double)m_report.Minimum).ToString("0.0000");
-                    lblError_025.Text = ((double)m_report.ErrorPercent).ToString("0.00") + " %";
-                    lblMeasuredSTD_025.Text = ((double)m_report.StandardDeviation).ToString("0.0000");
+                    lblAverage_025.Text = m_report.Average.ToString("0.0000");
+                    lblAbsorbance_Max_025.Text = m_report.Maximum.ToString("0.0000");
+                    lblAbsorbance_Min_025.Text = m_report.Minimum.ToString("0.0000");
+                    lblError_025.Text = m_report.ErrorPercent.ToString("0.00") + " %";
+                    lblMeasuredSTD_025.Text = m_report.StandardDeviation.ToString("0.0000");
 
-                    lblReplicates_025.Text = ((int)m_report.Replicates).ToString();
+                    lblReplicates_025.Text = m_report.Replicates.ToString();
 
-                    if ((bool)m_report.IsPassed)
+                    if (m_report.IsPassed)
                     {
                         lblStatus_025.Text = "Pass";
                         lblStatus_025.ForeColor = Color.Green;
@@ -1175,15 +1175,15 @@ namespace Q9000.Forms
                     break;
 
                 case "0.05 mm":
-                    lblAverage_005.Text = ((double)m_report.Average).ToString("0.0000");
-                    lblAbsorbance_Max_005.Text = ((double)m_report.Maximum).ToString("0.0000");
-                    lblAbsorbance_Min_005.Text = ((double)m_report.Minimum).ToString("0.0000");
-                    lblError_005.Text = ((double)m_report.ErrorPercent).ToString("0.00") + " %";
-                    lblMeasuredSTD_005.Text = ((double)m_report.StandardDeviation).ToString("0.0000");
+                    lblAverage_005.Text = m_report.Average.ToString("0.0000");
+                    lblAbsorbance_Max_005.Text = m_report.Maximum.ToString("0.0000");
+                    lblAbsorbance_Min_005.Text = m_report.Minimum.ToString("0.0000");
+                    lblError_005.Text = m_report.ErrorPercent.ToString("0.00") + " %";
+                    lblMeasuredSTD_005.Text = m_report.StandardDeviation.ToString("0.0000");
 
-                    lblReplicates_005.Text = ((int)m_report.Replicates).ToString();
+                    lblReplicates_005.Text = m_report.Replicates.ToString();
 
-                    if ((bool)m_report.IsPassed)
+                    if (m_report.IsPassed)
                     {
                         lblStatus_005.Text = "Pass";
                         lblStatus_005.ForeColor = Color.Green;
