@@ -94,7 +94,7 @@ namespace Q9000.Forms
                          
                 // 0.25 and 0.5 are exact in binary, so these float equality tests match stored
                 // values of exactly 0.25 or 0.5.
-                if (Q9000.Classes.Global.controlParameter.FixedOpticPath == 0.25f)
+                if (Q9000.Classes.Global.controlParameter.FixedOpticPath == Q9000.Classes.Global.FIXED_OPTIC_PATH_025MM)
                 {
                     m_OpticPath.Add("0.25 mm");
                     m_reportData[1, 0] = "0.25 mm";
@@ -103,7 +103,7 @@ namespace Q9000.Forms
                     // 0.0337.
                     m_reportData[1, 2] = "0.1685";       
                 }
-                else if (Q9000.Classes.Global.controlParameter.FixedOpticPath == 0.5f)
+                else if (Q9000.Classes.Global.controlParameter.FixedOpticPath == Q9000.Classes.Global.FIXED_OPTIC_PATH_050MM)
                 {
                     m_OpticPath.Add("0.5 mm");
                     m_reportData[1, 0] = "0.5 mm";
@@ -117,7 +117,7 @@ namespace Q9000.Forms
                 // Modes 0 and 2 carry the 0.25 and 0.05 mm paths, and any other mode also carries
                 // 0.5 mm. In the CCE key below, modes 1 and 3 are the ones that add the 0.5 mm
                 // factor.
-                if (Q9000.Classes.Global.controlParameter.autoPathModeType == 0 || Q9000.Classes.Global.controlParameter.autoPathModeType == 2)
+                if (Q9000.Classes.Global.controlParameter.autoPathModeType == Q9000.Classes.Global.AUTO_OFF || Q9000.Classes.Global.controlParameter.autoPathModeType == Q9000.Classes.Global.AUTO_025_005)
                 {
                     m_reportData = new string[3, 12];
 
@@ -166,13 +166,13 @@ namespace Q9000.Forms
                 {
                     if (Q9000.Classes.Global.isWithoutMotor)
                     {
-                        if (Q9000.Classes.Global.controlParameter.FixedOpticPath == 0.25f)
+                        if (Q9000.Classes.Global.controlParameter.FixedOpticPath == Q9000.Classes.Global.FIXED_OPTIC_PATH_025MM)
                         {
                             if (lbl.Name.Contains("_05")) { lbl.Visible = false; }
                             if (lbl.Name.Contains("_005")) { lbl.Visible = false; }
                             Report_Refresh("0.25 mm");
                         }
-                        else if (Q9000.Classes.Global.controlParameter.FixedOpticPath == 0.5f)
+                        else if (Q9000.Classes.Global.controlParameter.FixedOpticPath == Q9000.Classes.Global.FIXED_OPTIC_PATH_050MM)
                         {
                             if (lbl.Name.Contains("_025")) { lbl.Visible = false; }
                             if (lbl.Name.Contains("_005")) { lbl.Visible = false; }
@@ -184,7 +184,7 @@ namespace Q9000.Forms
                         Report_Refresh("0.25 mm");
                         Report_Refresh("0.05 mm");
 
-                        if (Q9000.Classes.Global.controlParameter.autoPathModeType == 0 || Q9000.Classes.Global.controlParameter.autoPathModeType == 2)
+                        if (Q9000.Classes.Global.controlParameter.autoPathModeType == Q9000.Classes.Global.AUTO_OFF || Q9000.Classes.Global.controlParameter.autoPathModeType == Q9000.Classes.Global.AUTO_025_005)
                         {
                             if (lbl.Name.Contains("_05")) { lbl.Visible = false; }
                         }
@@ -231,7 +231,7 @@ namespace Q9000.Forms
             lblProduct_CCE.Text = string.Empty;
             if ((Q9000.Classes.Global.isWithoutMotor))       // V1.1.1.3
             {
-                if (Q9000.Classes.Global.controlParameter.FixedOpticPath == 0.5f)
+                if (Q9000.Classes.Global.controlParameter.FixedOpticPath == Q9000.Classes.Global.FIXED_OPTIC_PATH_050MM)
                 {
                     strCCE_Key = (Q9000.Classes.Global.controlParameter.CCE05mm * 1000f).ToString().PadLeft(4, '0');
                 }
@@ -243,7 +243,7 @@ namespace Q9000.Forms
             }
             else
             {
-                if (Q9000.Classes.Global.controlParameter.autoPathModeType == 1 || Q9000.Classes.Global.controlParameter.autoPathModeType == 3)
+                if (Q9000.Classes.Global.controlParameter.autoPathModeType == Q9000.Classes.Global.AUTO_05_025 || Q9000.Classes.Global.controlParameter.autoPathModeType == Q9000.Classes.Global.AUTO_05_025_005)
                 {
                     strCCE_Key = (Q9000.Classes.Global.controlParameter.CCE05mm * 1000f).ToString().PadLeft(4, '0');
                     lblProduct_CCE.Text += strCCE_Key;
