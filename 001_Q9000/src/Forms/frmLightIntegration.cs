@@ -267,40 +267,40 @@ namespace Q9000.Forms
             this.txtTime_Old.Text = txtTime_Current.Text;
 
 
-            double wave = 0.0;
+            double wave230 = 0.0;
             // The round trip through the pixel index yields the wavelength of the pixel actually
             // read. The Wavelength column shows that value, not the nominal one.
-            wave = Functions.PixelToWavelength(Functions.WavelengthToPixel(230));
-            double wave2 = 0.0;
-            wave2 = Functions.PixelToWavelength(Functions.WavelengthToPixel(260));
-            double wave3 = 0.0;
-            wave3 = Functions.PixelToWavelength(Functions.WavelengthToPixel(280));
-            double wave4 = 0.0;
-            wave4 = Functions.PixelToWavelength(Functions.WavelengthToPixel(340));
-            double wave5 = 0.0;
-            wave5 = Functions.PixelToWavelength(Functions.WavelengthToPixel(350));
-            double wave6 = 0.0;
-            wave6 = Functions.PixelToWavelength(Functions.WavelengthToPixel(550));
+            wave230 = Functions.PixelToWavelength(Functions.WavelengthToPixel(230));
+            double wave260 = 0.0;
+            wave260 = Functions.PixelToWavelength(Functions.WavelengthToPixel(260));
+            double wave280 = 0.0;
+            wave280 = Functions.PixelToWavelength(Functions.WavelengthToPixel(280));
+            double wave340 = 0.0;
+            wave340 = Functions.PixelToWavelength(Functions.WavelengthToPixel(340));
+            double wave350 = 0.0;
+            wave350 = Functions.PixelToWavelength(Functions.WavelengthToPixel(350));
+            double wave550 = 0.0;
+            wave550 = Functions.PixelToWavelength(Functions.WavelengthToPixel(550));
 
 
 
             gridData.Rows[0].Cells[0].Value = "230";
-            gridData.Rows[0].Cells[2].Value = string.Format("{0:F3}", wave);
+            gridData.Rows[0].Cells[2].Value = string.Format("{0:F3}", wave230);
 
             gridData.Rows[1].Cells[0].Value = "260";
-            gridData.Rows[1].Cells[2].Value = string.Format("{0:F3}", wave2);
+            gridData.Rows[1].Cells[2].Value = string.Format("{0:F3}", wave260);
 
             gridData.Rows[2].Cells[0].Value = "280";
-            gridData.Rows[2].Cells[2].Value = string.Format("{0:F3}", wave3);
+            gridData.Rows[2].Cells[2].Value = string.Format("{0:F3}", wave280);
 
             gridData.Rows[3].Cells[0].Value = "340";
-            gridData.Rows[3].Cells[2].Value = string.Format("{0:F3}", wave4);
+            gridData.Rows[3].Cells[2].Value = string.Format("{0:F3}", wave340);
 
             gridData.Rows[4].Cells[0].Value = "350";
-            gridData.Rows[4].Cells[2].Value = string.Format("{0:F3}", wave5);
+            gridData.Rows[4].Cells[2].Value = string.Format("{0:F3}", wave350);
 
             gridData.Rows[5].Cells[0].Value = "550";
-            gridData.Rows[5].Cells[2].Value = string.Format("{0:F3}", wave6);
+            gridData.Rows[5].Cells[2].Value = string.Format("{0:F3}", wave550);
 
 
             // The 220 - 360 range shows the 230 row and hides the 550 row. The 200 - 850 range
@@ -428,9 +428,9 @@ namespace Q9000.Forms
             {
 
                 // Display an error message
-                var intRet = Global.wrapper.getMinimumIntegrationTime(0).ToString() + " - " +
+                var integrationRange = Global.wrapper.getMinimumIntegrationTime(0).ToString() + " - " +
                              Global.wrapper.getMaximumIntegrationTime(0).ToString();
-                string errorMessage = "Integration Value is out of range. (" + intRet + ")";
+                string errorMessage = "Integration Value is out of range. (" + integrationRange + ")";
 
                 frmMessageBox.ShowDlg(errorMessage, Global.strModelNumber, MsgBoxBtns.OK,
                                       MsgBoxIcon.Exclamation);
@@ -716,7 +716,7 @@ namespace Q9000.Forms
             // The step is the range divided by 80, rounded, times 10. 650 nm gives 80 nm and 140
             // nm gives 20 nm.
             wavelengthLineDistance = 10 * Convert.ToInt32(wavelengthLineDistance / 80f);
-            int intTemp1 =  Global.myWindow.MinWave;
+            int firstGridWave =  Global.myWindow.MinWave;
 
             i = 0;
             // Start by labelling the left-most wavelength band.
@@ -755,9 +755,9 @@ namespace Q9000.Forms
             i = 1;
             // This finds the first multiple of the step strictly above MinWave: 240 for 200 with
             // step 80, and 240 for 220 with step 20.
-            while (intTemp1 <= Global.myWindow.MinWave)
+            while (firstGridWave <= Global.myWindow.MinWave)
             {
-                intTemp1 = (int)(i * wavelengthLineDistance);
+                firstGridWave = (int)(i * wavelengthLineDistance);
                 i++;
             }
 
@@ -766,10 +766,10 @@ namespace Q9000.Forms
             i = 0;
 
             // The full range draws 240, 320 … 800; the short range draws 240, 260 … 360.
-            while (!(wavelengthLineDistance * i + intTemp1 > Global.myWindow.MaxWave))
+            while (!(wavelengthLineDistance * i + firstGridWave > Global.myWindow.MaxWave))
             {
                 // Set the upper, lower, left, and right boundaries for this grid line.
-                mLfArg = intTemp1 + (wavelengthLineDistance * i);
+                mLfArg = firstGridWave + (wavelengthLineDistance * i);
                 mLfArg = (mLfArg - Global.myWindow.MinWave) * convertX;
                 mLfArg = mLfArg + m_frameEdge + m_marginLeft;
                 mLfArg = mLfArg * ctrlAdjustForBGW;
@@ -778,7 +778,7 @@ namespace Q9000.Forms
 
                 // The upper and lower boundaries are the i-th and (i+1)-th
                 // horizontal grid lines.
-                if (i == 0 & intTemp1 == Global.myWindow.MinWave)
+                if (i == 0 & firstGridWave == Global.myWindow.MinWave)
                 {
                     mBottom = m_frameEdge * ctrlAdjustForBGW;
                 }
@@ -795,7 +795,7 @@ namespace Q9000.Forms
 
 
                 // Put the labels for the wavelength lines on the screen.
-                strTempTextCur = Convert.ToString(intTemp1 + (i * wavelengthLineDistance));
+                strTempTextCur = Convert.ToString(firstGridWave + (i * wavelengthLineDistance));
                 if (strTempTextCur.Length == 0)
                 {
                     locCur.X = (int)(m_frameEdge + mLfArg / ctrlAdjustForBGW - 5);
@@ -816,11 +816,11 @@ namespace Q9000.Forms
 
             // The last wavelength band usually is beyond the chart view,
             // so we need to check if it is necessary to draw the labels.
-            if (wavelengthLineDistance * (i - 1) + intTemp1 != Global.myWindow.MaxWave)
+            if (wavelengthLineDistance * (i - 1) + firstGridWave != Global.myWindow.MaxWave)
             {
                 // The end line is added when the gap is at least half a step. For the full range,
                 // 850 - 800 = 50 ≥ 40, so 850 is drawn; for the short range, 360 is already drawn.
-                if (wavelengthLineDistance / 2f <= Global.myWindow.MaxWave - (wavelengthLineDistance * (i - 1) + intTemp1))
+                if (wavelengthLineDistance / 2f <= Global.myWindow.MaxWave - (wavelengthLineDistance * (i - 1) + firstGridWave))
                 {
                     mLfArg = Global.myWindow.MaxWave;
                     mLfArg = (m_frameEdge + m_marginLeft + (mLfArg - Global.myWindow.MinWave)*convertX)*
@@ -1087,7 +1087,7 @@ namespace Q9000.Forms
 
             int intTargetL = 0;
             int intTargetH = 0;
-            float intThreshold = 0;
+            float variation = 0;
 
             // txtWave holds a wavelength already checked against the current window.
             int intPixSW = Functions.WavelengthToPixel(System.Convert.ToInt32(txtWave.Text));
@@ -1200,12 +1200,12 @@ namespace Q9000.Forms
                 // This is the spread relative to the highest value since the last clear. For
                 // example, 30000 and 25000 give 5000 / 30000 ≈ 16.7 % and pass, while 30000 and
                 // 23000 give about 23.3 % and fail. With a maximum of 0 the ratio stays 0.
-                intThreshold = (float)Math.Abs(maxIntensity - minIntensity) / maxIntensity;
+                variation = (float)Math.Abs(maxIntensity - minIntensity) / maxIntensity;
             }
 
 
             // A spread above 20 % fails.
-            if (intThreshold > 0.20f)
+            if (variation > 0.20f)
             {
                 lblReproducibility.Text = "Fail";
                 lblReproducibility.BackColor = Color.Red;
@@ -1217,7 +1217,7 @@ namespace Q9000.Forms
             }
 
             // "P" formats the ratio as a percentage with two decimals.
-            gridRecord_Full.Rows[0].Cells[6].Value = intThreshold.ToString("P");
+            gridRecord_Full.Rows[0].Cells[6].Value = variation.ToString("P");
         }
 
 
@@ -1378,11 +1378,11 @@ namespace Q9000.Forms
                 return;
             }
 
-            var textbox1 = (TextBox) sender;
+            var textBox = (TextBox) sender;
             //strip leading 0's.  
-            while (textbox1.Text.Length > 1)
+            while (textBox.Text.Length > 1)
             {
-                if (!(textbox1.Text.Substring(0, 1) == "0"))
+                if (!(textBox.Text.Substring(0, 1) == "0"))
                 {
                     break;
                 }
@@ -1391,20 +1391,20 @@ namespace Q9000.Forms
                 // whole check on the shorter text. The outer loop then sees the already stripped
                 // text and stops. For example, "007" ends as "7" with m_isValid set by the
                 // innermost call.
-                textbox1.Text = textbox1.Text.Substring(1);
-                textbox1.SelectionStart = textbox1.Text.Length;
+                textBox.Text = textBox.Text.Substring(1);
+                textBox.SelectionStart = textBox.Text.Length;
             }
 
             // MaxLength of 3 or 7 keeps the number within int range.
             var iNumber = Convert.ToInt32(((TextBox)sender).Text);
 
             // Condition of invalid inputs.
-            if (textbox1.Name == "txtScanToAverage" && (iNumber == 0))
+            if (textBox.Name == "txtScanToAverage" && (iNumber == 0))
             {
                 // The scans-to-average value must be at least 1.
                 return;
             }
-            if (textbox1.Name == "txtWave")
+            if (textBox.Name == "txtWave")
             {
                 // The wave must lie inside the current window range.
                 if (iNumber > Global.myWindow.MaxWave || iNumber < Global.myWindow.MinWave)
@@ -1413,7 +1413,7 @@ namespace Q9000.Forms
                 }
             }
 
-            if (textbox1.Name == "txtTime_Current")
+            if (textBox.Name == "txtTime_Current")
             {
                 // The time must lie within the limits the spectrometer reports; only an accepted
                 // time updates the value for the current range.
@@ -1423,12 +1423,12 @@ namespace Q9000.Forms
                     return;
                 }
             }
-            if (textbox1.Name == "txtTime_Current")
+            if (textBox.Name == "txtTime_Current")
             {
                 if (m_is360)
-                    m_newTime_360 = Convert.ToInt32(textbox1.Text);
+                    m_newTime_360 = Convert.ToInt32(textBox.Text);
                 else
-                    m_newTime_850 = Convert.ToInt32(textbox1.Text);
+                    m_newTime_850 = Convert.ToInt32(textBox.Text);
             }
 
             // The boxcar width is accepted at any numeric value.
@@ -1578,7 +1578,7 @@ namespace Q9000.Forms
             else if (picButtons.Name == this.picApply.Name)
                 picButtons.Tag = "Apply To";
 
-            var txtcolor2 = new SolidBrush(Color.Black);
+            var textBrush = new SolidBrush(Color.Black);
             //Measure Width of Text
             SizeF s = e.Graphics.MeasureString(picButtons.Tag.ToString(), fonttextCur);
             float pxTextWidth;
@@ -1594,10 +1594,10 @@ namespace Q9000.Forms
 
             // Clear is drawn gray while it is disabled.
             if (!m_isAllow_Clear && picButtons.Tag.ToString() == "Clear")
-                txtcolor2 = new SolidBrush(Color.Gray);
+                textBrush = new SolidBrush(Color.Gray);
 
             e.Graphics.DrawString(picButtons.Tag.ToString(),
-                    fonttextCur, txtcolor2, pxTextWidth, pxTextHeight);
+                    fonttextCur, textBrush, pxTextWidth, pxTextHeight);
 
         }
 
@@ -1822,9 +1822,9 @@ namespace Q9000.Forms
             this.gridRecord_Full.Columns[6].Width = 130;
 
             //Alignment
-            for (int int6IndexOfCollum = 0; int6IndexOfCollum <= 6; int6IndexOfCollum++)
+            for (int column = 0; column <= 6; column++)
             {
-                this.gridRecord_Full.Columns[int6IndexOfCollum].SortMode = DataGridViewColumnSortMode.NotSortable;
+                this.gridRecord_Full.Columns[column].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
             // The 550 column starts hidden to match the 220 - 360 start.
             this.gridRecord_Full.Columns[5].Visible = false;
@@ -1840,7 +1840,7 @@ namespace Q9000.Forms
             this.gridRecord_Full.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 
             // Nine empty rows fill the grid at start.
-            for (int int9Row = 0; int9Row <= 8; int9Row++)
+            for (int row = 0; row <= 8; row++)
             {
                 gridRecord_Full.Rows.Add();
             }
@@ -1883,9 +1883,9 @@ namespace Q9000.Forms
             this.gridData.Columns[2].Width = 90;
 
             //Alignment
-            for (int int3IndexOfCollum = 0; int3IndexOfCollum <= 2; int3IndexOfCollum++)
+            for (int column = 0; column <= 2; column++)
             {
-                this.gridData.Columns[int3IndexOfCollum].SortMode = DataGridViewColumnSortMode.NotSortable;
+                this.gridData.Columns[column].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
 
             this.gridData.RowHeadersVisible = false;
