@@ -663,13 +663,13 @@ namespace Q9000.Forms
                 // The label is shifted left by its length so that it ends near the axis. "0" and
                 // "10000" are the only lengths the loop produces.
                 if (strTempTextCur.Length == 5)
-                    locCur.X = (int)(m_frameEdge + m_marginLeft - 45);
+                    locCur.X = m_frameEdge + m_marginLeft - 45;
                 else if (strTempTextCur.Length == 3)
-                    locCur.X = (int)(m_frameEdge + m_marginLeft - 30);
+                    locCur.X = m_frameEdge + m_marginLeft - 30;
                 else if (strTempTextCur.Length == 1)
                     locCur.X = (int)(m_frameEdge + m_marginLeft - 19.5);
                 else
-                    locCur.X = (int)(m_frameEdge + m_marginLeft - 36);
+                    locCur.X = m_frameEdge + m_marginLeft - 36;
 
                 locCur.Y = (int)(mBottom / ctrlAdjustForBGW - 5);
                 TextRenderer.DrawText(objBgGraph, strTempTextCur, fonttextCur, locCur, Color.Black);
@@ -788,7 +788,7 @@ namespace Q9000.Forms
                 }
 
 
-                mTop = (float) (m_frameEdge + (m_drawingHeight - m_marginBottom + 5))*ctrlAdjustForBGW;
+                mTop = (m_frameEdge + (m_drawingHeight - m_marginBottom + 5))*ctrlAdjustForBGW;
                 absorbancePen.Width = 2*ctrlAdjustForBGW;
 
                 objBgGraph.DrawLine(absorbancePen, mLfArg, mBottom, mRightArg, mTop);
@@ -831,7 +831,7 @@ namespace Q9000.Forms
                     // The upper and lower boundaries are the i-th and (i+1)-th
                     // horizontal grid lines.
                     mBottom = (m_frameEdge + (m_drawingHeight - m_marginBottom)) * ctrlAdjustForBGW;
-                    mTop = (float) (m_frameEdge + (m_drawingHeight - m_marginBottom + 5))*ctrlAdjustForBGW;
+                    mTop = (m_frameEdge + (m_drawingHeight - m_marginBottom + 5))*ctrlAdjustForBGW;
                     absorbancePen.Width = 2*ctrlAdjustForBGW;
 
                     objBgGraph.DrawLine(absorbancePen, mLfArg, mBottom, mRightArg, mTop);
@@ -928,8 +928,8 @@ namespace Q9000.Forms
                     strTempTextCur2 = "For Internal Test Only";
                     var fonttextCur2 = new Font("Gulim", 20, FontStyle.Regular);
                     var locCur2 = new Point();
-                    locCur2.X = (int)(this.m_drawingWidth / 2 - m_frameEdge);
-                    locCur2.Y = (int)(3 * m_frameEdge);
+                    locCur2.X = this.m_drawingWidth / 2 - m_frameEdge;
+                    locCur2.Y = 3 * m_frameEdge;
                     TextRenderer.DrawText(overlayGraph, strTempTextCur2, fonttextCur2, locCur2, Color.LightGray);
                 }
 
@@ -961,7 +961,7 @@ namespace Q9000.Forms
             overlayGraph.PageUnit = GraphicsUnit.Pixel;
             overlayGraph.ScaleTransform(0.001f, 0.001f);
 
-            int minXAxis = Functions.WavelengthToPixel(Convert.ToInt32(Global.myWindow.MinWave));
+            int minXAxis = Functions.WavelengthToPixel(Global.myWindow.MinWave);
             try
             {
                 float fromX, fromY;
@@ -1200,7 +1200,7 @@ namespace Q9000.Forms
                 // This is the spread relative to the highest value since the last clear. For
                 // example, 30000 and 25000 give 5000 / 30000 ≈ 16.7 % and pass, while 30000 and
                 // 23000 give about 23.3 % and fail. With a maximum of 0 the ratio stays 0.
-                variation = (float)Math.Abs(maxIntensity - minIntensity) / maxIntensity;
+                variation = Math.Abs(maxIntensity - minIntensity) / maxIntensity;
             }
 
 
