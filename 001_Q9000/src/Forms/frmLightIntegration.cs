@@ -132,7 +132,7 @@ namespace Q9000.Forms
             if (result == DlgResult.Yes)
             {
                 //clean up
-                Functions.Array_CleanUp(17);
+                Functions.Array_CleanUp(Global.BLANK_SCAN);
 
                 //save data to global - for EngineerMode
                 if (Global.isEngineerMode)
@@ -1140,14 +1140,14 @@ namespace Q9000.Forms
                 // The 220 - 360 range is judged at 260 nm, from 10000 to 50000. The 200 - 850
                 // range is judged at 550 nm, from 3000 to 50000.
                 dblTarget = dblPixA5;
-                intTargetL = 10000;
-                intTargetH = 50000;
+                intTargetL = Global.INTENSITY_MINIMUM_260;
+                intTargetH = Global.INTENSITY_MAXIMUM_260;
             }
             else
             {
                 dblTarget = dblB11;
-                intTargetL = 3000;
-                intTargetH = 50000;
+                intTargetL = Global.INTENSITY_MINIMUM_550;
+                intTargetH = Global.INTENSITY_MAXIMUM_550;
             }
 
 
@@ -1205,7 +1205,7 @@ namespace Q9000.Forms
 
 
             // A spread above 20 % fails.
-            if (variation > 0.20f)
+            if (variation > Global.VARIATION_INTENSITY)
             {
                 lblReproducibility.Text = "Fail";
                 lblReproducibility.BackColor = Color.Red;
