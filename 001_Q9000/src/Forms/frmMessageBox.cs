@@ -202,8 +202,8 @@ namespace Q9000.Forms
                             m_Btn1_Text,
                             m_Font,
                             new SolidBrush(Color.Black),
-                            (float)m_PicBtn1.Width / (float)2 - e.Graphics.MeasureString(m_Btn1_Text, m_Font).Width / (float)2,
-                            (float)m_PicBtn1.Height / (float)2 - (float)e.Graphics.MeasureString(m_Btn1_Text, m_Font).Height / (float)2);
+                            (float)m_PicBtn1.Width / 2 - e.Graphics.MeasureString(m_Btn1_Text, m_Font).Width / 2,
+                            (float)m_PicBtn1.Height / 2 - e.Graphics.MeasureString(m_Btn1_Text, m_Font).Height / 2);
         }
 
         void m_PicBtn2_Paint(object sender, PaintEventArgs e)
@@ -215,8 +215,8 @@ namespace Q9000.Forms
                                 m_Btn2_Text,
                                 m_Font,
                                 new SolidBrush(Color.Black),
-                                (float)m_PicBtn2.Width / (float)2 - e.Graphics.MeasureString(m_Btn2_Text, m_Font).Width / (float)2,
-                                (float)m_PicBtn2.Height / (float)2 - (float)e.Graphics.MeasureString(m_Btn2_Text, m_Font).Height / (float)2);
+                                (float)m_PicBtn2.Width / 2 - e.Graphics.MeasureString(m_Btn2_Text, m_Font).Width / 2,
+                                (float)m_PicBtn2.Height / 2 - e.Graphics.MeasureString(m_Btn2_Text, m_Font).Height / 2);
             }
         }
 
@@ -228,8 +228,8 @@ namespace Q9000.Forms
                                 m_Btn3_Text,
                                 m_Font,
                                 new SolidBrush(Color.Black),
-                                (float)m_PicBtn3.Width / (float)2 - e.Graphics.MeasureString(m_Btn3_Text, m_Font).Width / (float)2,
-                                (float)m_PicBtn3.Height / (float)2 - (float)e.Graphics.MeasureString(m_Btn3_Text, m_Font).Height / (float)2);
+                                (float)m_PicBtn3.Width / 2 - e.Graphics.MeasureString(m_Btn3_Text, m_Font).Width / 2,
+                                (float)m_PicBtn3.Height / 2 - e.Graphics.MeasureString(m_Btn3_Text, m_Font).Height / 2);
             }
         }
 
