@@ -128,13 +128,13 @@ namespace Q9000.Forms
             try
             {
                 // V8.3.1.5 revised for P200 version V1.1.1.2
-                Classes.Global.archiveCurve.DataSize = Classes.Global.wrapper.getNumberOfPixels((int)0);
+                Classes.Global.archiveCurve.DataSize = Classes.Global.wrapper.getNumberOfPixels(0);
 
                 // read all parameter values
                 Classes.Global.memoryUSB = new double[Classes.Global.archiveCurve.DataSize];
                 // This array holds all stored parameters by index, up to index 67. A shorter array
                 // throws IndexOutOfRangeException, which lands in the catch block.
-                Classes.Global.memoryUSB = Classes.Global.wrapper.getFeatureControllerIrradianceCalibrationFactor((int)0).getIrradianceCalibrationFactors();
+                Classes.Global.memoryUSB = Classes.Global.wrapper.getFeatureControllerIrradianceCalibrationFactor(0).getIrradianceCalibrationFactors();
 
                 // This is reused as a scratch buffer for the name field, the model number field
                 // and the index 64 character.
@@ -144,7 +144,7 @@ namespace Q9000.Forms
                 Classes.Global.controlParameter.ControlVersion = Convert.ToInt32(Classes.Global.memoryUSB[0]);
 
                 // injected system name field (index 1 - 20) 
-                for (int i = 1, loopTo = 20; i <= loopTo; i++)
+                for (int i = 1; i <= 20; i++)
                 {
                     // convert decimal value to ASCII character
                     if (Classes.Global.memoryUSB[i] == 0)
@@ -198,7 +198,7 @@ namespace Q9000.Forms
                 // injected system model number field (index 21- 30)
                 _strName = string.Empty;
 
-                for (int i = 21, loopTo1 = 30; i <= loopTo1; i++)
+                for (int i = 21; i <= 30; i++)
                 {
                     // convert decimal value to ASCII character
                     if (Classes.Global.memoryUSB[i] == 0)
@@ -306,28 +306,28 @@ namespace Q9000.Forms
                 Classes.Global.controlParameter.CCE02mm = Convert.ToSingle(Classes.Global.memoryUSB[55]);
                 // A zero or NaN factor is replaced by 1.0. The non-short-circuit '|' evaluates
                 // both tests, which has no side effect here.
-                if (Classes.Global.controlParameter.CCE02mm == 0 | float.IsNaN((float)Classes.Global.controlParameter.CCE02mm))
+                if (Classes.Global.controlParameter.CCE02mm == 0 | float.IsNaN(Classes.Global.controlParameter.CCE02mm))
                 {
                     Classes.Global.controlParameter.CCE02mm = 1.0f;
                 }
                 Classes.Global.controlParameter.CCE05mm = Convert.ToSingle(Classes.Global.memoryUSB[56]);
-                if (Classes.Global.controlParameter.CCE05mm == 0 | float.IsNaN((float)Classes.Global.controlParameter.CCE05mm))
+                if (Classes.Global.controlParameter.CCE05mm == 0 | float.IsNaN(Classes.Global.controlParameter.CCE05mm))
                 {
                     Classes.Global.controlParameter.CCE05mm = 1.0f;
                 }
                 Classes.Global.controlParameter.CCE005mm = Convert.ToSingle(Classes.Global.memoryUSB[57]);
-                if (Classes.Global.controlParameter.CCE005mm == 0 | float.IsNaN((float)Classes.Global.controlParameter.CCE005mm))
+                if (Classes.Global.controlParameter.CCE005mm == 0 | float.IsNaN(Classes.Global.controlParameter.CCE005mm))
                 {
                     Classes.Global.controlParameter.CCE005mm = 1.0f;
                 }
                 Classes.Global.controlParameter.CCECuvette = Convert.ToSingle(Classes.Global.memoryUSB[58]);
-                if (Classes.Global.controlParameter.CCECuvette == 0 | float.IsNaN((float)Classes.Global.controlParameter.CCECuvette))
+                if (Classes.Global.controlParameter.CCECuvette == 0 | float.IsNaN(Classes.Global.controlParameter.CCECuvette))
                 {
                     Classes.Global.controlParameter.CCECuvette = 1.0f;
 
                 }
                 Classes.Global.controlParameter.targetAbsorbance_1mm = Convert.ToSingle(Classes.Global.memoryUSB[61]);
-                if (Classes.Global.controlParameter.targetAbsorbance_1mm == 0 | float.IsNaN((float)Classes.Global.controlParameter.targetAbsorbance_1mm))
+                if (Classes.Global.controlParameter.targetAbsorbance_1mm == 0 | float.IsNaN(Classes.Global.controlParameter.targetAbsorbance_1mm))
                 {
                     Classes.Global.controlParameter.targetAbsorbance_1mm = 1.0f;
                 }
