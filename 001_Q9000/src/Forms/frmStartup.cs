@@ -337,13 +337,13 @@ namespace Q9000.Forms
 
                 // Any stored value other than exactly 0.5, including 0 or NaN, gives a fixed path
                 // of 0.25.
-                if (Classes.Global.controlParameter.FixedOpticPath == 0.5f)
+                if (Classes.Global.controlParameter.FixedOpticPath == Classes.Global.FIXED_OPTIC_PATH_050MM)
                 {
-                    Classes.Global.sngFixedOpticPath = 0.5f;
+                    Classes.Global.sngFixedOpticPath = Classes.Global.FIXED_OPTIC_PATH_050MM;
                 }
                 else
                 {
-                    Classes.Global.sngFixedOpticPath = 0.25f;
+                    Classes.Global.sngFixedOpticPath = Classes.Global.FIXED_OPTIC_PATH_025MM;
                 }
 
                 // Set the new configured data to the system model number under the following criterion
@@ -375,7 +375,7 @@ namespace Q9000.Forms
                     // isWithoutCuvette becomes true.
                     Classes.Global.isWithoutCuvette = !(Classes.Global.controlParameter.SystemModelNumber.Substring(4).Contains("+"));
                     Classes.Global.isWithoutMotor = false;
-                    Classes.Global.controlParameter.autoPathModeType = 0;
+                    Classes.Global.controlParameter.autoPathModeType = Classes.Global.AUTO_OFF;
                 }
                 else
                 {
@@ -388,7 +388,7 @@ namespace Q9000.Forms
 
                     if (Classes.Global.isWithoutMotor)
                     {
-                        Classes.Global.controlParameter.autoPathModeType = 0;
+                        Classes.Global.controlParameter.autoPathModeType = Classes.Global.AUTO_OFF;
                     }
                 }
 
@@ -412,7 +412,7 @@ namespace Q9000.Forms
 
                         if (_strName == "T")
                         {
-                            Classes.Global.controlParameter.autoPathModeType = 1;
+                            Classes.Global.controlParameter.autoPathModeType = Classes.Global.AUTO_05_025;
                         }
                     }
 
@@ -436,8 +436,8 @@ namespace Q9000.Forms
                     // marked as new configuration data.
                     if (Classes.Global.controlParameter.ControlVersion == 605 || Classes.Global.controlParameter.ControlVersion == 606)
                     {
-                        Classes.Global.sngFixedOpticPath = 0.25f;
-                        Classes.Global.controlParameter.FixedOpticPath = 0.25f;
+                        Classes.Global.sngFixedOpticPath = Classes.Global.FIXED_OPTIC_PATH_025MM;
+                        Classes.Global.controlParameter.FixedOpticPath = Classes.Global.FIXED_OPTIC_PATH_025MM;
 
                         if (Classes.Global.isEngineerMode == true)
                         {
@@ -511,10 +511,10 @@ namespace Q9000.Forms
             Classes.Global.controlParameter.isAutoPathMode = false;
 
             // V8.3.0.0 add for Button type
-            Classes.Global.controlParameter.autoPathModeType = 0;
+            Classes.Global.controlParameter.autoPathModeType = Classes.Global.AUTO_OFF;
 
             // V8.3.0.3 Add for fixed mode and default path
-            Classes.Global.controlParameter.FixedOpticPath = 0.25f;
+            Classes.Global.controlParameter.FixedOpticPath = Classes.Global.FIXED_OPTIC_PATH_025MM;
             Classes.Global.isWithoutCuvette = true;
             Classes.Global.isWithoutMotor = true;
 
