@@ -269,7 +269,7 @@ namespace Q9000.Forms
                 }
                 if (frmMessageBox.ShowDlg("Are you sure to exit " + this.Text + " application?", "Exit", MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.Yes)
                 {
-                    Functions.Array_CleanUp((byte) 17);
+                    Functions.Array_CleanUp(Global.BLANK_SCAN);
                     Global.projectName = string.Empty;
                     Global.useArchivedCurve = false;
                     e.Cancel = false;
@@ -301,10 +301,10 @@ namespace Q9000.Forms
                     // The home position is 0.5 mm for auto-path mode 1 and 0.25 mm otherwise.
                     if (!this.m_atHome)
                     {
-                        if (Global.controlParameter.autoPathModeType == (sbyte)1)
-                            Functions.MoveTo(1, true);
+                        if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
+                            Functions.MoveTo(Global.GOTO_05, true);
                         else
-                            Functions.MoveTo(2, true);
+                            Functions.MoveTo(Global.GOTO_025, true);
                     }
                 }
                 // Shared regression and curve state in Global is cleared, so the next module
@@ -411,13 +411,13 @@ namespace Q9000.Forms
             Global.isFormLoading = false;
             // Without a motor, or with auto-path modes 2 and 3, there is a single microvolume
             // item, and High is hidden by its empty text.
-            if (Global.isWithoutMotor || Global.controlParameter.autoPathModeType >= (sbyte)2)
+            if (Global.isWithoutMotor || Global.controlParameter.autoPathModeType >= Global.AUTO_025_005)
             {
                 this.tsmMeasure_High.Text = "";
                 this.tsmMeasure_Normal.Text = "Measurement";
             }
             // The starting path is 0.5 mm in auto-path mode 1, otherwise 0.25 mm.
-            if (Global.controlParameter.autoPathModeType == (sbyte)1)
+            if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                 this.m_currentPath_Micro = "0.5 mm";
             else
                 this.m_currentPath_Micro = "0.25 mm";
@@ -468,7 +468,7 @@ namespace Q9000.Forms
             this.pnlNevigation.Visible = false;
             this.lblStatus_Records.Text = "Records :  " + this.m_numberRecords.ToString();
             this.gridStandards.Rows.Clear();
-            Functions.Array_CleanUp((byte)18);
+            Functions.Array_CleanUp(Global.MEASURE_SCAN);
             this.txtAbsorbance.Text = "";
             Global.isDataArchived = true;
             this.pnlNevigation.Visible = false;
@@ -574,7 +574,7 @@ namespace Q9000.Forms
             }
             else
             {
-                if (!(pictureBox.Name == this.picUp_Abs.Name) || this.m_absorbance == 500)
+                if (!(pictureBox.Name == this.picUp_Abs.Name) || this.m_absorbance == Global.MAX_ABSORBANCE_DISPLAY)
                     return;
                 pictureBox.Image = (Image)Resources.arrayUp_actived;
             }
@@ -592,7 +592,7 @@ namespace Q9000.Forms
             }
             else if (pictureBox.Name == this.picUp_Abs.Name)
             {
-                if (this.m_absorbance == 500)
+                if (this.m_absorbance == Global.MAX_ABSORBANCE_DISPLAY)
                     return;
                 pictureBox.Image = (Image)Resources.arrayUp_disabled;
                 ++this.m_absorbance;
@@ -774,9 +774,9 @@ namespace Q9000.Forms
                             this.pnlMessage.Visible = true;
                             Application.DoEvents();
                             if (!Global.controlParameter.isAutoPathMode)
-                                Functions.MoveTo((sbyte) 2, true, (Form) this);
+                                Functions.MoveTo(Global.GOTO_025, true, (Form) this);
                             else
-                                Functions.MoveTo((sbyte) 1, true, (Form) this);
+                                Functions.MoveTo(Global.GOTO_05, true, (Form) this);
                             this.pnlMessage.Visible = false;
                         }
                         // m_atHome tells FormClosing whether the carriage must be driven home on
@@ -816,7 +816,7 @@ namespace Q9000.Forms
                             this.lblScanType.Visible = false;
                             this.pnlMessage.Visible = true;
                             Application.DoEvents();
-                            Functions.MoveTo((sbyte) 5, true, (Form) this);
+                            Functions.MoveTo(Global.GOTO_005, true, (Form) this);
                             this.pnlMessage.Visible = false;
                             this.tsmCuvette_Control.Text = "";
                         }
@@ -892,9 +892,9 @@ namespace Q9000.Forms
                                 this.pnlMessage.Visible = true;
                                 Application.DoEvents();
                                 if (!Global.controlParameter.isAutoPathMode)
-                                    Functions.MoveTo((sbyte) 2, true, (Form) this);
+                                    Functions.MoveTo(Global.GOTO_025, true, (Form) this);
                                 else
-                                    Functions.MoveTo((sbyte) 1, true, (Form) this);
+                                    Functions.MoveTo(Global.GOTO_05, true, (Form) this);
                                 this.pnlMessage.Visible = false;
                             }
                             this.m_atHome = true;
@@ -1186,9 +1186,9 @@ namespace Q9000.Forms
             this.pnlMessage.Visible = true;
             this.pnlMessage.BringToFront();
             Application.DoEvents();
-            Functions.Array_CleanUp((byte)18);
+            Functions.Array_CleanUp(Global.MEASURE_SCAN);
             this.lblBlank_TimeOut.Visible = false;
-            bool flag2 = Functions.DataScan_Measure((byte)17, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
+            bool flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
             if (!flag2)
             {
                 string str2 = "Failed on data collection.";
@@ -1223,15 +1223,15 @@ namespace Q9000.Forms
                     this.m_BlankDataNormal02 = Global.tempDataBlank;
                     Functions.LOG("Blank data collected at 0.25 mm");
                 }
-                else if (Global.controlParameter.autoPathModeType == (sbyte)1)
+                else if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                 {
                     // With auto-path mode 1, one Blank tap collects blanks at both 0.5 and 0.25
                     // mm, so a later rescan at either path has a matching blank. Each result is
                     // read from Global.tempDataBlank right after its scan.
                     this.m_BlankDataNormal05 = Global.tempDataBlank;
                     Functions.LOG("Blank data collected at 0.5 mm");
-                    Functions.MoveTo((sbyte)2, false);
-                    flag2 = Functions.DataScan_Measure((byte)17, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
+                    Functions.MoveTo(Global.GOTO_025, false);
+                    flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
                     if (!flag2)
                     {
                         string str2 = "Failed on data collection.";
@@ -1249,7 +1249,7 @@ namespace Q9000.Forms
                         Functions.LOG("Blank data collected at 0.25 mm");
                     }
                     // Returns to the 0.5 mm position, the home path for mode 1.
-                    Functions.MoveTo((sbyte)1, true, (Form)this);
+                    Functions.MoveTo(Global.GOTO_05, true, (Form)this);
                 }
                 else
                 {
@@ -1258,8 +1258,8 @@ namespace Q9000.Forms
                     // choose therefore has a blank.
                     this.m_BlankDataNormal02 = Global.tempDataBlank;
                     Functions.LOG("Blank data collected at 0.25 mm");
-                    Functions.MoveTo((sbyte)5, false);
-                    flag2 = Functions.DataScan_Measure((byte)17, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
+                    Functions.MoveTo(Global.GOTO_005, false);
+                    flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
                     if (!flag2)
                     {
                         string str2 = "Failed on data collection.";
@@ -1274,11 +1274,11 @@ namespace Q9000.Forms
                         this.m_BlankDataHigh = Global.tempDataBlank;
                         Functions.LOG("Blank data collected at 0.05 mm");
                     }
-                    if (Global.controlParameter.autoPathModeType == (sbyte)3)
+                    if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005)
                     {
-                        Functions.MoveTo((sbyte)2, true, (Form)this);
-                        Functions.MoveTo((sbyte)1, false);
-                        flag2 = Functions.DataScan_Measure((byte)17, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
+                        Functions.MoveTo(Global.GOTO_025, true, (Form)this);
+                        Functions.MoveTo(Global.GOTO_05, false);
+                        flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
                         if (!flag2)
                         {
                             string str2 = "Failed on data collection.";
@@ -1295,7 +1295,7 @@ namespace Q9000.Forms
                         }
                     }
                     // Modes 2 and 3 end at the 0.25 mm position, their home path.
-                    Functions.MoveTo((sbyte)2, true, (Form)this);
+                    Functions.MoveTo(Global.GOTO_025, true, (Form)this);
                 }
             }
             else if (Global.archiveCurve.Acquisition_Mod == "High Concentration")
@@ -1418,7 +1418,7 @@ namespace Q9000.Forms
                 }
                 this.picSpectrum.Image = Global.bgImage_Blank;
                 Global.bgImage_Chart = this.picSpectrum.Image;
-                Functions.Array_CleanUp((byte)18);
+                Functions.Array_CleanUp(Global.MEASURE_SCAN);
                 this.lblConcentration.Text = Global.regression_Concentration[this.m_indexSelectedRow].ToString();
                 this.lblAbsorbance_Std.Text = "";
                 this.txtAbsorbance.Text = "";
@@ -1461,7 +1461,7 @@ namespace Q9000.Forms
                 {
                     num4 = (double)Global.controlParameter.CCE005mm;
                     // 10 mm / 0.05 mm = 200.
-                    num5 = 200.0;
+                    num5 = Global.FACTOR10MM_005MM;
                     Global.tempDataBlank = this.m_BlankDataHigh;
                     empty1 = "Scan - 0.05 mm";
                     this.m_recommendation = "The concentration is below the lower limit, ";
@@ -1475,7 +1475,7 @@ namespace Q9000.Forms
                         {
                             num4 = (double)Global.controlParameter.CCE05mm;
                             // 10 mm / 0.5 mm = 20.
-                            num5 = 20.0;
+                            num5 = Global.FACTOR10MM_05MM;
                             Global.tempDataBlank = this.m_BlankDataNormal05;
                             empty1 = "Scan - 0.5 mm";
                         }
@@ -1483,24 +1483,24 @@ namespace Q9000.Forms
                         {
                             num4 = Global.controlParameter.CCE02mm;
                             // 10 mm / 0.25 mm = 40.
-                            num5 = 40.0;
+                            num5 = Global.FACTOR10MM_02MM;
                             Global.tempDataBlank = this.m_BlankDataNormal02;
                             empty1 = "Scan - 0.25 mm";
                         }
                     }
                     else
                     {
-                        if (Global.controlParameter.isAutoPathMode && Global.controlParameter.autoPathModeType == (sbyte)1)
+                        if (Global.controlParameter.isAutoPathMode && Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                         {
                             num4 = (double)Global.controlParameter.CCE05mm;
-                            num5 = 20.0;
+                            num5 = Global.FACTOR10MM_05MM;
                             Global.tempDataBlank = this.m_BlankDataNormal05;
                             empty1 = "Scan - 0.5 mm";
                         }
                         else
                         {
                             num4 = Global.controlParameter.CCE02mm;
-                            num5 = 40.0;
+                            num5 = Global.FACTOR10MM_02MM;
                             Global.tempDataBlank = this.m_BlankDataNormal02;
                             empty1 = "Scan - 0.25 mm";
                         }
@@ -1518,7 +1518,7 @@ namespace Q9000.Forms
                 Application.DoEvents();
                 if (Global.isAutoMeasurement_On)
                     Thread.Sleep(500);
-                flag1 = Functions.DataScan_Measure((byte)18, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
+                flag1 = Functions.DataScan_Measure(Global.MEASURE_SCAN, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
                 if (!flag1)
                 {
                     string str2 = "Failed on data collection.";
@@ -1537,40 +1537,41 @@ namespace Q9000.Forms
                     double num2 = Global.tempDataAbsorbance[indexOfWavelength] * num4;
                     Functions.LOG("AutoPathMode", Global.controlParameter.autoPathModeType.ToString() + " (0 = OFF ; 1 = 0.5 and 0.25 ; 2 = 0.25 and 0.05 ; 3 = 0.5, 0.25, 0.05)");
                     Functions.LOG("Measure data collected at", this.m_currentPath_Micro);
-                    Functions.LOG("_absorbance", num2.ToString("0.00") + " (0.5 mm < " + 1.2f.ToString() + " ; " + 0.6f.ToString() + " < 0.25 mm < " + 1.5f.ToString() + ")");
+                    Functions.LOG("_absorbance", num2.ToString("0.00") + " (0.5 mm < " + Global.MAX_ABSORBANCE_05MM.ToString() + " ; " + Global.MIN_ABSORBANCE_025MM.ToString() + " < 0.25 mm < " + Global.MAX_ABSORBANCE_025MM.ToString() + ")");
                     // Mode 1 (0.5 and 0.25 mm): above 1.2 at 0.5 mm the sample is rescanned at
                     // 0.25 mm. Modes 2 and 3: above 1.5 go to 0.05 mm. Mode 3 only: 0.6 or less
                     // goes to 0.5 mm, e.g. 0.45 at 0.25 mm is rescanned at 0.5 mm with factor 20.
                     var keptBlank = Global.tempDataBlank;
                     double keptAdjustment = num4;
                     double keptFactor = num5;
-                    if (Global.controlParameter.autoPathModeType == (sbyte)1)
+                    if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                     {
-                        // This literal is 1.2f widened to double, so it matches the 1.2f threshold
-                        // written to the log above. The 0.6 literal below is 0.6f in the same way.
-                        if (num2 > 1.2000000476837158)
+                        // The float threshold is widened to double here, so it matches the value
+                        // written to the log above. MIN_ABSORBANCE_025MM below is widened the same
+                        // way.
+                        if (num2 > Global.MAX_ABSORBANCE_05MM)
                         {
-                            flag2 = Functions.MoveTo((sbyte)2, false);
+                            flag2 = Functions.MoveTo(Global.GOTO_025, false);
                             Global.tempDataBlank = this.m_BlankDataNormal02;
                             num4 = Global.controlParameter.CCE02mm;
-                            num5 = 40.0;
+                            num5 = Global.FACTOR10MM_02MM;
                             Functions.LOG("New Scan - 0.25 mm", "_adjustment = " + num4.ToString() + "; _factor = " + num5.ToString());
                         }
                     }
-                    else if (num2 > 1.5)
+                    else if (num2 > Global.MAX_ABSORBANCE_025MM)
                     {
-                        flag2 = Functions.MoveTo((sbyte)5, false);
+                        flag2 = Functions.MoveTo(Global.GOTO_005, false);
                         Global.tempDataBlank = this.m_BlankDataHigh;
                         num4 = (double)Global.controlParameter.CCE005mm;
-                        num5 = 200.0;
+                        num5 = Global.FACTOR10MM_005MM;
                         Functions.LOG("New Scan - 0.05 mm", "_adjustment = " + num4.ToString() + "; _factor = " + num5.ToString());
                     }
-                    else if (Global.controlParameter.autoPathModeType == (sbyte)3 && num2 <= 0.6000000238418579)
+                    else if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005 && num2 <= Global.MIN_ABSORBANCE_025MM)
                     {
-                        flag2 = Functions.MoveTo((sbyte)1, false);
+                        flag2 = Functions.MoveTo(Global.GOTO_05, false);
                         Global.tempDataBlank = this.m_BlankDataNormal05;
                         num4 = (double)Global.controlParameter.CCE05mm;
-                        num5 = 20.0;
+                        num5 = Global.FACTOR10MM_05MM;
                         Functions.LOG("New Scan - 0.5 mm", "_adjustment = " + num4.ToString() + "; _factor = " + num5.ToString());
                     }
                     // flag2 is set only when a move was requested and succeeded. On a rescan,
@@ -1584,7 +1585,7 @@ namespace Q9000.Forms
                     }
                     if (flag2)
                     {
-                        flag1 = Functions.DataScan_Measure((byte)18, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
+                        flag1 = Functions.DataScan_Measure(Global.MEASURE_SCAN, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
                         if (!flag1)
                         {
                             str1 = "Failed on data collection.";
@@ -1595,14 +1596,14 @@ namespace Q9000.Forms
                         // After a rescan the carriage always returns to the mode's home path, so
                         // the next measurement starts from the default path whether or not the
                         // rescan succeeded.
-                        if (Global.controlParameter.autoPathModeType == (sbyte)1)
+                        if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                         {
-                            Functions.MoveTo((sbyte)1, true, (Form)this);
+                            Functions.MoveTo(Global.GOTO_05, true, (Form)this);
                             this.m_currentPath_Micro = "0.5 mm";
                         }
                         else
                         {
-                            Functions.MoveTo((sbyte)2, true, (Form)this);
+                            Functions.MoveTo(Global.GOTO_025, true, (Form)this);
                             this.m_currentPath_Micro = "0.25 mm";
                         }
                     }
@@ -1685,8 +1686,8 @@ namespace Q9000.Forms
                         }
                         // The automatic axis scale is clamped to 5..500, while the manual arrows
                         // allow 1..500.
-                        if (this.m_absorbance > 500)
-                            this.m_absorbance = 500;
+                        if (this.m_absorbance > Global.MAX_ABSORBANCE_DISPLAY)
+                            this.m_absorbance = Global.MAX_ABSORBANCE_DISPLAY;
                         if (this.m_absorbance < 5)
                             this.m_absorbance = 5;
                         Global.bgImage_Blank = Functions.Coordinate_System(this.m_absorbance, "10 mm");
