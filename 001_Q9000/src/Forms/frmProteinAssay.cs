@@ -63,8 +63,8 @@ namespace Q9000.Forms
         private string m_extension = string.Empty;
         private bool m_isHeat_On = false;
         private bool m_isStir_On = false;
-        private TextBox m_activeTextBox = (TextBox)null;
-        private ToolStripItem m_menuItem = (ToolStripItem)null;
+        private TextBox m_activeTextBox = null;
+        private ToolStripItem m_menuItem = null;
         private string m_recommendation = string.Empty;
         private string m_currentPath_Micro = "0.5 mm";
         private bool m_isAllow_Clear = false;
@@ -168,7 +168,7 @@ namespace Q9000.Forms
         public frmProteinAssay()
         {
             this.InitializeComponent();
-            Global.nameCurrentClass = ((object) this).GetType().Name;
+            Global.nameCurrentClass = this.GetType().Name;
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace Q9000.Forms
         /// </summary>
         private void frmProteinAssay_Activated(object sender, EventArgs e)
         {
-            Global.nameCurrentClass = ((object) this).GetType().Name;
+            Global.nameCurrentClass = this.GetType().Name;
             // Sets the wavelength window for 562, 595 and 650 nm; any other assay wavelength keeps
             // the previous window.
             if (Global.waveBasedOn == 562)
@@ -201,14 +201,14 @@ namespace Q9000.Forms
             {
                 // The ninth "Calibration" row is added once, when an archived curve is in use.
                 if (this.gridStandards.Rows.Count == 8)
-                    this.gridStandards.Rows.Add("Calibration", (object) "0", (object) "0", (object) "0");
+                    this.gridStandards.Rows.Add("Calibration", "0", "0", "0");
                 // 22 header + 8 × 28 + 32 = 278 px fits the 280 px grid, which has no scroll bars.
                 // Without the ninth row, 8 × 32 + 22 = 278 as well.
                 for (int index = 0; index < 8; ++index)
                     this.gridStandards.Rows[index].Height = 28;
                 this.gridStandards.Rows[8].Height = 32;
                 if (Global.regression_OpticalDensity[8, 0] == 0.0)
-                    this.gridStandards.Rows[8].Cells[2].Value = (object) "0";
+                    this.gridStandards.Rows[8].Cells[2].Value = "0";
                 this.m_isAllow_ResetAll = Global.useArchivedCurve;
                 this.picButtons_Enable();
                 this.gridStandards.Refresh();
@@ -219,11 +219,11 @@ namespace Q9000.Forms
             double num = 0.0;
             for (int index = 0; index < this.gridStandards.Rows.Count; ++index)
             {
-                this.gridStandards.Rows[index].Cells[1].Value = (object) string.Format("{0:F3}", (object) Global.regression_Concentration[index]);
+                this.gridStandards.Rows[index].Cells[1].Value = string.Format("{0:F3}", Global.regression_Concentration[index]);
                 num = Global.regression_OpticalDensity[index, 0];
                 // Standards excluded through availableOD show 0 as their average.
-                num *= (double) (1 - Global.regression_availableOD[index, 0]);
-                this.gridStandards.Rows[index].Cells[3].Value = (object) string.Format("{0:F3}", (object) num);
+                num *= (1 - Global.regression_availableOD[index, 0]);
+                this.gridStandards.Rows[index].Cells[3].Value = string.Format("{0:F3}", num);
             }
             // The replicate count is the run of nonzero slots from 1 up to 5, so a zero reading
             // ends the count.
@@ -237,7 +237,7 @@ namespace Q9000.Forms
                     else
                         break;
                 }
-                this.gridStandards.Rows[index1].Cells[2].Value = (object) index2;
+                this.gridStandards.Rows[index1].Cells[2].Value = index2;
             }
             // In standard mode the record count follows the selected standard's replicate count.
             if (Global.isStandardMod)
@@ -312,7 +312,7 @@ namespace Q9000.Forms
                 this.Form_Initialization();
                 Global.isStandardMod = true;
                 Global.viewHistory = false;
-                Global.myCurveArray = (double[]) null;
+                Global.myCurveArray = null;
                 Functions.LOG("is closed.");
             }
         }
@@ -363,7 +363,7 @@ namespace Q9000.Forms
             this.tmrClock.Enabled = true;
             this.lblAbsorbance_Std.Text = "0";
             this.lblConcentration.Text = "0";
-            this.m_menuItem = (ToolStripItem) this.tsmMeasure_Normal;
+            this.m_menuItem = this.tsmMeasure_Normal;
             this.m_menuItem.Font = new Font("Segoe UI", 13f, FontStyle.Bold);
             Global.lightIntegrationTime = Global.controlParameter.IntegrationTime850;
             this.gridSamples_Initial();
@@ -381,9 +381,9 @@ namespace Q9000.Forms
             Global.bgImage_Blank_Protein = Global.bgImage_Blank;
             this.picSpectrum.Image = Global.bgImage_Blank;
             Global.bgImage_Chart = Global.bgImage_Blank;
-            ((Control) this.Keyboard_Digital).SendToBack();
+            this.Keyboard_Digital.SendToBack();
             this.Keyboard_Digital.Visible = false;
-            ((Control) this.Keyboard_Digital.picOK).MouseDown += new MouseEventHandler(this.picOK_MouseDown);
+            this.Keyboard_Digital.picOK.MouseDown += new MouseEventHandler(this.picOK_MouseDown);
             if (!Global.isWithoutCuvette)
                 this.tsmMeasure_Cuvette.Text = "Cuvette 10 mm";
             else
@@ -401,13 +401,13 @@ namespace Q9000.Forms
             Global.archiveCurve.Baseline = 0;
             Functions.Apply_USB_Control_Parameters();
             Global.archiveCurve.SerialNumber = Global.controlParameter.SystemSerialNumber;
-            Global.archiveCurve.Wave_Begin = (int) Global.myWindow.MinWave;
-            Global.archiveCurve.Wave_End = (int) Global.myWindow.MaxWave;
-            this.picClear.Tag = (object) "Delete Selected";
-            this.picExport.Tag = (object) "Reset All";
+            Global.archiveCurve.Wave_Begin = Global.myWindow.MinWave;
+            Global.archiveCurve.Wave_End = Global.myWindow.MaxWave;
+            this.picClear.Tag = "Delete Selected";
+            this.picExport.Tag = "Reset All";
             this.picButtons_Enable();
             this.m_extension = Global.fileExtension;
-            ((Control) this.Keyboard_Full.picEnter).Click += new EventHandler(this.picEnter_Click);
+            this.Keyboard_Full.picEnter.Click += new EventHandler(this.picEnter_Click);
             Global.isFormLoading = false;
             // Without a motor, or with auto-path modes 2 and 3, there is a single microvolume
             // item, and High is hidden by its empty text.
@@ -430,9 +430,9 @@ namespace Q9000.Forms
             {
                 this.picWIFI.Visible = true;
                 if (connectionStatus == "No Connection")
-                    this.picWIFI.Image = (Image)Resources.wifi_off;
+                    this.picWIFI.Image = Resources.wifi_off;
                 else
-                    this.picWIFI.Image = (Image)Resources.wifi_on;
+                    this.picWIFI.Image = Resources.wifi_on;
             }
             // tmrGoHome drives the carriage home after load, only when a motor exists.
             this.tmrGoHome.Enabled = !Global.isWithoutMotor;
@@ -452,9 +452,9 @@ namespace Q9000.Forms
             Functions.LOG(Global.nameCurrentMethod);
             Global.curveNameList.Clear();
             Global.curveDictionary.Clear();
-            Array.Clear((Array)Global.regression_Concentration, 0, Global.regression_Concentration.Length);
-            Array.Clear((Array)Global.regression_OpticalDensity, 0, Global.regression_OpticalDensity.Length);
-            Array.Clear((Array)Global.regression_OpticalDensity_Load, 0, Global.regression_OpticalDensity_Load.Length);
+            Array.Clear(Global.regression_Concentration, 0, Global.regression_Concentration.Length);
+            Array.Clear(Global.regression_OpticalDensity, 0, Global.regression_OpticalDensity.Length);
+            Array.Clear(Global.regression_OpticalDensity_Load, 0, Global.regression_OpticalDensity_Load.Length);
             Global.regressionPoints = 0;
             // 9 rows (8 standards plus calibration) × 6 slots (average plus five replicates).
             Global.regression_availableOD = new int[9, 6];
@@ -532,14 +532,14 @@ namespace Q9000.Forms
             this.gridStandards.Columns.Add("std1", "Conc.");
             this.gridStandards.Columns.Add("std2", "#");
             this.gridStandards.Columns.Add("std3", "Ave Abs");
-            this.gridStandards.Rows.Add("Standard 0", (object) "0", (object) "0", (object) "0");
-            this.gridStandards.Rows.Add("Standard 1", (object) "0", (object) "0", (object) "0");
-            this.gridStandards.Rows.Add("Standard 2", (object) "0", (object) "0", (object) "0");
-            this.gridStandards.Rows.Add("Standard 3", (object) "0", (object) "0", (object) "0");
-            this.gridStandards.Rows.Add("Standard 4", (object) "0", (object) "0", (object) "0");
-            this.gridStandards.Rows.Add("Standard 5", (object) "0", (object) "0", (object) "0");
-            this.gridStandards.Rows.Add("Standard 6", (object) "0", (object) "0", (object) "0");
-            this.gridStandards.Rows.Add("Standard 7", (object) "0", (object) "0", (object) "0");
+            this.gridStandards.Rows.Add("Standard 0", "0", "0", "0");
+            this.gridStandards.Rows.Add("Standard 1", "0", "0", "0");
+            this.gridStandards.Rows.Add("Standard 2", "0", "0", "0");
+            this.gridStandards.Rows.Add("Standard 3", "0", "0", "0");
+            this.gridStandards.Rows.Add("Standard 4", "0", "0", "0");
+            this.gridStandards.Rows.Add("Standard 5", "0", "0", "0");
+            this.gridStandards.Rows.Add("Standard 6", "0", "0", "0");
+            this.gridStandards.Rows.Add("Standard 7", "0", "0", "0");
             this.gridStandards.RowHeadersVisible = false;
             // 85 + 60 + 30 + 75 = 250 px, exactly the grid width.
             this.gridStandards.Columns[0].Width = 85;
@@ -570,13 +570,13 @@ namespace Q9000.Forms
             {
                 if (this.m_absorbance == 1)
                     return;
-                pictureBox.Image = (Image)Resources.arrayDown_actived;
+                pictureBox.Image = Resources.arrayDown_actived;
             }
             else
             {
                 if (!(pictureBox.Name == this.picUp_Abs.Name) || this.m_absorbance == Global.MAX_ABSORBANCE_DISPLAY)
                     return;
-                pictureBox.Image = (Image)Resources.arrayUp_actived;
+                pictureBox.Image = Resources.arrayUp_actived;
             }
         }
 
@@ -587,14 +587,14 @@ namespace Q9000.Forms
             {
                 if (this.m_absorbance == 1)
                     return;
-                pictureBox.Image = (Image)Resources.arrayDown_disabled;
+                pictureBox.Image = Resources.arrayDown_disabled;
                 --this.m_absorbance;
             }
             else if (pictureBox.Name == this.picUp_Abs.Name)
             {
                 if (this.m_absorbance == Global.MAX_ABSORBANCE_DISPLAY)
                     return;
-                pictureBox.Image = (Image)Resources.arrayUp_disabled;
+                pictureBox.Image = Resources.arrayUp_disabled;
                 ++this.m_absorbance;
             }
             Global.bgImage_Blank = Functions.Coordinate_System(this.m_absorbance, "10 mm");
@@ -621,13 +621,13 @@ namespace Q9000.Forms
                     if (this.m_numberRecords <= 4)
                         return;
                     if (this.m_indexFirstRow > 0)
-                        pictureBox.Image = (Image)Resources.arrayUp_actived;
+                        pictureBox.Image = Resources.arrayUp_actived;
                     break;
                 case "picData_Down":
                     if (this.m_numberRecords <= 4)
                         return;
                     if (this.m_numberRecords - this.m_indexFirstRow > 4)
-                        pictureBox.Image = (Image)Resources.arrayDown_actived;
+                        pictureBox.Image = Resources.arrayDown_actived;
                     break;
             }
             pictureBox.Refresh();
@@ -644,30 +644,30 @@ namespace Q9000.Forms
                 {
                     if (this.m_numberRecords <= 4)
                         return;
-                    pictureBox.Image = (Image)Resources.arrayUp_disabled;
+                    pictureBox.Image = Resources.arrayUp_disabled;
                     // m_indexFirstRow stays in 0..records − 4. With 6 records it ranges 0..2, and
                     // Down stays enabled while 6 − first > 4.
                     if (this.m_indexFirstRow > 0)
                         --this.m_indexFirstRow;
                     if (this.m_indexFirstRow == 0)
-                        pictureBox.Image = (Image)Resources.arrayUp_disabled;
+                        pictureBox.Image = Resources.arrayUp_disabled;
                     else
-                        pictureBox.Image = (Image)Resources.arrayUp_enabled;
-                    this.picData_Down.Image = (Image)Resources.arrayDown_enabled;
+                        pictureBox.Image = Resources.arrayUp_enabled;
+                    this.picData_Down.Image = Resources.arrayDown_enabled;
                     this.gridSamples.FirstDisplayedScrollingRowIndex = this.m_indexFirstRow;
                 }
                 else if (name == "picData_Down")
                 {
                     if (this.m_numberRecords <= 4)
                         return;
-                    pictureBox.Image = (Image)Resources.arrayDown_disabled;
+                    pictureBox.Image = Resources.arrayDown_disabled;
                     if (this.m_numberRecords - this.m_indexFirstRow > 4)
                         ++this.m_indexFirstRow;
                     if (this.m_numberRecords - this.m_indexFirstRow > 4)
-                        pictureBox.Image = (Image)Resources.arrayDown_enabled;
+                        pictureBox.Image = Resources.arrayDown_enabled;
                     else
-                        pictureBox.Image = (Image)Resources.arrayDown_disabled;
-                    this.picData_Up.Image = (Image)Resources.arrayUp_enabled;
+                        pictureBox.Image = Resources.arrayDown_disabled;
+                    this.picData_Up.Image = Resources.arrayUp_enabled;
                     this.gridSamples.FirstDisplayedScrollingRowIndex = this.m_indexFirstRow;
                 }
             }
@@ -774,9 +774,9 @@ namespace Q9000.Forms
                             this.pnlMessage.Visible = true;
                             Application.DoEvents();
                             if (!Global.controlParameter.isAutoPathMode)
-                                Functions.MoveTo(Global.GOTO_025, true, (Form) this);
+                                Functions.MoveTo(Global.GOTO_025, true, this);
                             else
-                                Functions.MoveTo(Global.GOTO_05, true, (Form) this);
+                                Functions.MoveTo(Global.GOTO_05, true, this);
                             this.pnlMessage.Visible = false;
                         }
                         // m_atHome tells FormClosing whether the carriage must be driven home on
@@ -816,7 +816,7 @@ namespace Q9000.Forms
                             this.lblScanType.Visible = false;
                             this.pnlMessage.Visible = true;
                             Application.DoEvents();
-                            Functions.MoveTo(Global.GOTO_005, true, (Form) this);
+                            Functions.MoveTo(Global.GOTO_005, true, this);
                             this.pnlMessage.Visible = false;
                             this.tsmCuvette_Control.Text = "";
                         }
@@ -892,9 +892,9 @@ namespace Q9000.Forms
                                 this.pnlMessage.Visible = true;
                                 Application.DoEvents();
                                 if (!Global.controlParameter.isAutoPathMode)
-                                    Functions.MoveTo(Global.GOTO_025, true, (Form) this);
+                                    Functions.MoveTo(Global.GOTO_025, true, this);
                                 else
-                                    Functions.MoveTo(Global.GOTO_05, true, (Form) this);
+                                    Functions.MoveTo(Global.GOTO_05, true, this);
                                 this.pnlMessage.Visible = false;
                             }
                             this.m_atHome = true;
@@ -918,15 +918,15 @@ namespace Q9000.Forms
                         if (this.m_isHeat_On)
                         {
                             this.m_isHeat_On = false;
-                            this.picHeat.Image = (Image)Resources.OFF;
+                            this.picHeat.Image = Resources.OFF;
                             Global.COMM.WriteData("{HEAT_OFF}");
                             Global.isHeatingNow = false;
                         }
                         if (this.m_isStir_On)
                         {
                             this.m_isStir_On = false;
-                            this.picStirControl.Tag = (object)"OFF";
-                            this.picStirControl.Image = (Image)Resources.KeyboardBigBtn;
+                            this.picStirControl.Tag = "OFF";
+                            this.picStirControl.Image = Resources.KeyboardBigBtn;
                             this.picStirControl.Refresh();
                             Global.COMM.WriteData("{STIR_STOP}");
                         }
@@ -940,7 +940,7 @@ namespace Q9000.Forms
                         {
                             Global.isAutoMeasurement_On = false;
                             this.tmrAutoMeasurement.Enabled = Global.isAutoMeasurement_On;
-                            this.picAutoMeasure.Image = (Image)Resources.OFF;
+                            this.picAutoMeasure.Image = Resources.OFF;
                         }
                     }
                     this.tmrBlank_TimeOut.Enabled = this.m_isBlankDone;
@@ -950,8 +950,8 @@ namespace Q9000.Forms
                 this.m_active_Mod = Global.archiveCurve.Acquisition_Mod;
                 // Only the chosen item carries Tag 1, the rest 0.
                 foreach (ToolStripMenuItem toolStripMenuItem in this.menuStripControl.Items)
-                    toolStripMenuItem.Tag = (object)0;
-                toolStripItem.Tag = (object)1;
+                    toolStripMenuItem.Tag = 0;
+                toolStripItem.Tag = 1;
                 this.menuStripControl.Refresh();
                 this.m_timeEnableAccess = DateTime.Now;
             }
@@ -1022,7 +1022,7 @@ namespace Q9000.Forms
             this.picSpectrum.Refresh();
             this.gridSamples_Initial();
             this.picButtons_Enable();
-            Global.myCurveArray = (double[])null;
+            Global.myCurveArray = null;
             Global.curveDictionary.Clear();
             this.lblStatus_Records.Text = "Records :  " + this.m_numberRecords.ToString();
             this.pnlNevigation.Visible = false;
@@ -1046,7 +1046,7 @@ namespace Q9000.Forms
             }
             Global.regression_Concentration[index1] = 0.0;
             for (int index2 = 1; index2 <= 3; ++index2)
-                this.gridStandards.Rows[index1].Cells[index2].Value = (object)0;
+                this.gridStandards.Rows[index1].Cells[index2].Value = 0;
             Global.regressionPoints = 0;
             for (int index2 = 0; index2 <= 7; ++index2)
             {
@@ -1061,12 +1061,12 @@ namespace Q9000.Forms
                 for (int index2 = 0; index2 <= 7; ++index2)
                 {
                     Global.regression_OpticalDensity[index2, 0] = Global.regression_OpticalDensity_Load[index2, 0];
-                    this.gridStandards.Rows[index2].Cells[3].Value = (object)Global.regression_OpticalDensity[index2, 0];
+                    this.gridStandards.Rows[index2].Cells[3].Value = Global.regression_OpticalDensity[index2, 0];
                 }
             }
             // R² is zeroed first, so it reads 0 when Get_Fittings finds no usable points.
             Global.regressionCoefficient = 0.0;
-            this.Get_Fittings((int)Global.curveType);
+            this.Get_Fittings(Global.curveType);
             if (Global.regressionCoefficient == 0.0)
                 this.lblRsquared.Text = "0";
             else
@@ -1095,9 +1095,9 @@ namespace Q9000.Forms
                 flag = true;
             if (!flag)
                 return;
-            Array.Clear((Array)Global.regression_Concentration, 0, Global.regression_Concentration.Length);
-            Array.Clear((Array)Global.regression_OpticalDensity, 0, Global.regression_OpticalDensity.Length);
-            Array.Clear((Array)Global.regression_availableOD, 0, Global.regression_availableOD.Length);
+            Array.Clear(Global.regression_Concentration, 0, Global.regression_Concentration.Length);
+            Array.Clear(Global.regression_OpticalDensity, 0, Global.regression_OpticalDensity.Length);
+            Array.Clear(Global.regression_availableOD, 0, Global.regression_availableOD.Length);
             Global.regressionCoefficient = 0.0;
             Global.regressionIntercept = 0.0;
             Global.regressionSlope = 0.0;
@@ -1123,7 +1123,7 @@ namespace Q9000.Forms
             {
                 this.gridStandards.Rows[index1].Height = 32;
                 for (int index2 = 1; index2 <= 3; ++index2)
-                    this.gridStandards.Rows[index1].Cells[index2].Value = (object)0;
+                    this.gridStandards.Rows[index1].Cells[index2].Value = 0;
             }
             this.picSpectrum.Image = Global.bgImage_Blank;
             Global.bgImage_Chart = this.picSpectrum.Image;
@@ -1151,7 +1151,7 @@ namespace Q9000.Forms
             int num1 = this.m_numberRecords + 1;
             Global.dataForExport = new object[num1, count];
             for (int index = 0; index < count; ++index)
-                Global.dataForExport[0, index] = (object)this.gridSamples.Columns[index].HeaderText;
+                Global.dataForExport[0, index] = this.gridSamples.Columns[index].HeaderText;
             for (int index = 1; index < num1; ++index)
             {
                 for (int index2 = 0; index2 < count; ++index2)
@@ -1188,7 +1188,7 @@ namespace Q9000.Forms
             Application.DoEvents();
             Functions.Array_CleanUp(Global.MEASURE_SCAN);
             this.lblBlank_TimeOut.Visible = false;
-            bool flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
+            bool flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
             if (!flag2)
             {
                 string str2 = "Failed on data collection.";
@@ -1206,7 +1206,7 @@ namespace Q9000.Forms
                 // configured path.
                 if (Global.isWithoutMotor)
                 {
-                    if ((double)Global.controlParameter.FixedOpticPath == 0.5)
+                    if (Global.controlParameter.FixedOpticPath == 0.5)
                     {
                         this.m_BlankDataNormal05 = Global.tempDataBlank;
                         Functions.LOG("Blank data collected at 0.5 mm");
@@ -1231,7 +1231,7 @@ namespace Q9000.Forms
                     this.m_BlankDataNormal05 = Global.tempDataBlank;
                     Functions.LOG("Blank data collected at 0.5 mm");
                     Functions.MoveTo(Global.GOTO_025, false);
-                    flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
+                    flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                     if (!flag2)
                     {
                         string str2 = "Failed on data collection.";
@@ -1249,7 +1249,7 @@ namespace Q9000.Forms
                         Functions.LOG("Blank data collected at 0.25 mm");
                     }
                     // Returns to the 0.5 mm position, the home path for mode 1.
-                    Functions.MoveTo(Global.GOTO_05, true, (Form)this);
+                    Functions.MoveTo(Global.GOTO_05, true, this);
                 }
                 else
                 {
@@ -1259,7 +1259,7 @@ namespace Q9000.Forms
                     this.m_BlankDataNormal02 = Global.tempDataBlank;
                     Functions.LOG("Blank data collected at 0.25 mm");
                     Functions.MoveTo(Global.GOTO_005, false);
-                    flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
+                    flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                     if (!flag2)
                     {
                         string str2 = "Failed on data collection.";
@@ -1276,9 +1276,9 @@ namespace Q9000.Forms
                     }
                     if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005)
                     {
-                        Functions.MoveTo(Global.GOTO_025, true, (Form)this);
+                        Functions.MoveTo(Global.GOTO_025, true, this);
                         Functions.MoveTo(Global.GOTO_05, false);
-                        flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
+                        flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                         if (!flag2)
                         {
                             string str2 = "Failed on data collection.";
@@ -1295,7 +1295,7 @@ namespace Q9000.Forms
                         }
                     }
                     // Modes 2 and 3 end at the 0.25 mm position, their home path.
-                    Functions.MoveTo(Global.GOTO_025, true, (Form)this);
+                    Functions.MoveTo(Global.GOTO_025, true, this);
                 }
             }
             else if (Global.archiveCurve.Acquisition_Mod == "High Concentration")
@@ -1341,11 +1341,11 @@ namespace Q9000.Forms
             this.tmrBlank_TimeOut.Enabled = true;
             if (this.m_isBlankDone)
             {
-                this.picMeasure.Image = (Image)Resources.KeyboardBigBtn;
-                this.picAutoMeasure.Image = (Image)Resources.OFF;
+                this.picMeasure.Image = Resources.KeyboardBigBtn;
+                this.picAutoMeasure.Image = Resources.OFF;
             }
             this.picMeasure.Refresh();
-            this.picBlank.Image = (Image)Resources.KeyboardBigBtn;
+            this.picBlank.Image = Resources.KeyboardBigBtn;
             this.pnlMessage.Visible = false;
             this.m_timeEnableAccess = DateTime.Now;
             Functions.LOG("Blank data collection is complated!");
@@ -1360,11 +1360,11 @@ namespace Q9000.Forms
                 string str = msg + "Please contact your service representative for assistance.";
                 frmMessageBox.ShowDlg(str, "Error Code: 1050", MsgBoxBtns.OK, MsgBoxIcon.Error);
                 if (!Global.isAutoMeasurement_On)
-                    this.picMeasure.Image = (Image)Resources.KeyboardBigBtn;
+                    this.picMeasure.Image = Resources.KeyboardBigBtn;
             }
             else
             {
-                Global.nameCurrentClass = ((object)this).GetType().Name;
+                Global.nameCurrentClass = this.GetType().Name;
                 Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
                 Functions.LOG(Global.nameCurrentMethod);
                 // Standard-mode checks: a row must be selected; with an archived curve only the
@@ -1386,7 +1386,7 @@ namespace Q9000.Forms
                         float num1 = Convert.ToSingle(this.gridStandards.Rows[8].Cells[1].Value);
                         for (int index1 = 0; index1 < 8; ++index1)
                         {
-                            if ((double)num1 == (double)Convert.ToSingle(this.gridStandards.Rows[index1].Cells[1].Value))
+                            if (num1 == Convert.ToSingle(this.gridStandards.Rows[index1].Cells[1].Value))
                             {
                                 flag = true;
                                 break;
@@ -1400,7 +1400,7 @@ namespace Q9000.Forms
                     }
                     // Only Standard 0 may have concentration 0; every other standard needs a value
                     // before it is measured.
-                    if ((double)Convert.ToSingle(this.gridStandards.Rows[index].Cells[1].Value) == 0.0 && index != 0)
+                    if (Convert.ToSingle(this.gridStandards.Rows[index].Cells[1].Value) == 0.0 && index != 0)
                     {
                         frmMessageBox.ShowDlg("Please enter the concentration value.", "Concentration Error!", MsgBoxBtns.OK, MsgBoxIcon.Error);
                         return;
@@ -1438,7 +1438,7 @@ namespace Q9000.Forms
                     num4 = Global.controlParameter.CCECuvette;
                     // convertTo_10mm is 1, 2, 5 or 10 for 10, 5, 2 or 1 mm cuvettes, so it doubles
                     // as the path factor (a 2 mm cuvette × 5 = 10 mm).
-                    num5 = (double)Global.convertTo_10mm;
+                    num5 = Global.convertTo_10mm;
                     switch (Global.convertTo_10mm)
                     {
                         case 1:
@@ -1459,7 +1459,7 @@ namespace Q9000.Forms
                 }
                 else if (Global.archiveCurve.Acquisition_Mod == "High Concentration")
                 {
-                    num4 = (double)Global.controlParameter.CCE005mm;
+                    num4 = Global.controlParameter.CCE005mm;
                     // 10 mm / 0.05 mm = 200.
                     num5 = Global.FACTOR10MM_005MM;
                     Global.tempDataBlank = this.m_BlankDataHigh;
@@ -1471,9 +1471,9 @@ namespace Q9000.Forms
                 {
                     if (Global.isWithoutMotor)
                     {
-                        if ((double)Global.controlParameter.FixedOpticPath == 0.5)
+                        if (Global.controlParameter.FixedOpticPath == 0.5)
                         {
-                            num4 = (double)Global.controlParameter.CCE05mm;
+                            num4 = Global.controlParameter.CCE05mm;
                             // 10 mm / 0.5 mm = 20.
                             num5 = Global.FACTOR10MM_05MM;
                             Global.tempDataBlank = this.m_BlankDataNormal05;
@@ -1492,7 +1492,7 @@ namespace Q9000.Forms
                     {
                         if (Global.controlParameter.isAutoPathMode && Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                         {
-                            num4 = (double)Global.controlParameter.CCE05mm;
+                            num4 = Global.controlParameter.CCE05mm;
                             num5 = Global.FACTOR10MM_05MM;
                             Global.tempDataBlank = this.m_BlankDataNormal05;
                             empty1 = "Scan - 0.5 mm";
@@ -1518,7 +1518,7 @@ namespace Q9000.Forms
                 Application.DoEvents();
                 if (Global.isAutoMeasurement_On)
                     Thread.Sleep(500);
-                flag1 = Functions.DataScan_Measure(Global.MEASURE_SCAN, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
+                flag1 = Functions.DataScan_Measure(Global.MEASURE_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                 if (!flag1)
                 {
                     string str2 = "Failed on data collection.";
@@ -1529,7 +1529,7 @@ namespace Q9000.Forms
                 {
                     // Auto-path switching applies only in Normal mode. It judges the first scan at
                     // the assay wavelength and may move to another path and scan again.
-                    int indexOfWavelength = Functions.WavelengthToPixel((int)Global.waveBasedOn);
+                    int indexOfWavelength = Functions.WavelengthToPixel(Global.waveBasedOn);
                     bool flag2 = false;
                     // The threshold value is absorbance × CCE adjustment only, without the path
                     // factor, so it is on the scale of the path just measured rather than the 10
@@ -1562,7 +1562,7 @@ namespace Q9000.Forms
                     {
                         flag2 = Functions.MoveTo(Global.GOTO_005, false);
                         Global.tempDataBlank = this.m_BlankDataHigh;
-                        num4 = (double)Global.controlParameter.CCE005mm;
+                        num4 = Global.controlParameter.CCE005mm;
                         num5 = Global.FACTOR10MM_005MM;
                         Functions.LOG("New Scan - 0.05 mm", "_adjustment = " + num4.ToString() + "; _factor = " + num5.ToString());
                     }
@@ -1570,7 +1570,7 @@ namespace Q9000.Forms
                     {
                         flag2 = Functions.MoveTo(Global.GOTO_05, false);
                         Global.tempDataBlank = this.m_BlankDataNormal05;
-                        num4 = (double)Global.controlParameter.CCE05mm;
+                        num4 = Global.controlParameter.CCE05mm;
                         num5 = Global.FACTOR10MM_05MM;
                         Functions.LOG("New Scan - 0.5 mm", "_adjustment = " + num4.ToString() + "; _factor = " + num5.ToString());
                     }
@@ -1585,7 +1585,7 @@ namespace Q9000.Forms
                     }
                     if (flag2)
                     {
-                        flag1 = Functions.DataScan_Measure(Global.MEASURE_SCAN, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
+                        flag1 = Functions.DataScan_Measure(Global.MEASURE_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                         if (!flag1)
                         {
                             str1 = "Failed on data collection.";
@@ -1598,12 +1598,12 @@ namespace Q9000.Forms
                         // rescan succeeded.
                         if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                         {
-                            Functions.MoveTo(Global.GOTO_05, true, (Form)this);
+                            Functions.MoveTo(Global.GOTO_05, true, this);
                             this.m_currentPath_Micro = "0.5 mm";
                         }
                         else
                         {
-                            Functions.MoveTo(Global.GOTO_025, true, (Form)this);
+                            Functions.MoveTo(Global.GOTO_025, true, this);
                             this.m_currentPath_Micro = "0.25 mm";
                         }
                     }
@@ -1631,7 +1631,7 @@ namespace Q9000.Forms
                             --Global.numberMeasurements;
                             string str2 = Global.archiveDrive + "System\\looper.dat";
                             FileStream output = new FileStream(str2, FileMode.OpenOrCreate);
-                            BinaryWriter writer = new BinaryWriter((Stream)output);
+                            BinaryWriter writer = new BinaryWriter(output);
                             writer.Write(Global.numberMeasurements);
                             writer.Close();
                             output.Close();
@@ -1655,7 +1655,7 @@ namespace Q9000.Forms
                             // The y-axis full scale only ever grows here, and only for pixels
                             // inside the displayed wavelength window. Convert.ToInt32 rounds to
                             // the nearest integer, so a peak of 11.2 raises the scale to 12.
-                            if (((double)this.m_absorbance < num2) && (double)Functions.PixelToWavelength(index) >= (double)Global.myWindow.MinWave && (double)Functions.PixelToWavelength(index) <= (double)Global.myWindow.MaxWave)
+                            if ((this.m_absorbance < num2) && Functions.PixelToWavelength(index) >= Global.myWindow.MinWave && Functions.PixelToWavelength(index) <= Global.myWindow.MaxWave)
                                 this.m_absorbance = Convert.ToInt32(num2) + 1;
                             Global.myCurveArray[index] = num2;
                         }
@@ -1758,7 +1758,7 @@ namespace Q9000.Forms
                 return;
             // Draws on a copy, so the blank axes image stays clean for the next curve.
             Bitmap bitmap = new Bitmap(Global.bgImage_Blank);
-            Graphics g = Graphics.FromImage((Image)bitmap);
+            Graphics g = Graphics.FromImage(bitmap);
             g.ResetTransform();
             // World coordinates are scaled by 0.001, so 1000 drawing units span one pixel.
             g.ScaleTransform(0.001f, 0.001f);
@@ -1771,7 +1771,7 @@ namespace Q9000.Forms
                 Global.myCurveArray = Global.curveDictionary[curveID].Data_1;
             pen.Color = Color.Black;
             Functions.Draw_Curve_Absorbance(g, pen);
-            Global.bgImage_Chart = (Image)bitmap;
+            Global.bgImage_Chart = bitmap;
             this.picSpectrum.Image = Global.bgImage_Chart;
         }
 
@@ -1779,7 +1779,7 @@ namespace Q9000.Forms
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
             Functions.LOG(Global.nameCurrentMethod);
-            double num1 = Math.Round(Global.curveDictionary[iCount].Data_1[Functions.WavelengthToPixel((int)Global.waveBasedOn)], 3);
+            double num1 = Math.Round(Global.curveDictionary[iCount].Data_1[Functions.WavelengthToPixel(Global.waveBasedOn)], 3);
             double num2 = num1 - Global.regressionIntercept;
             // The sample concentration inverts the fitted line: (abs − intercept) / slope. For
             // example, (12.5 − 0.5) / 0.024 = 500.
@@ -1788,10 +1788,10 @@ namespace Q9000.Forms
             // The newest sample is inserted at the top, so row 0 is always the latest record.
             this.gridSamples.Rows.Insert(0);
             this.gridSamples.Enabled = true;
-            this.gridSamples.Rows[0].Cells[0].Value = (object)str;
-            this.gridSamples.Rows[0].Cells[1].Value = (object)this.m_numberRecords;
-            this.gridSamples.Rows[0].Cells[2].Value = (object)Math.Round(num1, 3);
-            this.gridSamples.Rows[0].Cells[3].Value = (object)Math.Round(num3, 3);
+            this.gridSamples.Rows[0].Cells[0].Value = str;
+            this.gridSamples.Rows[0].Cells[1].Value = this.m_numberRecords;
+            this.gridSamples.Rows[0].Cells[2].Value = Math.Round(num1, 3);
+            this.gridSamples.Rows[0].Cells[3].Value = Math.Round(num3, 3);
             this.gridSamples.Columns[3].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             // The grid starts with four blank rows. They are trimmed from the bottom until seven
             // records exist, so the grid always shows at least seven rows.
@@ -1807,13 +1807,13 @@ namespace Q9000.Forms
                 this.picData_Up.Visible = true;
                 this.picData_Down.Visible = true;
                 if (this.m_indexFirstRow == 0)
-                    this.picData_Up.Image = (Image)Resources.arrayUp_disabled;
+                    this.picData_Up.Image = Resources.arrayUp_disabled;
                 else
-                    this.picData_Up.Image = (Image)Resources.arrayUp_enabled;
+                    this.picData_Up.Image = Resources.arrayUp_enabled;
                 if (this.m_numberRecords - this.m_indexFirstRow > 4)
-                    this.picData_Down.Image = (Image)Resources.arrayDown_enabled;
+                    this.picData_Down.Image = Resources.arrayDown_enabled;
                 else
-                    this.picData_Down.Image = (Image)Resources.arrayDown_disabled;
+                    this.picData_Down.Image = Resources.arrayDown_disabled;
             }
             else
             {
@@ -1834,7 +1834,7 @@ namespace Q9000.Forms
                 if (num1 >= 60.0)
                     return;
             }
-            else if (Global.archiveCurve.Acquisition_Mod != "Cuvette" || num1 < 1.5 * (double)Global.convertTo_10mm)
+            else if (Global.archiveCurve.Acquisition_Mod != "Cuvette" || num1 < 1.5 * Global.convertTo_10mm)
                 return;
             this.m_showRecommendation = true;
         }
@@ -1843,7 +1843,7 @@ namespace Q9000.Forms
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
             Functions.LOG(Global.nameCurrentMethod);
-            double num1 = Math.Round(Global.myCurveArray[Functions.WavelengthToPixel((int)Global.waveBasedOn)], 3);
+            double num1 = Math.Round(Global.myCurveArray[Functions.WavelengthToPixel(Global.waveBasedOn)], 3);
             this.lblAbsorbance_Std.Text = num1.ToString();
             // The new reading goes into replicate slot iCount (1..5); m_numberRecords was
             // incremented before this call. Slot 0 holds the average.
@@ -1852,24 +1852,24 @@ namespace Q9000.Forms
             // Only earlier replicates whose availableOD flag is 0 are added. A flag of 1 excludes
             // that replicate from the average.
             for (int index = 1; index < iCount; ++index)
-                num1 += Global.regression_OpticalDensity[this.m_indexSelectedRow, index] * (double)(1 - Global.regression_availableOD[this.m_indexSelectedRow, index]);
+                num1 += Global.regression_OpticalDensity[this.m_indexSelectedRow, index] * (1 - Global.regression_availableOD[this.m_indexSelectedRow, index]);
             int num2 = 1;
             for (int index = 1; index < iCount; ++index)
                 num2 += 1 - Global.regression_availableOD[this.m_indexSelectedRow, index];
             // For example, readings of 0.50, 0.60 (excluded) and a new 0.52 give (0.52 + 0.50) / 2
             // = 0.51.
-            double num3 = num1 / (double)num2;
+            double num3 = num1 / num2;
             Global.regression_OpticalDensity[this.m_indexSelectedRow, 0] = num3;
-            this.gridStandards.Rows[this.m_indexSelectedRow].Cells[2].Value = (object)iCount;
+            this.gridStandards.Rows[this.m_indexSelectedRow].Cells[2].Value = iCount;
             // A standard whose slot-0 availableOD flag is 1 shows 0 in Ave Abs and is also skipped
             // by Get_Fittings.
-            double num4 = num3 * (double)(1 - Global.regression_availableOD[this.m_indexSelectedRow, 0]);
-            this.gridStandards.Rows[this.m_indexSelectedRow].Cells[3].Value = (object)Math.Round(num4, 3);
+            double num4 = num3 * (1 - Global.regression_availableOD[this.m_indexSelectedRow, 0]);
+            this.gridStandards.Rows[this.m_indexSelectedRow].Cells[3].Value = Math.Round(num4, 3);
             // With an archived curve, a new calibration reading rescales all loaded standards
             // before the refit.
             if (Global.useArchivedCurve)
                 this.Adjust_Standard();
-            this.Get_Fittings((int)Global.curveType);
+            this.Get_Fittings(Global.curveType);
             this.lblRsquared.Text = Global.regressionCoefficient.ToString("0.000");
         }
 
@@ -1891,7 +1891,7 @@ namespace Q9000.Forms
                 {
                     // Concentrations are compared as float to match the check in
                     // DataCollection_Measure that accepted the calibration concentration.
-                    if ((double)Convert.ToSingle(Global.regression_Concentration[index1]) != (double)Convert.ToSingle(Global.regression_Concentration[8]))
+                    if (Convert.ToSingle(Global.regression_Concentration[index1]) != Convert.ToSingle(Global.regression_Concentration[8]))
                         ++index1;
                     else
                         break;
@@ -1908,7 +1908,7 @@ namespace Q9000.Forms
             {
                 Global.regression_OpticalDensity[index2, 0] = num2 * Global.regression_OpticalDensity_Load[index2, 0];
                 if (Global.regression_OpticalDensity[index2, 0] != 0.0)
-                    this.gridStandards.Rows[index2].Cells[3].Value = (object)Global.regression_OpticalDensity[index2, 0].ToString("0.000");
+                    this.gridStandards.Rows[index2].Cells[3].Value = Global.regression_OpticalDensity[index2, 0].ToString("0.000");
             }
         }
 
@@ -1924,7 +1924,7 @@ namespace Q9000.Forms
             this.gridStandards.Rows[this.m_indexSelectedRow].Selected = true;
             // An empty cell is treated as concentration 0.
             if (this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value == null)
-                this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value = (object)"0";
+                this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value = "0";
             string str1 = this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value.ToString().Trim();
             string Message = "This concentration data is invalid.";
             if (str1 == ".")
@@ -1933,15 +1933,15 @@ namespace Q9000.Forms
                 this.gridStandards.EditMode = DataGridViewEditMode.EditOnKeystroke;
                 this.gridStandards.SelectionMode = DataGridViewSelectionMode.CellSelect;
                 this.gridStandards.CurrentCell.Selected = true;
-                this.Keyboard_Digital.picOK.Image = (Image)Resources.KeyboardBigBtn;
+                this.Keyboard_Digital.picOK.Image = Resources.KeyboardBigBtn;
                 this.Keyboard_Digital.Visible = true;
                 this.Keyboard_Digital.BringToFront();
             }
             else
             {
                 float num = Convert.ToSingle(str1);
-                this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value = (object)num;
-                Global.regression_Concentration[this.m_indexSelectedRow] = (double)num;
+                this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value = num;
+                Global.regression_Concentration[this.m_indexSelectedRow] = num;
             }
         }
 
@@ -1949,7 +1949,7 @@ namespace Q9000.Forms
         {
             if (this.Keyboard_Digital.Visible)
                 return;
-            ((Control)this.Keyboard_Full).BringToFront();
+            this.Keyboard_Full.BringToFront();
             this.Keyboard_Full.Visible = true;
         }
 
@@ -1958,7 +1958,7 @@ namespace Q9000.Forms
             if (this.txtSampleID.Text.Trim() == string.Empty)
                 return;
             this.Keyboard_Full.Visible = false;
-            ((Control)this.Keyboard_Full).SendToBack();
+            this.Keyboard_Full.SendToBack();
         }
 
         private void txtSampleID_Click(object sender, EventArgs e)
@@ -1969,10 +1969,10 @@ namespace Q9000.Forms
             this.Keyboard_Full.TitelOn = true;
             this.Keyboard_Full.Title = "Sample ID";
             this.Keyboard_Full.txtText.Text = this.txtSampleID.Text;
-            ((Control)this.Keyboard_Full).BringToFront();
+            this.Keyboard_Full.BringToFront();
             this.Keyboard_Full.Visible = true;
             this.Keyboard_Digital.Visible = false;
-            ((Control)this.Keyboard_Digital).SendToBack();
+            this.Keyboard_Digital.SendToBack();
         }
 
         /// <summary>
@@ -1984,7 +1984,7 @@ namespace Q9000.Forms
             if (this.txtSampleID.Text.Trim() == string.Empty)
             {
                 this.txtSampleID.Select();
-                ((Control)this.Keyboard_Full).BringToFront();
+                this.Keyboard_Full.BringToFront();
                 this.Keyboard_Full.Visible = true;
                 return true;
             }
@@ -2028,16 +2028,16 @@ namespace Q9000.Forms
         {
             if (Global.isStandardMod)
             {
-                this.picAutoMeasure.Image = (Image)Resources.OFF_invalid;
+                this.picAutoMeasure.Image = Resources.OFF_invalid;
                 if (this.m_isAllow_Delete)
-                    this.picClear.Image = (Image)Resources.KeyboardBigBtn;
+                    this.picClear.Image = Resources.KeyboardBigBtn;
                 else
-                    this.picClear.Image = (Image)Resources.KeyboardBigBtn_disabled;
+                    this.picClear.Image = Resources.KeyboardBigBtn_disabled;
                 this.m_isAllow_ResetAll = this.Standard_ResetCheck();
                 if (this.m_isAllow_ResetAll)
-                    this.picExport.Image = (Image)Resources.KeyboardBigBtn;
+                    this.picExport.Image = Resources.KeyboardBigBtn;
                 else
-                    this.picExport.Image = (Image)Resources.KeyboardBigBtn_disabled;
+                    this.picExport.Image = Resources.KeyboardBigBtn_disabled;
                 if (this.m_isBlankDone)
                 {
                     // With an archived curve only the Calibration row (index 8) may be measured.
@@ -2045,69 +2045,69 @@ namespace Q9000.Forms
                     {
                         if (this.gridStandards.CurrentRow != null && this.gridStandards.CurrentRow.Index == 8)
                         {
-                            this.picMeasure.Image = (Image)Resources.KeyboardBigBtn;
+                            this.picMeasure.Image = Resources.KeyboardBigBtn;
                             this.m_isAllow_Measure = true;
                         }
                         else
                         {
-                            this.picMeasure.Image = (Image)Resources.KeyboardBigBtn_disabled;
+                            this.picMeasure.Image = Resources.KeyboardBigBtn_disabled;
                             this.m_isAllow_Measure = false;
                         }
                     }
                     else
                     {
-                        this.picMeasure.Image = (Image)Resources.KeyboardBigBtn;
+                        this.picMeasure.Image = Resources.KeyboardBigBtn;
                         this.m_isAllow_Measure = true;
                     }
                 }
                 else
-                    this.picMeasure.Image = (Image)Resources.KeyboardBigBtn_disabled;
+                    this.picMeasure.Image = Resources.KeyboardBigBtn_disabled;
             }
             else
             {
                 if (this.m_isBlankDone)
                 {
                     if (Global.isAutoMeasurement_On)
-                        this.picAutoMeasure.Image = (Image)Resources.ON;
+                        this.picAutoMeasure.Image = Resources.ON;
                     else
-                        this.picAutoMeasure.Image = (Image)Resources.OFF;
-                    this.picMeasure.Image = (Image)Resources.KeyboardBigBtn;
+                        this.picAutoMeasure.Image = Resources.OFF;
+                    this.picMeasure.Image = Resources.KeyboardBigBtn;
                 }
                 else
                 {
-                    this.picAutoMeasure.Image = (Image)Resources.OFF_invalid;
-                    this.picMeasure.Image = (Image)Resources.KeyboardBigBtn_disabled;
+                    this.picAutoMeasure.Image = Resources.OFF_invalid;
+                    this.picMeasure.Image = Resources.KeyboardBigBtn_disabled;
                 }
                 if (this.m_isAllow_Clear)
-                    this.picClear.Image = (Image)Resources.KeyboardBigBtn;
+                    this.picClear.Image = Resources.KeyboardBigBtn;
                 else
-                    this.picClear.Image = (Image)Resources.KeyboardBigBtn_disabled;
+                    this.picClear.Image = Resources.KeyboardBigBtn_disabled;
                 if (this.m_isAllow_Export)
-                    this.picExport.Image = (Image)Resources.KeyboardBigBtn;
+                    this.picExport.Image = Resources.KeyboardBigBtn;
                 else
-                    this.picExport.Image = (Image)Resources.KeyboardBigBtn_disabled;
+                    this.picExport.Image = Resources.KeyboardBigBtn_disabled;
             }
             if (Global.isAutoMeasurement_On)
             {
-                this.picBlank.Image = (Image)Resources.KeyboardBigBtn_disabled;
-                this.picMeasure.Image = (Image)Resources.KeyboardBigBtn_disabled;
+                this.picBlank.Image = Resources.KeyboardBigBtn_disabled;
+                this.picMeasure.Image = Resources.KeyboardBigBtn_disabled;
                 if (this.m_isAllow_Measure)
-                    this.picAutoMeasure.Image = (Image)Resources.ON;
+                    this.picAutoMeasure.Image = Resources.ON;
                 else
-                    this.picAutoMeasure.Image = (Image)Resources.OFF_invalid;
+                    this.picAutoMeasure.Image = Resources.OFF_invalid;
             }
             else
             {
-                this.picBlank.Image = (Image)Resources.KeyboardBigBtn;
+                this.picBlank.Image = Resources.KeyboardBigBtn;
                 if (this.m_isBlankDone && this.m_isAllow_Measure)
                 {
-                    this.picMeasure.Image = (Image)Resources.KeyboardBigBtn;
-                    this.picAutoMeasure.Image = (Image)Resources.OFF;
+                    this.picMeasure.Image = Resources.KeyboardBigBtn;
+                    this.picAutoMeasure.Image = Resources.OFF;
                 }
                 else
                 {
-                    this.picMeasure.Image = (Image)Resources.KeyboardBigBtn_disabled;
-                    this.picAutoMeasure.Image = (Image)Resources.OFF_invalid;
+                    this.picMeasure.Image = Resources.KeyboardBigBtn_disabled;
+                    this.picAutoMeasure.Image = Resources.OFF_invalid;
                 }
             }
         }
@@ -2145,7 +2145,7 @@ namespace Q9000.Forms
             // second tap processed then would otherwise start a nested scan. It is re-hooked at
             // the end.
             pictureBox.MouseDown -= new MouseEventHandler(this.picButtons_MouseDown);
-            pictureBox.Image = (Image)Resources.KeyboardBigBtn_md;
+            pictureBox.Image = Resources.KeyboardBigBtn_md;
             pictureBox.Refresh();
             switch (pictureBox.Tag.ToString())
             {
@@ -2154,7 +2154,7 @@ namespace Q9000.Forms
                     if (Functions.IsArmClosed())
                         this.DataCollection_Measure();
                     else
-                        pictureBox.Image = (Image)Resources.KeyboardBigBtn;
+                        pictureBox.Image = Resources.KeyboardBigBtn;
                     break;
                 case "Clear Data":
                     this.Data_Clear();
@@ -2163,7 +2163,7 @@ namespace Q9000.Forms
                     this.TopMost = false;
                     frmExportData frmExportData1 = new frmExportData("Data");
                     frmExportData1.ShowDialog();
-                    pictureBox.Image = (Image)Resources.KeyboardBigBtn;
+                    pictureBox.Image = Resources.KeyboardBigBtn;
                     if (frmExportData1.UserSelection == "OK")
                         this.Data_Export(frmExportData1.ExportFilePath);
                     this.TopMost = true;
@@ -2172,12 +2172,12 @@ namespace Q9000.Forms
                     this.TopMost = false;
                     frmExportData frmExportData2 = new frmExportData("SaveScreen");
                     frmExportData2.ShowDialog();
-                    pictureBox.Image = (Image)Resources.KeyboardBigBtn;
+                    pictureBox.Image = Resources.KeyboardBigBtn;
                     if (frmExportData2.UserSelection == "OK")
                     {
                         this.lblAction.Text = "This graphic has been saved.";
                         this.lblScanType.Visible = false;
-                        Functions.Screen_Capture(frmExportData2.ExportFilePath, (Form)this, this.pnlMessage);
+                        Functions.Screen_Capture(frmExportData2.ExportFilePath, this, this.pnlMessage);
                     }
                     this.TopMost = true;
                     break;
@@ -2190,7 +2190,7 @@ namespace Q9000.Forms
                             this.TopMost = false;
                             frmCreateProject frmCreateProject = new frmCreateProject(this.Text);
                             frmCreateProject.ShowDialog();
-                            pictureBox.Image = (Image)Resources.KeyboardBigBtn;
+                            pictureBox.Image = Resources.KeyboardBigBtn;
                             this.TopMost = true;
                         }
                         this.DataCollection_Blank();
@@ -2198,7 +2198,7 @@ namespace Q9000.Forms
                     }
                     else
                     {
-                        pictureBox.Image = (Image)Resources.KeyboardBigBtn;
+                        pictureBox.Image = Resources.KeyboardBigBtn;
                         break;
                     }
                 case "Delete Selected":
@@ -2208,7 +2208,7 @@ namespace Q9000.Forms
                     this.TopMost = false;
                     Global.isAllowLoadStandardCurve = Global.isStandardMod;
                     Functions.CreateOrActivateForm("Q9000.Forms.frmRegressionCurve");
-                    this.picStandard_Show.Image = (Image)Resources.KeyboardBigBtn;
+                    this.picStandard_Show.Image = Resources.KeyboardBigBtn;
                     break;
                 case "Reset All":
                     this.Data_ResetAll();
@@ -2227,25 +2227,25 @@ namespace Q9000.Forms
             // mode: standard mode gives Delete Selected and Reset All, sample mode gives Clear
             // Data and Export Data.
             if (pictureBox.Name.Contains("Blank"))
-                pictureBox.Tag = (object)"Blank";
+                pictureBox.Tag = "Blank";
             else if (pictureBox.Name == this.picClear.Name)
             {
                 if (Global.isStandardMod)
-                    pictureBox.Tag = (object)"Delete Selected";
+                    pictureBox.Tag = "Delete Selected";
                 else
-                    pictureBox.Tag = (object)"Clear Data";
+                    pictureBox.Tag = "Clear Data";
             }
             else if (pictureBox.Name == this.picExport.Name)
             {
                 if (Global.isStandardMod)
-                    pictureBox.Tag = (object)"Reset All";
+                    pictureBox.Tag = "Reset All";
                 else
-                    pictureBox.Tag = (object)"Export Data";
+                    pictureBox.Tag = "Export Data";
             }
             else if (pictureBox.Name.Contains("Graphic"))
-                pictureBox.Tag = (object)"Save Screen";
+                pictureBox.Tag = "Save Screen";
             else if (pictureBox.Name.Contains("Measure"))
-                pictureBox.Tag = (object)"Measure";
+                pictureBox.Tag = "Measure";
             SolidBrush solidBrush = new SolidBrush(Color.Black);
             float x = e.Graphics.MeasureString(pictureBox.Tag.ToString(), font).Width;
             float height = e.Graphics.MeasureString("Bug", font).Height;
@@ -2256,8 +2256,8 @@ namespace Q9000.Forms
             if (x < pictureBox.Width * 7 / 8)
             {
                 float num1 = (((Control)sender).Width - x) / 2f;
-                float num2 = ((float)pictureBox.Height - height) / 2f;
-                e.Graphics.DrawString(pictureBox.Tag.ToString(), font, (Brush)solidBrush, num1, num2);
+                float num2 = (pictureBox.Height - height) / 2f;
+                e.Graphics.DrawString(pictureBox.Tag.ToString(), font, solidBrush, num1, num2);
             }
             else
             {
@@ -2265,8 +2265,8 @@ namespace Q9000.Forms
                 string[] strArray = pictureBox.Tag.ToString().Split(' ');
                 float x1 = e.Graphics.MeasureString(strArray[0], font).Width;
                 float num1 = (((Control)sender).Width - x1) / 2f;
-                float num2 = ((float)pictureBox.Height - height) / 2f - 7f;
-                e.Graphics.DrawString(strArray[0], font, (Brush)solidBrush, num1, num2);
+                float num2 = (pictureBox.Height - height) / 2f - 7f;
+                e.Graphics.DrawString(strArray[0], font, solidBrush, num1, num2);
                 int length = strArray.Length;
                 string str = strArray[1];
                 if (length > 2)
@@ -2276,8 +2276,8 @@ namespace Q9000.Forms
                 }
                 float x2 = e.Graphics.MeasureString(str, font).Width;
                 float num3 = (((Control)sender).Width - x2) / 2f;
-                float num4 = ((float)pictureBox.Height - num2) / 2f + 0.0f;
-                e.Graphics.DrawString(str, font, (Brush)solidBrush, num3, num4);
+                float num4 = (pictureBox.Height - num2) / 2f;
+                e.Graphics.DrawString(str, font, solidBrush, num3, num4);
             }
         }
 
@@ -2302,7 +2302,7 @@ namespace Q9000.Forms
                 if (Global.isAutoMeasurement_On)
                 {
                     Global.COMM.WriteData("{AUTO_ON}");
-                    this.picAutoMeasure.Image = (Image)Resources.ON;
+                    this.picAutoMeasure.Image = Resources.ON;
                     if (Global.projectName == string.Empty)
                     {
                         this.TopMost = false;
@@ -2314,7 +2314,7 @@ namespace Q9000.Forms
                 else
                 {
                     Global.COMM.WriteData("{AUTO_OFF}");
-                    this.picAutoMeasure.Image = (Image)Resources.OFF;
+                    this.picAutoMeasure.Image = Resources.OFF;
                     this.tmrAutoMeasurement.Enabled = false;
                     Global.isAutoMeasurement_On = false;
                 }
@@ -2354,7 +2354,7 @@ namespace Q9000.Forms
                         this.m_isHeat_On = !this.m_isHeat_On;
                         if (this.m_isHeat_On)
                         {
-                            this.picHeat.Image = (Image)Resources.ON;
+                            this.picHeat.Image = Resources.ON;
                             Global.COMM.WriteData("{HEAT_ON}");
                             this.m_HeatingTime = DateTime.Now;
                             this.lblAction.Text = "Heating cuvette, Please wait ... ( 00 : 00 : 00 )";
@@ -2368,7 +2368,7 @@ namespace Q9000.Forms
                         }
                         else
                         {
-                            this.picHeat.Image = (Image)Resources.OFF;
+                            this.picHeat.Image = Resources.OFF;
                             Global.COMM.WriteData("{HEAT_OFF}");
                             this.tmrThermalMonitor.Enabled = this.m_isHeat_On;
                             this.pnlMessage.Visible = false;
@@ -2393,8 +2393,8 @@ namespace Q9000.Forms
                             this.tsmCuvette_Control.Text = "Cuvette Control";
                         }
                         this.pnlStandard_Data.Visible = true;
-                        this.picStandard.Image = (Image)Resources.radioChecked_Clean;
-                        this.picSample.Image = (Image)Resources.radioUnChecked_Clean;
+                        this.picStandard.Image = Resources.radioChecked_Clean;
+                        this.picSample.Image = Resources.radioUnChecked_Clean;
                         this.pnlData.Dock = DockStyle.None;
                         this.pnlData.Visible = false;
                         this.pnlStandard.Dock = DockStyle.Bottom;
@@ -2410,8 +2410,8 @@ namespace Q9000.Forms
                         this.m_numberRecords = 0;
                         this.lblStatus_Records.Text = "Records :  " + this.m_numberRecords.ToString();
                         this.pnlStandard_Data.Visible = false;
-                        this.picSample.Image = (Image)Resources.radioChecked_Clean;
-                        this.picStandard.Image = (Image)Resources.radioUnChecked_Clean;
+                        this.picSample.Image = Resources.radioChecked_Clean;
+                        this.picStandard.Image = Resources.radioUnChecked_Clean;
                         this.pnlData.Dock = DockStyle.Bottom;
                         this.pnlData.Visible = true;
                         this.pnlStandard.Dock = DockStyle.None;
@@ -2480,7 +2480,7 @@ namespace Q9000.Forms
                         else
                         {
                             int num1 = Convert.ToInt16(this.txtBaseLine.Text);
-                            if (num1 < (int)Global.myWindow.MinWave || num1 > (int)Global.myWindow.MaxWave)
+                            if (num1 < Global.myWindow.MinWave || num1 > Global.myWindow.MaxWave)
                             {
                                 frmMessageBox.ShowDlg(this.m_msgBaseline, "Invalid Baseline !", MsgBoxBtns.OK, MsgBoxIcon.Error);
                             }
@@ -2522,7 +2522,7 @@ namespace Q9000.Forms
                     this.gridStandards.SelectionMode = DataGridViewSelectionMode.CellSelect;
                     this.gridStandards.CurrentCell.Selected = true;
                     this.Keyboard_Digital.picDot.Visible = true;
-                    this.Keyboard_Digital.picOK.Image = (Image)Resources.KeyboardBigBtn;
+                    this.Keyboard_Digital.picOK.Image = Resources.KeyboardBigBtn;
                     this.Keyboard_Digital.BringToFront();
                     this.Keyboard_Digital.Visible = true;
                 }
@@ -2546,7 +2546,7 @@ namespace Q9000.Forms
             if (rowIndex != 0 && num1 != 0.0 && num2 == 0.0)
             {
                 frmMessageBox.ShowDlg("This concentration value could not be 0 .", "Invalid Concentration !", MsgBoxBtns.OK, MsgBoxIcon.Error);
-                this.gridStandards.Rows[rowIndex].Cells[columnIndex].Value = (object)Global.regression_Concentration[rowIndex].ToString();
+                this.gridStandards.Rows[rowIndex].Cells[columnIndex].Value = Global.regression_Concentration[rowIndex].ToString();
                 if (!this.m_isBaseline)
                     this.Keyboard_Digital.Visible = false;
             }
@@ -2557,7 +2557,7 @@ namespace Q9000.Forms
                     if (index != rowIndex && num2 != 0.0 && Global.regression_Concentration[index] == num2)
                     {
                         frmMessageBox.ShowDlg("This concentration value (" + num2.ToString() + ") is already in used .", "Invalid Concentration !", MsgBoxBtns.OK, MsgBoxIcon.Error);
-                        this.gridStandards.Rows[rowIndex].Cells[columnIndex].Value = (object)Global.regression_Concentration[rowIndex].ToString();
+                        this.gridStandards.Rows[rowIndex].Cells[columnIndex].Value = Global.regression_Concentration[rowIndex].ToString();
                         if (!this.m_isBaseline)
                             this.Keyboard_Digital.Visible = false;
                         return;
@@ -2567,7 +2567,7 @@ namespace Q9000.Forms
                 // A zero concentration is stored but does not trigger a refit.
                 if (num2 == 0.0)
                     return;
-                this.Get_Fittings((int)Global.curveType);
+                this.Get_Fittings(Global.curveType);
                 this.lblRsquared.Text = Global.regressionCoefficient.ToString("0.000");
             }
         }
@@ -2653,16 +2653,16 @@ namespace Q9000.Forms
             {
                 frmMessageBox.ShowDlg(msg, "Invalid Baseline !", MsgBoxBtns.OK, MsgBoxIcon.Error);
                 this.txtBaseLine.Text = this.m_baseLine.ToString();
-                this.Keyboard_Digital.picOK.Image = (Image)Resources.KeyboardBigBtn;
+                this.Keyboard_Digital.picOK.Image = Resources.KeyboardBigBtn;
             }
             else
             {
                 int num1 = Convert.ToInt16(this.txtBaseLine.Text);
-                if (num1 < (int)Global.myWindow.MinWave || num1 > (int)Global.myWindow.MaxWave)
+                if (num1 < Global.myWindow.MinWave || num1 > Global.myWindow.MaxWave)
                 {
                     frmMessageBox.ShowDlg(msg, "Invalid Baseline !", MsgBoxBtns.OK, MsgBoxIcon.Error);
                     this.txtBaseLine.Text = this.m_baseLine.ToString();
-                    this.Keyboard_Digital.picOK.Image = (Image)Resources.KeyboardBigBtn;
+                    this.Keyboard_Digital.picOK.Image = Resources.KeyboardBigBtn;
                 }
                 else
                 {
