@@ -330,8 +330,7 @@ namespace Q9000.Forms
                 string str = "Commucation has been lost.";
                 if (!Global.isEngineerMode)
                 {
-                    string text = str + "\r";
-                    str = text + "Please contact your service representative for \rassistance.";
+                    str = str + "\rPlease contact your service representative for \rassistance.";
                 }
                 frmMessageBox.ShowDlg(str, "Error Code: 9002", MsgBoxBtns.OK, MsgBoxIcon.Error);
                 if (Global.isEngineerMode)
@@ -969,9 +968,7 @@ namespace Q9000.Forms
                 return;
             bool flag1 = false;
             string msg1 = "Are you sure you want to clear the list?";
-            string str = "The data in the table has not been saved.";
-            string text = str + "\r\n";
-            string msg2 = text + "\r\nYes = save and clear,   No = clear without save,   Cancel = no action." + "\r";
+            string msg2 = "The data in the table has not been saved.\r\n\r\nYes = save and clear,   No = clear without save,   Cancel = no action.\r";
             if (Global.isDataArchived)
             {
                 this.m_dialogResult = frmMessageBox.ShowDlg(msg1, "Warning", MsgBoxBtns.YesNo, MsgBoxIcon.Warning);
@@ -1088,8 +1085,7 @@ namespace Q9000.Forms
             if (Global.regressionPoints == 0)
                 return;
             bool flag = false;
-            string msg = "All data in the standard table will be removed.";
-            string Message = msg + "\r\n" + "Are you sure to do this clean?";
+            string Message = "All data in the standard table will be removed.\r\nAre you sure to do this clean?";
             this.m_dialogResult = frmMessageBox.ShowDlg(Message, "Data Remove!", MsgBoxBtns.YesNo, MsgBoxIcon.Warning);
             if (this.m_dialogResult == DlgResult.Yes)
                 flag = true;
@@ -1191,8 +1187,7 @@ namespace Q9000.Forms
             bool flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
             if (!flag2)
             {
-                string str2 = "Failed on data collection.";
-                string str3 = str2 + " (" + Global.archiveCurve.Acquisition_Mod + ")";
+                string str3 = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
                 Functions.LOG("Error Code: 3008", str3);
                 frmMessageBox.ShowDlg(str3, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
             }
@@ -1234,8 +1229,7 @@ namespace Q9000.Forms
                     flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                     if (!flag2)
                     {
-                        string str2 = "Failed on data collection.";
-                        string str3 = str2 + " (" + Global.archiveCurve.Acquisition_Mod + ")";
+                        string str3 = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
                         Functions.LOG("Error Code: 3008", str3);
                         frmMessageBox.ShowDlg(str3, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                         // A failure on any extra path marks the whole Normal blank as not done,
@@ -1262,8 +1256,7 @@ namespace Q9000.Forms
                     flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                     if (!flag2)
                     {
-                        string str2 = "Failed on data collection.";
-                        string str3 = str2 + " (" + Global.archiveCurve.Acquisition_Mod + ")";
+                        string str3 = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
                         Functions.LOG("Error Code: 3008", str3);
                         frmMessageBox.ShowDlg(str3, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                         this.m_isBlankDoneNormal = false;
@@ -1281,8 +1274,7 @@ namespace Q9000.Forms
                         flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                         if (!flag2)
                         {
-                            string str2 = "Failed on data collection.";
-                            string str3 = str2 + " (" + Global.archiveCurve.Acquisition_Mod + ")";
+                            string str3 = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
                             Functions.LOG("Error Code: 3008", str3);
                             frmMessageBox.ShowDlg(str3, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                             this.m_isBlankDoneNormal = false;
@@ -1356,8 +1348,7 @@ namespace Q9000.Forms
             // A demo system with no remaining measurements refuses to scan.
             if (Global.isDemoSystem && Global.numberMeasurements <= 0)
             {
-                string msg = "An unexpected error has occurred.\r\r";
-                string str = msg + "Please contact your service representative for assistance.";
+                string str = "An unexpected error has occurred.\r\rPlease contact your service representative for assistance.";
                 frmMessageBox.ShowDlg(str, "Error Code: 1050", MsgBoxBtns.OK, MsgBoxIcon.Error);
                 if (!Global.isAutoMeasurement_On)
                     this.picMeasure.Image = Resources.KeyboardBigBtn;
@@ -1427,7 +1418,6 @@ namespace Q9000.Forms
                 double num3 = 0.0;
                 double num4 = 1.0;
                 double num5 = 1.0;
-                string str1 = string.Empty;
                 Global.archiveCurve.Acquisition_Date = DateTime.Now;
                 Global.myCurveArray = new double[Global.archiveCurve.DataSize];
                 string empty1 = string.Empty;
@@ -1588,8 +1578,7 @@ namespace Q9000.Forms
                         flag1 = Functions.DataScan_Measure(Global.MEASURE_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                         if (!flag1)
                         {
-                            str1 = "Failed on data collection.";
-                            string str2 = str1 + " (" + Global.archiveCurve.Acquisition_Mod + ")";
+                            string str2 = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
                             Functions.LOG("Error Code: 3008", str2);
                             frmMessageBox.ShowDlg(str2, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                         }
