@@ -216,28 +216,28 @@ namespace Q9000.Forms
             this.lblAbsorbance.Text = "Abs (";
             this.lblAbsorbance.Text += Global.waveBasedOn.ToString();
             this.lblAbsorbance.Text += " nm)";
-            double num = 0.0;
+            double averageAbsorbance = 0.0;
             for (int index = 0; index < this.gridStandards.Rows.Count; ++index)
             {
                 this.gridStandards.Rows[index].Cells[1].Value = string.Format("{0:F3}", Global.regression_Concentration[index]);
-                num = Global.regression_OpticalDensity[index, 0];
+                averageAbsorbance = Global.regression_OpticalDensity[index, 0];
                 // Standards excluded through availableOD show 0 as their average.
-                num *= (1 - Global.regression_availableOD[index, 0]);
-                this.gridStandards.Rows[index].Cells[3].Value = string.Format("{0:F3}", num);
+                averageAbsorbance *= (1 - Global.regression_availableOD[index, 0]);
+                this.gridStandards.Rows[index].Cells[3].Value = string.Format("{0:F3}", averageAbsorbance);
             }
             // The replicate count is the run of nonzero slots from 1 up to 5, so a zero reading
             // ends the count.
-            for (int index1 = 0; index1 < this.gridStandards.Rows.Count; ++index1)
+            for (int row = 0; row < this.gridStandards.Rows.Count; ++row)
             {
-                int index2 = 0;
-                while (index2 < 5)
+                int replicates = 0;
+                while (replicates < 5)
                 {
-                    if (Global.regression_OpticalDensity[index1, index2 + 1] != 0.0)
-                        ++index2;
+                    if (Global.regression_OpticalDensity[row, replicates + 1] != 0.0)
+                        ++replicates;
                     else
                         break;
                 }
-                this.gridStandards.Rows[index1].Cells[2].Value = index2;
+                this.gridStandards.Rows[row].Cells[2].Value = replicates;
             }
             // In standard mode the record count follows the selected standard's replicate count.
             if (Global.isStandardMod)
@@ -327,12 +327,12 @@ namespace Q9000.Forms
             // skips the exit prompt because noCommPort is set.
             if (Global.noCommPort && !Global.viewHistory)
             {
-                string str = "Commucation has been lost.";
+                string message = "Commucation has been lost.";
                 if (!Global.isEngineerMode)
                 {
-                    str = str + "\rPlease contact your service representative for \rassistance.";
+                    message = message + "\rPlease contact your service representative for \rassistance.";
                 }
-                frmMessageBox.ShowDlg(str, "Error Code: 9002", MsgBoxBtns.OK, MsgBoxIcon.Error);
+                frmMessageBox.ShowDlg(message, "Error Code: 9002", MsgBoxBtns.OK, MsgBoxIcon.Error);
                 if (Global.isEngineerMode)
                 {
                     Functions.LOG(Global.nameCurrentMethod, "Eng: no comm port.");
@@ -693,19 +693,19 @@ namespace Q9000.Forms
             }
             else
             {
-                bool flag = false;
+                bool needsClearing = false;
                 // Switching between the microvolume modes and cuvette with data present first
                 // requires Reset All (standard mode) or Clear (sample mode). Declining that dialog
                 // aborts the switch.
                 if (this.m_numberRecords > 0 || this.m_isAllow_ResetAll)
                 {
                     if ((toolStripItem.Name == "tsmMeasure_Normal" || toolStripItem.Name == "tsmMeasure_High") && Global.archiveCurve.Acquisition_Mod == "Cuvette")
-                        flag = true;
+                        needsClearing = true;
                     else if (toolStripItem.Name == "tsmMeasure_Cuvette" && Global.archiveCurve.Acquisition_Mod != "Cuvette")
-                        flag = true;
+                        needsClearing = true;
                     else if (toolStripItem.Text == "Auto" && !Global.controlParameter.isAutoPathMode)
-                        flag = true;
-                    if (flag)
+                        needsClearing = true;
+                    if (needsClearing)
                     {
                         if (this.m_cancel)
                             return;
@@ -966,18 +966,18 @@ namespace Q9000.Forms
             Functions.LOG(Global.nameCurrentMethod);
             if (this.m_numberRecords == 0)
                 return;
-            bool flag1 = false;
-            string msg1 = "Are you sure you want to clear the list?";
-            string msg2 = "The data in the table has not been saved.\r\n\r\nYes = save and clear,   No = clear without save,   Cancel = no action.\r";
+            bool doClear = false;
+            string msgConfirm = "Are you sure you want to clear the list?";
+            string msgUnsaved = "The data in the table has not been saved.\r\n\r\nYes = save and clear,   No = clear without save,   Cancel = no action.\r";
             if (Global.isDataArchived)
             {
-                this.m_dialogResult = frmMessageBox.ShowDlg(msg1, "Warning", MsgBoxBtns.YesNo, MsgBoxIcon.Warning);
+                this.m_dialogResult = frmMessageBox.ShowDlg(msgConfirm, "Warning", MsgBoxBtns.YesNo, MsgBoxIcon.Warning);
                 if (this.m_dialogResult == DlgResult.Yes)
-                    flag1 = true;
+                    doClear = true;
             }
             else
             {
-                this.m_dialogResult = frmMessageBox.ShowDlg(msg2, "Warning", MsgBoxBtns.YesNoCancel, MsgBoxIcon.Warning);
+                this.m_dialogResult = frmMessageBox.ShowDlg(msgUnsaved, "Warning", MsgBoxBtns.YesNoCancel, MsgBoxIcon.Warning);
                 switch (this.m_dialogResult)
                 {
                     case DlgResult.Yes:
@@ -987,21 +987,21 @@ namespace Q9000.Forms
                         if (frmExportData.UserSelection == "OK")
                         {
                             this.Data_Export(frmExportData.ExportFilePath);
-                            flag1 = true;
+                            doClear = true;
                         }
                         else
-                            flag1 = false;
+                            doClear = false;
                         this.TopMost = true;
                         break;
                     case DlgResult.No:
-                        flag1 = true;
+                        doClear = true;
                         break;
                     default:
-                        flag1 = false;
+                        doClear = false;
                         break;
                 }
             }
-            if (!flag1)
+            if (!doClear)
                 return;
             this.gridSamples.Rows.Clear();
             // Columns are removed too, because gridSamples_Initial adds them again.
@@ -1033,17 +1033,17 @@ namespace Q9000.Forms
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
             Functions.LOG(Global.nameCurrentMethod);
-            int index1 = this.gridStandards.CurrentRow.Index;
-            if (Global.regression_OpticalDensity[index1, 0] == 0.0 && Global.regression_OpticalDensity[index1, 1] == 0.0)
+            int row = this.gridStandards.CurrentRow.Index;
+            if (Global.regression_OpticalDensity[row, 0] == 0.0 && Global.regression_OpticalDensity[row, 1] == 0.0)
                 return;
             for (int index2 = 0; index2 <= 5; ++index2)
             {
-                Global.regression_availableOD[index1, index2] = 0;
-                Global.regression_OpticalDensity[index1, index2] = 0.0;
+                Global.regression_availableOD[row, index2] = 0;
+                Global.regression_OpticalDensity[row, index2] = 0.0;
             }
-            Global.regression_Concentration[index1] = 0.0;
+            Global.regression_Concentration[row] = 0.0;
             for (int index2 = 1; index2 <= 3; ++index2)
-                this.gridStandards.Rows[index1].Cells[index2].Value = 0;
+                this.gridStandards.Rows[row].Cells[index2].Value = 0;
             Global.regressionPoints = 0;
             for (int index2 = 0; index2 <= 7; ++index2)
             {
@@ -1084,12 +1084,12 @@ namespace Q9000.Forms
             Functions.LOG(Global.nameCurrentMethod);
             if (Global.regressionPoints == 0)
                 return;
-            bool flag = false;
+            bool confirmed = false;
             string Message = "All data in the standard table will be removed.\r\nAre you sure to do this clean?";
             this.m_dialogResult = frmMessageBox.ShowDlg(Message, "Data Remove!", MsgBoxBtns.YesNo, MsgBoxIcon.Warning);
             if (this.m_dialogResult == DlgResult.Yes)
-                flag = true;
-            if (!flag)
+                confirmed = true;
+            if (!confirmed)
                 return;
             Array.Clear(Global.regression_Concentration, 0, Global.regression_Concentration.Length);
             Array.Clear(Global.regression_OpticalDensity, 0, Global.regression_OpticalDensity.Length);
@@ -1144,14 +1144,14 @@ namespace Q9000.Forms
             int count = this.gridSamples.Columns.Count;
             // Row 0 of the export holds the column headers, so 3 records with 4 columns give a 4 ×
             // 4 table.
-            int num1 = this.m_numberRecords + 1;
-            Global.dataForExport = new object[num1, count];
+            int rowCount = this.m_numberRecords + 1;
+            Global.dataForExport = new object[rowCount, count];
             for (int index = 0; index < count; ++index)
                 Global.dataForExport[0, index] = this.gridSamples.Columns[index].HeaderText;
-            for (int index = 1; index < num1; ++index)
+            for (int index = 1; index < rowCount; ++index)
             {
                 for (int index2 = 0; index2 < count; ++index2)
-                    Global.dataForExport[index, index2] = this.gridSamples.Rows[num1 - index - 1].Cells[index2].Value;
+                    Global.dataForExport[index, index2] = this.gridSamples.Rows[rowCount - index - 1].Cells[index2].Value;
             }
             Functions.DataExport_Table(destPath);
             Global.isDataArchived = true;
@@ -1184,18 +1184,18 @@ namespace Q9000.Forms
             Application.DoEvents();
             Functions.Array_CleanUp(Global.MEASURE_SCAN);
             this.lblBlank_TimeOut.Visible = false;
-            bool flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
-            if (!flag2)
+            bool scanOk = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+            if (!scanOk)
             {
-                string str3 = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
-                Functions.LOG("Error Code: 3008", str3);
-                frmMessageBox.ShowDlg(str3, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                string message = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
+                Functions.LOG("Error Code: 3008", message);
+                frmMessageBox.ShowDlg(message, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
             }
             else if (Global.archiveCurve.Acquisition_Mod == "Normal")
             {
                 this.m_blankTime = DateTime.Now;
                 this.m_blankTimeNormal = this.m_blankTime;
-                this.m_isBlankDoneNormal = flag2;
+                this.m_isBlankDoneNormal = scanOk;
                 this.m_isBlankDone = this.m_isBlankDoneNormal;
                 // Without a motor the path is fixed, so the blank is stored only under the
                 // configured path.
@@ -1226,12 +1226,12 @@ namespace Q9000.Forms
                     this.m_BlankDataNormal05 = Global.tempDataBlank;
                     Functions.LOG("Blank data collected at 0.5 mm");
                     Functions.MoveTo(Global.GOTO_025, false);
-                    flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
-                    if (!flag2)
+                    scanOk = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                    if (!scanOk)
                     {
-                        string str3 = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
-                        Functions.LOG("Error Code: 3008", str3);
-                        frmMessageBox.ShowDlg(str3, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                        string message = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
+                        Functions.LOG("Error Code: 3008", message);
+                        frmMessageBox.ShowDlg(message, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                         // A failure on any extra path marks the whole Normal blank as not done,
                         // even though arrays for the earlier paths were already stored.
                         this.m_isBlankDoneNormal = false;
@@ -1253,12 +1253,12 @@ namespace Q9000.Forms
                     this.m_BlankDataNormal02 = Global.tempDataBlank;
                     Functions.LOG("Blank data collected at 0.25 mm");
                     Functions.MoveTo(Global.GOTO_005, false);
-                    flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
-                    if (!flag2)
+                    scanOk = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                    if (!scanOk)
                     {
-                        string str3 = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
-                        Functions.LOG("Error Code: 3008", str3);
-                        frmMessageBox.ShowDlg(str3, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                        string message = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
+                        Functions.LOG("Error Code: 3008", message);
+                        frmMessageBox.ShowDlg(message, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                         this.m_isBlankDoneNormal = false;
                         this.m_isBlankDone = false;
                     }
@@ -1271,12 +1271,12 @@ namespace Q9000.Forms
                     {
                         Functions.MoveTo(Global.GOTO_025, true, this);
                         Functions.MoveTo(Global.GOTO_05, false);
-                        flag2 = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
-                        if (!flag2)
+                        scanOk = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                        if (!scanOk)
                         {
-                            string str3 = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
-                            Functions.LOG("Error Code: 3008", str3);
-                            frmMessageBox.ShowDlg(str3, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                            string message = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
+                            Functions.LOG("Error Code: 3008", message);
+                            frmMessageBox.ShowDlg(message, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                             this.m_isBlankDoneNormal = false;
                             this.m_isBlankDone = false;
                         }
@@ -1295,14 +1295,14 @@ namespace Q9000.Forms
                 // High Concentration stores its blank and timestamp separately, so switching modes
                 // never reuses another path's blank.
                 this.m_BlankDataHigh = Global.tempDataBlank;
-                this.m_isBlankDoneHigh = flag2;
+                this.m_isBlankDoneHigh = scanOk;
                 this.m_isBlankDone = this.m_isBlankDoneHigh;
                 this.m_blankTime = DateTime.Now;
                 this.m_blankTimeHigh = this.m_blankTime;
             }
             else if (Global.archiveCurve.Acquisition_Mod == "Cuvette")
             {
-                this.m_isBlankDone = flag2;
+                this.m_isBlankDone = scanOk;
                 this.m_blankTime = DateTime.Now;
                 // Cuvette blanks are kept per cuvette size, keyed by convertTo_10mm, so changing
                 // size restores that size's own blank and blank time.
@@ -1348,8 +1348,8 @@ namespace Q9000.Forms
             // A demo system with no remaining measurements refuses to scan.
             if (Global.isDemoSystem && Global.numberMeasurements <= 0)
             {
-                string str = "An unexpected error has occurred.\r\rPlease contact your service representative for assistance.";
-                frmMessageBox.ShowDlg(str, "Error Code: 1050", MsgBoxBtns.OK, MsgBoxIcon.Error);
+                string message = "An unexpected error has occurred.\r\rPlease contact your service representative for assistance.";
+                frmMessageBox.ShowDlg(message, "Error Code: 1050", MsgBoxBtns.OK, MsgBoxIcon.Error);
                 if (!Global.isAutoMeasurement_On)
                     this.picMeasure.Image = Resources.KeyboardBigBtn;
             }
@@ -1373,17 +1373,17 @@ namespace Q9000.Forms
                         return;
                     if (Global.useArchivedCurve)
                     {
-                        bool flag = false;
-                        float num1 = Convert.ToSingle(this.gridStandards.Rows[8].Cells[1].Value);
+                        bool concentrationExists = false;
+                        float calibrationConcentration = Convert.ToSingle(this.gridStandards.Rows[8].Cells[1].Value);
                         for (int index1 = 0; index1 < 8; ++index1)
                         {
-                            if (num1 == Convert.ToSingle(this.gridStandards.Rows[index1].Cells[1].Value))
+                            if (calibrationConcentration == Convert.ToSingle(this.gridStandards.Rows[index1].Cells[1].Value))
                             {
-                                flag = true;
+                                concentrationExists = true;
                                 break;
                             }
                         }
-                        if (!flag)
+                        if (!concentrationExists)
                         {
                             frmMessageBox.ShowDlg("The concentration value should be the existing value in the table.", "Concentration Error", MsgBoxBtns.OK, MsgBoxIcon.Error);
                             return;
@@ -1414,21 +1414,21 @@ namespace Q9000.Forms
                 this.lblAbsorbance_Std.Text = "";
                 this.txtAbsorbance.Text = "";
                 this.txtConcentration.Text = "";
-                bool flag1 = false;
-                double num3 = 0.0;
-                double num4 = 1.0;
-                double num5 = 1.0;
+                bool scanOk = false;
+                double correctedAbsorbance = 0.0;
+                double adjustment = 1.0;
+                double factor = 1.0;
                 Global.archiveCurve.Acquisition_Date = DateTime.Now;
                 Global.myCurveArray = new double[Global.archiveCurve.DataSize];
-                string empty1 = string.Empty;
-                // num4 is the instrument's CCE adjustment for the path in use. num5 is the factor
-                // that scales that path to 10 mm, i.e. 10 divided by the path in mm.
+                string scanLabel = string.Empty;
+                // adjustment is the instrument's CCE adjustment for the path in use. factor is the
+                // factor that scales that path to 10 mm, i.e. 10 divided by the path in mm.
                 if (Global.archiveCurve.Acquisition_Mod == "Cuvette")
                 {
-                    num4 = Global.controlParameter.CCECuvette;
+                    adjustment = Global.controlParameter.CCECuvette;
                     // convertTo_10mm is 1, 2, 5 or 10 for 10, 5, 2 or 1 mm cuvettes, so it doubles
                     // as the path factor (a 2 mm cuvette × 5 = 10 mm).
-                    num5 = Global.convertTo_10mm;
+                    factor = Global.convertTo_10mm;
                     switch (Global.convertTo_10mm)
                     {
                         case 1:
@@ -1444,16 +1444,16 @@ namespace Q9000.Forms
                             Global.tempDataBlank = this.m_BlankDataCuvette1mm;
                             break;
                     }
-                    empty1 = "Scan - Cuvette";
+                    scanLabel = "Scan - Cuvette";
                     this.m_recommendation = "The concentration is reaching to the limited.";
                 }
                 else if (Global.archiveCurve.Acquisition_Mod == "High Concentration")
                 {
-                    num4 = Global.controlParameter.CCE005mm;
+                    adjustment = Global.controlParameter.CCE005mm;
                     // 10 mm / 0.05 mm = 200.
-                    num5 = Global.FACTOR10MM_005MM;
+                    factor = Global.FACTOR10MM_005MM;
                     Global.tempDataBlank = this.m_BlankDataHigh;
-                    empty1 = "Scan - 0.05 mm";
+                    scanLabel = "Scan - 0.05 mm";
                     this.m_recommendation = "The concentration is below the lower limit, ";
                     this.m_recommendation += "please using the Normal mode and making measurement again.";
                 }
@@ -1463,42 +1463,42 @@ namespace Q9000.Forms
                     {
                         if (Global.controlParameter.FixedOpticPath == 0.5)
                         {
-                            num4 = Global.controlParameter.CCE05mm;
+                            adjustment = Global.controlParameter.CCE05mm;
                             // 10 mm / 0.5 mm = 20.
-                            num5 = Global.FACTOR10MM_05MM;
+                            factor = Global.FACTOR10MM_05MM;
                             Global.tempDataBlank = this.m_BlankDataNormal05;
-                            empty1 = "Scan - 0.5 mm";
+                            scanLabel = "Scan - 0.5 mm";
                         }
                         else
                         {
-                            num4 = Global.controlParameter.CCE02mm;
+                            adjustment = Global.controlParameter.CCE02mm;
                             // 10 mm / 0.25 mm = 40.
-                            num5 = Global.FACTOR10MM_02MM;
+                            factor = Global.FACTOR10MM_02MM;
                             Global.tempDataBlank = this.m_BlankDataNormal02;
-                            empty1 = "Scan - 0.25 mm";
+                            scanLabel = "Scan - 0.25 mm";
                         }
                     }
                     else
                     {
                         if (Global.controlParameter.isAutoPathMode && Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                         {
-                            num4 = Global.controlParameter.CCE05mm;
-                            num5 = Global.FACTOR10MM_05MM;
+                            adjustment = Global.controlParameter.CCE05mm;
+                            factor = Global.FACTOR10MM_05MM;
                             Global.tempDataBlank = this.m_BlankDataNormal05;
-                            empty1 = "Scan - 0.5 mm";
+                            scanLabel = "Scan - 0.5 mm";
                         }
                         else
                         {
-                            num4 = Global.controlParameter.CCE02mm;
-                            num5 = Global.FACTOR10MM_02MM;
+                            adjustment = Global.controlParameter.CCE02mm;
+                            factor = Global.FACTOR10MM_02MM;
                             Global.tempDataBlank = this.m_BlankDataNormal02;
-                            empty1 = "Scan - 0.25 mm";
+                            scanLabel = "Scan - 0.25 mm";
                         }
                         this.m_recommendation = "The concentration is reaching to the limited of normal mode, ";
                         this.m_recommendation += "please using the High Concentration mode and making measurement again.";
                     }
                 }
-                Functions.LOG(empty1, "_adjustment = " + num4.ToString() + "; _factor = " + num5.ToString());
+                Functions.LOG(scanLabel, "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
                 this.lblAction.Text = "Collecting Data ...";
                 this.lblScanType.Text = "Measure Scan";
                 this.lblScanType.Left = 10;
@@ -1508,79 +1508,79 @@ namespace Q9000.Forms
                 Application.DoEvents();
                 if (Global.isAutoMeasurement_On)
                     Thread.Sleep(500);
-                flag1 = Functions.DataScan_Measure(Global.MEASURE_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
-                if (!flag1)
+                scanOk = Functions.DataScan_Measure(Global.MEASURE_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                if (!scanOk)
                 {
-                    string str2 = "Failed on data collection.";
-                    Functions.LOG("Error Code: 3008", str2);
-                    frmMessageBox.ShowDlg(str2, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                    string message = "Failed on data collection.";
+                    Functions.LOG("Error Code: 3008", message);
+                    frmMessageBox.ShowDlg(message, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                 }
                 else if (Global.archiveCurve.Acquisition_Mod == "Normal" && Global.controlParameter.isAutoPathMode)
                 {
                     // Auto-path switching applies only in Normal mode. It judges the first scan at
                     // the assay wavelength and may move to another path and scan again.
                     int indexOfWavelength = Functions.WavelengthToPixel(Global.waveBasedOn);
-                    bool flag2 = false;
+                    bool pathChanged = false;
                     // The threshold value is absorbance × CCE adjustment only, without the path
                     // factor, so it is on the scale of the path just measured rather than the 10
                     // mm scale.
-                    double num2 = Global.tempDataAbsorbance[indexOfWavelength] * num4;
+                    double pathAbsorbance = Global.tempDataAbsorbance[indexOfWavelength] * adjustment;
                     Functions.LOG("AutoPathMode", Global.controlParameter.autoPathModeType.ToString() + " (0 = OFF ; 1 = 0.5 and 0.25 ; 2 = 0.25 and 0.05 ; 3 = 0.5, 0.25, 0.05)");
                     Functions.LOG("Measure data collected at", this.m_currentPath_Micro);
-                    Functions.LOG("_absorbance", num2.ToString("0.00") + " (0.5 mm < " + Global.MAX_ABSORBANCE_05MM.ToString() + " ; " + Global.MIN_ABSORBANCE_025MM.ToString() + " < 0.25 mm < " + Global.MAX_ABSORBANCE_025MM.ToString() + ")");
+                    Functions.LOG("_absorbance", pathAbsorbance.ToString("0.00") + " (0.5 mm < " + Global.MAX_ABSORBANCE_05MM.ToString() + " ; " + Global.MIN_ABSORBANCE_025MM.ToString() + " < 0.25 mm < " + Global.MAX_ABSORBANCE_025MM.ToString() + ")");
                     // Mode 1 (0.5 and 0.25 mm): above 1.2 at 0.5 mm the sample is rescanned at
                     // 0.25 mm. Modes 2 and 3: above 1.5 go to 0.05 mm. Mode 3 only: 0.6 or less
                     // goes to 0.5 mm, e.g. 0.45 at 0.25 mm is rescanned at 0.5 mm with factor 20.
                     var keptBlank = Global.tempDataBlank;
-                    double keptAdjustment = num4;
-                    double keptFactor = num5;
+                    double keptAdjustment = adjustment;
+                    double keptFactor = factor;
                     if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                     {
                         // The float threshold is widened to double here, so it matches the value
                         // written to the log above. MIN_ABSORBANCE_025MM below is widened the same
                         // way.
-                        if (num2 > Global.MAX_ABSORBANCE_05MM)
+                        if (pathAbsorbance > Global.MAX_ABSORBANCE_05MM)
                         {
-                            flag2 = Functions.MoveTo(Global.GOTO_025, false);
+                            pathChanged = Functions.MoveTo(Global.GOTO_025, false);
                             Global.tempDataBlank = this.m_BlankDataNormal02;
-                            num4 = Global.controlParameter.CCE02mm;
-                            num5 = Global.FACTOR10MM_02MM;
-                            Functions.LOG("New Scan - 0.25 mm", "_adjustment = " + num4.ToString() + "; _factor = " + num5.ToString());
+                            adjustment = Global.controlParameter.CCE02mm;
+                            factor = Global.FACTOR10MM_02MM;
+                            Functions.LOG("New Scan - 0.25 mm", "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
                         }
                     }
-                    else if (num2 > Global.MAX_ABSORBANCE_025MM)
+                    else if (pathAbsorbance > Global.MAX_ABSORBANCE_025MM)
                     {
-                        flag2 = Functions.MoveTo(Global.GOTO_005, false);
+                        pathChanged = Functions.MoveTo(Global.GOTO_005, false);
                         Global.tempDataBlank = this.m_BlankDataHigh;
-                        num4 = Global.controlParameter.CCE005mm;
-                        num5 = Global.FACTOR10MM_005MM;
-                        Functions.LOG("New Scan - 0.05 mm", "_adjustment = " + num4.ToString() + "; _factor = " + num5.ToString());
+                        adjustment = Global.controlParameter.CCE005mm;
+                        factor = Global.FACTOR10MM_005MM;
+                        Functions.LOG("New Scan - 0.05 mm", "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
                     }
-                    else if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005 && num2 <= Global.MIN_ABSORBANCE_025MM)
+                    else if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005 && pathAbsorbance <= Global.MIN_ABSORBANCE_025MM)
                     {
-                        flag2 = Functions.MoveTo(Global.GOTO_05, false);
+                        pathChanged = Functions.MoveTo(Global.GOTO_05, false);
                         Global.tempDataBlank = this.m_BlankDataNormal05;
-                        num4 = Global.controlParameter.CCE05mm;
-                        num5 = Global.FACTOR10MM_05MM;
-                        Functions.LOG("New Scan - 0.5 mm", "_adjustment = " + num4.ToString() + "; _factor = " + num5.ToString());
+                        adjustment = Global.controlParameter.CCE05mm;
+                        factor = Global.FACTOR10MM_05MM;
+                        Functions.LOG("New Scan - 0.5 mm", "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
                     }
-                    // flag2 is set only when a move was requested and succeeded. On a rescan,
+                    // pathChanged is set only when a move was requested and succeeded. On a rescan,
                     // blank, adjustment and factor have already been switched to the new path, so
                     // the processing below uses them; without one they are put back.
-                    if (!flag2)
+                    if (!pathChanged)
                     {
                         Global.tempDataBlank = keptBlank;
-                        num4 = keptAdjustment;
-                        num5 = keptFactor;
+                        adjustment = keptAdjustment;
+                        factor = keptFactor;
                     }
-                    if (flag2)
+                    if (pathChanged)
                     {
-                        flag1 = Functions.DataScan_Measure(Global.MEASURE_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
-                        if (!flag1)
+                        scanOk = Functions.DataScan_Measure(Global.MEASURE_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                        if (!scanOk)
                         {
-                            string str2 = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
-                            Functions.LOG("Error Code: 3008", str2);
-                            frmMessageBox.ShowDlg(str2, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                            string message = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
+                            Functions.LOG("Error Code: 3008", message);
+                            frmMessageBox.ShowDlg(message, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                         }
                         // After a rescan the carriage always returns to the mode's home path, so
                         // the next measurement starts from the default path whether or not the
@@ -1610,7 +1610,7 @@ namespace Q9000.Forms
                 }
                 else
                 {
-                    if (flag1)
+                    if (scanOk)
                     {
                         ++this.m_numberRecords;
                         // Each successful demo measurement uses up one count, and the remaining
@@ -1618,35 +1618,35 @@ namespace Q9000.Forms
                         if (Global.isDemoSystem)
                         {
                             --Global.numberMeasurements;
-                            string str2 = Global.archiveDrive + "System\\looper.dat";
-                            FileStream output = new FileStream(str2, FileMode.OpenOrCreate);
+                            string looperPath = Global.archiveDrive + "System\\looper.dat";
+                            FileStream output = new FileStream(looperPath, FileMode.OpenOrCreate);
                             BinaryWriter writer = new BinaryWriter(output);
                             writer.Write(Global.numberMeasurements);
                             writer.Close();
                             output.Close();
                         }
                         this.lblStatus_Records.Text = "Records :  " + this.m_numberRecords.ToString();
-                        string str3 = "_adjustment = " + num4.ToString() + "; _factor = " + num5.ToString();
-                        Functions.LOG("Measure", str3);
+                        string logDetail = "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString();
+                        Functions.LOG("Measure", logDetail);
                         // The absorbance at the baseline wavelength (m_baseLine, 720 nm unless
                         // changed) is subtracted from every pixel. Offsets shared across the
                         // spectrum therefore cancel, and the baseline wavelength itself reads 0.
                         int indexOfWavelength = Functions.WavelengthToPixel(this.m_baseLine);
-                        double num1 = Global.tempDataAbsorbance[indexOfWavelength];
+                        double baselineAbsorbance = Global.tempDataAbsorbance[indexOfWavelength];
                         for (int index = 0; index < Global.archiveCurve.DataSize; ++index)
                         {
-                            num3 = Global.tempDataAbsorbance[index] - num1;
+                            correctedAbsorbance = Global.tempDataAbsorbance[index] - baselineAbsorbance;
                             // Each pixel becomes (absorbance − baseline absorbance) × CCE
                             // adjustment × path factor, which gives a 10 mm equivalent. For
                             // example, 0.30 at a 0.25 mm path with a 0.02 baseline and an
                             // adjustment of 1.0 gives (0.30 − 0.02) × 1.0 × 40 = 11.2.
-                            double num2 = num3 * (num4 * num5);
+                            double absorbance10mm = correctedAbsorbance * (adjustment * factor);
                             // The y-axis full scale only ever grows here, and only for pixels
                             // inside the displayed wavelength window. Convert.ToInt32 rounds to
                             // the nearest integer, so a peak of 11.2 raises the scale to 12.
-                            if ((this.m_absorbance < num2) && Functions.PixelToWavelength(index) >= Global.myWindow.MinWave && Functions.PixelToWavelength(index) <= Global.myWindow.MaxWave)
-                                this.m_absorbance = Convert.ToInt32(num2) + 1;
-                            Global.myCurveArray[index] = num2;
+                            if ((this.m_absorbance < absorbance10mm) && Functions.PixelToWavelength(index) >= Global.myWindow.MinWave && Functions.PixelToWavelength(index) <= Global.myWindow.MaxWave)
+                                this.m_absorbance = Convert.ToInt32(absorbance10mm) + 1;
+                            Global.myCurveArray[index] = absorbance10mm;
                         }
                         Global.archiveCurve.Data_1 = Global.myCurveArray;
                         if (!Global.isStandardMod)
@@ -1667,10 +1667,10 @@ namespace Q9000.Forms
                             }
                             catch (Exception ex)
                             {
-                                string str4 = "Error Code: 8002";
-                                string str5 = ex.Message + "\t m_numberRecords = " + this.m_numberRecords.ToString() + "\t DictionaryCount = " + Global.curveDictionary.Count.ToString();
-                                Functions.LOG(str4, str5);
-                                frmMessageBox.ShowDlg(ex.Message, str4, MsgBoxBtns.OK, MsgBoxIcon.Information);
+                                string errorCode = "Error Code: 8002";
+                                string errorDetail = ex.Message + "\t m_numberRecords = " + this.m_numberRecords.ToString() + "\t DictionaryCount = " + Global.curveDictionary.Count.ToString();
+                                Functions.LOG(errorCode, errorDetail);
+                                frmMessageBox.ShowDlg(ex.Message, errorCode, MsgBoxBtns.OK, MsgBoxIcon.Information);
                             }
                         }
                         // The automatic axis scale is clamped to 5..500, while the manual arrows
@@ -1768,26 +1768,26 @@ namespace Q9000.Forms
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
             Functions.LOG(Global.nameCurrentMethod);
-            double num1 = Math.Round(Global.curveDictionary[iCount].Data_1[Functions.WavelengthToPixel(Global.waveBasedOn)], 3);
-            double num2 = num1 - Global.regressionIntercept;
+            double absorbance = Math.Round(Global.curveDictionary[iCount].Data_1[Functions.WavelengthToPixel(Global.waveBasedOn)], 3);
+            double netAbsorbance = absorbance - Global.regressionIntercept;
             // The sample concentration inverts the fitted line: (abs − intercept) / slope. For
             // example, (12.5 − 0.5) / 0.024 = 500.
-            double num3 = num2 / Global.regressionSlope;
-            string str = this.txtSampleID.Text + " -" + this.txtIDNumber.Text;
+            double concentration = netAbsorbance / Global.regressionSlope;
+            string sampleName = this.txtSampleID.Text + " -" + this.txtIDNumber.Text;
             // The newest sample is inserted at the top, so row 0 is always the latest record.
             this.gridSamples.Rows.Insert(0);
             this.gridSamples.Enabled = true;
-            this.gridSamples.Rows[0].Cells[0].Value = str;
+            this.gridSamples.Rows[0].Cells[0].Value = sampleName;
             this.gridSamples.Rows[0].Cells[1].Value = this.m_numberRecords;
-            this.gridSamples.Rows[0].Cells[2].Value = Math.Round(num1, 3);
-            this.gridSamples.Rows[0].Cells[3].Value = Math.Round(num3, 3);
+            this.gridSamples.Rows[0].Cells[2].Value = Math.Round(absorbance, 3);
+            this.gridSamples.Rows[0].Cells[3].Value = Math.Round(concentration, 3);
             this.gridSamples.Columns[3].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             // The grid starts with four blank rows. They are trimmed from the bottom until seven
             // records exist, so the grid always shows at least seven rows.
             while (this.gridSamples.RowCount > 7 && this.m_numberRecords < 7)
                 this.gridSamples.Rows.RemoveAt(this.gridSamples.RowCount - 1);
-            this.txtAbsorbance.Text = Math.Round(num1, 3).ToString();
-            this.txtConcentration.Text = Math.Round(num3, 3).ToString();
+            this.txtAbsorbance.Text = Math.Round(absorbance, 3).ToString();
+            this.txtConcentration.Text = Math.Round(concentration, 3).ToString();
             // Each new record scrolls the grid back to the top, where it was inserted.
             this.m_indexFirstRow = 0;
             this.gridSamples.FirstDisplayedScrollingRowIndex = this.m_indexFirstRow;
@@ -1815,15 +1815,15 @@ namespace Q9000.Forms
             this.m_showRecommendation = false;
             if (Global.archiveCurve.Acquisition_Mod == "Normal")
             {
-                if (num1 < 60.0)
+                if (absorbance < 60.0)
                     return;
             }
             else if (Global.archiveCurve.Acquisition_Mod == "High Concentration")
             {
-                if (num1 >= 60.0)
+                if (absorbance >= 60.0)
                     return;
             }
-            else if (Global.archiveCurve.Acquisition_Mod != "Cuvette" || num1 < 1.5 * Global.convertTo_10mm)
+            else if (Global.archiveCurve.Acquisition_Mod != "Cuvette" || absorbance < 1.5 * Global.convertTo_10mm)
                 return;
             this.m_showRecommendation = true;
         }
@@ -1832,28 +1832,28 @@ namespace Q9000.Forms
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
             Functions.LOG(Global.nameCurrentMethod);
-            double num1 = Math.Round(Global.myCurveArray[Functions.WavelengthToPixel(Global.waveBasedOn)], 3);
-            this.lblAbsorbance_Std.Text = num1.ToString();
+            double absorbanceSum = Math.Round(Global.myCurveArray[Functions.WavelengthToPixel(Global.waveBasedOn)], 3);
+            this.lblAbsorbance_Std.Text = absorbanceSum.ToString();
             // The new reading goes into replicate slot iCount (1..5); m_numberRecords was
             // incremented before this call. Slot 0 holds the average.
-            Global.regression_OpticalDensity[this.m_indexSelectedRow, iCount] = num1;
+            Global.regression_OpticalDensity[this.m_indexSelectedRow, iCount] = absorbanceSum;
             Global.regression_availableOD[this.m_indexSelectedRow, iCount] = 0;
             // Only earlier replicates whose availableOD flag is 0 are added. A flag of 1 excludes
             // that replicate from the average.
             for (int index = 1; index < iCount; ++index)
-                num1 += Global.regression_OpticalDensity[this.m_indexSelectedRow, index] * (1 - Global.regression_availableOD[this.m_indexSelectedRow, index]);
-            int num2 = 1;
+                absorbanceSum += Global.regression_OpticalDensity[this.m_indexSelectedRow, index] * (1 - Global.regression_availableOD[this.m_indexSelectedRow, index]);
+            int includedCount = 1;
             for (int index = 1; index < iCount; ++index)
-                num2 += 1 - Global.regression_availableOD[this.m_indexSelectedRow, index];
+                includedCount += 1 - Global.regression_availableOD[this.m_indexSelectedRow, index];
             // For example, readings of 0.50, 0.60 (excluded) and a new 0.52 give (0.52 + 0.50) / 2
             // = 0.51.
-            double num3 = num1 / num2;
-            Global.regression_OpticalDensity[this.m_indexSelectedRow, 0] = num3;
+            double average = absorbanceSum / includedCount;
+            Global.regression_OpticalDensity[this.m_indexSelectedRow, 0] = average;
             this.gridStandards.Rows[this.m_indexSelectedRow].Cells[2].Value = iCount;
             // A standard whose slot-0 availableOD flag is 1 shows 0 in Ave Abs and is also skipped
             // by Get_Fittings.
-            double num4 = num3 * (1 - Global.regression_availableOD[this.m_indexSelectedRow, 0]);
-            this.gridStandards.Rows[this.m_indexSelectedRow].Cells[3].Value = Math.Round(num4, 3);
+            double shownAverage = average * (1 - Global.regression_availableOD[this.m_indexSelectedRow, 0]);
+            this.gridStandards.Rows[this.m_indexSelectedRow].Cells[3].Value = Math.Round(shownAverage, 3);
             // With an archived curve, a new calibration reading rescales all loaded standards
             // before the refit.
             if (Global.useArchivedCurve)
@@ -1869,33 +1869,33 @@ namespace Q9000.Forms
         private void Adjust_Standard()
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
-            int index1 = 0;
-            double num1 = Global.regression_OpticalDensity[8, 0];
-            double num2 = 1.0;
+            int matchRow = 0;
+            double calibrationAverage = Global.regression_OpticalDensity[8, 0];
+            double scale = 1.0;
             // When the calibration average is 0 the factor stays 1 and the loaded absorbances are
             // restored unchanged.
-            if (num1 != 0.0)
+            if (calibrationAverage != 0.0)
             {
-                while (index1 < 8)
+                while (matchRow < 8)
                 {
                     // Concentrations are compared as float to match the check in
                     // DataCollection_Measure that accepted the calibration concentration.
-                    if (Convert.ToSingle(Global.regression_Concentration[index1]) != Convert.ToSingle(Global.regression_Concentration[8]))
-                        ++index1;
+                    if (Convert.ToSingle(Global.regression_Concentration[matchRow]) != Convert.ToSingle(Global.regression_Concentration[8]))
+                        ++matchRow;
                     else
                         break;
                 }
                 // Example: loaded 0.40 and measured 0.44 give (0.44 − 0.40) / 0.40 + 1 = 1.10, so
                 // a loaded 0.80 becomes 0.88.
-                num2 = num1 - Global.regression_OpticalDensity_Load[index1, 0];
-                num2 /= Global.regression_OpticalDensity_Load[index1, 0];
-                ++num2;
+                scale = calibrationAverage - Global.regression_OpticalDensity_Load[matchRow, 0];
+                scale /= Global.regression_OpticalDensity_Load[matchRow, 0];
+                ++scale;
             }
             // The loaded values in regression_OpticalDensity_Load are never changed here. Each
             // calibration scales from the original curve, not from the previous adjustment.
             for (int index2 = 0; index2 <= 7; ++index2)
             {
-                Global.regression_OpticalDensity[index2, 0] = num2 * Global.regression_OpticalDensity_Load[index2, 0];
+                Global.regression_OpticalDensity[index2, 0] = scale * Global.regression_OpticalDensity_Load[index2, 0];
                 if (Global.regression_OpticalDensity[index2, 0] != 0.0)
                     this.gridStandards.Rows[index2].Cells[3].Value = Global.regression_OpticalDensity[index2, 0].ToString("0.000");
             }
@@ -1914,9 +1914,9 @@ namespace Q9000.Forms
             // An empty cell is treated as concentration 0.
             if (this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value == null)
                 this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value = "0";
-            string str1 = this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value.ToString().Trim();
+            string concentrationText = this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value.ToString().Trim();
             string Message = "This concentration data is invalid.";
-            if (str1 == ".")
+            if (concentrationText == ".")
             {
                 frmMessageBox.ShowDlg(Message, "Invalid Data !", MsgBoxBtns.OK, MsgBoxIcon.Error);
                 this.gridStandards.EditMode = DataGridViewEditMode.EditOnKeystroke;
@@ -1928,9 +1928,9 @@ namespace Q9000.Forms
             }
             else
             {
-                float num = Convert.ToSingle(str1);
-                this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value = num;
-                Global.regression_Concentration[this.m_indexSelectedRow] = num;
+                float concentration = Convert.ToSingle(concentrationText);
+                this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value = concentration;
+                Global.regression_Concentration[this.m_indexSelectedRow] = concentration;
             }
         }
 
@@ -2150,23 +2150,23 @@ namespace Q9000.Forms
                     break;
                 case "Export Data":
                     this.TopMost = false;
-                    frmExportData frmExportData1 = new frmExportData("Data");
-                    frmExportData1.ShowDialog();
+                    frmExportData exportDialog = new frmExportData("Data");
+                    exportDialog.ShowDialog();
                     pictureBox.Image = Resources.KeyboardBigBtn;
-                    if (frmExportData1.UserSelection == "OK")
-                        this.Data_Export(frmExportData1.ExportFilePath);
+                    if (exportDialog.UserSelection == "OK")
+                        this.Data_Export(exportDialog.ExportFilePath);
                     this.TopMost = true;
                     break;
                 case "Save Screen":
                     this.TopMost = false;
-                    frmExportData frmExportData2 = new frmExportData("SaveScreen");
-                    frmExportData2.ShowDialog();
+                    frmExportData saveDialog = new frmExportData("SaveScreen");
+                    saveDialog.ShowDialog();
                     pictureBox.Image = Resources.KeyboardBigBtn;
-                    if (frmExportData2.UserSelection == "OK")
+                    if (saveDialog.UserSelection == "OK")
                     {
                         this.lblAction.Text = "This graphic has been saved.";
                         this.lblScanType.Visible = false;
-                        Functions.Screen_Capture(frmExportData2.ExportFilePath, this, this.pnlMessage);
+                        Functions.Screen_Capture(saveDialog.ExportFilePath, this, this.pnlMessage);
                     }
                     this.TopMost = true;
                     break;
@@ -2236,37 +2236,37 @@ namespace Q9000.Forms
             else if (pictureBox.Name.Contains("Measure"))
                 pictureBox.Tag = "Measure";
             SolidBrush solidBrush = new SolidBrush(Color.Black);
-            float x = e.Graphics.MeasureString(pictureBox.Tag.ToString(), font).Width;
-            float height = e.Graphics.MeasureString("Bug", font).Height;
+            float textWidth = e.Graphics.MeasureString(pictureBox.Tag.ToString(), font).Width;
+            float textHeight = e.Graphics.MeasureString("Bug", font).Height;
             if ((!this.m_isBlankDone || Global.isAutoMeasurement_On || !this.m_isAllow_Measure) && pictureBox.Tag.ToString() == "Measure" || (Global.isAutoMeasurement_On && pictureBox.Tag.ToString() == "Blank" || !this.m_isAllow_Clear && pictureBox.Tag.ToString() == "Clear Data" || (!this.m_isAllow_Delete && pictureBox.Tag.ToString() == "Delete Selected" || !this.m_isAllow_Export && pictureBox.Tag.ToString() == "Export Data" || !this.m_isAllow_ResetAll && pictureBox.Tag.ToString() == "Reset All")))
                 solidBrush = new SolidBrush(Color.Gray);
             // Labels wider than 7/8 of the button (87 px for a 100 px button) are split onto two
             // lines: the first word, then the rest.
-            if (x < pictureBox.Width * 7 / 8)
+            if (textWidth < pictureBox.Width * 7 / 8)
             {
-                float num1 = (((Control)sender).Width - x) / 2f;
-                float num2 = (pictureBox.Height - height) / 2f;
-                e.Graphics.DrawString(pictureBox.Tag.ToString(), font, solidBrush, num1, num2);
+                float left = (((Control)sender).Width - textWidth) / 2f;
+                float top = (pictureBox.Height - textHeight) / 2f;
+                e.Graphics.DrawString(pictureBox.Tag.ToString(), font, solidBrush, left, top);
             }
             else
             {
                 // The two-line branch assumes the tag contains at least one space.
-                string[] strArray = pictureBox.Tag.ToString().Split(' ');
-                float x1 = e.Graphics.MeasureString(strArray[0], font).Width;
-                float num1 = (((Control)sender).Width - x1) / 2f;
-                float num2 = (pictureBox.Height - height) / 2f - 7f;
-                e.Graphics.DrawString(strArray[0], font, solidBrush, num1, num2);
-                int length = strArray.Length;
-                string str = strArray[1];
+                string[] words = pictureBox.Tag.ToString().Split(' ');
+                float firstWidth = e.Graphics.MeasureString(words[0], font).Width;
+                float firstLeft = (((Control)sender).Width - firstWidth) / 2f;
+                float firstTop = (pictureBox.Height - textHeight) / 2f - 7f;
+                e.Graphics.DrawString(words[0], font, solidBrush, firstLeft, firstTop);
+                int length = words.Length;
+                string secondLine = words[1];
                 if (length > 2)
                 {
                     for (int index = 2; index < length; ++index)
-                        str = str + " " + strArray[index];
+                        secondLine = secondLine + " " + words[index];
                 }
-                float x2 = e.Graphics.MeasureString(str, font).Width;
-                float num3 = (((Control)sender).Width - x2) / 2f;
-                float num4 = (pictureBox.Height - num2) / 2f;
-                e.Graphics.DrawString(str, font, solidBrush, num3, num4);
+                float secondWidth = e.Graphics.MeasureString(secondLine, font).Width;
+                float secondLeft = (((Control)sender).Width - secondWidth) / 2f;
+                float secondTop = (pictureBox.Height - firstTop) / 2f;
+                e.Graphics.DrawString(secondLine, font, solidBrush, secondLeft, secondTop);
             }
         }
 
@@ -2420,8 +2420,8 @@ namespace Q9000.Forms
         /// </summary>
         private void tmrThermalMonitor_Tick(object sender, EventArgs e)
         {
-            string str = Functions.Elapse(this.m_HeatingTime);
-            this.lblAction.Text = "Heating cuvette, Please wait ... ( " + str + " )";
+            string elapsed = Functions.Elapse(this.m_HeatingTime);
+            this.lblAction.Text = "Heating cuvette, Please wait ... ( " + elapsed + " )";
             this.pnlMessage.Visible = true;
             if (!Global.COMM.Status.Contains("HOT"))
                 return;
@@ -2468,8 +2468,8 @@ namespace Q9000.Forms
                         }
                         else
                         {
-                            int num1 = Convert.ToInt16(this.txtBaseLine.Text);
-                            if (num1 < Global.myWindow.MinWave || num1 > Global.myWindow.MaxWave)
+                            int baseline = Convert.ToInt16(this.txtBaseLine.Text);
+                            if (baseline < Global.myWindow.MinWave || baseline > Global.myWindow.MaxWave)
                             {
                                 frmMessageBox.ShowDlg(this.m_msgBaseline, "Invalid Baseline !", MsgBoxBtns.OK, MsgBoxIcon.Error);
                             }
@@ -2530,9 +2530,9 @@ namespace Q9000.Forms
             // Mono's grid ends an edit at every touch, so this also runs for the Name column.
             if (columnIndex != 1)
                 return;
-            double num1 = Global.regression_OpticalDensity[rowIndex, 0];
-            double num2 = Convert.ToDouble(this.gridStandards.CurrentCell.Value);
-            if (rowIndex != 0 && num1 != 0.0 && num2 == 0.0)
+            double averageAbsorbance = Global.regression_OpticalDensity[rowIndex, 0];
+            double concentration = Convert.ToDouble(this.gridStandards.CurrentCell.Value);
+            if (rowIndex != 0 && averageAbsorbance != 0.0 && concentration == 0.0)
             {
                 frmMessageBox.ShowDlg("This concentration value could not be 0 .", "Invalid Concentration !", MsgBoxBtns.OK, MsgBoxIcon.Error);
                 this.gridStandards.Rows[rowIndex].Cells[columnIndex].Value = Global.regression_Concentration[rowIndex].ToString();
@@ -2543,9 +2543,9 @@ namespace Q9000.Forms
             {
                 for (int index = 0; index < 8; ++index)
                 {
-                    if (index != rowIndex && num2 != 0.0 && Global.regression_Concentration[index] == num2)
+                    if (index != rowIndex && concentration != 0.0 && Global.regression_Concentration[index] == concentration)
                     {
-                        frmMessageBox.ShowDlg("This concentration value (" + num2.ToString() + ") is already in used .", "Invalid Concentration !", MsgBoxBtns.OK, MsgBoxIcon.Error);
+                        frmMessageBox.ShowDlg("This concentration value (" + concentration.ToString() + ") is already in used .", "Invalid Concentration !", MsgBoxBtns.OK, MsgBoxIcon.Error);
                         this.gridStandards.Rows[rowIndex].Cells[columnIndex].Value = Global.regression_Concentration[rowIndex].ToString();
                         if (!this.m_isBaseline)
                             this.Keyboard_Digital.Visible = false;
@@ -2554,7 +2554,7 @@ namespace Q9000.Forms
                 }
                 Global.regression_Concentration[rowIndex] = Convert.ToDouble(this.gridStandards.Rows[rowIndex].Cells[columnIndex].Value);
                 // A zero concentration is stored but does not trigger a refit.
-                if (num2 == 0.0)
+                if (concentration == 0.0)
                     return;
                 this.Get_Fittings(Global.curveType);
                 this.lblRsquared.Text = Global.regressionCoefficient.ToString("0.000");
@@ -2607,22 +2607,22 @@ namespace Q9000.Forms
             Functions.LOG(Global.nameCurrentMethod);
             double[] x = new double[8];
             double[] y = new double[8];
-            int num = 0;
+            int points = 0;
             for (int index = 0; index < 8; ++index)
             {
                 if (Global.regression_OpticalDensity[index, 0] != 0.0 && Global.regression_availableOD[index, 0] != 1)
                 {
-                    x[num] = Global.regression_Concentration[index];
-                    y[num] = Global.regression_OpticalDensity[index, 0];
-                    ++num;
+                    x[points] = Global.regression_Concentration[index];
+                    y[points] = Global.regression_OpticalDensity[index, 0];
+                    ++points;
                 }
             }
             // With no usable points the previous slope, intercept and R² are left untouched.
-            if (num == 0)
+            if (points == 0)
                 return;
             // regressionPoints is replaced by the count the fitting returns, overriding any count
             // set by the caller.
-            Global.regressionPoints = Global.myFitting.Fitting_Contents(fit, num, x, y, ref Global.regressionIntercept, ref Global.regressionSlope, ref Global.regressionCoefficient);
+            Global.regressionPoints = Global.myFitting.Fitting_Contents(fit, points, x, y, ref Global.regressionIntercept, ref Global.regressionSlope, ref Global.regressionCoefficient);
         }
 
         /// <summary>
@@ -2646,8 +2646,8 @@ namespace Q9000.Forms
             }
             else
             {
-                int num1 = Convert.ToInt16(this.txtBaseLine.Text);
-                if (num1 < Global.myWindow.MinWave || num1 > Global.myWindow.MaxWave)
+                int baseline = Convert.ToInt16(this.txtBaseLine.Text);
+                if (baseline < Global.myWindow.MinWave || baseline > Global.myWindow.MaxWave)
                 {
                     frmMessageBox.ShowDlg(msg, "Invalid Baseline !", MsgBoxBtns.OK, MsgBoxIcon.Error);
                     this.txtBaseLine.Text = this.m_baseLine.ToString();
@@ -2655,7 +2655,7 @@ namespace Q9000.Forms
                 }
                 else
                 {
-                    this.m_baseLine = num1;
+                    this.m_baseLine = baseline;
                     this.m_isBaseline = false;
                 }
             }
