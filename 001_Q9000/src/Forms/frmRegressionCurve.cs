@@ -879,7 +879,7 @@ namespace Q9000.Forms
             else if (picBox.Name == picUp_Abs.Name)
             {
                 // Max value of absorbace is 500
-                if (m_maxAbsorbance == 500) return;
+                if (m_maxAbsorbance == Global.MAX_ABSORBANCE_DISPLAY) return;
                 picBox.Image = Q9000.Properties.Resources.arrayUp_actived;
             }
         }
@@ -897,7 +897,7 @@ namespace Q9000.Forms
             else if (picBox.Name == picUp_Abs.Name)
             {
                 // Max value of absorbace is 500
-                if (m_maxAbsorbance == 500) return;
+                if (m_maxAbsorbance == Global.MAX_ABSORBANCE_DISPLAY) return;
                 picBox.Image = Q9000.Properties.Resources.arrayUp_disabled;
                 m_maxAbsorbance += 1;
             }
@@ -1319,7 +1319,7 @@ namespace Q9000.Forms
                 yy1 = 0;
                 xx1 = Convert.ToSingle((yy1 - Global.regressionIntercept) / Global.regressionSlope);
             }
-            else if (yy1 > 500)
+            else if (yy1 > Global.MAX_ABSORBANCE_DISPLAY)
             {
                 yy1 = m_maxAbsorbance;
                 xx1 = Convert.ToSingle((yy1 - Global.regressionIntercept) / Global.regressionSlope);
@@ -1857,7 +1857,7 @@ namespace Q9000.Forms
                 Global.regression_OpticalDensity_Load[ii, 0] = Convert.ToDouble(M.GetValue(ii + 2, 1));
             }
 
-            Global.curveType = 2011;                             // Load standard data does not retain the type of curve fitting
+            Global.curveType = Global.FIT_LINEAR;                // Load standard data does not retain the type of curve fitting
             Get_Fittings(Global.curveType);
             // Set after fitting and before the last grid setup, so that setup uses the archived
             // row heights.
