@@ -1193,7 +1193,7 @@ namespace Q9000.Forms
                     }
                 X = e.Graphics.MeasureString(SS, ft).Width;
                 X = (((PictureBox)sender).Width - X) / 2; // Centralize the text in standard button widtdh
-                Y = (picButton.Height - Y) / 2 + 0;
+                Y = (picButton.Height - Y) / 2;
                 e.Graphics.DrawString(SS, ft, br, X, Y);
             }
         }
