@@ -359,10 +359,10 @@ namespace Q9000.Forms
         {
             if ((e.RowIndex >= 0) && (e.RowIndex < 9))
             {
-                bool dd = false;
+                bool crossOut = false;
                 if (e.ColumnIndex > 3 && Global.regression_availableOD[e.RowIndex, e.ColumnIndex-3] == 1)
                 {
-                    dd = true;
+                    crossOut = true;
                 }
                 else if (e.ColumnIndex == 1 && Global.regression_availableOD[e.RowIndex, e.ColumnIndex-1] == 1)
                 {
@@ -370,14 +370,14 @@ namespace Q9000.Forms
                     // at paint time (once: a new value repaints the cell).
                     if (!Equals(gridStandards.Rows[e.RowIndex].Cells[3].Value, 0))
                         gridStandards.Rows[e.RowIndex].Cells[3].Value = 0;
-                    dd = true;
+                    crossOut = true;
                 }
-                if (dd)
+                if (crossOut)
                 {
                     // Overidding CellPainting event for creating messily cross line in ignored data columns
 
-                    Rectangle r1;
-                    r1 = new Rectangle(e.CellBounds.X - 1, e.CellBounds.Y - 1, e.CellBounds.Width, e.CellBounds.Height);
+                    Rectangle cellRect;
+                    cellRect = new Rectangle(e.CellBounds.X - 1, e.CellBounds.Y - 1, e.CellBounds.Width, e.CellBounds.Height);
 
                     SolidBrush cellBackground = new SolidBrush(e.CellStyle.BackColor);
                     SolidBrush gridBrush = new SolidBrush(gridStandards.GridColor);
@@ -385,7 +385,7 @@ namespace Q9000.Forms
 
                     Pen gridLinePen = new Pen(gridBrush);
                     gridLinePen.Width = 0.5F;
-                    Pen linePen1 = new Pen(Color.Red);
+                    Pen crossPen = new Pen(Color.Red);
                     gridLinePen.Width = 0.5F;
 
                     // When the cell is current, the cross is drawn over the selection colours so
@@ -399,24 +399,24 @@ namespace Q9000.Forms
                     try
                     {
                         e.Graphics.FillRectangle(cellBackground, e.CellBounds);
-                        e.Graphics.DrawLine(linePen1, e.CellBounds.Left - 1, e.CellBounds.Top - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
-                        e.Graphics.DrawLine(linePen1, e.CellBounds.Left - 1, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Top - 1);
-                        e.Graphics.DrawRectangle(gridLinePen, r1);
+                        e.Graphics.DrawLine(crossPen, e.CellBounds.Left - 1, e.CellBounds.Top - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
+                        e.Graphics.DrawLine(crossPen, e.CellBounds.Left - 1, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Top - 1);
+                        e.Graphics.DrawRectangle(gridLinePen, cellRect);
 
                         if (e.Value != null)
                         {
                             // Centres the value. Example: cell width 90 and text width 30 place it
                             // (90 - 30) / 2 = 30 px from the cell's left edge minus 1.
-                            PointF PS = new PointF();
-                            PS.X = e.CellBounds.Width;
-                            PS.X = PS.X - e.Graphics.MeasureString(e.Value.ToString(), e.CellStyle.Font).Width;
-                            PS.X /= 2;
-                            PS.X = PS.X + (e.CellBounds.X - 1);
-                            PS.Y = e.CellBounds.Height;
-                            PS.Y = PS.Y - e.Graphics.MeasureString(e.Value.ToString(), e.CellStyle.Font).Height;
-                            PS.Y /= 2;
-                            PS.Y = PS.Y + (e.CellBounds.Y - 1);
-                            e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, cellforeGround, PS, StringFormat.GenericDefault);
+                            PointF textPosition = new PointF();
+                            textPosition.X = e.CellBounds.Width;
+                            textPosition.X = textPosition.X - e.Graphics.MeasureString(e.Value.ToString(), e.CellStyle.Font).Width;
+                            textPosition.X /= 2;
+                            textPosition.X = textPosition.X + (e.CellBounds.X - 1);
+                            textPosition.Y = e.CellBounds.Height;
+                            textPosition.Y = textPosition.Y - e.Graphics.MeasureString(e.Value.ToString(), e.CellStyle.Font).Height;
+                            textPosition.Y /= 2;
+                            textPosition.Y = textPosition.Y + (e.CellBounds.Y - 1);
+                            e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, cellforeGround, textPosition, StringFormat.GenericDefault);
                         }
                         // Handled stops the grid from painting the cell again over the cross.
                         e.Handled = true;
@@ -437,15 +437,15 @@ namespace Q9000.Forms
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
             
-            int ir = gridStandards.CurrentRow.Index;
-            int ic = gridStandards.CurrentCell.ColumnIndex;
+            int row = gridStandards.CurrentRow.Index;
+            int column = gridStandards.CurrentCell.ColumnIndex;
             double aveOD = 0;
 
-            if (ic > 3)          
+            if (column > 3)          
             {
                 if (Global.useArchivedCurve == false)
                 {
-                    int ii = ic - 3;
+                    int ii = column - 3;
                     if (ii < 5)
                     {
                         // Later readings shift one slot left so the row stays packed from slot 1,
@@ -453,15 +453,15 @@ namespace Q9000.Forms
                         // deleted becomes a, c, 0, 0, 0.
                         do
                         {
-                            Global.regression_availableOD[ir, ii] = Global.regression_availableOD[ir, ii + 1];
-                            Global.regression_OpticalDensity[ir, ii] = Global.regression_OpticalDensity[ir, ii + 1];
-                            gridStandards.Rows[ir].Cells[ii + m_indexFirstCell].Value = Global.regression_OpticalDensity[ir, ii];
-                            if (gridStandards.Rows[ir].Cells[ii + m_indexFirstCell].Value.ToString() == "0")
+                            Global.regression_availableOD[row, ii] = Global.regression_availableOD[row, ii + 1];
+                            Global.regression_OpticalDensity[row, ii] = Global.regression_OpticalDensity[row, ii + 1];
+                            gridStandards.Rows[row].Cells[ii + m_indexFirstCell].Value = Global.regression_OpticalDensity[row, ii];
+                            if (gridStandards.Rows[row].Cells[ii + m_indexFirstCell].Value.ToString() == "0")
                             {
-                                gridStandards.Rows[ir].Cells[ii + m_indexFirstCell].Value = "";
+                                gridStandards.Rows[row].Cells[ii + m_indexFirstCell].Value = "";
                             }
                             ii++;
-                        } while ((ii != 5) && (Global.regression_OpticalDensity[ir, ii + 1] != 0));
+                        } while ((ii != 5) && (Global.regression_OpticalDensity[row, ii + 1] != 0));
                     }
 
                     if (ii > 5)
@@ -469,19 +469,19 @@ namespace Q9000.Forms
                         ii = 5;
                     }
 
-                    Global.regression_OpticalDensity[ir, ii] = 0;
-                    Global.regression_availableOD[ir, ii] = 0;
-                    gridStandards.Rows[ir].Cells[ii + m_indexFirstCell].Value = "";
+                    Global.regression_OpticalDensity[row, ii] = 0;
+                    Global.regression_availableOD[row, ii] = 0;
+                    gridStandards.Rows[row].Cells[ii + m_indexFirstCell].Value = "";
 
                     // ii is 2 with slot 1 empty only when the single reading was deleted. The
                     // whole row is then cleared and leaves the point count.
-                    if (ii == 2 && Global.regression_OpticalDensity[ir, 1] == 0)
+                    if (ii == 2 && Global.regression_OpticalDensity[row, 1] == 0)
                     {
-                        gridStandards.Rows[ir].Cells[0].Value = false;
-                        Global.regression_OpticalDensity[ir, 0] = 0;
-                        Global.regression_availableOD[ir, 0] = 0;
-                        gridStandards.Rows[ir].Cells[2].Value = "";
-                        gridStandards.Rows[ir].Cells[3].Value = "";
+                        gridStandards.Rows[row].Cells[0].Value = false;
+                        Global.regression_OpticalDensity[row, 0] = 0;
+                        Global.regression_availableOD[row, 0] = 0;
+                        gridStandards.Rows[row].Cells[2].Value = "";
+                        gridStandards.Rows[row].Cells[3].Value = "";
                         // regressionPoints is kept in step by hand because Get_Fittings leaves it
                         // unchanged when no row is left to fit.
                         Global.regressionPoints--;
@@ -489,30 +489,30 @@ namespace Q9000.Forms
                     }
                     else
                     {
-                        aveOD = Get_Average(ir);
-                        Global.regression_OpticalDensity[ir, 0] = aveOD;
+                        aveOD = Get_Average(row);
+                        Global.regression_OpticalDensity[row, 0] = aveOD;
 
                         // A zero average with readings left means every reading is ignored. It is
                         // shown as 0 rather than blank.
                         if (aveOD == 0)
                         {
-                            if (Global.regression_OpticalDensity[ir, 1] == 0)
+                            if (Global.regression_OpticalDensity[row, 1] == 0)
                             {
-                                gridStandards.Rows[ir].Cells[3].Value = "";
+                                gridStandards.Rows[row].Cells[3].Value = "";
                                 Global.regressionPoints--;
                             }
                             else
-                                gridStandards.Rows[ir].Cells[3].Value = 0;
+                                gridStandards.Rows[row].Cells[3].Value = 0;
                         }
                         else
-                            gridStandards.Rows[ir].Cells[3].Value = aveOD.ToString("0.000");
+                            gridStandards.Rows[row].Cells[3].Value = aveOD.ToString("0.000");
 
                     }
 
                 }
                 else                              // Global.useArchivedCurve = true then gridStandards.Rows.Count = 9
                 {
-                    int ii = ic - 3;
+                    int ii = column - 3;
                     if (ii < 5)
                     {
                         do
@@ -521,13 +521,13 @@ namespace Q9000.Forms
                             // 8, and Adjust_Standard then rescales the standards from them.
                             Global.regression_availableOD[8, ii] = Global.regression_availableOD[8, ii + 1];
                             Global.regression_OpticalDensity[8, ii] = Global.regression_OpticalDensity[8, ii + 1];
-                            gridStandards.Rows[ir].Cells[ii + m_indexFirstCell].Value = Global.regression_OpticalDensity[8, ii];
-                            if (gridStandards.Rows[ir].Cells[ii + m_indexFirstCell].Value.ToString() == "0")
+                            gridStandards.Rows[row].Cells[ii + m_indexFirstCell].Value = Global.regression_OpticalDensity[8, ii];
+                            if (gridStandards.Rows[row].Cells[ii + m_indexFirstCell].Value.ToString() == "0")
                             {
-                                gridStandards.Rows[ir].Cells[ii + m_indexFirstCell].Value = "";
+                                gridStandards.Rows[row].Cells[ii + m_indexFirstCell].Value = "";
                             }
                             ii++;
-                        } while ((ii != 5) && (Global.regression_OpticalDensity[ir, ii + 1] != 0));
+                        } while ((ii != 5) && (Global.regression_OpticalDensity[row, ii + 1] != 0));
                     }
                     
                     if (ii > 5)
@@ -537,21 +537,21 @@ namespace Q9000.Forms
 
                     Global.regression_availableOD[8, ii] = 0;
                     Global.regression_OpticalDensity[8, ii] = 0F;
-                    gridStandards.Rows[ir].Cells[ii + m_indexFirstCell].Value = "";
+                    gridStandards.Rows[row].Cells[ii + m_indexFirstCell].Value = "";
 
                     Adjust_Standard();
                 }
             }
-            else if ((bool)gridStandards.Rows[ir].Cells[0].Value)             
+            else if ((bool)gridStandards.Rows[row].Cells[0].Value)             
             {
                 // Deleting a checked row clears its average and all five readings.
                 for (int ii = 0; ii <= 5; ii++)
                 {
-                    Global.regression_availableOD[ir, ii] = 0;
-                    Global.regression_OpticalDensity[ir, ii] = 0;
-                    gridStandards.Rows[ir].Cells[ii + m_indexFirstCell].Value = "";
+                    Global.regression_availableOD[row, ii] = 0;
+                    Global.regression_OpticalDensity[row, ii] = 0;
+                    gridStandards.Rows[row].Cells[ii + m_indexFirstCell].Value = "";
                 }
-                gridStandards.Rows[ir].Cells[0].Value = false;
+                gridStandards.Rows[row].Cells[0].Value = false;
                 m_isAllow_Delete = false;
                 m_isAllow_Ignore = false;
                 Global.regressionPoints--;
@@ -575,14 +575,14 @@ namespace Q9000.Forms
             }
 
             // Refreshes the button state for the cell that stays selected after the delete.
-            if (ic <= 3)
+            if (column <= 3)
             {
                 m_isAllow_Delete = false;
                 m_isAllow_Ignore = false;
             }
             else
             {
-                if (Global.regression_availableOD[ir, ic - 3] == 0)
+                if (Global.regression_availableOD[row, column - 3] == 0)
                 {
                     picIgnore.Tag = "Ignore";
                 }
@@ -590,7 +590,7 @@ namespace Q9000.Forms
                 {
                     picIgnore.Tag = "Restore";
                 }
-                if (Global.regression_OpticalDensity[ir, ic - 3] == 0)
+                if (Global.regression_OpticalDensity[row, column - 3] == 0)
                 {
                     m_isAllow_Delete = false;
                     m_isAllow_Ignore = false;
@@ -630,35 +630,35 @@ namespace Q9000.Forms
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
             if (Global.regressionPoints == 0) return;
 
-            string PN0 = Global.archiveLocation + "Export\\";
-            if (!System.IO.Directory.Exists(PN0))
+            string exportFolder = Global.archiveLocation + "Export\\";
+            if (!System.IO.Directory.Exists(exportFolder))
             {
-                System.IO.Directory.CreateDirectory(PN0);
+                System.IO.Directory.CreateDirectory(exportFolder);
             }
 
             // The file name is the form caption plus a second-resolution timestamp, as Regression
             // Curve_yyyyMMddHHmmss.csv, so exports in different seconds get separate files.
             string exportFileName = this.Text + "_" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
 
-            string PN = PN0 + exportFileName;
+            string exportPath = exportFolder + exportFileName;
             try
             {
-                System.IO.StreamWriter SW = new System.IO.StreamWriter(PN);
-                string SR = "";
+                System.IO.StreamWriter writer = new System.IO.StreamWriter(exportPath);
+                string line = "";
 
-                SR = "R-squared," + Global.regressionCoefficient.ToString("0.000");
-                SW.WriteLine(SR);
+                line = "R-squared," + Global.regressionCoefficient.ToString("0.000");
+                writer.WriteLine(line);
 
-                SR = "Intercept," + Global.regressionIntercept.ToString("0.000");
-                SW.WriteLine(SR);
+                line = "Intercept," + Global.regressionIntercept.ToString("0.000");
+                writer.WriteLine(line);
 
                 // The extra line break plus WriteLine leaves an empty line between the fit results
                 // and the data.
-                SR = "Slope," + Global.regressionSlope.ToString("0.000") + "\r\n";
-                SW.WriteLine(SR);
+                line = "Slope," + Global.regressionSlope.ToString("0.000") + "\r\n";
+                writer.WriteLine(line);
 
-                SR = "Concentration";
-                string SS = "Ave Absorbance";
+                line = "Concentration";
+                string absorbanceLine = "Ave Absorbance";
                 for (int rr = 0; rr <= 7; rr++)
                 {
                     // Only used rows are exported. Row 0 is always included, even at zero
@@ -668,19 +668,19 @@ namespace Q9000.Forms
                     {
                         if (rr == 0 || (rr > 0 && Global.regression_Concentration[rr] != 0))
                         {
-                            SR = SR + "," + Global.regression_Concentration[rr].ToString();
-                            SS = SS + "," + Global.regression_OpticalDensity[rr, 0].ToString("0.000");
+                            line = line + "," + Global.regression_Concentration[rr].ToString();
+                            absorbanceLine = absorbanceLine + "," + Global.regression_OpticalDensity[rr, 0].ToString("0.000");
                         }
                     }
                 }
-                SW.WriteLine(SR);
-                SW.WriteLine(SS);
+                writer.WriteLine(line);
+                writer.WriteLine(absorbanceLine);
 
                 // The writer is closed before Notepad opens the file so all text is on disk.
-                SW.Close();
+                writer.Close();
                 // Quoted: the name has a space.
-                System.Diagnostics.Process.Start("notepad.exe", "\"" + PN + "\"");
-                SW.Dispose();
+                System.Diagnostics.Process.Start("notepad.exe", "\"" + exportPath + "\"");
+                writer.Dispose();
             }
             catch (Exception ex)
             {
@@ -700,50 +700,50 @@ namespace Q9000.Forms
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
             
             // Acts on the cell from the last CellClick, not on the grid's current cell.
-            int ic = m_activeColumn;
-            int ir = m_activeRow;
+            int column = m_activeColumn;
+            int row = m_activeRow;
 
-            if (ic > 3)
+            if (column > 3)
             {
                 // availableOD 1 marks a value as ignored and 0 as used. Slot 0 flags the whole
                 // row.
-                if (Global.regression_availableOD[ir, ic - 3] == 0)
+                if (Global.regression_availableOD[row, column - 3] == 0)
                 {
-                    Global.regression_availableOD[ir, ic - 3] = 1;
+                    Global.regression_availableOD[row, column - 3] = 1;
                     picIgnore.Tag = "Restore";
                 }
                 else
                 {
-                    Global.regression_availableOD[ir, ic - 3] = 0;
+                    Global.regression_availableOD[row, column - 3] = 0;
                     picIgnore.Tag = "Ignore";
                 }
 
                 // The row average is recomputed from the readings still in use. If all are ignored
                 // it is 0.
-                double aveOD = Get_Average(ir);
-                Global.regression_OpticalDensity[ir, 0] = aveOD;
+                double aveOD = Get_Average(row);
+                Global.regression_OpticalDensity[row, 0] = aveOD;
                 if (aveOD == 0)
                 {
-                    gridStandards.Rows[ir].Cells[3].Value = "0";
+                    gridStandards.Rows[row].Cells[3].Value = "0";
                 }
                 else
-                    gridStandards.Rows[ir].Cells[3].Value = aveOD.ToString("0.000");
+                    gridStandards.Rows[row].Cells[3].Value = aveOD.ToString("0.000");
 
             }
-            else if ((bool)gridStandards.Rows[ir].Cells[0].Value)
+            else if ((bool)gridStandards.Rows[row].Cells[0].Value)
             {
-               // An ignored row shows 0 in Ave Absorbance while OD[ir, 0] keeps the average, so
+               // An ignored row shows 0 in Ave Absorbance while OD[row, 0] keeps the average, so
                // Restore can show it again.
-               if (Global.regression_availableOD[ir, 0] == 0)
+               if (Global.regression_availableOD[row, 0] == 0)
                 {
-                    gridStandards.Rows[ir].Cells[3].Value = "0";
-                    Global.regression_availableOD[ir, 0] = 1;
+                    gridStandards.Rows[row].Cells[3].Value = "0";
+                    Global.regression_availableOD[row, 0] = 1;
                     picIgnore.Tag = "Restore";
                 }
                 else
                 {
-                    gridStandards.Rows[ir].Cells[3].Value = Global.regression_OpticalDensity[ir, 0].ToString("0.000");
-                    Global.regression_availableOD[ir, 0] = 0;
+                    gridStandards.Rows[row].Cells[3].Value = Global.regression_OpticalDensity[row, 0].ToString("0.000");
+                    Global.regression_availableOD[row, 0] = 0;
                     picIgnore.Tag = "Ignore";
                 }
             }
@@ -833,24 +833,24 @@ namespace Q9000.Forms
                 // curve type, and rows 2 to 9 the concentration and average of standards 0 to 7.
                 // Ignored standards stay 0. Loading reads the same shape back, so both sides must
                 // keep [10, 2].
-                float[,] M = new float[10, 2];
-                M[0, 0] = modeSelection;
-                M[0, 1] = Global.proteinType;
-                M[1, 1] = Global.curveType;
+                float[,] curveData = new float[10, 2];
+                curveData[0, 0] = modeSelection;
+                curveData[0, 1] = Global.proteinType;
+                curveData[1, 1] = Global.curveType;
                 for (int ii = 0; ii < 8; ii++)
                 {
                     if (Global.regression_availableOD[ii, 0] == 0)
                     {
-                        M[ii + 2, 0] = Convert.ToSingle(Global.regression_Concentration[ii]);
-                        M[ii + 2, 1] = Convert.ToSingle(Global.regression_OpticalDensity[ii, 0]);
+                        curveData[ii + 2, 0] = Convert.ToSingle(Global.regression_Concentration[ii]);
+                        curveData[ii + 2, 1] = Convert.ToSingle(Global.regression_OpticalDensity[ii, 0]);
                     }
                 }
 
-                int DestFile = Microsoft.VisualBasic.FileSystem.FreeFile();
-                Microsoft.VisualBasic.FileSystem.FileOpen(DestFile, standardCurveFile, Microsoft.VisualBasic.OpenMode.Binary, Microsoft.VisualBasic.OpenAccess.Write, Microsoft.VisualBasic.OpenShare.LockRead, 1);
+                int fileNumber = Microsoft.VisualBasic.FileSystem.FreeFile();
+                Microsoft.VisualBasic.FileSystem.FileOpen(fileNumber, standardCurveFile, Microsoft.VisualBasic.OpenMode.Binary, Microsoft.VisualBasic.OpenAccess.Write, Microsoft.VisualBasic.OpenShare.LockRead, 1);
                 // ArrayIsDynamic false writes only the 20 values with no array descriptor. Record
                 // number -1 writes at the current position, the start of the new file.
-                Microsoft.VisualBasic.FileSystem.FilePut(DestFile, M, -1, false, false);
+                Microsoft.VisualBasic.FileSystem.FilePut(fileNumber, curveData, -1, false, false);
                 // FileClose with no argument closes every file opened through FileOpen.
                 Microsoft.VisualBasic.FileSystem.FileClose();
                 frmMessageBox.ShowDlg("Standard Curve has been archived.", "Save Data !", MsgBoxBtns.OK, MsgBoxIcon.Information);
@@ -1145,13 +1145,13 @@ namespace Q9000.Forms
         private void picButtons_Paint(object sender, PaintEventArgs e)
         {
             PictureBox picButton = (PictureBox)sender;
-            Font ft = new Font("Segoe UI", 10, FontStyle.Bold);
-            SolidBrush br = new SolidBrush(Color.Black);
+            Font font = new Font("Segoe UI", 10, FontStyle.Bold);
+            SolidBrush brush = new SolidBrush(Color.Black);
 
             float X, Y;
-            X = e.Graphics.MeasureString(picButton.Tag.ToString(), ft).Width;
+            X = e.Graphics.MeasureString(picButton.Tag.ToString(), font).Width;
             // Line height is measured on sample text with an ascender and a descender.
-            Y = e.Graphics.MeasureString("Bug", ft).Height;
+            Y = e.Graphics.MeasureString("Bug", font).Height;
 
             if ((m_isAllow_Delete == false & picButton.Tag.ToString() == "Delete") ||
                 (m_isAllow_Ignore == false & picButton.Tag.ToString() == "Ignore")  ||
@@ -1159,7 +1159,7 @@ namespace Q9000.Forms
                 (m_isAllow_Save == false & picButton.Tag.ToString() == "Save") ||
                 (Global.isAllowLoadStandardCurve == false & picButton.Tag.ToString() == "Load Standard"))
             {
-                br = new SolidBrush(Color.Gray);
+                brush = new SolidBrush(Color.Gray);
             }
 
             // Text up to 7/8 of the width goes on one line; a 100 px button gives 87 px in integer
@@ -1169,32 +1169,32 @@ namespace Q9000.Forms
             {
                 X = (((PictureBox)sender).Width - X) / 2; // Centralize the text in standard button widtdh
                 Y = (picButton.Height - Y) / 2;
-                e.Graphics.DrawString(picButton.Tag.ToString(), ft, br, X, Y);
+                e.Graphics.DrawString(picButton.Tag.ToString(), font, brush, X, Y);
             }
             else
             {
-                string[] ss;
-                ss = picButton.Tag.ToString().Split(' ');
+                string[] words;
+                words = picButton.Tag.ToString().Split(' ');
 
-                X = e.Graphics.MeasureString(ss[0], ft).Width;
+                X = e.Graphics.MeasureString(words[0], font).Width;
                 X = (((PictureBox)sender).Width - X) / 2; // Centralize the text in standard button widtdh
                 // Example: line height 19 in a 44 px button puts the first line at (44 - 19) / 2 -
                 // 7 = 5.5. Y now holds that value, so the second line lands at (44 - 5.5) / 2 =
                 // 19.25.
                 Y = (picButton.Height - Y) / 2 - 7;
-                e.Graphics.DrawString(ss[0], ft, br, X, Y);
+                e.Graphics.DrawString(words[0], font, brush, X, Y);
 
-                int cc = ss.Length;
-                string SS = ss[1];
-                if (cc > 2)
-                    for (int ii = 2; ii < cc; ii++)
+                int wordCount = words.Length;
+                string secondLine = words[1];
+                if (wordCount > 2)
+                    for (int ii = 2; ii < wordCount; ii++)
                     {
-                        SS += ' ' + ss[ii];
+                        secondLine += ' ' + words[ii];
                     }
-                X = e.Graphics.MeasureString(SS, ft).Width;
+                X = e.Graphics.MeasureString(secondLine, font).Width;
                 X = (((PictureBox)sender).Width - X) / 2; // Centralize the text in standard button widtdh
                 Y = (picButton.Height - Y) / 2;
-                e.Graphics.DrawString(SS, ft, br, X, Y);
+                e.Graphics.DrawString(secondLine, font, brush, X, Y);
             }
         }
 
@@ -1446,23 +1446,24 @@ namespace Q9000.Forms
             
             double[] xx = new double[8];
             double[] yy = new double[8];
-            int cc = 0;
+            int points = 0;
             for (int rr = 0; rr < 8; rr++)
             {
-                // Uses rows with a nonzero, non-ignored average, packed into the first cc slots.
+                // Uses rows with a nonzero, non-ignored average, packed into the first points
+                // slots.
                 if (Global.regression_OpticalDensity[rr, 0] != 0 && Global.regression_availableOD[rr,0]!=1)
                 {
-                    xx[cc] = Global.regression_Concentration[rr];
-                    yy[cc] = Global.regression_OpticalDensity[rr, 0];
-                    cc += 1;
+                    xx[points] = Global.regression_Concentration[rr];
+                    yy[points] = Global.regression_OpticalDensity[rr, 0];
+                    points += 1;
                 }
             }
             // With no usable row, the previous fit results and regressionPoints stay unchanged.
-            if (cc == 0) return;
+            if (points == 0) return;
 
             // The returned count becomes regressionPoints. Intercept, slope and R² are passed by
             // reference.
-            Global.regressionPoints = Global.myFitting.Fitting_Contents(fit, cc, xx, yy, ref Global.regressionIntercept, ref Global.regressionSlope, ref Global.regressionCoefficient);
+            Global.regressionPoints = Global.myFitting.Fitting_Contents(fit, points, xx, yy, ref Global.regressionIntercept, ref Global.regressionSlope, ref Global.regressionCoefficient);
 
         }
 
@@ -1471,10 +1472,10 @@ namespace Q9000.Forms
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
             Functions.LOG("Functions", Global.nameCurrentMethod);
 
-            float PP = 1.0025F;
+            float stretchX = 1.0025F;
             if (Global.myWindow.MaxWave < 400)
             {
-                PP = 1.001F;
+                stretchX = 1.001F;
             }
 
             Bitmap bmp = new Bitmap(Global.myWindow.Width, Global.myWindow.Height);
@@ -1484,13 +1485,13 @@ namespace Q9000.Forms
 
             gr.ResetTransform();
             gr.PageUnit = GraphicsUnit.Pixel;
-            // All line coordinates here are multiplied by PU (1000) and the 0.001 scale brings
-            // them back, so lines land on sub-pixel positions and a pen width of 2 * PU draws 2
-            // pixels.
+            // All line coordinates here are multiplied by unitsPerPixel (1000) and the 0.001 scale
+            // brings them back, so lines land on sub-pixel positions and a pen width of 2 *
+            // unitsPerPixel draws 2 pixels.
             gr.ScaleTransform(0.001f, 0.001f);       // Bmp will be displayed as stretch image
 
             float x1, x2, y1, y2;
-            Int32 PU = 1000;
+            Int32 unitsPerPixel = 1000;
             try
             {
                 Global.myWindow.DrawingWidth = Global.myWindow.Width - 2 * Global.myWindow.FrameEdge;
@@ -1511,155 +1512,155 @@ namespace Q9000.Forms
                 // = 303 px and 2.0 at 303 - 283 = 20 px.
                 Global.myWindow.ConverterY = (Global.myWindow.MarginTop + Global.myWindow.MarginBottom - Global.myWindow.DrawingHeight) / maxAbsorbance;
 
-                string S = "0.0";
+                string label = "0.0";
                 Font withFont = new Font("Gulim", 8, FontStyle.Regular);
-                Point PS = new Point();
+                Point labelPosition = new Point();
                 Pen pen = new Pen(Brushes.DeepSkyBlue);
                 pen.Width = 1;
                 pen.LineJoin = System.Drawing.Drawing2D.LineJoin.Bevel;
 
-                float intervariable = 0;
+                float tickInterval = 0;
                 // The tick interval grows with the axis maximum. Max 2 gives a tick every 0.2, max
                 // 110 every 15.
                 if (maxAbsorbance < 0.2)
                 {
-                    intervariable = (float)0.01;
+                    tickInterval = (float)0.01;
                 }
                 else if (maxAbsorbance <= 1)
                 {
-                    intervariable = (float)0.1;
+                    tickInterval = (float)0.1;
                 }
                 else if (maxAbsorbance <= 2)
                 {
-                    intervariable = (float)0.2;
+                    tickInterval = (float)0.2;
                 }
                 else if (maxAbsorbance <= 3)
                 {
-                    intervariable = (float)0.25;
+                    tickInterval = (float)0.25;
                 }
                 else if (maxAbsorbance <= 5)
                 {
-                    intervariable = (float)0.5;
+                    tickInterval = (float)0.5;
                 }
                 else if (maxAbsorbance <= 15)
                 {
-                    intervariable = 1;
+                    tickInterval = 1;
                 }
                 else if (maxAbsorbance <= 30)
                 {
-                    intervariable = 2;
+                    tickInterval = 2;
                 }
                 else if (maxAbsorbance <= 45)
                 {
-                    intervariable = 3;
+                    tickInterval = 3;
                 }
                 else if (maxAbsorbance <= 60)
                 {
-                    intervariable = 4;
+                    tickInterval = 4;
                 }
                 else if (maxAbsorbance <= 75)
                 {
-                    intervariable = 5;
+                    tickInterval = 5;
                 }
                 else if (maxAbsorbance <= 100)
                 {
-                    intervariable = (float)7.5;
+                    tickInterval = (float)7.5;
                 }
                 else if (maxAbsorbance <= 200)
                 {
-                    intervariable = 15;
+                    tickInterval = 15;
                 }
                 else if (maxAbsorbance <= 300)
                 {
-                    intervariable = 20;
+                    tickInterval = 20;
                 }
                 else
                 {
-                    intervariable = 50;
+                    tickInterval = 50;
                 }
 
 
                 int jj = 0;
-                while (jj * intervariable <= maxAbsorbance)
+                while (jj * tickInterval <= maxAbsorbance)
                 {
                     // If the next step would pass the maximum and the maximum is within interval /
                     // 2.5 of this step, the tick is moved to the maximum and labelled with it.
                     // Example: max 110, step 15. At jj = 7 the step is 105, and 110 - 105 = 5 < 6,
                     // so the top tick reads 110.0.
-                    if ((jj + 1) * intervariable > maxAbsorbance & (maxAbsorbance - jj * intervariable) < intervariable / 2.5)
+                    if ((jj + 1) * tickInterval > maxAbsorbance & (maxAbsorbance - jj * tickInterval) < tickInterval / 2.5)
                     {
-                        x1 = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 5) * PU;
+                        x1 = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 5) * unitsPerPixel;
                         y1 = maxAbsorbance * Global.myWindow.ConverterY;
                         y1 += (Global.myWindow.FrameEdge + Global.myWindow.DrawingHeight - Global.myWindow.MarginBottom);
-                        y1 *= PU;
-                        x2 = (Global.myWindow.FrameEdge + Global.myWindow.DrawingWidth) * PU;
+                        y1 *= unitsPerPixel;
+                        x2 = (Global.myWindow.FrameEdge + Global.myWindow.DrawingWidth) * unitsPerPixel;
                         y2 = y1;
-                        pen.Width = 2 * PU;
-                        x2 = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft) * PU;
+                        pen.Width = 2 * unitsPerPixel;
+                        x2 = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft) * unitsPerPixel;
                         gr.DrawLine(pen, x1, y1, x2, y2);
-                        S = maxAbsorbance.ToString("#0.0");
+                        label = maxAbsorbance.ToString("#0.0");
                     }
                     else
                     {
-                        x1 = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 5) * PU;
-                        y1 = jj * intervariable * Global.myWindow.ConverterY;
+                        x1 = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 5) * unitsPerPixel;
+                        y1 = jj * tickInterval * Global.myWindow.ConverterY;
                         y1 += (Global.myWindow.FrameEdge + Global.myWindow.DrawingHeight - Global.myWindow.MarginBottom);
-                        y1 *= PU;
-                        x2 = (Global.myWindow.FrameEdge + Global.myWindow.DrawingWidth) * PU;
+                        y1 *= unitsPerPixel;
+                        x2 = (Global.myWindow.FrameEdge + Global.myWindow.DrawingWidth) * unitsPerPixel;
                         y2 = y1;
                         if (jj == 0)
                         {
-                            pen.Width = 2 * PU;
+                            pen.Width = 2 * unitsPerPixel;
                             gr.DrawLine(pen, x1, y1, x2, y2);
                         }
                         else
                         {
-                            pen.Width = 2 * PU;
-                            x2 = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft) * PU;
+                            pen.Width = 2 * unitsPerPixel;
+                            x2 = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft) * unitsPerPixel;
                             gr.DrawLine(pen, x1, y1, x2, y2);
                         }
 
                         if (jj == 0)
                         {
-                            S = jj.ToString();
+                            label = jj.ToString();
                         }
                         else if (maxAbsorbance >= 0.2)
                         {
-                            S = (jj * intervariable).ToString("#0.0");
+                            label = (jj * tickInterval).ToString("#0.0");
                         }
                         else
                         {
-                            S = (jj * intervariable).ToString("#0.00");
+                            label = (jj * tickInterval).ToString("#0.00");
                         }
                     }
-                    PS.X = Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 8;
-                    PS.X = PS.X - (int)gr.MeasureString(S, withFont).Width;
-                    PS.Y = (int)(y1 / PU - 5);
+                    labelPosition.X = Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 8;
+                    labelPosition.X = labelPosition.X - (int)gr.MeasureString(label, withFont).Width;
+                    labelPosition.Y = (int)(y1 / unitsPerPixel - 5);
 
                     // TextRenderer draws through GDI and does not apply the 0.001 scale, so label
-                    // positions stay in plain pixels, hence y1 / PU.
-                    TextRenderer.DrawText(gr, S, withFont, PS, Color.Black);
+                    // positions stay in plain pixels, hence y1 / unitsPerPixel.
+                    TextRenderer.DrawText(gr, label, withFont, labelPosition, Color.Black);
                     jj++;
                 }
 
                 // Adds a separate tick at the maximum when the last step fell more than interval /
                 // 2.5 short of it. Example: max 115, step 15. The loop ends at 105, and 115 - 105
                 // = 10 > 6, so 115.0 is added.
-                if ((jj - 1) * intervariable < maxAbsorbance & (maxAbsorbance - Convert.ToSingle(S) > intervariable / 2.5) || jj * intervariable < maxAbsorbance)
+                if ((jj - 1) * tickInterval < maxAbsorbance & (maxAbsorbance - Convert.ToSingle(label) > tickInterval / 2.5) || jj * tickInterval < maxAbsorbance)
                 {
-                    x1 = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 5) * PU;
+                    x1 = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 5) * unitsPerPixel;
                     y1 = maxAbsorbance * Global.myWindow.ConverterY;
-                    y1 = (Global.myWindow.FrameEdge + (Global.myWindow.DrawingHeight - Global.myWindow.MarginBottom) + y1) * PU;
-                    x2 = (Global.myWindow.FrameEdge + Global.myWindow.DrawingWidth) * PU;
+                    y1 = (Global.myWindow.FrameEdge + (Global.myWindow.DrawingHeight - Global.myWindow.MarginBottom) + y1) * unitsPerPixel;
+                    x2 = (Global.myWindow.FrameEdge + Global.myWindow.DrawingWidth) * unitsPerPixel;
                     y2 = y1;
-                    x2 = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft) * PU;
-                    pen.Width = 2 * PU;
+                    x2 = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft) * unitsPerPixel;
+                    pen.Width = 2 * unitsPerPixel;
                     gr.DrawLine(pen, x1, y1, x2, y2);
-                    S = maxAbsorbance.ToString("#0.0");
-                    PS.X = Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 8;
-                    PS.X = PS.X - (int)gr.MeasureString(S, withFont).Width;
-                    PS.Y = (int)(y1 / PU - 5);
-                    TextRenderer.DrawText(gr, S, withFont, PS, Color.Black);
+                    label = maxAbsorbance.ToString("#0.0");
+                    labelPosition.X = Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 8;
+                    labelPosition.X = labelPosition.X - (int)gr.MeasureString(label, withFont).Width;
+                    labelPosition.Y = (int)(y1 / unitsPerPixel - 5);
+                    TextRenderer.DrawText(gr, label, withFont, labelPosition, Color.Black);
                 }
 
 
@@ -1676,32 +1677,32 @@ namespace Q9000.Forms
                     intwave = 10 * Math.Max(1, Convert.ToInt32(intwave / 70));
                 }
 
-                x1 = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft) * PU;
+                x1 = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft) * unitsPerPixel;
                 x2 = x1;
                 y1 = Global.myWindow.FrameEdge + Global.myWindow.DrawingHeight - Global.myWindow.MarginBottom + 5;
-                y1 *= PU;
-                y2 = Global.myWindow.FrameEdge * PU;
-                pen.Width = 2 * PU;
+                y1 *= unitsPerPixel;
+                y2 = Global.myWindow.FrameEdge * unitsPerPixel;
+                pen.Width = 2 * unitsPerPixel;
                 gr.DrawLine(pen, x1, y1, x2, y2);
 
                 int ii = 0;
-                y2 = (float)((y1 / PU - 5) * PU);
+                y2 = (float)((y1 / unitsPerPixel - 5) * unitsPerPixel);
                 while ((intwave * ii + Global.myWindow.MinWave) <= Global.myWindow.MaxWave)
                 {
-                    x1 = Global.myWindow.MinWave + intwave * ii * PP;
+                    x1 = Global.myWindow.MinWave + intwave * ii * stretchX;
                     x1 -= Global.myWindow.MinWave;
                     x1 *= Global.myWindow.ConverterX;
                     x1 += Global.myWindow.FrameEdge + Global.myWindow.MarginLeft;
-                    x1 *= PU;
+                    x1 *= unitsPerPixel;
                     x2 = x1;
-                    pen.Width = 2 * PU;
+                    pen.Width = 2 * unitsPerPixel;
                     gr.DrawLine(pen, x1, y1, x2, y2);
 
-                    S = Convert.ToString(Global.myWindow.MinWave + ii * intwave);
-                    PS.X = (int)(x1 / PU);
-                    PS.X = PS.X - (int)gr.MeasureString(S, withFont).Width / 2;
-                    PS.Y = (int)(y1 / PU + 5F);
-                    TextRenderer.DrawText(gr, S, withFont, PS, Color.Black);
+                    label = Convert.ToString(Global.myWindow.MinWave + ii * intwave);
+                    labelPosition.X = (int)(x1 / unitsPerPixel);
+                    labelPosition.X = labelPosition.X - (int)gr.MeasureString(label, withFont).Width / 2;
+                    labelPosition.Y = (int)(y1 / unitsPerPixel + 5F);
+                    TextRenderer.DrawText(gr, label, withFont, labelPosition, Color.Black);
                     ii++;
                 }
 
@@ -1711,19 +1712,19 @@ namespace Q9000.Forms
                 {
                     // With range 0 to 200 and step 30 the last tick is 180. Since 200 - 180 = 20
                     // is at least 15, a tick labelled 200 is added at the end.
-                    x1 = Global.myWindow.MaxWave * PP;
+                    x1 = Global.myWindow.MaxWave * stretchX;
                     x1 -= Global.myWindow.MinWave;
                     x1 *= Global.myWindow.ConverterX;
                     x1 += Global.myWindow.FrameEdge + Global.myWindow.MarginLeft;
-                    x1 *= PU;
+                    x1 *= unitsPerPixel;
                     x2 = x1;
-                    pen.Width = 2 * PU;
+                    pen.Width = 2 * unitsPerPixel;
                     gr.DrawLine(pen, x1, y1, x2, y2);
-                    S = Global.myWindow.MaxWave.ToString();
-                    PS.X = (int)(x1 / PU);
-                    PS.X = PS.X - (int)gr.MeasureString(S, withFont).Width / 2;
-                    PS.Y = (int)(y1 / PU + 5F);
-                    TextRenderer.DrawText(gr, S, withFont, PS, Color.Black);
+                    label = Global.myWindow.MaxWave.ToString();
+                    labelPosition.X = (int)(x1 / unitsPerPixel);
+                    labelPosition.X = labelPosition.X - (int)gr.MeasureString(label, withFont).Width / 2;
+                    labelPosition.Y = (int)(y1 / unitsPerPixel + 5F);
+                    TextRenderer.DrawText(gr, label, withFont, labelPosition, Color.Black);
                 }
 
                 pen.Dispose();
@@ -1744,8 +1745,8 @@ namespace Q9000.Forms
 
         private void Data_Load()
         {
-            string PN = Global.archiveLocation + "Standard\\";
-            if (!System.IO.Directory.Exists(PN))
+            string standardFolder = Global.archiveLocation + "Standard\\";
+            if (!System.IO.Directory.Exists(standardFolder))
             {
                 frmMessageBox.ShowDlg("There is no any archived standard files.", "Load Standard !", MsgBoxBtns.OK, MsgBoxIcon.Information);
                 picLoad.Image = Q9000.Properties.Resources.KeyboardBigBtn;
@@ -1773,7 +1774,7 @@ namespace Q9000.Forms
 
                 // Only files with the current assay suffix are offered, matching the names
                 // Data_Save writes.
-                Global.standardCurveFileNames = System.IO.Directory.GetFiles(PN, "*" + standardCurveFile + ".std");
+                Global.standardCurveFileNames = System.IO.Directory.GetFiles(standardFolder, "*" + standardCurveFile + ".std");
                 if (Global.standardCurveFileNames.Length > 0)
                 {
                     TopMost = false;
@@ -1799,21 +1800,21 @@ namespace Q9000.Forms
 
         private void Loading()
         {
-            string PN = Global.archiveLocation + "Standard\\";
+            string standardFolder = Global.archiveLocation + "Standard\\";
             // popupMenu.Tag holds the chosen file name without the .std extension.
-            string standardCurveFile = PN + Global.popupMenu.Tag.ToString() + ".std";
+            string standardCurveFile = standardFolder + Global.popupMenu.Tag.ToString() + ".std";
 
             string message = string.Empty;
 
-            int DestFile;
+            int fileNumber;
             // Declared as System.Array so it can be passed by reference to FileGet. The [10, 2]
             // shape must match Data_Save.
-            System.Array M = new float[10, 2];
+            System.Array curveData = new float[10, 2];
             try
             {
-                DestFile = Microsoft.VisualBasic.FileSystem.FreeFile();
-                Microsoft.VisualBasic.FileSystem.FileOpen(DestFile, standardCurveFile, Microsoft.VisualBasic.OpenMode.Binary, Microsoft.VisualBasic.OpenAccess.Read, Microsoft.VisualBasic.OpenShare.LockRead, -1);
-                Microsoft.VisualBasic.FileSystem.FileGet(DestFile, ref M, -1, false, false);
+                fileNumber = Microsoft.VisualBasic.FileSystem.FreeFile();
+                Microsoft.VisualBasic.FileSystem.FileOpen(fileNumber, standardCurveFile, Microsoft.VisualBasic.OpenMode.Binary, Microsoft.VisualBasic.OpenAccess.Read, Microsoft.VisualBasic.OpenShare.LockRead, -1);
+                Microsoft.VisualBasic.FileSystem.FileGet(fileNumber, ref curveData, -1, false, false);
                 Microsoft.VisualBasic.FileSystem.FileClose();
             }
             catch(Exception )
@@ -1850,11 +1851,11 @@ namespace Q9000.Forms
 
             for (int ii = 0; ii < 8; ii++)
             {
-                Global.regression_Concentration[ii] = Convert.ToDouble(M.GetValue(ii + 2, 0));
-                Global.regression_OpticalDensity[ii, 0] = Convert.ToDouble(M.GetValue(ii + 2, 1));
+                Global.regression_Concentration[ii] = Convert.ToDouble(curveData.GetValue(ii + 2, 0));
+                Global.regression_OpticalDensity[ii, 0] = Convert.ToDouble(curveData.GetValue(ii + 2, 1));
                 // The loaded averages are also kept in regression_OpticalDensity_Load as the
                 // baseline Adjust_Standard scales from.
-                Global.regression_OpticalDensity_Load[ii, 0] = Convert.ToDouble(M.GetValue(ii + 2, 1));
+                Global.regression_OpticalDensity_Load[ii, 0] = Convert.ToDouble(curveData.GetValue(ii + 2, 1));
             }
 
             Global.curveType = Global.FIT_LINEAR;                // Load standard data does not retain the type of curve fitting
