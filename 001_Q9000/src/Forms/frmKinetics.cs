@@ -1391,7 +1391,7 @@ namespace Q9000.Forms
             
             if ((int)frmMessageBox.ShowDlg("Are you sure to exit " + this.Text + " application?", "Exit", MsgBoxBtns.YesNo, MsgBoxIcon.Question) == (int)DlgResult.Yes)
             {
-                Functions.Array_CleanUp(17);
+                Functions.Array_CleanUp(Global.BLANK_SCAN);
                 this.m_kProcedure_Current = default(Global.Kinetics_Procedure);
                 Global.projectName = string.Empty;
                 e.Cancel = false;
@@ -1426,7 +1426,7 @@ namespace Q9000.Forms
                     Global.isAutoMeasurement_On = false;
                 }
 
-                if(! m_atHome) Q9000.Classes.Functions.MoveTo(1,true,this);
+                if(! m_atHome) Q9000.Classes.Functions.MoveTo(Global.GOTO_05,true,this);
 
             }
 
@@ -2265,13 +2265,13 @@ namespace Q9000.Forms
             // DoEvents lets the message panel paint before the blocking scan starts.
             Application.DoEvents();
 
-            Functions.Array_CleanUp(18);
+            Functions.Array_CleanUp(Global.MEASURE_SCAN);
             lblBlank_TimeOut.Visible = false;
 
             bool success = false;
             string sMessage = string.Empty;
 
-            success = Q9000.Classes.Functions.DataScan_Measure(17,
+            success = Q9000.Classes.Functions.DataScan_Measure(Global.BLANK_SCAN,
                     Classes.Global.lightIntegrationTime,
                     Classes.Global.BOXCAR_WIDTH,
                     Classes.Global.SCANS_TO_AVERAGE_MEASURE);
@@ -2366,7 +2366,7 @@ namespace Q9000.Forms
             Show_Wave_Indicator_OnChart();
             Show_Wave_Label_OnMonitor();
 
-            Functions.Array_CleanUp(18);
+            Functions.Array_CleanUp(Global.MEASURE_SCAN);
             m_numberRecords = 0;
             m_isScanCanceled = false;
 
