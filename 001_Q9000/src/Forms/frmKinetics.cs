@@ -1389,7 +1389,7 @@ namespace Q9000.Forms
             
             if (Global.noCommPort && ! Global.isEngineerMode) return;
             
-            if ((int)frmMessageBox.ShowDlg("Are you sure to exit " + this.Text + " application?", "Exit", MsgBoxBtns.YesNo, MsgBoxIcon.Question) == (int)DlgResult.Yes)
+            if (frmMessageBox.ShowDlg("Are you sure to exit " + this.Text + " application?", "Exit", MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.Yes)
             {
                 Functions.Array_CleanUp(Global.BLANK_SCAN);
                 this.m_kProcedure_Current = default(Global.Kinetics_Procedure);
@@ -2229,7 +2229,7 @@ namespace Q9000.Forms
             if (m_numberRecords == 0) return;
 
             m_dialogResult = frmMessageBox.ShowDlg("Are you sure you want to clear the screen?", "Warning", MsgBoxBtns.YesNo, MsgBoxIcon.Information);
-            if ((int)m_dialogResult == (int)DlgResult.Yes)
+            if (m_dialogResult == DlgResult.Yes)
             {
                 frmKinetics_Initialization();
                 Global.myCurveArray = null;
