@@ -1745,7 +1745,7 @@ namespace Q9000.Forms
 
             string strMessage = "0.0";
             Font _textFont = new Font("Gulim", 8, FontStyle.Regular);
-            Point _txtSize = new Point();
+            Point _textLocation = new Point();
 
             Pen _pen_Light2 = new Pen (Brushes.DeepSkyBlue);
             _pen_Light2.Width = 2 * _FLValue;
@@ -1789,11 +1789,11 @@ namespace Q9000.Forms
                     strMessage = (i * _stepY).ToString("#0.00");
                 }
 
-                _txtSize.X = m_frameEdge + m_marginLeft - 8;
-                _txtSize.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width);
-                _txtSize.Y = (int)(y / _FLValue - 5);
+                _textLocation.X = m_frameEdge + m_marginLeft - 8;
+                _textLocation.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width);
+                _textLocation.Y = (int)(y / _FLValue - 5);
 
-                TextRenderer.DrawText(_grph1, strMessage, _textFont, _txtSize, Color.Black);
+                TextRenderer.DrawText(_grph1, strMessage, _textFont, _textLocation, Color.Black);
 
             }
 
@@ -1814,11 +1814,11 @@ namespace Q9000.Forms
                 _grph1.DrawLine(_pen_Light2, x, y, yy, _y);
 
                 strMessage = sngMaxAbsorbance.ToString("#0.0");
-                _txtSize.X = m_frameEdge + m_marginLeft - 8;
-                _txtSize.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width);
-                _txtSize.Y = (int)(y / _FLValue - 5);
+                _textLocation.X = m_frameEdge + m_marginLeft - 8;
+                _textLocation.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width);
+                _textLocation.Y = (int)(y / _FLValue - 5);
 
-                TextRenderer.DrawText(_grph1, strMessage, _textFont, _txtSize, Color.Black);
+                TextRenderer.DrawText(_grph1, strMessage, _textFont, _textLocation, Color.Black);
 
             }
 
@@ -1855,11 +1855,11 @@ namespace Q9000.Forms
             _grph1.DrawLine(_pen_Light2, x, yy, y, _y);
 
             strMessage = Begining.ToString();
-            _txtSize.X = (int)(x / _FLValue);
-            _txtSize.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width / 2);
-            _txtSize.Y = (int)(yy / _FLValue + 5);
+            _textLocation.X = (int)(x / _FLValue);
+            _textLocation.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width / 2);
+            _textLocation.Y = (int)(yy / _FLValue + 5);
 
-            TextRenderer.DrawText(_grph1, strMessage, _textFont, _txtSize, Color.Black);
+            TextRenderer.DrawText(_grph1, strMessage, _textFont, _textLocation, Color.Black);
 
             int wavelength = Begining, m;
             _y = (float)(yy / _FLValue - 5) * _FLValue;
@@ -1878,11 +1878,11 @@ namespace Q9000.Forms
 
                 strMessage = System.Convert.ToString(wavelength + m * tmpStepX);
 
-                _txtSize.X = (int)(x / _FLValue);
-                _txtSize.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width / 2);
-                _txtSize.Y = (int)(yy / _FLValue + 5);
+                _textLocation.X = (int)(x / _FLValue);
+                _textLocation.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width / 2);
+                _textLocation.Y = (int)(yy / _FLValue + 5);
 
-                TextRenderer.DrawText(_grph1, strMessage, _textFont, _txtSize, Color.Black);
+                TextRenderer.DrawText(_grph1, strMessage, _textFont, _textLocation, Color.Black);
             }
 
             // The axis end gets its own label when the last regular tick misses it by at least
@@ -1903,11 +1903,11 @@ namespace Q9000.Forms
                     _grph1.DrawLine(_pen_Light2, x, yy, y, _y);
 
                     strMessage = Endding.ToString();
-                    _txtSize.X = (int)(x / _FLValue);
-                    _txtSize.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width / 2);
-                    _txtSize.Y = (int)(yy / _FLValue + 5);
+                    _textLocation.X = (int)(x / _FLValue);
+                    _textLocation.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width / 2);
+                    _textLocation.Y = (int)(yy / _FLValue + 5);
 
-                    TextRenderer.DrawText(_grph1, strMessage, _textFont, _txtSize, Color.Black);
+                    TextRenderer.DrawText(_grph1, strMessage, _textFont, _textLocation, Color.Black);
 
                 }
             }
@@ -1923,9 +1923,9 @@ namespace Q9000.Forms
                 strMessage = "Wavelength (nm)";
             }
 
-            _txtSize.X = Global.myWindow.Width / 2 - m_frameEdge;
-            _txtSize.Y = (int)(Global.myWindow.Height * 0.96);
-            TextRenderer.DrawText(_grph1, strMessage, _textFont, _txtSize, Color.Black);
+            _textLocation.X = Global.myWindow.Width / 2 - m_frameEdge;
+            _textLocation.Y = (int)(Global.myWindow.Height * 0.96);
+            TextRenderer.DrawText(_grph1, strMessage, _textFont, _textLocation, Color.Black);
 
             strMessage = "Absorbance (" + lblCuvetteSize.Text + ")";
             x = 5;
@@ -3940,12 +3940,12 @@ namespace Q9000.Forms
 
                 float x, y;
                 int _wavelength;
-                int _tmpWave;
+                int _tmpPixel;
 
                 for (int n = 0; n < Global.kinetics_numWavesMonitored; n++)
                 {
                     _wavelength = Global.kinetics_waveRank[n];
-                    _tmpWave = Functions.WavelengthToPixel(_wavelength);
+                    _tmpPixel = Functions.WavelengthToPixel(_wavelength);
 
                     m_curvePen.Color = Color.FromArgb((125 * (n + 1)) % 255, (55 * (n + 1)) % 255, (135 * (n + 1)) % 255);
 
@@ -3954,10 +3954,10 @@ namespace Q9000.Forms
                     y = m_frameEdge + m_marginTop + n * 20;
 
                     Font _textFont = new Font("Gulim", 12, FontStyle.Regular);
-                    Point _txtSize = new Point((int)x, (int)y);
+                    Point _textLocation = new Point((int)x, (int)y);
 
                     string strMessage = _wavelength.ToString() + " (nm)";
-                    TextRenderer.DrawText(_grph1, strMessage, _textFont, _txtSize, m_curvePen.Color);
+                    TextRenderer.DrawText(_grph1, strMessage, _textFont, _textLocation, m_curvePen.Color);
 
                     // Markers sit at the 15 s position of the time axis.
                     x = 15;
