@@ -1389,9 +1389,9 @@ namespace Q9000.Forms
             
             if (Global.noCommPort && ! Global.isEngineerMode) return;
             
-            if ((int)frmMessageBox.ShowDlg("Are you sure to exit " + this.Text + " application?", "Exit", MsgBoxBtns.YesNo, MsgBoxIcon.Question) == (int)DlgResult.Yes)
+            if (frmMessageBox.ShowDlg("Are you sure to exit " + this.Text + " application?", "Exit", MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.Yes)
             {
-                Functions.Array_CleanUp(17);
+                Functions.Array_CleanUp(Global.BLANK_SCAN);
                 this.m_kProcedure_Current = default(Global.Kinetics_Procedure);
                 Global.projectName = string.Empty;
                 e.Cancel = false;
@@ -1426,7 +1426,7 @@ namespace Q9000.Forms
                     Global.isAutoMeasurement_On = false;
                 }
 
-                if(! m_atHome) Q9000.Classes.Functions.MoveTo(1,true,this);
+                if(! m_atHome) Q9000.Classes.Functions.MoveTo(Global.GOTO_05,true,this);
 
             }
 
@@ -1745,7 +1745,7 @@ namespace Q9000.Forms
 
             string strMessage = "0.0";
             Font _textFont = new Font("Gulim", 8, FontStyle.Regular);
-            Point _txtSize = new Point();
+            Point _textLocation = new Point();
 
             Pen _pen_Light2 = new Pen (Brushes.DeepSkyBlue);
             _pen_Light2.Width = 2 * _FLValue;
@@ -1789,11 +1789,11 @@ namespace Q9000.Forms
                     strMessage = (i * _stepY).ToString("#0.00");
                 }
 
-                _txtSize.X = m_frameEdge + m_marginLeft - 8;
-                _txtSize.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width);
-                _txtSize.Y = (int)(y / _FLValue - 5);
+                _textLocation.X = m_frameEdge + m_marginLeft - 8;
+                _textLocation.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width);
+                _textLocation.Y = (int)(y / _FLValue - 5);
 
-                TextRenderer.DrawText(_grph1, strMessage, _textFont, _txtSize, Color.Black);
+                TextRenderer.DrawText(_grph1, strMessage, _textFont, _textLocation, Color.Black);
 
             }
 
@@ -1814,11 +1814,11 @@ namespace Q9000.Forms
                 _grph1.DrawLine(_pen_Light2, x, y, yy, _y);
 
                 strMessage = sngMaxAbsorbance.ToString("#0.0");
-                _txtSize.X = m_frameEdge + m_marginLeft - 8;
-                _txtSize.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width);
-                _txtSize.Y = (int)(y / _FLValue - 5);
+                _textLocation.X = m_frameEdge + m_marginLeft - 8;
+                _textLocation.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width);
+                _textLocation.Y = (int)(y / _FLValue - 5);
 
-                TextRenderer.DrawText(_grph1, strMessage, _textFont, _txtSize, Color.Black);
+                TextRenderer.DrawText(_grph1, strMessage, _textFont, _textLocation, Color.Black);
 
             }
 
@@ -1855,11 +1855,11 @@ namespace Q9000.Forms
             _grph1.DrawLine(_pen_Light2, x, yy, y, _y);
 
             strMessage = Begining.ToString();
-            _txtSize.X = (int)(x / _FLValue);
-            _txtSize.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width / 2);
-            _txtSize.Y = (int)(yy / _FLValue + 5);
+            _textLocation.X = (int)(x / _FLValue);
+            _textLocation.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width / 2);
+            _textLocation.Y = (int)(yy / _FLValue + 5);
 
-            TextRenderer.DrawText(_grph1, strMessage, _textFont, _txtSize, Color.Black);
+            TextRenderer.DrawText(_grph1, strMessage, _textFont, _textLocation, Color.Black);
 
             int wavelength = Begining, m;
             _y = (float)(yy / _FLValue - 5) * _FLValue;
@@ -1878,11 +1878,11 @@ namespace Q9000.Forms
 
                 strMessage = System.Convert.ToString(wavelength + m * tmpStepX);
 
-                _txtSize.X = (int)(x / _FLValue);
-                _txtSize.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width / 2);
-                _txtSize.Y = (int)(yy / _FLValue + 5);
+                _textLocation.X = (int)(x / _FLValue);
+                _textLocation.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width / 2);
+                _textLocation.Y = (int)(yy / _FLValue + 5);
 
-                TextRenderer.DrawText(_grph1, strMessage, _textFont, _txtSize, Color.Black);
+                TextRenderer.DrawText(_grph1, strMessage, _textFont, _textLocation, Color.Black);
             }
 
             // The axis end gets its own label when the last regular tick misses it by at least
@@ -1903,11 +1903,11 @@ namespace Q9000.Forms
                     _grph1.DrawLine(_pen_Light2, x, yy, y, _y);
 
                     strMessage = Endding.ToString();
-                    _txtSize.X = (int)(x / _FLValue);
-                    _txtSize.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width / 2);
-                    _txtSize.Y = (int)(yy / _FLValue + 5);
+                    _textLocation.X = (int)(x / _FLValue);
+                    _textLocation.X -= (int)(_grph1.MeasureString(strMessage, _textFont).Width / 2);
+                    _textLocation.Y = (int)(yy / _FLValue + 5);
 
-                    TextRenderer.DrawText(_grph1, strMessage, _textFont, _txtSize, Color.Black);
+                    TextRenderer.DrawText(_grph1, strMessage, _textFont, _textLocation, Color.Black);
 
                 }
             }
@@ -1923,9 +1923,9 @@ namespace Q9000.Forms
                 strMessage = "Wavelength (nm)";
             }
 
-            _txtSize.X = Global.myWindow.Width / 2 - m_frameEdge;
-            _txtSize.Y = (int)(Global.myWindow.Height * 0.96);
-            TextRenderer.DrawText(_grph1, strMessage, _textFont, _txtSize, Color.Black);
+            _textLocation.X = Global.myWindow.Width / 2 - m_frameEdge;
+            _textLocation.Y = (int)(Global.myWindow.Height * 0.96);
+            TextRenderer.DrawText(_grph1, strMessage, _textFont, _textLocation, Color.Black);
 
             strMessage = "Absorbance (" + lblCuvetteSize.Text + ")";
             x = 5;
@@ -2229,7 +2229,7 @@ namespace Q9000.Forms
             if (m_numberRecords == 0) return;
 
             m_dialogResult = frmMessageBox.ShowDlg("Are you sure you want to clear the screen?", "Warning", MsgBoxBtns.YesNo, MsgBoxIcon.Information);
-            if ((int)m_dialogResult == (int)DlgResult.Yes)
+            if (m_dialogResult == DlgResult.Yes)
             {
                 frmKinetics_Initialization();
                 Global.myCurveArray = null;
@@ -2265,13 +2265,13 @@ namespace Q9000.Forms
             // DoEvents lets the message panel paint before the blocking scan starts.
             Application.DoEvents();
 
-            Functions.Array_CleanUp(18);
+            Functions.Array_CleanUp(Global.MEASURE_SCAN);
             lblBlank_TimeOut.Visible = false;
 
             bool success = false;
             string sMessage = string.Empty;
 
-            success = Q9000.Classes.Functions.DataScan_Measure(17,
+            success = Q9000.Classes.Functions.DataScan_Measure(Global.BLANK_SCAN,
                     Classes.Global.lightIntegrationTime,
                     Classes.Global.BOXCAR_WIDTH,
                     Classes.Global.SCANS_TO_AVERAGE_MEASURE);
@@ -2366,7 +2366,7 @@ namespace Q9000.Forms
             Show_Wave_Indicator_OnChart();
             Show_Wave_Label_OnMonitor();
 
-            Functions.Array_CleanUp(18);
+            Functions.Array_CleanUp(Global.MEASURE_SCAN);
             m_numberRecords = 0;
             m_isScanCanceled = false;
 
@@ -3940,12 +3940,12 @@ namespace Q9000.Forms
 
                 float x, y;
                 int _wavelength;
-                int _tmpWave;
+                int _tmpPixel;
 
                 for (int n = 0; n < Global.kinetics_numWavesMonitored; n++)
                 {
                     _wavelength = Global.kinetics_waveRank[n];
-                    _tmpWave = Functions.WavelengthToPixel(_wavelength);
+                    _tmpPixel = Functions.WavelengthToPixel(_wavelength);
 
                     m_curvePen.Color = Color.FromArgb((125 * (n + 1)) % 255, (55 * (n + 1)) % 255, (135 * (n + 1)) % 255);
 
@@ -3954,10 +3954,10 @@ namespace Q9000.Forms
                     y = m_frameEdge + m_marginTop + n * 20;
 
                     Font _textFont = new Font("Gulim", 12, FontStyle.Regular);
-                    Point _txtSize = new Point((int)x, (int)y);
+                    Point _textLocation = new Point((int)x, (int)y);
 
                     string strMessage = _wavelength.ToString() + " (nm)";
-                    TextRenderer.DrawText(_grph1, strMessage, _textFont, _txtSize, m_curvePen.Color);
+                    TextRenderer.DrawText(_grph1, strMessage, _textFont, _textLocation, m_curvePen.Color);
 
                     // Markers sit at the 15 s position of the time axis.
                     x = 15;

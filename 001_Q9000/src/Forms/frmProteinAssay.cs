@@ -63,8 +63,8 @@ namespace Q9000.Forms
         private string m_extension = string.Empty;
         private bool m_isHeat_On = false;
         private bool m_isStir_On = false;
-        private TextBox m_activeTextBox = (TextBox)null;
-        private ToolStripItem m_menuItem = (ToolStripItem)null;
+        private TextBox m_activeTextBox = null;
+        private ToolStripItem m_menuItem = null;
         private string m_recommendation = string.Empty;
         private string m_currentPath_Micro = "0.5 mm";
         private bool m_isAllow_Clear = false;
@@ -168,7 +168,7 @@ namespace Q9000.Forms
         public frmProteinAssay()
         {
             this.InitializeComponent();
-            Global.nameCurrentClass = ((object) this).GetType().Name;
+            Global.nameCurrentClass = this.GetType().Name;
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace Q9000.Forms
         /// </summary>
         private void frmProteinAssay_Activated(object sender, EventArgs e)
         {
-            Global.nameCurrentClass = ((object) this).GetType().Name;
+            Global.nameCurrentClass = this.GetType().Name;
             // Sets the wavelength window for 562, 595 and 650 nm; any other assay wavelength keeps
             // the previous window.
             if (Global.waveBasedOn == 562)
@@ -201,14 +201,14 @@ namespace Q9000.Forms
             {
                 // The ninth "Calibration" row is added once, when an archived curve is in use.
                 if (this.gridStandards.Rows.Count == 8)
-                    this.gridStandards.Rows.Add("Calibration", (object) "0", (object) "0", (object) "0");
+                    this.gridStandards.Rows.Add("Calibration", "0", "0", "0");
                 // 22 header + 8 × 28 + 32 = 278 px fits the 280 px grid, which has no scroll bars.
                 // Without the ninth row, 8 × 32 + 22 = 278 as well.
                 for (int index = 0; index < 8; ++index)
                     this.gridStandards.Rows[index].Height = 28;
                 this.gridStandards.Rows[8].Height = 32;
                 if (Global.regression_OpticalDensity[8, 0] == 0.0)
-                    this.gridStandards.Rows[8].Cells[2].Value = (object) "0";
+                    this.gridStandards.Rows[8].Cells[2].Value = "0";
                 this.m_isAllow_ResetAll = Global.useArchivedCurve;
                 this.picButtons_Enable();
                 this.gridStandards.Refresh();
@@ -216,28 +216,28 @@ namespace Q9000.Forms
             this.lblAbsorbance.Text = "Abs (";
             this.lblAbsorbance.Text += Global.waveBasedOn.ToString();
             this.lblAbsorbance.Text += " nm)";
-            double num = 0.0;
+            double averageAbsorbance = 0.0;
             for (int index = 0; index < this.gridStandards.Rows.Count; ++index)
             {
-                this.gridStandards.Rows[index].Cells[1].Value = (object) string.Format("{0:F3}", (object) Global.regression_Concentration[index]);
-                num = Global.regression_OpticalDensity[index, 0];
+                this.gridStandards.Rows[index].Cells[1].Value = string.Format("{0:F3}", Global.regression_Concentration[index]);
+                averageAbsorbance = Global.regression_OpticalDensity[index, 0];
                 // Standards excluded through availableOD show 0 as their average.
-                num *= (double) (1 - Global.regression_availableOD[index, 0]);
-                this.gridStandards.Rows[index].Cells[3].Value = (object) string.Format("{0:F3}", (object) num);
+                averageAbsorbance *= (1 - Global.regression_availableOD[index, 0]);
+                this.gridStandards.Rows[index].Cells[3].Value = string.Format("{0:F3}", averageAbsorbance);
             }
             // The replicate count is the run of nonzero slots from 1 up to 5, so a zero reading
             // ends the count.
-            for (int index1 = 0; index1 < this.gridStandards.Rows.Count; ++index1)
+            for (int row = 0; row < this.gridStandards.Rows.Count; ++row)
             {
-                int index2 = 0;
-                while (index2 < 5)
+                int replicates = 0;
+                while (replicates < 5)
                 {
-                    if (Global.regression_OpticalDensity[index1, index2 + 1] != 0.0)
-                        ++index2;
+                    if (Global.regression_OpticalDensity[row, replicates + 1] != 0.0)
+                        ++replicates;
                     else
                         break;
                 }
-                this.gridStandards.Rows[index1].Cells[2].Value = (object) index2;
+                this.gridStandards.Rows[row].Cells[2].Value = replicates;
             }
             // In standard mode the record count follows the selected standard's replicate count.
             if (Global.isStandardMod)
@@ -269,7 +269,7 @@ namespace Q9000.Forms
                 }
                 if (frmMessageBox.ShowDlg("Are you sure to exit " + this.Text + " application?", "Exit", MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.Yes)
                 {
-                    Functions.Array_CleanUp((byte) 17);
+                    Functions.Array_CleanUp(Global.BLANK_SCAN);
                     Global.projectName = string.Empty;
                     Global.useArchivedCurve = false;
                     e.Cancel = false;
@@ -301,10 +301,10 @@ namespace Q9000.Forms
                     // The home position is 0.5 mm for auto-path mode 1 and 0.25 mm otherwise.
                     if (!this.m_atHome)
                     {
-                        if (Global.controlParameter.autoPathModeType == (sbyte)1)
-                            Functions.MoveTo(1, true);
+                        if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
+                            Functions.MoveTo(Global.GOTO_05, true);
                         else
-                            Functions.MoveTo(2, true);
+                            Functions.MoveTo(Global.GOTO_025, true);
                     }
                 }
                 // Shared regression and curve state in Global is cleared, so the next module
@@ -312,7 +312,7 @@ namespace Q9000.Forms
                 this.Form_Initialization();
                 Global.isStandardMod = true;
                 Global.viewHistory = false;
-                Global.myCurveArray = (double[]) null;
+                Global.myCurveArray = null;
                 Functions.LOG("is closed.");
             }
         }
@@ -327,13 +327,12 @@ namespace Q9000.Forms
             // skips the exit prompt because noCommPort is set.
             if (Global.noCommPort && !Global.viewHistory)
             {
-                string str = "Commucation has been lost.";
+                string message = "Commucation has been lost.";
                 if (!Global.isEngineerMode)
                 {
-                    string text = str + "\r";
-                    str = text + "Please contact your service representative for \rassistance.";
+                    message = message + "\rPlease contact your service representative for \rassistance.";
                 }
-                frmMessageBox.ShowDlg(str, "Error Code: 9002", MsgBoxBtns.OK, MsgBoxIcon.Error);
+                frmMessageBox.ShowDlg(message, "Error Code: 9002", MsgBoxBtns.OK, MsgBoxIcon.Error);
                 if (Global.isEngineerMode)
                 {
                     Functions.LOG(Global.nameCurrentMethod, "Eng: no comm port.");
@@ -363,7 +362,7 @@ namespace Q9000.Forms
             this.tmrClock.Enabled = true;
             this.lblAbsorbance_Std.Text = "0";
             this.lblConcentration.Text = "0";
-            this.m_menuItem = (ToolStripItem) this.tsmMeasure_Normal;
+            this.m_menuItem = this.tsmMeasure_Normal;
             this.m_menuItem.Font = new Font("Segoe UI", 13f, FontStyle.Bold);
             Global.lightIntegrationTime = Global.controlParameter.IntegrationTime850;
             this.gridSamples_Initial();
@@ -381,9 +380,9 @@ namespace Q9000.Forms
             Global.bgImage_Blank_Protein = Global.bgImage_Blank;
             this.picSpectrum.Image = Global.bgImage_Blank;
             Global.bgImage_Chart = Global.bgImage_Blank;
-            ((Control) this.Keyboard_Digital).SendToBack();
+            this.Keyboard_Digital.SendToBack();
             this.Keyboard_Digital.Visible = false;
-            ((Control) this.Keyboard_Digital.picOK).MouseDown += new MouseEventHandler(this.picOK_MouseDown);
+            this.Keyboard_Digital.picOK.MouseDown += new MouseEventHandler(this.picOK_MouseDown);
             if (!Global.isWithoutCuvette)
                 this.tsmMeasure_Cuvette.Text = "Cuvette 10 mm";
             else
@@ -401,23 +400,23 @@ namespace Q9000.Forms
             Global.archiveCurve.Baseline = 0;
             Functions.Apply_USB_Control_Parameters();
             Global.archiveCurve.SerialNumber = Global.controlParameter.SystemSerialNumber;
-            Global.archiveCurve.Wave_Begin = (int) Global.myWindow.MinWave;
-            Global.archiveCurve.Wave_End = (int) Global.myWindow.MaxWave;
-            this.picClear.Tag = (object) "Delete Selected";
-            this.picExport.Tag = (object) "Reset All";
+            Global.archiveCurve.Wave_Begin = Global.myWindow.MinWave;
+            Global.archiveCurve.Wave_End = Global.myWindow.MaxWave;
+            this.picClear.Tag = "Delete Selected";
+            this.picExport.Tag = "Reset All";
             this.picButtons_Enable();
             this.m_extension = Global.fileExtension;
-            ((Control) this.Keyboard_Full.picEnter).Click += new EventHandler(this.picEnter_Click);
+            this.Keyboard_Full.picEnter.Click += new EventHandler(this.picEnter_Click);
             Global.isFormLoading = false;
             // Without a motor, or with auto-path modes 2 and 3, there is a single microvolume
             // item, and High is hidden by its empty text.
-            if (Global.isWithoutMotor || Global.controlParameter.autoPathModeType >= (sbyte)2)
+            if (Global.isWithoutMotor || Global.controlParameter.autoPathModeType >= Global.AUTO_025_005)
             {
                 this.tsmMeasure_High.Text = "";
                 this.tsmMeasure_Normal.Text = "Measurement";
             }
             // The starting path is 0.5 mm in auto-path mode 1, otherwise 0.25 mm.
-            if (Global.controlParameter.autoPathModeType == (sbyte)1)
+            if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                 this.m_currentPath_Micro = "0.5 mm";
             else
                 this.m_currentPath_Micro = "0.25 mm";
@@ -430,9 +429,9 @@ namespace Q9000.Forms
             {
                 this.picWIFI.Visible = true;
                 if (connectionStatus == "No Connection")
-                    this.picWIFI.Image = (Image)Resources.wifi_off;
+                    this.picWIFI.Image = Resources.wifi_off;
                 else
-                    this.picWIFI.Image = (Image)Resources.wifi_on;
+                    this.picWIFI.Image = Resources.wifi_on;
             }
             // tmrGoHome drives the carriage home after load, only when a motor exists.
             this.tmrGoHome.Enabled = !Global.isWithoutMotor;
@@ -452,9 +451,9 @@ namespace Q9000.Forms
             Functions.LOG(Global.nameCurrentMethod);
             Global.curveNameList.Clear();
             Global.curveDictionary.Clear();
-            Array.Clear((Array)Global.regression_Concentration, 0, Global.regression_Concentration.Length);
-            Array.Clear((Array)Global.regression_OpticalDensity, 0, Global.regression_OpticalDensity.Length);
-            Array.Clear((Array)Global.regression_OpticalDensity_Load, 0, Global.regression_OpticalDensity_Load.Length);
+            Array.Clear(Global.regression_Concentration, 0, Global.regression_Concentration.Length);
+            Array.Clear(Global.regression_OpticalDensity, 0, Global.regression_OpticalDensity.Length);
+            Array.Clear(Global.regression_OpticalDensity_Load, 0, Global.regression_OpticalDensity_Load.Length);
             Global.regressionPoints = 0;
             // 9 rows (8 standards plus calibration) × 6 slots (average plus five replicates).
             Global.regression_availableOD = new int[9, 6];
@@ -468,7 +467,7 @@ namespace Q9000.Forms
             this.pnlNevigation.Visible = false;
             this.lblStatus_Records.Text = "Records :  " + this.m_numberRecords.ToString();
             this.gridStandards.Rows.Clear();
-            Functions.Array_CleanUp((byte)18);
+            Functions.Array_CleanUp(Global.MEASURE_SCAN);
             this.txtAbsorbance.Text = "";
             Global.isDataArchived = true;
             this.pnlNevigation.Visible = false;
@@ -532,14 +531,14 @@ namespace Q9000.Forms
             this.gridStandards.Columns.Add("std1", "Conc.");
             this.gridStandards.Columns.Add("std2", "#");
             this.gridStandards.Columns.Add("std3", "Ave Abs");
-            this.gridStandards.Rows.Add("Standard 0", (object) "0", (object) "0", (object) "0");
-            this.gridStandards.Rows.Add("Standard 1", (object) "0", (object) "0", (object) "0");
-            this.gridStandards.Rows.Add("Standard 2", (object) "0", (object) "0", (object) "0");
-            this.gridStandards.Rows.Add("Standard 3", (object) "0", (object) "0", (object) "0");
-            this.gridStandards.Rows.Add("Standard 4", (object) "0", (object) "0", (object) "0");
-            this.gridStandards.Rows.Add("Standard 5", (object) "0", (object) "0", (object) "0");
-            this.gridStandards.Rows.Add("Standard 6", (object) "0", (object) "0", (object) "0");
-            this.gridStandards.Rows.Add("Standard 7", (object) "0", (object) "0", (object) "0");
+            this.gridStandards.Rows.Add("Standard 0", "0", "0", "0");
+            this.gridStandards.Rows.Add("Standard 1", "0", "0", "0");
+            this.gridStandards.Rows.Add("Standard 2", "0", "0", "0");
+            this.gridStandards.Rows.Add("Standard 3", "0", "0", "0");
+            this.gridStandards.Rows.Add("Standard 4", "0", "0", "0");
+            this.gridStandards.Rows.Add("Standard 5", "0", "0", "0");
+            this.gridStandards.Rows.Add("Standard 6", "0", "0", "0");
+            this.gridStandards.Rows.Add("Standard 7", "0", "0", "0");
             this.gridStandards.RowHeadersVisible = false;
             // 85 + 60 + 30 + 75 = 250 px, exactly the grid width.
             this.gridStandards.Columns[0].Width = 85;
@@ -570,13 +569,13 @@ namespace Q9000.Forms
             {
                 if (this.m_absorbance == 1)
                     return;
-                pictureBox.Image = (Image)Resources.arrayDown_actived;
+                pictureBox.Image = Resources.arrayDown_actived;
             }
             else
             {
-                if (!(pictureBox.Name == this.picUp_Abs.Name) || this.m_absorbance == 500)
+                if (!(pictureBox.Name == this.picUp_Abs.Name) || this.m_absorbance == Global.MAX_ABSORBANCE_DISPLAY)
                     return;
-                pictureBox.Image = (Image)Resources.arrayUp_actived;
+                pictureBox.Image = Resources.arrayUp_actived;
             }
         }
 
@@ -587,14 +586,14 @@ namespace Q9000.Forms
             {
                 if (this.m_absorbance == 1)
                     return;
-                pictureBox.Image = (Image)Resources.arrayDown_disabled;
+                pictureBox.Image = Resources.arrayDown_disabled;
                 --this.m_absorbance;
             }
             else if (pictureBox.Name == this.picUp_Abs.Name)
             {
-                if (this.m_absorbance == 500)
+                if (this.m_absorbance == Global.MAX_ABSORBANCE_DISPLAY)
                     return;
-                pictureBox.Image = (Image)Resources.arrayUp_disabled;
+                pictureBox.Image = Resources.arrayUp_disabled;
                 ++this.m_absorbance;
             }
             Global.bgImage_Blank = Functions.Coordinate_System(this.m_absorbance, "10 mm");
@@ -621,13 +620,13 @@ namespace Q9000.Forms
                     if (this.m_numberRecords <= 4)
                         return;
                     if (this.m_indexFirstRow > 0)
-                        pictureBox.Image = (Image)Resources.arrayUp_actived;
+                        pictureBox.Image = Resources.arrayUp_actived;
                     break;
                 case "picData_Down":
                     if (this.m_numberRecords <= 4)
                         return;
                     if (this.m_numberRecords - this.m_indexFirstRow > 4)
-                        pictureBox.Image = (Image)Resources.arrayDown_actived;
+                        pictureBox.Image = Resources.arrayDown_actived;
                     break;
             }
             pictureBox.Refresh();
@@ -644,30 +643,30 @@ namespace Q9000.Forms
                 {
                     if (this.m_numberRecords <= 4)
                         return;
-                    pictureBox.Image = (Image)Resources.arrayUp_disabled;
+                    pictureBox.Image = Resources.arrayUp_disabled;
                     // m_indexFirstRow stays in 0..records − 4. With 6 records it ranges 0..2, and
                     // Down stays enabled while 6 − first > 4.
                     if (this.m_indexFirstRow > 0)
                         --this.m_indexFirstRow;
                     if (this.m_indexFirstRow == 0)
-                        pictureBox.Image = (Image)Resources.arrayUp_disabled;
+                        pictureBox.Image = Resources.arrayUp_disabled;
                     else
-                        pictureBox.Image = (Image)Resources.arrayUp_enabled;
-                    this.picData_Down.Image = (Image)Resources.arrayDown_enabled;
+                        pictureBox.Image = Resources.arrayUp_enabled;
+                    this.picData_Down.Image = Resources.arrayDown_enabled;
                     this.gridSamples.FirstDisplayedScrollingRowIndex = this.m_indexFirstRow;
                 }
                 else if (name == "picData_Down")
                 {
                     if (this.m_numberRecords <= 4)
                         return;
-                    pictureBox.Image = (Image)Resources.arrayDown_disabled;
+                    pictureBox.Image = Resources.arrayDown_disabled;
                     if (this.m_numberRecords - this.m_indexFirstRow > 4)
                         ++this.m_indexFirstRow;
                     if (this.m_numberRecords - this.m_indexFirstRow > 4)
-                        pictureBox.Image = (Image)Resources.arrayDown_enabled;
+                        pictureBox.Image = Resources.arrayDown_enabled;
                     else
-                        pictureBox.Image = (Image)Resources.arrayDown_disabled;
-                    this.picData_Up.Image = (Image)Resources.arrayUp_enabled;
+                        pictureBox.Image = Resources.arrayDown_disabled;
+                    this.picData_Up.Image = Resources.arrayUp_enabled;
                     this.gridSamples.FirstDisplayedScrollingRowIndex = this.m_indexFirstRow;
                 }
             }
@@ -694,19 +693,19 @@ namespace Q9000.Forms
             }
             else
             {
-                bool flag = false;
+                bool needsClearing = false;
                 // Switching between the microvolume modes and cuvette with data present first
                 // requires Reset All (standard mode) or Clear (sample mode). Declining that dialog
                 // aborts the switch.
                 if (this.m_numberRecords > 0 || this.m_isAllow_ResetAll)
                 {
                     if ((toolStripItem.Name == "tsmMeasure_Normal" || toolStripItem.Name == "tsmMeasure_High") && Global.archiveCurve.Acquisition_Mod == "Cuvette")
-                        flag = true;
+                        needsClearing = true;
                     else if (toolStripItem.Name == "tsmMeasure_Cuvette" && Global.archiveCurve.Acquisition_Mod != "Cuvette")
-                        flag = true;
+                        needsClearing = true;
                     else if (toolStripItem.Text == "Auto" && !Global.controlParameter.isAutoPathMode)
-                        flag = true;
-                    if (flag)
+                        needsClearing = true;
+                    if (needsClearing)
                     {
                         if (this.m_cancel)
                             return;
@@ -774,9 +773,9 @@ namespace Q9000.Forms
                             this.pnlMessage.Visible = true;
                             Application.DoEvents();
                             if (!Global.controlParameter.isAutoPathMode)
-                                Functions.MoveTo((sbyte) 2, true, (Form) this);
+                                Functions.MoveTo(Global.GOTO_025, true, this);
                             else
-                                Functions.MoveTo((sbyte) 1, true, (Form) this);
+                                Functions.MoveTo(Global.GOTO_05, true, this);
                             this.pnlMessage.Visible = false;
                         }
                         // m_atHome tells FormClosing whether the carriage must be driven home on
@@ -816,7 +815,7 @@ namespace Q9000.Forms
                             this.lblScanType.Visible = false;
                             this.pnlMessage.Visible = true;
                             Application.DoEvents();
-                            Functions.MoveTo((sbyte) 5, true, (Form) this);
+                            Functions.MoveTo(Global.GOTO_005, true, this);
                             this.pnlMessage.Visible = false;
                             this.tsmCuvette_Control.Text = "";
                         }
@@ -892,9 +891,9 @@ namespace Q9000.Forms
                                 this.pnlMessage.Visible = true;
                                 Application.DoEvents();
                                 if (!Global.controlParameter.isAutoPathMode)
-                                    Functions.MoveTo((sbyte) 2, true, (Form) this);
+                                    Functions.MoveTo(Global.GOTO_025, true, this);
                                 else
-                                    Functions.MoveTo((sbyte) 1, true, (Form) this);
+                                    Functions.MoveTo(Global.GOTO_05, true, this);
                                 this.pnlMessage.Visible = false;
                             }
                             this.m_atHome = true;
@@ -918,15 +917,15 @@ namespace Q9000.Forms
                         if (this.m_isHeat_On)
                         {
                             this.m_isHeat_On = false;
-                            this.picHeat.Image = (Image)Resources.OFF;
+                            this.picHeat.Image = Resources.OFF;
                             Global.COMM.WriteData("{HEAT_OFF}");
                             Global.isHeatingNow = false;
                         }
                         if (this.m_isStir_On)
                         {
                             this.m_isStir_On = false;
-                            this.picStirControl.Tag = (object)"OFF";
-                            this.picStirControl.Image = (Image)Resources.KeyboardBigBtn;
+                            this.picStirControl.Tag = "OFF";
+                            this.picStirControl.Image = Resources.KeyboardBigBtn;
                             this.picStirControl.Refresh();
                             Global.COMM.WriteData("{STIR_STOP}");
                         }
@@ -940,7 +939,7 @@ namespace Q9000.Forms
                         {
                             Global.isAutoMeasurement_On = false;
                             this.tmrAutoMeasurement.Enabled = Global.isAutoMeasurement_On;
-                            this.picAutoMeasure.Image = (Image)Resources.OFF;
+                            this.picAutoMeasure.Image = Resources.OFF;
                         }
                     }
                     this.tmrBlank_TimeOut.Enabled = this.m_isBlankDone;
@@ -950,8 +949,8 @@ namespace Q9000.Forms
                 this.m_active_Mod = Global.archiveCurve.Acquisition_Mod;
                 // Only the chosen item carries Tag 1, the rest 0.
                 foreach (ToolStripMenuItem toolStripMenuItem in this.menuStripControl.Items)
-                    toolStripMenuItem.Tag = (object)0;
-                toolStripItem.Tag = (object)1;
+                    toolStripMenuItem.Tag = 0;
+                toolStripItem.Tag = 1;
                 this.menuStripControl.Refresh();
                 this.m_timeEnableAccess = DateTime.Now;
             }
@@ -967,20 +966,18 @@ namespace Q9000.Forms
             Functions.LOG(Global.nameCurrentMethod);
             if (this.m_numberRecords == 0)
                 return;
-            bool flag1 = false;
-            string msg1 = "Are you sure you want to clear the list?";
-            string str = "The data in the table has not been saved.";
-            string text = str + "\r\n";
-            string msg2 = text + "\r\nYes = save and clear,   No = clear without save,   Cancel = no action." + "\r";
+            bool doClear = false;
+            string msgConfirm = "Are you sure you want to clear the list?";
+            string msgUnsaved = "The data in the table has not been saved.\r\n\r\nYes = save and clear,   No = clear without save,   Cancel = no action.\r";
             if (Global.isDataArchived)
             {
-                this.m_dialogResult = frmMessageBox.ShowDlg(msg1, "Warning", MsgBoxBtns.YesNo, MsgBoxIcon.Warning);
+                this.m_dialogResult = frmMessageBox.ShowDlg(msgConfirm, "Warning", MsgBoxBtns.YesNo, MsgBoxIcon.Warning);
                 if (this.m_dialogResult == DlgResult.Yes)
-                    flag1 = true;
+                    doClear = true;
             }
             else
             {
-                this.m_dialogResult = frmMessageBox.ShowDlg(msg2, "Warning", MsgBoxBtns.YesNoCancel, MsgBoxIcon.Warning);
+                this.m_dialogResult = frmMessageBox.ShowDlg(msgUnsaved, "Warning", MsgBoxBtns.YesNoCancel, MsgBoxIcon.Warning);
                 switch (this.m_dialogResult)
                 {
                     case DlgResult.Yes:
@@ -990,21 +987,21 @@ namespace Q9000.Forms
                         if (frmExportData.UserSelection == "OK")
                         {
                             this.Data_Export(frmExportData.ExportFilePath);
-                            flag1 = true;
+                            doClear = true;
                         }
                         else
-                            flag1 = false;
+                            doClear = false;
                         this.TopMost = true;
                         break;
                     case DlgResult.No:
-                        flag1 = true;
+                        doClear = true;
                         break;
                     default:
-                        flag1 = false;
+                        doClear = false;
                         break;
                 }
             }
-            if (!flag1)
+            if (!doClear)
                 return;
             this.gridSamples.Rows.Clear();
             // Columns are removed too, because gridSamples_Initial adds them again.
@@ -1022,7 +1019,7 @@ namespace Q9000.Forms
             this.picSpectrum.Refresh();
             this.gridSamples_Initial();
             this.picButtons_Enable();
-            Global.myCurveArray = (double[])null;
+            Global.myCurveArray = null;
             Global.curveDictionary.Clear();
             this.lblStatus_Records.Text = "Records :  " + this.m_numberRecords.ToString();
             this.pnlNevigation.Visible = false;
@@ -1036,17 +1033,17 @@ namespace Q9000.Forms
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
             Functions.LOG(Global.nameCurrentMethod);
-            int index1 = this.gridStandards.CurrentRow.Index;
-            if (Global.regression_OpticalDensity[index1, 0] == 0.0 && Global.regression_OpticalDensity[index1, 1] == 0.0)
+            int row = this.gridStandards.CurrentRow.Index;
+            if (Global.regression_OpticalDensity[row, 0] == 0.0 && Global.regression_OpticalDensity[row, 1] == 0.0)
                 return;
             for (int index2 = 0; index2 <= 5; ++index2)
             {
-                Global.regression_availableOD[index1, index2] = 0;
-                Global.regression_OpticalDensity[index1, index2] = 0.0;
+                Global.regression_availableOD[row, index2] = 0;
+                Global.regression_OpticalDensity[row, index2] = 0.0;
             }
-            Global.regression_Concentration[index1] = 0.0;
+            Global.regression_Concentration[row] = 0.0;
             for (int index2 = 1; index2 <= 3; ++index2)
-                this.gridStandards.Rows[index1].Cells[index2].Value = (object)0;
+                this.gridStandards.Rows[row].Cells[index2].Value = 0;
             Global.regressionPoints = 0;
             for (int index2 = 0; index2 <= 7; ++index2)
             {
@@ -1061,12 +1058,12 @@ namespace Q9000.Forms
                 for (int index2 = 0; index2 <= 7; ++index2)
                 {
                     Global.regression_OpticalDensity[index2, 0] = Global.regression_OpticalDensity_Load[index2, 0];
-                    this.gridStandards.Rows[index2].Cells[3].Value = (object)Global.regression_OpticalDensity[index2, 0];
+                    this.gridStandards.Rows[index2].Cells[3].Value = Global.regression_OpticalDensity[index2, 0];
                 }
             }
             // R² is zeroed first, so it reads 0 when Get_Fittings finds no usable points.
             Global.regressionCoefficient = 0.0;
-            this.Get_Fittings((int)Global.curveType);
+            this.Get_Fittings(Global.curveType);
             if (Global.regressionCoefficient == 0.0)
                 this.lblRsquared.Text = "0";
             else
@@ -1087,17 +1084,16 @@ namespace Q9000.Forms
             Functions.LOG(Global.nameCurrentMethod);
             if (Global.regressionPoints == 0)
                 return;
-            bool flag = false;
-            string msg = "All data in the standard table will be removed.";
-            string Message = msg + "\r\n" + "Are you sure to do this clean?";
+            bool confirmed = false;
+            string Message = "All data in the standard table will be removed.\r\nAre you sure to do this clean?";
             this.m_dialogResult = frmMessageBox.ShowDlg(Message, "Data Remove!", MsgBoxBtns.YesNo, MsgBoxIcon.Warning);
             if (this.m_dialogResult == DlgResult.Yes)
-                flag = true;
-            if (!flag)
+                confirmed = true;
+            if (!confirmed)
                 return;
-            Array.Clear((Array)Global.regression_Concentration, 0, Global.regression_Concentration.Length);
-            Array.Clear((Array)Global.regression_OpticalDensity, 0, Global.regression_OpticalDensity.Length);
-            Array.Clear((Array)Global.regression_availableOD, 0, Global.regression_availableOD.Length);
+            Array.Clear(Global.regression_Concentration, 0, Global.regression_Concentration.Length);
+            Array.Clear(Global.regression_OpticalDensity, 0, Global.regression_OpticalDensity.Length);
+            Array.Clear(Global.regression_availableOD, 0, Global.regression_availableOD.Length);
             Global.regressionCoefficient = 0.0;
             Global.regressionIntercept = 0.0;
             Global.regressionSlope = 0.0;
@@ -1123,7 +1119,7 @@ namespace Q9000.Forms
             {
                 this.gridStandards.Rows[index1].Height = 32;
                 for (int index2 = 1; index2 <= 3; ++index2)
-                    this.gridStandards.Rows[index1].Cells[index2].Value = (object)0;
+                    this.gridStandards.Rows[index1].Cells[index2].Value = 0;
             }
             this.picSpectrum.Image = Global.bgImage_Blank;
             Global.bgImage_Chart = this.picSpectrum.Image;
@@ -1148,14 +1144,14 @@ namespace Q9000.Forms
             int count = this.gridSamples.Columns.Count;
             // Row 0 of the export holds the column headers, so 3 records with 4 columns give a 4 ×
             // 4 table.
-            int num1 = this.m_numberRecords + 1;
-            Global.dataForExport = new object[num1, count];
+            int rowCount = this.m_numberRecords + 1;
+            Global.dataForExport = new object[rowCount, count];
             for (int index = 0; index < count; ++index)
-                Global.dataForExport[0, index] = (object)this.gridSamples.Columns[index].HeaderText;
-            for (int index = 1; index < num1; ++index)
+                Global.dataForExport[0, index] = this.gridSamples.Columns[index].HeaderText;
+            for (int index = 1; index < rowCount; ++index)
             {
                 for (int index2 = 0; index2 < count; ++index2)
-                    Global.dataForExport[index, index2] = this.gridSamples.Rows[num1 - index - 1].Cells[index2].Value;
+                    Global.dataForExport[index, index2] = this.gridSamples.Rows[rowCount - index - 1].Cells[index2].Value;
             }
             Functions.DataExport_Table(destPath);
             Global.isDataArchived = true;
@@ -1186,27 +1182,26 @@ namespace Q9000.Forms
             this.pnlMessage.Visible = true;
             this.pnlMessage.BringToFront();
             Application.DoEvents();
-            Functions.Array_CleanUp((byte)18);
+            Functions.Array_CleanUp(Global.MEASURE_SCAN);
             this.lblBlank_TimeOut.Visible = false;
-            bool flag2 = Functions.DataScan_Measure((byte)17, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
-            if (!flag2)
+            bool scanOk = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+            if (!scanOk)
             {
-                string str2 = "Failed on data collection.";
-                string str3 = str2 + " (" + Global.archiveCurve.Acquisition_Mod + ")";
-                Functions.LOG("Error Code: 3008", str3);
-                frmMessageBox.ShowDlg(str3, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                string message = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
+                Functions.LOG("Error Code: 3008", message);
+                frmMessageBox.ShowDlg(message, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
             }
             else if (Global.archiveCurve.Acquisition_Mod == "Normal")
             {
                 this.m_blankTime = DateTime.Now;
                 this.m_blankTimeNormal = this.m_blankTime;
-                this.m_isBlankDoneNormal = flag2;
+                this.m_isBlankDoneNormal = scanOk;
                 this.m_isBlankDone = this.m_isBlankDoneNormal;
                 // Without a motor the path is fixed, so the blank is stored only under the
                 // configured path.
                 if (Global.isWithoutMotor)
                 {
-                    if ((double)Global.controlParameter.FixedOpticPath == 0.5)
+                    if (Global.controlParameter.FixedOpticPath == 0.5)
                     {
                         this.m_BlankDataNormal05 = Global.tempDataBlank;
                         Functions.LOG("Blank data collected at 0.5 mm");
@@ -1223,21 +1218,20 @@ namespace Q9000.Forms
                     this.m_BlankDataNormal02 = Global.tempDataBlank;
                     Functions.LOG("Blank data collected at 0.25 mm");
                 }
-                else if (Global.controlParameter.autoPathModeType == (sbyte)1)
+                else if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                 {
                     // With auto-path mode 1, one Blank tap collects blanks at both 0.5 and 0.25
                     // mm, so a later rescan at either path has a matching blank. Each result is
                     // read from Global.tempDataBlank right after its scan.
                     this.m_BlankDataNormal05 = Global.tempDataBlank;
                     Functions.LOG("Blank data collected at 0.5 mm");
-                    Functions.MoveTo((sbyte)2, false);
-                    flag2 = Functions.DataScan_Measure((byte)17, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
-                    if (!flag2)
+                    Functions.MoveTo(Global.GOTO_025, false);
+                    scanOk = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                    if (!scanOk)
                     {
-                        string str2 = "Failed on data collection.";
-                        string str3 = str2 + " (" + Global.archiveCurve.Acquisition_Mod + ")";
-                        Functions.LOG("Error Code: 3008", str3);
-                        frmMessageBox.ShowDlg(str3, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                        string message = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
+                        Functions.LOG("Error Code: 3008", message);
+                        frmMessageBox.ShowDlg(message, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                         // A failure on any extra path marks the whole Normal blank as not done,
                         // even though arrays for the earlier paths were already stored.
                         this.m_isBlankDoneNormal = false;
@@ -1249,7 +1243,7 @@ namespace Q9000.Forms
                         Functions.LOG("Blank data collected at 0.25 mm");
                     }
                     // Returns to the 0.5 mm position, the home path for mode 1.
-                    Functions.MoveTo((sbyte)1, true, (Form)this);
+                    Functions.MoveTo(Global.GOTO_05, true, this);
                 }
                 else
                 {
@@ -1258,14 +1252,13 @@ namespace Q9000.Forms
                     // choose therefore has a blank.
                     this.m_BlankDataNormal02 = Global.tempDataBlank;
                     Functions.LOG("Blank data collected at 0.25 mm");
-                    Functions.MoveTo((sbyte)5, false);
-                    flag2 = Functions.DataScan_Measure((byte)17, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
-                    if (!flag2)
+                    Functions.MoveTo(Global.GOTO_005, false);
+                    scanOk = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                    if (!scanOk)
                     {
-                        string str2 = "Failed on data collection.";
-                        string str3 = str2 + " (" + Global.archiveCurve.Acquisition_Mod + ")";
-                        Functions.LOG("Error Code: 3008", str3);
-                        frmMessageBox.ShowDlg(str3, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                        string message = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
+                        Functions.LOG("Error Code: 3008", message);
+                        frmMessageBox.ShowDlg(message, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                         this.m_isBlankDoneNormal = false;
                         this.m_isBlankDone = false;
                     }
@@ -1274,17 +1267,16 @@ namespace Q9000.Forms
                         this.m_BlankDataHigh = Global.tempDataBlank;
                         Functions.LOG("Blank data collected at 0.05 mm");
                     }
-                    if (Global.controlParameter.autoPathModeType == (sbyte)3)
+                    if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005)
                     {
-                        Functions.MoveTo((sbyte)2, true, (Form)this);
-                        Functions.MoveTo((sbyte)1, false);
-                        flag2 = Functions.DataScan_Measure((byte)17, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
-                        if (!flag2)
+                        Functions.MoveTo(Global.GOTO_025, true, this);
+                        Functions.MoveTo(Global.GOTO_05, false);
+                        scanOk = Functions.DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                        if (!scanOk)
                         {
-                            string str2 = "Failed on data collection.";
-                            string str3 = str2 + " (" + Global.archiveCurve.Acquisition_Mod + ")";
-                            Functions.LOG("Error Code: 3008", str3);
-                            frmMessageBox.ShowDlg(str3, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                            string message = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
+                            Functions.LOG("Error Code: 3008", message);
+                            frmMessageBox.ShowDlg(message, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                             this.m_isBlankDoneNormal = false;
                             this.m_isBlankDone = false;
                         }
@@ -1295,7 +1287,7 @@ namespace Q9000.Forms
                         }
                     }
                     // Modes 2 and 3 end at the 0.25 mm position, their home path.
-                    Functions.MoveTo((sbyte)2, true, (Form)this);
+                    Functions.MoveTo(Global.GOTO_025, true, this);
                 }
             }
             else if (Global.archiveCurve.Acquisition_Mod == "High Concentration")
@@ -1303,14 +1295,14 @@ namespace Q9000.Forms
                 // High Concentration stores its blank and timestamp separately, so switching modes
                 // never reuses another path's blank.
                 this.m_BlankDataHigh = Global.tempDataBlank;
-                this.m_isBlankDoneHigh = flag2;
+                this.m_isBlankDoneHigh = scanOk;
                 this.m_isBlankDone = this.m_isBlankDoneHigh;
                 this.m_blankTime = DateTime.Now;
                 this.m_blankTimeHigh = this.m_blankTime;
             }
             else if (Global.archiveCurve.Acquisition_Mod == "Cuvette")
             {
-                this.m_isBlankDone = flag2;
+                this.m_isBlankDone = scanOk;
                 this.m_blankTime = DateTime.Now;
                 // Cuvette blanks are kept per cuvette size, keyed by convertTo_10mm, so changing
                 // size restores that size's own blank and blank time.
@@ -1341,11 +1333,11 @@ namespace Q9000.Forms
             this.tmrBlank_TimeOut.Enabled = true;
             if (this.m_isBlankDone)
             {
-                this.picMeasure.Image = (Image)Resources.KeyboardBigBtn;
-                this.picAutoMeasure.Image = (Image)Resources.OFF;
+                this.picMeasure.Image = Resources.KeyboardBigBtn;
+                this.picAutoMeasure.Image = Resources.OFF;
             }
             this.picMeasure.Refresh();
-            this.picBlank.Image = (Image)Resources.KeyboardBigBtn;
+            this.picBlank.Image = Resources.KeyboardBigBtn;
             this.pnlMessage.Visible = false;
             this.m_timeEnableAccess = DateTime.Now;
             Functions.LOG("Blank data collection is complated!");
@@ -1356,15 +1348,14 @@ namespace Q9000.Forms
             // A demo system with no remaining measurements refuses to scan.
             if (Global.isDemoSystem && Global.numberMeasurements <= 0)
             {
-                string msg = "An unexpected error has occurred.\r\r";
-                string str = msg + "Please contact your service representative for assistance.";
-                frmMessageBox.ShowDlg(str, "Error Code: 1050", MsgBoxBtns.OK, MsgBoxIcon.Error);
+                string message = "An unexpected error has occurred.\r\rPlease contact your service representative for assistance.";
+                frmMessageBox.ShowDlg(message, "Error Code: 1050", MsgBoxBtns.OK, MsgBoxIcon.Error);
                 if (!Global.isAutoMeasurement_On)
-                    this.picMeasure.Image = (Image)Resources.KeyboardBigBtn;
+                    this.picMeasure.Image = Resources.KeyboardBigBtn;
             }
             else
             {
-                Global.nameCurrentClass = ((object)this).GetType().Name;
+                Global.nameCurrentClass = this.GetType().Name;
                 Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
                 Functions.LOG(Global.nameCurrentMethod);
                 // Standard-mode checks: a row must be selected; with an archived curve only the
@@ -1382,17 +1373,17 @@ namespace Q9000.Forms
                         return;
                     if (Global.useArchivedCurve)
                     {
-                        bool flag = false;
-                        float num1 = Convert.ToSingle(this.gridStandards.Rows[8].Cells[1].Value);
+                        bool concentrationExists = false;
+                        float calibrationConcentration = Convert.ToSingle(this.gridStandards.Rows[8].Cells[1].Value);
                         for (int index1 = 0; index1 < 8; ++index1)
                         {
-                            if ((double)num1 == (double)Convert.ToSingle(this.gridStandards.Rows[index1].Cells[1].Value))
+                            if (calibrationConcentration == Convert.ToSingle(this.gridStandards.Rows[index1].Cells[1].Value))
                             {
-                                flag = true;
+                                concentrationExists = true;
                                 break;
                             }
                         }
-                        if (!flag)
+                        if (!concentrationExists)
                         {
                             frmMessageBox.ShowDlg("The concentration value should be the existing value in the table.", "Concentration Error", MsgBoxBtns.OK, MsgBoxIcon.Error);
                             return;
@@ -1400,7 +1391,7 @@ namespace Q9000.Forms
                     }
                     // Only Standard 0 may have concentration 0; every other standard needs a value
                     // before it is measured.
-                    if ((double)Convert.ToSingle(this.gridStandards.Rows[index].Cells[1].Value) == 0.0 && index != 0)
+                    if (Convert.ToSingle(this.gridStandards.Rows[index].Cells[1].Value) == 0.0 && index != 0)
                     {
                         frmMessageBox.ShowDlg("Please enter the concentration value.", "Concentration Error!", MsgBoxBtns.OK, MsgBoxIcon.Error);
                         return;
@@ -1418,27 +1409,26 @@ namespace Q9000.Forms
                 }
                 this.picSpectrum.Image = Global.bgImage_Blank;
                 Global.bgImage_Chart = this.picSpectrum.Image;
-                Functions.Array_CleanUp((byte)18);
+                Functions.Array_CleanUp(Global.MEASURE_SCAN);
                 this.lblConcentration.Text = Global.regression_Concentration[this.m_indexSelectedRow].ToString();
                 this.lblAbsorbance_Std.Text = "";
                 this.txtAbsorbance.Text = "";
                 this.txtConcentration.Text = "";
-                bool flag1 = false;
-                double num3 = 0.0;
-                double num4 = 1.0;
-                double num5 = 1.0;
-                string str1 = string.Empty;
+                bool scanOk = false;
+                double correctedAbsorbance = 0.0;
+                double adjustment = 1.0;
+                double factor = 1.0;
                 Global.archiveCurve.Acquisition_Date = DateTime.Now;
                 Global.myCurveArray = new double[Global.archiveCurve.DataSize];
-                string empty1 = string.Empty;
-                // num4 is the instrument's CCE adjustment for the path in use. num5 is the factor
-                // that scales that path to 10 mm, i.e. 10 divided by the path in mm.
+                string scanLabel = string.Empty;
+                // adjustment is the instrument's CCE adjustment for the path in use. factor is the
+                // factor that scales that path to 10 mm, i.e. 10 divided by the path in mm.
                 if (Global.archiveCurve.Acquisition_Mod == "Cuvette")
                 {
-                    num4 = Global.controlParameter.CCECuvette;
+                    adjustment = Global.controlParameter.CCECuvette;
                     // convertTo_10mm is 1, 2, 5 or 10 for 10, 5, 2 or 1 mm cuvettes, so it doubles
                     // as the path factor (a 2 mm cuvette × 5 = 10 mm).
-                    num5 = (double)Global.convertTo_10mm;
+                    factor = Global.convertTo_10mm;
                     switch (Global.convertTo_10mm)
                     {
                         case 1:
@@ -1454,16 +1444,16 @@ namespace Q9000.Forms
                             Global.tempDataBlank = this.m_BlankDataCuvette1mm;
                             break;
                     }
-                    empty1 = "Scan - Cuvette";
+                    scanLabel = "Scan - Cuvette";
                     this.m_recommendation = "The concentration is reaching to the limited.";
                 }
                 else if (Global.archiveCurve.Acquisition_Mod == "High Concentration")
                 {
-                    num4 = (double)Global.controlParameter.CCE005mm;
+                    adjustment = Global.controlParameter.CCE005mm;
                     // 10 mm / 0.05 mm = 200.
-                    num5 = 200.0;
+                    factor = Global.FACTOR10MM_005MM;
                     Global.tempDataBlank = this.m_BlankDataHigh;
-                    empty1 = "Scan - 0.05 mm";
+                    scanLabel = "Scan - 0.05 mm";
                     this.m_recommendation = "The concentration is below the lower limit, ";
                     this.m_recommendation += "please using the Normal mode and making measurement again.";
                 }
@@ -1471,44 +1461,44 @@ namespace Q9000.Forms
                 {
                     if (Global.isWithoutMotor)
                     {
-                        if ((double)Global.controlParameter.FixedOpticPath == 0.5)
+                        if (Global.controlParameter.FixedOpticPath == 0.5)
                         {
-                            num4 = (double)Global.controlParameter.CCE05mm;
+                            adjustment = Global.controlParameter.CCE05mm;
                             // 10 mm / 0.5 mm = 20.
-                            num5 = 20.0;
+                            factor = Global.FACTOR10MM_05MM;
                             Global.tempDataBlank = this.m_BlankDataNormal05;
-                            empty1 = "Scan - 0.5 mm";
+                            scanLabel = "Scan - 0.5 mm";
                         }
                         else
                         {
-                            num4 = Global.controlParameter.CCE02mm;
+                            adjustment = Global.controlParameter.CCE02mm;
                             // 10 mm / 0.25 mm = 40.
-                            num5 = 40.0;
+                            factor = Global.FACTOR10MM_02MM;
                             Global.tempDataBlank = this.m_BlankDataNormal02;
-                            empty1 = "Scan - 0.25 mm";
+                            scanLabel = "Scan - 0.25 mm";
                         }
                     }
                     else
                     {
-                        if (Global.controlParameter.isAutoPathMode && Global.controlParameter.autoPathModeType == (sbyte)1)
+                        if (Global.controlParameter.isAutoPathMode && Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                         {
-                            num4 = (double)Global.controlParameter.CCE05mm;
-                            num5 = 20.0;
+                            adjustment = Global.controlParameter.CCE05mm;
+                            factor = Global.FACTOR10MM_05MM;
                             Global.tempDataBlank = this.m_BlankDataNormal05;
-                            empty1 = "Scan - 0.5 mm";
+                            scanLabel = "Scan - 0.5 mm";
                         }
                         else
                         {
-                            num4 = Global.controlParameter.CCE02mm;
-                            num5 = 40.0;
+                            adjustment = Global.controlParameter.CCE02mm;
+                            factor = Global.FACTOR10MM_02MM;
                             Global.tempDataBlank = this.m_BlankDataNormal02;
-                            empty1 = "Scan - 0.25 mm";
+                            scanLabel = "Scan - 0.25 mm";
                         }
                         this.m_recommendation = "The concentration is reaching to the limited of normal mode, ";
                         this.m_recommendation += "please using the High Concentration mode and making measurement again.";
                     }
                 }
-                Functions.LOG(empty1, "_adjustment = " + num4.ToString() + "; _factor = " + num5.ToString());
+                Functions.LOG(scanLabel, "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
                 this.lblAction.Text = "Collecting Data ...";
                 this.lblScanType.Text = "Measure Scan";
                 this.lblScanType.Left = 10;
@@ -1518,91 +1508,91 @@ namespace Q9000.Forms
                 Application.DoEvents();
                 if (Global.isAutoMeasurement_On)
                     Thread.Sleep(500);
-                flag1 = Functions.DataScan_Measure((byte)18, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
-                if (!flag1)
+                scanOk = Functions.DataScan_Measure(Global.MEASURE_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                if (!scanOk)
                 {
-                    string str2 = "Failed on data collection.";
-                    Functions.LOG("Error Code: 3008", str2);
-                    frmMessageBox.ShowDlg(str2, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                    string message = "Failed on data collection.";
+                    Functions.LOG("Error Code: 3008", message);
+                    frmMessageBox.ShowDlg(message, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                 }
                 else if (Global.archiveCurve.Acquisition_Mod == "Normal" && Global.controlParameter.isAutoPathMode)
                 {
                     // Auto-path switching applies only in Normal mode. It judges the first scan at
                     // the assay wavelength and may move to another path and scan again.
-                    int indexOfWavelength = Functions.WavelengthToPixel((int)Global.waveBasedOn);
-                    bool flag2 = false;
+                    int indexOfWavelength = Functions.WavelengthToPixel(Global.waveBasedOn);
+                    bool pathChanged = false;
                     // The threshold value is absorbance × CCE adjustment only, without the path
                     // factor, so it is on the scale of the path just measured rather than the 10
                     // mm scale.
-                    double num2 = Global.tempDataAbsorbance[indexOfWavelength] * num4;
+                    double pathAbsorbance = Global.tempDataAbsorbance[indexOfWavelength] * adjustment;
                     Functions.LOG("AutoPathMode", Global.controlParameter.autoPathModeType.ToString() + " (0 = OFF ; 1 = 0.5 and 0.25 ; 2 = 0.25 and 0.05 ; 3 = 0.5, 0.25, 0.05)");
                     Functions.LOG("Measure data collected at", this.m_currentPath_Micro);
-                    Functions.LOG("_absorbance", num2.ToString("0.00") + " (0.5 mm < " + 1.2f.ToString() + " ; " + 0.6f.ToString() + " < 0.25 mm < " + 1.5f.ToString() + ")");
+                    Functions.LOG("_absorbance", pathAbsorbance.ToString("0.00") + " (0.5 mm < " + Global.MAX_ABSORBANCE_05MM.ToString() + " ; " + Global.MIN_ABSORBANCE_025MM.ToString() + " < 0.25 mm < " + Global.MAX_ABSORBANCE_025MM.ToString() + ")");
                     // Mode 1 (0.5 and 0.25 mm): above 1.2 at 0.5 mm the sample is rescanned at
                     // 0.25 mm. Modes 2 and 3: above 1.5 go to 0.05 mm. Mode 3 only: 0.6 or less
                     // goes to 0.5 mm, e.g. 0.45 at 0.25 mm is rescanned at 0.5 mm with factor 20.
                     var keptBlank = Global.tempDataBlank;
-                    double keptAdjustment = num4;
-                    double keptFactor = num5;
-                    if (Global.controlParameter.autoPathModeType == (sbyte)1)
+                    double keptAdjustment = adjustment;
+                    double keptFactor = factor;
+                    if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                     {
-                        // This literal is 1.2f widened to double, so it matches the 1.2f threshold
-                        // written to the log above. The 0.6 literal below is 0.6f in the same way.
-                        if (num2 > 1.2000000476837158)
+                        // The float threshold is widened to double here, so it matches the value
+                        // written to the log above. MIN_ABSORBANCE_025MM below is widened the same
+                        // way.
+                        if (pathAbsorbance > Global.MAX_ABSORBANCE_05MM)
                         {
-                            flag2 = Functions.MoveTo((sbyte)2, false);
+                            pathChanged = Functions.MoveTo(Global.GOTO_025, false);
                             Global.tempDataBlank = this.m_BlankDataNormal02;
-                            num4 = Global.controlParameter.CCE02mm;
-                            num5 = 40.0;
-                            Functions.LOG("New Scan - 0.25 mm", "_adjustment = " + num4.ToString() + "; _factor = " + num5.ToString());
+                            adjustment = Global.controlParameter.CCE02mm;
+                            factor = Global.FACTOR10MM_02MM;
+                            Functions.LOG("New Scan - 0.25 mm", "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
                         }
                     }
-                    else if (num2 > 1.5)
+                    else if (pathAbsorbance > Global.MAX_ABSORBANCE_025MM)
                     {
-                        flag2 = Functions.MoveTo((sbyte)5, false);
+                        pathChanged = Functions.MoveTo(Global.GOTO_005, false);
                         Global.tempDataBlank = this.m_BlankDataHigh;
-                        num4 = (double)Global.controlParameter.CCE005mm;
-                        num5 = 200.0;
-                        Functions.LOG("New Scan - 0.05 mm", "_adjustment = " + num4.ToString() + "; _factor = " + num5.ToString());
+                        adjustment = Global.controlParameter.CCE005mm;
+                        factor = Global.FACTOR10MM_005MM;
+                        Functions.LOG("New Scan - 0.05 mm", "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
                     }
-                    else if (Global.controlParameter.autoPathModeType == (sbyte)3 && num2 <= 0.6000000238418579)
+                    else if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005 && pathAbsorbance <= Global.MIN_ABSORBANCE_025MM)
                     {
-                        flag2 = Functions.MoveTo((sbyte)1, false);
+                        pathChanged = Functions.MoveTo(Global.GOTO_05, false);
                         Global.tempDataBlank = this.m_BlankDataNormal05;
-                        num4 = (double)Global.controlParameter.CCE05mm;
-                        num5 = 20.0;
-                        Functions.LOG("New Scan - 0.5 mm", "_adjustment = " + num4.ToString() + "; _factor = " + num5.ToString());
+                        adjustment = Global.controlParameter.CCE05mm;
+                        factor = Global.FACTOR10MM_05MM;
+                        Functions.LOG("New Scan - 0.5 mm", "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
                     }
-                    // flag2 is set only when a move was requested and succeeded. On a rescan,
+                    // pathChanged is set only when a move was requested and succeeded. On a rescan,
                     // blank, adjustment and factor have already been switched to the new path, so
                     // the processing below uses them; without one they are put back.
-                    if (!flag2)
+                    if (!pathChanged)
                     {
                         Global.tempDataBlank = keptBlank;
-                        num4 = keptAdjustment;
-                        num5 = keptFactor;
+                        adjustment = keptAdjustment;
+                        factor = keptFactor;
                     }
-                    if (flag2)
+                    if (pathChanged)
                     {
-                        flag1 = Functions.DataScan_Measure((byte)18, (int)Global.lightIntegrationTime, (int)Global.BOXCAR_WIDTH, (int)Global.SCANS_TO_AVERAGE_MEASURE);
-                        if (!flag1)
+                        scanOk = Functions.DataScan_Measure(Global.MEASURE_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                        if (!scanOk)
                         {
-                            str1 = "Failed on data collection.";
-                            string str2 = str1 + " (" + Global.archiveCurve.Acquisition_Mod + ")";
-                            Functions.LOG("Error Code: 3008", str2);
-                            frmMessageBox.ShowDlg(str2, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                            string message = "Failed on data collection. (" + Global.archiveCurve.Acquisition_Mod + ")";
+                            Functions.LOG("Error Code: 3008", message);
+                            frmMessageBox.ShowDlg(message, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                         }
                         // After a rescan the carriage always returns to the mode's home path, so
                         // the next measurement starts from the default path whether or not the
                         // rescan succeeded.
-                        if (Global.controlParameter.autoPathModeType == (sbyte)1)
+                        if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                         {
-                            Functions.MoveTo((sbyte)1, true, (Form)this);
+                            Functions.MoveTo(Global.GOTO_05, true, this);
                             this.m_currentPath_Micro = "0.5 mm";
                         }
                         else
                         {
-                            Functions.MoveTo((sbyte)2, true, (Form)this);
+                            Functions.MoveTo(Global.GOTO_025, true, this);
                             this.m_currentPath_Micro = "0.25 mm";
                         }
                     }
@@ -1620,7 +1610,7 @@ namespace Q9000.Forms
                 }
                 else
                 {
-                    if (flag1)
+                    if (scanOk)
                     {
                         ++this.m_numberRecords;
                         // Each successful demo measurement uses up one count, and the remaining
@@ -1628,35 +1618,35 @@ namespace Q9000.Forms
                         if (Global.isDemoSystem)
                         {
                             --Global.numberMeasurements;
-                            string str2 = Global.archiveDrive + "System\\looper.dat";
-                            FileStream output = new FileStream(str2, FileMode.OpenOrCreate);
-                            BinaryWriter writer = new BinaryWriter((Stream)output);
+                            string looperPath = Global.archiveDrive + "System\\looper.dat";
+                            FileStream output = new FileStream(looperPath, FileMode.OpenOrCreate);
+                            BinaryWriter writer = new BinaryWriter(output);
                             writer.Write(Global.numberMeasurements);
                             writer.Close();
                             output.Close();
                         }
                         this.lblStatus_Records.Text = "Records :  " + this.m_numberRecords.ToString();
-                        string str3 = "_adjustment = " + num4.ToString() + "; _factor = " + num5.ToString();
-                        Functions.LOG("Measure", str3);
+                        string logDetail = "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString();
+                        Functions.LOG("Measure", logDetail);
                         // The absorbance at the baseline wavelength (m_baseLine, 720 nm unless
                         // changed) is subtracted from every pixel. Offsets shared across the
                         // spectrum therefore cancel, and the baseline wavelength itself reads 0.
                         int indexOfWavelength = Functions.WavelengthToPixel(this.m_baseLine);
-                        double num1 = Global.tempDataAbsorbance[indexOfWavelength];
+                        double baselineAbsorbance = Global.tempDataAbsorbance[indexOfWavelength];
                         for (int index = 0; index < Global.archiveCurve.DataSize; ++index)
                         {
-                            num3 = Global.tempDataAbsorbance[index] - num1;
+                            correctedAbsorbance = Global.tempDataAbsorbance[index] - baselineAbsorbance;
                             // Each pixel becomes (absorbance − baseline absorbance) × CCE
                             // adjustment × path factor, which gives a 10 mm equivalent. For
                             // example, 0.30 at a 0.25 mm path with a 0.02 baseline and an
                             // adjustment of 1.0 gives (0.30 − 0.02) × 1.0 × 40 = 11.2.
-                            double num2 = num3 * (num4 * num5);
+                            double absorbance10mm = correctedAbsorbance * (adjustment * factor);
                             // The y-axis full scale only ever grows here, and only for pixels
                             // inside the displayed wavelength window. Convert.ToInt32 rounds to
                             // the nearest integer, so a peak of 11.2 raises the scale to 12.
-                            if (((double)this.m_absorbance < num2) && (double)Functions.PixelToWavelength(index) >= (double)Global.myWindow.MinWave && (double)Functions.PixelToWavelength(index) <= (double)Global.myWindow.MaxWave)
-                                this.m_absorbance = Convert.ToInt32(num2) + 1;
-                            Global.myCurveArray[index] = num2;
+                            if ((this.m_absorbance < absorbance10mm) && Functions.PixelToWavelength(index) >= Global.myWindow.MinWave && Functions.PixelToWavelength(index) <= Global.myWindow.MaxWave)
+                                this.m_absorbance = Convert.ToInt32(absorbance10mm) + 1;
+                            Global.myCurveArray[index] = absorbance10mm;
                         }
                         Global.archiveCurve.Data_1 = Global.myCurveArray;
                         if (!Global.isStandardMod)
@@ -1677,16 +1667,16 @@ namespace Q9000.Forms
                             }
                             catch (Exception ex)
                             {
-                                string str4 = "Error Code: 8002";
-                                string str5 = ex.Message + "\t m_numberRecords = " + this.m_numberRecords.ToString() + "\t DictionaryCount = " + Global.curveDictionary.Count.ToString();
-                                Functions.LOG(str4, str5);
-                                frmMessageBox.ShowDlg(ex.Message, str4, MsgBoxBtns.OK, MsgBoxIcon.Information);
+                                string errorCode = "Error Code: 8002";
+                                string errorDetail = ex.Message + "\t m_numberRecords = " + this.m_numberRecords.ToString() + "\t DictionaryCount = " + Global.curveDictionary.Count.ToString();
+                                Functions.LOG(errorCode, errorDetail);
+                                frmMessageBox.ShowDlg(ex.Message, errorCode, MsgBoxBtns.OK, MsgBoxIcon.Information);
                             }
                         }
                         // The automatic axis scale is clamped to 5..500, while the manual arrows
                         // allow 1..500.
-                        if (this.m_absorbance > 500)
-                            this.m_absorbance = 500;
+                        if (this.m_absorbance > Global.MAX_ABSORBANCE_DISPLAY)
+                            this.m_absorbance = Global.MAX_ABSORBANCE_DISPLAY;
                         if (this.m_absorbance < 5)
                             this.m_absorbance = 5;
                         Global.bgImage_Blank = Functions.Coordinate_System(this.m_absorbance, "10 mm");
@@ -1757,7 +1747,7 @@ namespace Q9000.Forms
                 return;
             // Draws on a copy, so the blank axes image stays clean for the next curve.
             Bitmap bitmap = new Bitmap(Global.bgImage_Blank);
-            Graphics g = Graphics.FromImage((Image)bitmap);
+            Graphics g = Graphics.FromImage(bitmap);
             g.ResetTransform();
             // World coordinates are scaled by 0.001, so 1000 drawing units span one pixel.
             g.ScaleTransform(0.001f, 0.001f);
@@ -1770,7 +1760,7 @@ namespace Q9000.Forms
                 Global.myCurveArray = Global.curveDictionary[curveID].Data_1;
             pen.Color = Color.Black;
             Functions.Draw_Curve_Absorbance(g, pen);
-            Global.bgImage_Chart = (Image)bitmap;
+            Global.bgImage_Chart = bitmap;
             this.picSpectrum.Image = Global.bgImage_Chart;
         }
 
@@ -1778,26 +1768,26 @@ namespace Q9000.Forms
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
             Functions.LOG(Global.nameCurrentMethod);
-            double num1 = Math.Round(Global.curveDictionary[iCount].Data_1[Functions.WavelengthToPixel((int)Global.waveBasedOn)], 3);
-            double num2 = num1 - Global.regressionIntercept;
+            double absorbance = Math.Round(Global.curveDictionary[iCount].Data_1[Functions.WavelengthToPixel(Global.waveBasedOn)], 3);
+            double netAbsorbance = absorbance - Global.regressionIntercept;
             // The sample concentration inverts the fitted line: (abs − intercept) / slope. For
             // example, (12.5 − 0.5) / 0.024 = 500.
-            double num3 = num2 / Global.regressionSlope;
-            string str = this.txtSampleID.Text + " -" + this.txtIDNumber.Text;
+            double concentration = netAbsorbance / Global.regressionSlope;
+            string sampleName = this.txtSampleID.Text + " -" + this.txtIDNumber.Text;
             // The newest sample is inserted at the top, so row 0 is always the latest record.
             this.gridSamples.Rows.Insert(0);
             this.gridSamples.Enabled = true;
-            this.gridSamples.Rows[0].Cells[0].Value = (object)str;
-            this.gridSamples.Rows[0].Cells[1].Value = (object)this.m_numberRecords;
-            this.gridSamples.Rows[0].Cells[2].Value = (object)Math.Round(num1, 3);
-            this.gridSamples.Rows[0].Cells[3].Value = (object)Math.Round(num3, 3);
+            this.gridSamples.Rows[0].Cells[0].Value = sampleName;
+            this.gridSamples.Rows[0].Cells[1].Value = this.m_numberRecords;
+            this.gridSamples.Rows[0].Cells[2].Value = Math.Round(absorbance, 3);
+            this.gridSamples.Rows[0].Cells[3].Value = Math.Round(concentration, 3);
             this.gridSamples.Columns[3].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             // The grid starts with four blank rows. They are trimmed from the bottom until seven
             // records exist, so the grid always shows at least seven rows.
             while (this.gridSamples.RowCount > 7 && this.m_numberRecords < 7)
                 this.gridSamples.Rows.RemoveAt(this.gridSamples.RowCount - 1);
-            this.txtAbsorbance.Text = Math.Round(num1, 3).ToString();
-            this.txtConcentration.Text = Math.Round(num3, 3).ToString();
+            this.txtAbsorbance.Text = Math.Round(absorbance, 3).ToString();
+            this.txtConcentration.Text = Math.Round(concentration, 3).ToString();
             // Each new record scrolls the grid back to the top, where it was inserted.
             this.m_indexFirstRow = 0;
             this.gridSamples.FirstDisplayedScrollingRowIndex = this.m_indexFirstRow;
@@ -1806,13 +1796,13 @@ namespace Q9000.Forms
                 this.picData_Up.Visible = true;
                 this.picData_Down.Visible = true;
                 if (this.m_indexFirstRow == 0)
-                    this.picData_Up.Image = (Image)Resources.arrayUp_disabled;
+                    this.picData_Up.Image = Resources.arrayUp_disabled;
                 else
-                    this.picData_Up.Image = (Image)Resources.arrayUp_enabled;
+                    this.picData_Up.Image = Resources.arrayUp_enabled;
                 if (this.m_numberRecords - this.m_indexFirstRow > 4)
-                    this.picData_Down.Image = (Image)Resources.arrayDown_enabled;
+                    this.picData_Down.Image = Resources.arrayDown_enabled;
                 else
-                    this.picData_Down.Image = (Image)Resources.arrayDown_disabled;
+                    this.picData_Down.Image = Resources.arrayDown_disabled;
             }
             else
             {
@@ -1825,15 +1815,15 @@ namespace Q9000.Forms
             this.m_showRecommendation = false;
             if (Global.archiveCurve.Acquisition_Mod == "Normal")
             {
-                if (num1 < 60.0)
+                if (absorbance < 60.0)
                     return;
             }
             else if (Global.archiveCurve.Acquisition_Mod == "High Concentration")
             {
-                if (num1 >= 60.0)
+                if (absorbance >= 60.0)
                     return;
             }
-            else if (Global.archiveCurve.Acquisition_Mod != "Cuvette" || num1 < 1.5 * (double)Global.convertTo_10mm)
+            else if (Global.archiveCurve.Acquisition_Mod != "Cuvette" || absorbance < 1.5 * Global.convertTo_10mm)
                 return;
             this.m_showRecommendation = true;
         }
@@ -1842,33 +1832,33 @@ namespace Q9000.Forms
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
             Functions.LOG(Global.nameCurrentMethod);
-            double num1 = Math.Round(Global.myCurveArray[Functions.WavelengthToPixel((int)Global.waveBasedOn)], 3);
-            this.lblAbsorbance_Std.Text = num1.ToString();
+            double absorbanceSum = Math.Round(Global.myCurveArray[Functions.WavelengthToPixel(Global.waveBasedOn)], 3);
+            this.lblAbsorbance_Std.Text = absorbanceSum.ToString();
             // The new reading goes into replicate slot iCount (1..5); m_numberRecords was
             // incremented before this call. Slot 0 holds the average.
-            Global.regression_OpticalDensity[this.m_indexSelectedRow, iCount] = num1;
+            Global.regression_OpticalDensity[this.m_indexSelectedRow, iCount] = absorbanceSum;
             Global.regression_availableOD[this.m_indexSelectedRow, iCount] = 0;
             // Only earlier replicates whose availableOD flag is 0 are added. A flag of 1 excludes
             // that replicate from the average.
             for (int index = 1; index < iCount; ++index)
-                num1 += Global.regression_OpticalDensity[this.m_indexSelectedRow, index] * (double)(1 - Global.regression_availableOD[this.m_indexSelectedRow, index]);
-            int num2 = 1;
+                absorbanceSum += Global.regression_OpticalDensity[this.m_indexSelectedRow, index] * (1 - Global.regression_availableOD[this.m_indexSelectedRow, index]);
+            int includedCount = 1;
             for (int index = 1; index < iCount; ++index)
-                num2 += 1 - Global.regression_availableOD[this.m_indexSelectedRow, index];
+                includedCount += 1 - Global.regression_availableOD[this.m_indexSelectedRow, index];
             // For example, readings of 0.50, 0.60 (excluded) and a new 0.52 give (0.52 + 0.50) / 2
             // = 0.51.
-            double num3 = num1 / (double)num2;
-            Global.regression_OpticalDensity[this.m_indexSelectedRow, 0] = num3;
-            this.gridStandards.Rows[this.m_indexSelectedRow].Cells[2].Value = (object)iCount;
+            double average = absorbanceSum / includedCount;
+            Global.regression_OpticalDensity[this.m_indexSelectedRow, 0] = average;
+            this.gridStandards.Rows[this.m_indexSelectedRow].Cells[2].Value = iCount;
             // A standard whose slot-0 availableOD flag is 1 shows 0 in Ave Abs and is also skipped
             // by Get_Fittings.
-            double num4 = num3 * (double)(1 - Global.regression_availableOD[this.m_indexSelectedRow, 0]);
-            this.gridStandards.Rows[this.m_indexSelectedRow].Cells[3].Value = (object)Math.Round(num4, 3);
+            double shownAverage = average * (1 - Global.regression_availableOD[this.m_indexSelectedRow, 0]);
+            this.gridStandards.Rows[this.m_indexSelectedRow].Cells[3].Value = Math.Round(shownAverage, 3);
             // With an archived curve, a new calibration reading rescales all loaded standards
             // before the refit.
             if (Global.useArchivedCurve)
                 this.Adjust_Standard();
-            this.Get_Fittings((int)Global.curveType);
+            this.Get_Fittings(Global.curveType);
             this.lblRsquared.Text = Global.regressionCoefficient.ToString("0.000");
         }
 
@@ -1879,35 +1869,35 @@ namespace Q9000.Forms
         private void Adjust_Standard()
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
-            int index1 = 0;
-            double num1 = Global.regression_OpticalDensity[8, 0];
-            double num2 = 1.0;
+            int matchRow = 0;
+            double calibrationAverage = Global.regression_OpticalDensity[8, 0];
+            double scale = 1.0;
             // When the calibration average is 0 the factor stays 1 and the loaded absorbances are
             // restored unchanged.
-            if (num1 != 0.0)
+            if (calibrationAverage != 0.0)
             {
-                while (index1 < 8)
+                while (matchRow < 8)
                 {
                     // Concentrations are compared as float to match the check in
                     // DataCollection_Measure that accepted the calibration concentration.
-                    if ((double)Convert.ToSingle(Global.regression_Concentration[index1]) != (double)Convert.ToSingle(Global.regression_Concentration[8]))
-                        ++index1;
+                    if (Convert.ToSingle(Global.regression_Concentration[matchRow]) != Convert.ToSingle(Global.regression_Concentration[8]))
+                        ++matchRow;
                     else
                         break;
                 }
                 // Example: loaded 0.40 and measured 0.44 give (0.44 − 0.40) / 0.40 + 1 = 1.10, so
                 // a loaded 0.80 becomes 0.88.
-                num2 = num1 - Global.regression_OpticalDensity_Load[index1, 0];
-                num2 /= Global.regression_OpticalDensity_Load[index1, 0];
-                ++num2;
+                scale = calibrationAverage - Global.regression_OpticalDensity_Load[matchRow, 0];
+                scale /= Global.regression_OpticalDensity_Load[matchRow, 0];
+                ++scale;
             }
             // The loaded values in regression_OpticalDensity_Load are never changed here. Each
             // calibration scales from the original curve, not from the previous adjustment.
             for (int index2 = 0; index2 <= 7; ++index2)
             {
-                Global.regression_OpticalDensity[index2, 0] = num2 * Global.regression_OpticalDensity_Load[index2, 0];
+                Global.regression_OpticalDensity[index2, 0] = scale * Global.regression_OpticalDensity_Load[index2, 0];
                 if (Global.regression_OpticalDensity[index2, 0] != 0.0)
-                    this.gridStandards.Rows[index2].Cells[3].Value = (object)Global.regression_OpticalDensity[index2, 0].ToString("0.000");
+                    this.gridStandards.Rows[index2].Cells[3].Value = Global.regression_OpticalDensity[index2, 0].ToString("0.000");
             }
         }
 
@@ -1923,24 +1913,24 @@ namespace Q9000.Forms
             this.gridStandards.Rows[this.m_indexSelectedRow].Selected = true;
             // An empty cell is treated as concentration 0.
             if (this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value == null)
-                this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value = (object)"0";
-            string str1 = this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value.ToString().Trim();
+                this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value = "0";
+            string concentrationText = this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value.ToString().Trim();
             string Message = "This concentration data is invalid.";
-            if (str1 == ".")
+            if (concentrationText == ".")
             {
                 frmMessageBox.ShowDlg(Message, "Invalid Data !", MsgBoxBtns.OK, MsgBoxIcon.Error);
                 this.gridStandards.EditMode = DataGridViewEditMode.EditOnKeystroke;
                 this.gridStandards.SelectionMode = DataGridViewSelectionMode.CellSelect;
                 this.gridStandards.CurrentCell.Selected = true;
-                this.Keyboard_Digital.picOK.Image = (Image)Resources.KeyboardBigBtn;
+                this.Keyboard_Digital.picOK.Image = Resources.KeyboardBigBtn;
                 this.Keyboard_Digital.Visible = true;
                 this.Keyboard_Digital.BringToFront();
             }
             else
             {
-                float num = Convert.ToSingle(str1);
-                this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value = (object)num;
-                Global.regression_Concentration[this.m_indexSelectedRow] = (double)num;
+                float concentration = Convert.ToSingle(concentrationText);
+                this.gridStandards.Rows[this.m_indexSelectedRow].Cells[1].Value = concentration;
+                Global.regression_Concentration[this.m_indexSelectedRow] = concentration;
             }
         }
 
@@ -1948,7 +1938,7 @@ namespace Q9000.Forms
         {
             if (this.Keyboard_Digital.Visible)
                 return;
-            ((Control)this.Keyboard_Full).BringToFront();
+            this.Keyboard_Full.BringToFront();
             this.Keyboard_Full.Visible = true;
         }
 
@@ -1957,7 +1947,7 @@ namespace Q9000.Forms
             if (this.txtSampleID.Text.Trim() == string.Empty)
                 return;
             this.Keyboard_Full.Visible = false;
-            ((Control)this.Keyboard_Full).SendToBack();
+            this.Keyboard_Full.SendToBack();
         }
 
         private void txtSampleID_Click(object sender, EventArgs e)
@@ -1968,10 +1958,10 @@ namespace Q9000.Forms
             this.Keyboard_Full.TitelOn = true;
             this.Keyboard_Full.Title = "Sample ID";
             this.Keyboard_Full.txtText.Text = this.txtSampleID.Text;
-            ((Control)this.Keyboard_Full).BringToFront();
+            this.Keyboard_Full.BringToFront();
             this.Keyboard_Full.Visible = true;
             this.Keyboard_Digital.Visible = false;
-            ((Control)this.Keyboard_Digital).SendToBack();
+            this.Keyboard_Digital.SendToBack();
         }
 
         /// <summary>
@@ -1983,7 +1973,7 @@ namespace Q9000.Forms
             if (this.txtSampleID.Text.Trim() == string.Empty)
             {
                 this.txtSampleID.Select();
-                ((Control)this.Keyboard_Full).BringToFront();
+                this.Keyboard_Full.BringToFront();
                 this.Keyboard_Full.Visible = true;
                 return true;
             }
@@ -2027,16 +2017,16 @@ namespace Q9000.Forms
         {
             if (Global.isStandardMod)
             {
-                this.picAutoMeasure.Image = (Image)Resources.OFF_invalid;
+                this.picAutoMeasure.Image = Resources.OFF_invalid;
                 if (this.m_isAllow_Delete)
-                    this.picClear.Image = (Image)Resources.KeyboardBigBtn;
+                    this.picClear.Image = Resources.KeyboardBigBtn;
                 else
-                    this.picClear.Image = (Image)Resources.KeyboardBigBtn_disabled;
+                    this.picClear.Image = Resources.KeyboardBigBtn_disabled;
                 this.m_isAllow_ResetAll = this.Standard_ResetCheck();
                 if (this.m_isAllow_ResetAll)
-                    this.picExport.Image = (Image)Resources.KeyboardBigBtn;
+                    this.picExport.Image = Resources.KeyboardBigBtn;
                 else
-                    this.picExport.Image = (Image)Resources.KeyboardBigBtn_disabled;
+                    this.picExport.Image = Resources.KeyboardBigBtn_disabled;
                 if (this.m_isBlankDone)
                 {
                     // With an archived curve only the Calibration row (index 8) may be measured.
@@ -2044,69 +2034,69 @@ namespace Q9000.Forms
                     {
                         if (this.gridStandards.CurrentRow != null && this.gridStandards.CurrentRow.Index == 8)
                         {
-                            this.picMeasure.Image = (Image)Resources.KeyboardBigBtn;
+                            this.picMeasure.Image = Resources.KeyboardBigBtn;
                             this.m_isAllow_Measure = true;
                         }
                         else
                         {
-                            this.picMeasure.Image = (Image)Resources.KeyboardBigBtn_disabled;
+                            this.picMeasure.Image = Resources.KeyboardBigBtn_disabled;
                             this.m_isAllow_Measure = false;
                         }
                     }
                     else
                     {
-                        this.picMeasure.Image = (Image)Resources.KeyboardBigBtn;
+                        this.picMeasure.Image = Resources.KeyboardBigBtn;
                         this.m_isAllow_Measure = true;
                     }
                 }
                 else
-                    this.picMeasure.Image = (Image)Resources.KeyboardBigBtn_disabled;
+                    this.picMeasure.Image = Resources.KeyboardBigBtn_disabled;
             }
             else
             {
                 if (this.m_isBlankDone)
                 {
                     if (Global.isAutoMeasurement_On)
-                        this.picAutoMeasure.Image = (Image)Resources.ON;
+                        this.picAutoMeasure.Image = Resources.ON;
                     else
-                        this.picAutoMeasure.Image = (Image)Resources.OFF;
-                    this.picMeasure.Image = (Image)Resources.KeyboardBigBtn;
+                        this.picAutoMeasure.Image = Resources.OFF;
+                    this.picMeasure.Image = Resources.KeyboardBigBtn;
                 }
                 else
                 {
-                    this.picAutoMeasure.Image = (Image)Resources.OFF_invalid;
-                    this.picMeasure.Image = (Image)Resources.KeyboardBigBtn_disabled;
+                    this.picAutoMeasure.Image = Resources.OFF_invalid;
+                    this.picMeasure.Image = Resources.KeyboardBigBtn_disabled;
                 }
                 if (this.m_isAllow_Clear)
-                    this.picClear.Image = (Image)Resources.KeyboardBigBtn;
+                    this.picClear.Image = Resources.KeyboardBigBtn;
                 else
-                    this.picClear.Image = (Image)Resources.KeyboardBigBtn_disabled;
+                    this.picClear.Image = Resources.KeyboardBigBtn_disabled;
                 if (this.m_isAllow_Export)
-                    this.picExport.Image = (Image)Resources.KeyboardBigBtn;
+                    this.picExport.Image = Resources.KeyboardBigBtn;
                 else
-                    this.picExport.Image = (Image)Resources.KeyboardBigBtn_disabled;
+                    this.picExport.Image = Resources.KeyboardBigBtn_disabled;
             }
             if (Global.isAutoMeasurement_On)
             {
-                this.picBlank.Image = (Image)Resources.KeyboardBigBtn_disabled;
-                this.picMeasure.Image = (Image)Resources.KeyboardBigBtn_disabled;
+                this.picBlank.Image = Resources.KeyboardBigBtn_disabled;
+                this.picMeasure.Image = Resources.KeyboardBigBtn_disabled;
                 if (this.m_isAllow_Measure)
-                    this.picAutoMeasure.Image = (Image)Resources.ON;
+                    this.picAutoMeasure.Image = Resources.ON;
                 else
-                    this.picAutoMeasure.Image = (Image)Resources.OFF_invalid;
+                    this.picAutoMeasure.Image = Resources.OFF_invalid;
             }
             else
             {
-                this.picBlank.Image = (Image)Resources.KeyboardBigBtn;
+                this.picBlank.Image = Resources.KeyboardBigBtn;
                 if (this.m_isBlankDone && this.m_isAllow_Measure)
                 {
-                    this.picMeasure.Image = (Image)Resources.KeyboardBigBtn;
-                    this.picAutoMeasure.Image = (Image)Resources.OFF;
+                    this.picMeasure.Image = Resources.KeyboardBigBtn;
+                    this.picAutoMeasure.Image = Resources.OFF;
                 }
                 else
                 {
-                    this.picMeasure.Image = (Image)Resources.KeyboardBigBtn_disabled;
-                    this.picAutoMeasure.Image = (Image)Resources.OFF_invalid;
+                    this.picMeasure.Image = Resources.KeyboardBigBtn_disabled;
+                    this.picAutoMeasure.Image = Resources.OFF_invalid;
                 }
             }
         }
@@ -2144,7 +2134,7 @@ namespace Q9000.Forms
             // second tap processed then would otherwise start a nested scan. It is re-hooked at
             // the end.
             pictureBox.MouseDown -= new MouseEventHandler(this.picButtons_MouseDown);
-            pictureBox.Image = (Image)Resources.KeyboardBigBtn_md;
+            pictureBox.Image = Resources.KeyboardBigBtn_md;
             pictureBox.Refresh();
             switch (pictureBox.Tag.ToString())
             {
@@ -2153,30 +2143,30 @@ namespace Q9000.Forms
                     if (Functions.IsArmClosed())
                         this.DataCollection_Measure();
                     else
-                        pictureBox.Image = (Image)Resources.KeyboardBigBtn;
+                        pictureBox.Image = Resources.KeyboardBigBtn;
                     break;
                 case "Clear Data":
                     this.Data_Clear();
                     break;
                 case "Export Data":
                     this.TopMost = false;
-                    frmExportData frmExportData1 = new frmExportData("Data");
-                    frmExportData1.ShowDialog();
-                    pictureBox.Image = (Image)Resources.KeyboardBigBtn;
-                    if (frmExportData1.UserSelection == "OK")
-                        this.Data_Export(frmExportData1.ExportFilePath);
+                    frmExportData exportDialog = new frmExportData("Data");
+                    exportDialog.ShowDialog();
+                    pictureBox.Image = Resources.KeyboardBigBtn;
+                    if (exportDialog.UserSelection == "OK")
+                        this.Data_Export(exportDialog.ExportFilePath);
                     this.TopMost = true;
                     break;
                 case "Save Screen":
                     this.TopMost = false;
-                    frmExportData frmExportData2 = new frmExportData("SaveScreen");
-                    frmExportData2.ShowDialog();
-                    pictureBox.Image = (Image)Resources.KeyboardBigBtn;
-                    if (frmExportData2.UserSelection == "OK")
+                    frmExportData saveDialog = new frmExportData("SaveScreen");
+                    saveDialog.ShowDialog();
+                    pictureBox.Image = Resources.KeyboardBigBtn;
+                    if (saveDialog.UserSelection == "OK")
                     {
                         this.lblAction.Text = "This graphic has been saved.";
                         this.lblScanType.Visible = false;
-                        Functions.Screen_Capture(frmExportData2.ExportFilePath, (Form)this, this.pnlMessage);
+                        Functions.Screen_Capture(saveDialog.ExportFilePath, this, this.pnlMessage);
                     }
                     this.TopMost = true;
                     break;
@@ -2189,7 +2179,7 @@ namespace Q9000.Forms
                             this.TopMost = false;
                             frmCreateProject frmCreateProject = new frmCreateProject(this.Text);
                             frmCreateProject.ShowDialog();
-                            pictureBox.Image = (Image)Resources.KeyboardBigBtn;
+                            pictureBox.Image = Resources.KeyboardBigBtn;
                             this.TopMost = true;
                         }
                         this.DataCollection_Blank();
@@ -2197,7 +2187,7 @@ namespace Q9000.Forms
                     }
                     else
                     {
-                        pictureBox.Image = (Image)Resources.KeyboardBigBtn;
+                        pictureBox.Image = Resources.KeyboardBigBtn;
                         break;
                     }
                 case "Delete Selected":
@@ -2207,7 +2197,7 @@ namespace Q9000.Forms
                     this.TopMost = false;
                     Global.isAllowLoadStandardCurve = Global.isStandardMod;
                     Functions.CreateOrActivateForm("Q9000.Forms.frmRegressionCurve");
-                    this.picStandard_Show.Image = (Image)Resources.KeyboardBigBtn;
+                    this.picStandard_Show.Image = Resources.KeyboardBigBtn;
                     break;
                 case "Reset All":
                     this.Data_ResetAll();
@@ -2226,57 +2216,57 @@ namespace Q9000.Forms
             // mode: standard mode gives Delete Selected and Reset All, sample mode gives Clear
             // Data and Export Data.
             if (pictureBox.Name.Contains("Blank"))
-                pictureBox.Tag = (object)"Blank";
+                pictureBox.Tag = "Blank";
             else if (pictureBox.Name == this.picClear.Name)
             {
                 if (Global.isStandardMod)
-                    pictureBox.Tag = (object)"Delete Selected";
+                    pictureBox.Tag = "Delete Selected";
                 else
-                    pictureBox.Tag = (object)"Clear Data";
+                    pictureBox.Tag = "Clear Data";
             }
             else if (pictureBox.Name == this.picExport.Name)
             {
                 if (Global.isStandardMod)
-                    pictureBox.Tag = (object)"Reset All";
+                    pictureBox.Tag = "Reset All";
                 else
-                    pictureBox.Tag = (object)"Export Data";
+                    pictureBox.Tag = "Export Data";
             }
             else if (pictureBox.Name.Contains("Graphic"))
-                pictureBox.Tag = (object)"Save Screen";
+                pictureBox.Tag = "Save Screen";
             else if (pictureBox.Name.Contains("Measure"))
-                pictureBox.Tag = (object)"Measure";
+                pictureBox.Tag = "Measure";
             SolidBrush solidBrush = new SolidBrush(Color.Black);
-            float x = e.Graphics.MeasureString(pictureBox.Tag.ToString(), font).Width;
-            float height = e.Graphics.MeasureString("Bug", font).Height;
+            float textWidth = e.Graphics.MeasureString(pictureBox.Tag.ToString(), font).Width;
+            float textHeight = e.Graphics.MeasureString("Bug", font).Height;
             if ((!this.m_isBlankDone || Global.isAutoMeasurement_On || !this.m_isAllow_Measure) && pictureBox.Tag.ToString() == "Measure" || (Global.isAutoMeasurement_On && pictureBox.Tag.ToString() == "Blank" || !this.m_isAllow_Clear && pictureBox.Tag.ToString() == "Clear Data" || (!this.m_isAllow_Delete && pictureBox.Tag.ToString() == "Delete Selected" || !this.m_isAllow_Export && pictureBox.Tag.ToString() == "Export Data" || !this.m_isAllow_ResetAll && pictureBox.Tag.ToString() == "Reset All")))
                 solidBrush = new SolidBrush(Color.Gray);
             // Labels wider than 7/8 of the button (87 px for a 100 px button) are split onto two
             // lines: the first word, then the rest.
-            if (x < pictureBox.Width * 7 / 8)
+            if (textWidth < pictureBox.Width * 7 / 8)
             {
-                float num1 = (((Control)sender).Width - x) / 2f;
-                float num2 = ((float)pictureBox.Height - height) / 2f;
-                e.Graphics.DrawString(pictureBox.Tag.ToString(), font, (Brush)solidBrush, num1, num2);
+                float left = (((Control)sender).Width - textWidth) / 2f;
+                float top = (pictureBox.Height - textHeight) / 2f;
+                e.Graphics.DrawString(pictureBox.Tag.ToString(), font, solidBrush, left, top);
             }
             else
             {
                 // The two-line branch assumes the tag contains at least one space.
-                string[] strArray = pictureBox.Tag.ToString().Split(' ');
-                float x1 = e.Graphics.MeasureString(strArray[0], font).Width;
-                float num1 = (((Control)sender).Width - x1) / 2f;
-                float num2 = ((float)pictureBox.Height - height) / 2f - 7f;
-                e.Graphics.DrawString(strArray[0], font, (Brush)solidBrush, num1, num2);
-                int length = strArray.Length;
-                string str = strArray[1];
+                string[] words = pictureBox.Tag.ToString().Split(' ');
+                float firstWidth = e.Graphics.MeasureString(words[0], font).Width;
+                float firstLeft = (((Control)sender).Width - firstWidth) / 2f;
+                float firstTop = (pictureBox.Height - textHeight) / 2f - 7f;
+                e.Graphics.DrawString(words[0], font, solidBrush, firstLeft, firstTop);
+                int length = words.Length;
+                string secondLine = words[1];
                 if (length > 2)
                 {
                     for (int index = 2; index < length; ++index)
-                        str = str + " " + strArray[index];
+                        secondLine = secondLine + " " + words[index];
                 }
-                float x2 = e.Graphics.MeasureString(str, font).Width;
-                float num3 = (((Control)sender).Width - x2) / 2f;
-                float num4 = ((float)pictureBox.Height - num2) / 2f + 0.0f;
-                e.Graphics.DrawString(str, font, (Brush)solidBrush, num3, num4);
+                float secondWidth = e.Graphics.MeasureString(secondLine, font).Width;
+                float secondLeft = (((Control)sender).Width - secondWidth) / 2f;
+                float secondTop = (pictureBox.Height - firstTop) / 2f;
+                e.Graphics.DrawString(secondLine, font, solidBrush, secondLeft, secondTop);
             }
         }
 
@@ -2301,7 +2291,7 @@ namespace Q9000.Forms
                 if (Global.isAutoMeasurement_On)
                 {
                     Global.COMM.WriteData("{AUTO_ON}");
-                    this.picAutoMeasure.Image = (Image)Resources.ON;
+                    this.picAutoMeasure.Image = Resources.ON;
                     if (Global.projectName == string.Empty)
                     {
                         this.TopMost = false;
@@ -2313,7 +2303,7 @@ namespace Q9000.Forms
                 else
                 {
                     Global.COMM.WriteData("{AUTO_OFF}");
-                    this.picAutoMeasure.Image = (Image)Resources.OFF;
+                    this.picAutoMeasure.Image = Resources.OFF;
                     this.tmrAutoMeasurement.Enabled = false;
                     Global.isAutoMeasurement_On = false;
                 }
@@ -2353,7 +2343,7 @@ namespace Q9000.Forms
                         this.m_isHeat_On = !this.m_isHeat_On;
                         if (this.m_isHeat_On)
                         {
-                            this.picHeat.Image = (Image)Resources.ON;
+                            this.picHeat.Image = Resources.ON;
                             Global.COMM.WriteData("{HEAT_ON}");
                             this.m_HeatingTime = DateTime.Now;
                             this.lblAction.Text = "Heating cuvette, Please wait ... ( 00 : 00 : 00 )";
@@ -2367,7 +2357,7 @@ namespace Q9000.Forms
                         }
                         else
                         {
-                            this.picHeat.Image = (Image)Resources.OFF;
+                            this.picHeat.Image = Resources.OFF;
                             Global.COMM.WriteData("{HEAT_OFF}");
                             this.tmrThermalMonitor.Enabled = this.m_isHeat_On;
                             this.pnlMessage.Visible = false;
@@ -2392,8 +2382,8 @@ namespace Q9000.Forms
                             this.tsmCuvette_Control.Text = "Cuvette Control";
                         }
                         this.pnlStandard_Data.Visible = true;
-                        this.picStandard.Image = (Image)Resources.radioChecked_Clean;
-                        this.picSample.Image = (Image)Resources.radioUnChecked_Clean;
+                        this.picStandard.Image = Resources.radioChecked_Clean;
+                        this.picSample.Image = Resources.radioUnChecked_Clean;
                         this.pnlData.Dock = DockStyle.None;
                         this.pnlData.Visible = false;
                         this.pnlStandard.Dock = DockStyle.Bottom;
@@ -2409,8 +2399,8 @@ namespace Q9000.Forms
                         this.m_numberRecords = 0;
                         this.lblStatus_Records.Text = "Records :  " + this.m_numberRecords.ToString();
                         this.pnlStandard_Data.Visible = false;
-                        this.picSample.Image = (Image)Resources.radioChecked_Clean;
-                        this.picStandard.Image = (Image)Resources.radioUnChecked_Clean;
+                        this.picSample.Image = Resources.radioChecked_Clean;
+                        this.picStandard.Image = Resources.radioUnChecked_Clean;
                         this.pnlData.Dock = DockStyle.Bottom;
                         this.pnlData.Visible = true;
                         this.pnlStandard.Dock = DockStyle.None;
@@ -2430,8 +2420,8 @@ namespace Q9000.Forms
         /// </summary>
         private void tmrThermalMonitor_Tick(object sender, EventArgs e)
         {
-            string str = Functions.Elapse(this.m_HeatingTime);
-            this.lblAction.Text = "Heating cuvette, Please wait ... ( " + str + " )";
+            string elapsed = Functions.Elapse(this.m_HeatingTime);
+            this.lblAction.Text = "Heating cuvette, Please wait ... ( " + elapsed + " )";
             this.pnlMessage.Visible = true;
             if (!Global.COMM.Status.Contains("HOT"))
                 return;
@@ -2478,8 +2468,8 @@ namespace Q9000.Forms
                         }
                         else
                         {
-                            int num1 = Convert.ToInt16(this.txtBaseLine.Text);
-                            if (num1 < (int)Global.myWindow.MinWave || num1 > (int)Global.myWindow.MaxWave)
+                            int baseline = Convert.ToInt16(this.txtBaseLine.Text);
+                            if (baseline < Global.myWindow.MinWave || baseline > Global.myWindow.MaxWave)
                             {
                                 frmMessageBox.ShowDlg(this.m_msgBaseline, "Invalid Baseline !", MsgBoxBtns.OK, MsgBoxIcon.Error);
                             }
@@ -2521,7 +2511,7 @@ namespace Q9000.Forms
                     this.gridStandards.SelectionMode = DataGridViewSelectionMode.CellSelect;
                     this.gridStandards.CurrentCell.Selected = true;
                     this.Keyboard_Digital.picDot.Visible = true;
-                    this.Keyboard_Digital.picOK.Image = (Image)Resources.KeyboardBigBtn;
+                    this.Keyboard_Digital.picOK.Image = Resources.KeyboardBigBtn;
                     this.Keyboard_Digital.BringToFront();
                     this.Keyboard_Digital.Visible = true;
                 }
@@ -2540,12 +2530,12 @@ namespace Q9000.Forms
             // Mono's grid ends an edit at every touch, so this also runs for the Name column.
             if (columnIndex != 1)
                 return;
-            double num1 = Global.regression_OpticalDensity[rowIndex, 0];
-            double num2 = Convert.ToDouble(this.gridStandards.CurrentCell.Value);
-            if (rowIndex != 0 && num1 != 0.0 && num2 == 0.0)
+            double averageAbsorbance = Global.regression_OpticalDensity[rowIndex, 0];
+            double concentration = Convert.ToDouble(this.gridStandards.CurrentCell.Value);
+            if (rowIndex != 0 && averageAbsorbance != 0.0 && concentration == 0.0)
             {
                 frmMessageBox.ShowDlg("This concentration value could not be 0 .", "Invalid Concentration !", MsgBoxBtns.OK, MsgBoxIcon.Error);
-                this.gridStandards.Rows[rowIndex].Cells[columnIndex].Value = (object)Global.regression_Concentration[rowIndex].ToString();
+                this.gridStandards.Rows[rowIndex].Cells[columnIndex].Value = Global.regression_Concentration[rowIndex].ToString();
                 if (!this.m_isBaseline)
                     this.Keyboard_Digital.Visible = false;
             }
@@ -2553,10 +2543,10 @@ namespace Q9000.Forms
             {
                 for (int index = 0; index < 8; ++index)
                 {
-                    if (index != rowIndex && num2 != 0.0 && Global.regression_Concentration[index] == num2)
+                    if (index != rowIndex && concentration != 0.0 && Global.regression_Concentration[index] == concentration)
                     {
-                        frmMessageBox.ShowDlg("This concentration value (" + num2.ToString() + ") is already in used .", "Invalid Concentration !", MsgBoxBtns.OK, MsgBoxIcon.Error);
-                        this.gridStandards.Rows[rowIndex].Cells[columnIndex].Value = (object)Global.regression_Concentration[rowIndex].ToString();
+                        frmMessageBox.ShowDlg("This concentration value (" + concentration.ToString() + ") is already in used .", "Invalid Concentration !", MsgBoxBtns.OK, MsgBoxIcon.Error);
+                        this.gridStandards.Rows[rowIndex].Cells[columnIndex].Value = Global.regression_Concentration[rowIndex].ToString();
                         if (!this.m_isBaseline)
                             this.Keyboard_Digital.Visible = false;
                         return;
@@ -2564,9 +2554,9 @@ namespace Q9000.Forms
                 }
                 Global.regression_Concentration[rowIndex] = Convert.ToDouble(this.gridStandards.Rows[rowIndex].Cells[columnIndex].Value);
                 // A zero concentration is stored but does not trigger a refit.
-                if (num2 == 0.0)
+                if (concentration == 0.0)
                     return;
-                this.Get_Fittings((int)Global.curveType);
+                this.Get_Fittings(Global.curveType);
                 this.lblRsquared.Text = Global.regressionCoefficient.ToString("0.000");
             }
         }
@@ -2617,22 +2607,22 @@ namespace Q9000.Forms
             Functions.LOG(Global.nameCurrentMethod);
             double[] x = new double[8];
             double[] y = new double[8];
-            int num = 0;
+            int points = 0;
             for (int index = 0; index < 8; ++index)
             {
                 if (Global.regression_OpticalDensity[index, 0] != 0.0 && Global.regression_availableOD[index, 0] != 1)
                 {
-                    x[num] = Global.regression_Concentration[index];
-                    y[num] = Global.regression_OpticalDensity[index, 0];
-                    ++num;
+                    x[points] = Global.regression_Concentration[index];
+                    y[points] = Global.regression_OpticalDensity[index, 0];
+                    ++points;
                 }
             }
             // With no usable points the previous slope, intercept and R² are left untouched.
-            if (num == 0)
+            if (points == 0)
                 return;
             // regressionPoints is replaced by the count the fitting returns, overriding any count
             // set by the caller.
-            Global.regressionPoints = Global.myFitting.Fitting_Contents(fit, num, x, y, ref Global.regressionIntercept, ref Global.regressionSlope, ref Global.regressionCoefficient);
+            Global.regressionPoints = Global.myFitting.Fitting_Contents(fit, points, x, y, ref Global.regressionIntercept, ref Global.regressionSlope, ref Global.regressionCoefficient);
         }
 
         /// <summary>
@@ -2652,20 +2642,20 @@ namespace Q9000.Forms
             {
                 frmMessageBox.ShowDlg(msg, "Invalid Baseline !", MsgBoxBtns.OK, MsgBoxIcon.Error);
                 this.txtBaseLine.Text = this.m_baseLine.ToString();
-                this.Keyboard_Digital.picOK.Image = (Image)Resources.KeyboardBigBtn;
+                this.Keyboard_Digital.picOK.Image = Resources.KeyboardBigBtn;
             }
             else
             {
-                int num1 = Convert.ToInt16(this.txtBaseLine.Text);
-                if (num1 < (int)Global.myWindow.MinWave || num1 > (int)Global.myWindow.MaxWave)
+                int baseline = Convert.ToInt16(this.txtBaseLine.Text);
+                if (baseline < Global.myWindow.MinWave || baseline > Global.myWindow.MaxWave)
                 {
                     frmMessageBox.ShowDlg(msg, "Invalid Baseline !", MsgBoxBtns.OK, MsgBoxIcon.Error);
                     this.txtBaseLine.Text = this.m_baseLine.ToString();
-                    this.Keyboard_Digital.picOK.Image = (Image)Resources.KeyboardBigBtn;
+                    this.Keyboard_Digital.picOK.Image = Resources.KeyboardBigBtn;
                 }
                 else
                 {
-                    this.m_baseLine = num1;
+                    this.m_baseLine = baseline;
                     this.m_isBaseline = false;
                 }
             }
