@@ -205,7 +205,7 @@ namespace Q9000.Classes
                 string strCounter = "0.0";
 
                 Font displayFont = new Font("Gulim", 8, FontStyle.Regular);
-                System.Drawing.Point measure = new System.Drawing.Point();
+                System.Drawing.Point textLocation = new System.Drawing.Point();
 
                 Pen bPen = new Pen(Brushes.DeepSkyBlue);
 
@@ -214,35 +214,35 @@ namespace Q9000.Classes
 
                 // Absorbance tick step chosen from the full-scale value, so the axis gets roughly
                 // 10 to 20 ticks. Below 0.2 the labels switch to two decimals further down.
-                float scalezin = 0;
+                float tickStep = 0;
                 if (maxAbsorbance < 0.2)
-                    scalezin = 0.01f;
+                    tickStep = 0.01f;
                 else if (maxAbsorbance <= 1.0)
-                    scalezin = 0.1f;
+                    tickStep = 0.1f;
                 else if (maxAbsorbance <= 2.0)
-                    scalezin = 0.2f;
+                    tickStep = 0.2f;
                 else if (maxAbsorbance <= 3)
-                    scalezin = 0.25f;
+                    tickStep = 0.25f;
                 else if (maxAbsorbance <= 5)
-                    scalezin = 0.5f;
+                    tickStep = 0.5f;
                 else if (maxAbsorbance <= 15)
-                    scalezin = 1;
+                    tickStep = 1;
                 else if (maxAbsorbance <= 30)
-                    scalezin = 2;
+                    tickStep = 2;
                 else if (maxAbsorbance <= 45)
-                    scalezin = 3;
+                    tickStep = 3;
                 else if (maxAbsorbance <= 60)
-                    scalezin = 4;
+                    tickStep = 4;
                 else if (maxAbsorbance <= 75)
-                    scalezin = 5;
+                    tickStep = 5;
                 else if (maxAbsorbance <= 100)
-                    scalezin = 7.5f;
+                    tickStep = 7.5f;
                 else if (maxAbsorbance <= 200)
-                    scalezin = 15;
+                    tickStep = 15;
                 else if (maxAbsorbance <= 300)
-                    scalezin = 20;
+                    tickStep = 20;
                 else
-                    scalezin = 50;
+                    tickStep = 50;
 
 
                 float fpAlup_y;
@@ -251,14 +251,14 @@ namespace Q9000.Classes
                 float fpAlup_x_per;
                 float fpAlup_y_per;
                 int i = 0;
-                for (; (i * scalezin) <= maxAbsorbance; i++)
+                for (; (i * tickStep) <= maxAbsorbance; i++)
                 {
                     // The last tick is replaced by a tick at maxAbsorbance itself when max lies
                     // less than 0.4 step above it. Example: max 2.3 with step 0.25 puts the ninth
                     // tick at 2.25, and since 2.3 - 2.25 = 0.05 < 0.1 it is drawn at 2.3 and
                     // labelled "2.3".
-                    if (((i + 1) * scalezin > maxAbsorbance) &&
-                        (maxAbsorbance - i * scalezin < scalezin / 2.5))
+                    if (((i + 1) * tickStep > maxAbsorbance) &&
+                        (maxAbsorbance - i * tickStep < tickStep / 2.5))
                     {
                         fpAlup_x = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 5) * factor;
 
@@ -282,7 +282,7 @@ namespace Q9000.Classes
                     else
                     {
                         fpAlup_x = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 5) * factor;
-                        fpAlup_y_per = i * scalezin * Global.myWindow.ConverterY;
+                        fpAlup_y_per = i * tickStep * Global.myWindow.ConverterY;
                         fpAlup_y_per += (Global.myWindow.FrameEdge + Global.myWindow.DrawingHeight) - Global.myWindow.MarginBottom;
                         fpAlup_y_per *= factor;
                         fpAlup_x_per = (Global.myWindow.FrameEdge + Global.myWindow.DrawingWidth) * factor;
@@ -312,23 +312,23 @@ namespace Q9000.Classes
                         else
                         {
                             if (maxAbsorbance >= 0.2)
-                                strCounter = (i * scalezin).ToString("#0.0");
+                                strCounter = (i * tickStep).ToString("#0.0");
                             else
-                                strCounter = (i * scalezin).ToString("#0.00");
+                                strCounter = (i * tickStep).ToString("#0.00");
                         }
                     }
 
-                    measure.X = Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 8;
-                    measure.X -= (int)g.MeasureString(strCounter, displayFont).Width;
-                    measure.Y = (int)(fpAlup_y_per / factor - 5);
-                    TextRenderer.DrawText(g, strCounter, displayFont, measure, Color.Black);
+                    textLocation.X = Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 8;
+                    textLocation.X -= (int)g.MeasureString(strCounter, displayFont).Width;
+                    textLocation.Y = (int)(fpAlup_y_per / factor - 5);
+                    TextRenderer.DrawText(g, strCounter, displayFont, textLocation, Color.Black);
 
                 }
                 // Adds a separate max tick when the loop left a gap of more than 0.4 step. The
                 // comparison uses the last label text parsed back with Convert.ToSingle, so
                 // rounding from "#0.0" feeds into it. With max 2.3 and step 0.25 neither condition
                 // holds and nothing extra is drawn.
-                if (((i - 1) * scalezin < maxAbsorbance) && (maxAbsorbance - Convert.ToSingle(strCounter) > scalezin / 2.5) || ((i * scalezin) < maxAbsorbance))
+                if (((i - 1) * tickStep < maxAbsorbance) && (maxAbsorbance - Convert.ToSingle(strCounter) > tickStep / 2.5) || ((i * tickStep) < maxAbsorbance))
                 {
                     fpAlup_x = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 5) * factor;
 
@@ -347,10 +347,10 @@ namespace Q9000.Classes
 
                     strCounter = maxAbsorbance.ToString("#0.0");
 
-                    measure.X = Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 8;
-                    measure.X -= (int)g.MeasureString(strCounter, displayFont).Width;
-                    measure.Y = (int)(fpAlup_y_per / factor - 5);
-                    TextRenderer.DrawText(g, strCounter, displayFont, measure, Color.Black);
+                    textLocation.X = Global.myWindow.FrameEdge + Global.myWindow.MarginLeft - 8;
+                    textLocation.X -= (int)g.MeasureString(strCounter, displayFont).Width;
+                    textLocation.Y = (int)(fpAlup_y_per / factor - 5);
+                    TextRenderer.DrawText(g, strCounter, displayFont, textLocation, Color.Black);
 
                 }
 
@@ -402,10 +402,10 @@ namespace Q9000.Classes
 
                     strCounter = System.Convert.ToString(Global.myWindow.MinWave + (i * XDelta));
 
-                    measure.X = (int)(fpAlup_x / factor);
-                    measure.X -= (int)g.MeasureString(strCounter, displayFont).Width / 2;
-                    measure.Y = (int)(fpAlup_y / factor + 5);
-                    TextRenderer.DrawText(g, strCounter, displayFont, measure, Color.Black);
+                    textLocation.X = (int)(fpAlup_x / factor);
+                    textLocation.X -= (int)g.MeasureString(strCounter, displayFont).Width / 2;
+                    textLocation.Y = (int)(fpAlup_y / factor + 5);
+                    TextRenderer.DrawText(g, strCounter, displayFont, textLocation, Color.Black);
                 }
 
                 // Adds an end tick at MaxWave when the last regular tick stops at least half a
@@ -430,10 +430,10 @@ namespace Q9000.Classes
 
                     strCounter = Global.myWindow.MaxWave.ToString();
 
-                    measure.X = (int)(fpAlup_x / factor);
-                    measure.X -= (int)g.MeasureString(strCounter, displayFont).Width / 2;
-                    measure.Y = (int)(fpAlup_y / factor + 5);
-                    TextRenderer.DrawText(g, strCounter, displayFont, measure, Color.Black);
+                    textLocation.X = (int)(fpAlup_x / factor);
+                    textLocation.X -= (int)g.MeasureString(strCounter, displayFont).Width / 2;
+                    textLocation.Y = (int)(fpAlup_y / factor + 5);
+                    TextRenderer.DrawText(g, strCounter, displayFont, textLocation, Color.Black);
                 }
 
                 displayFont = new Font("Segoe UI", 8);
@@ -459,9 +459,9 @@ namespace Q9000.Classes
                     strCounter = "For Internal Test Only";
                     displayFont = new Font("Gulim", 20, FontStyle.Regular);
 
-                    measure.X = (Global.myWindow.Width / 2) - (Global.myWindow.MarginLeft - Global.myWindow.FrameEdge);
-                    measure.Y = 0 + Global.myWindow.FrameEdge;
-                    TextRenderer.DrawText(g, strCounter, displayFont, measure, Color.LightGray);
+                    textLocation.X = (Global.myWindow.Width / 2) - (Global.myWindow.MarginLeft - Global.myWindow.FrameEdge);
+                    textLocation.Y = 0 + Global.myWindow.FrameEdge;
+                    TextRenderer.DrawText(g, strCounter, displayFont, textLocation, Color.LightGray);
                 }
 
                 bPen.Dispose();
@@ -510,7 +510,7 @@ namespace Q9000.Classes
 
             string strCounter = "-0.04";
             Font displayFont = new Font("Gulim", 8, FontStyle.Regular);
-            System.Drawing.Point measure = new System.Drawing.Point();
+            System.Drawing.Point textLocation = new System.Drawing.Point();
 
             Pen bPen = new Pen(Brushes.SkyBlue);
 
@@ -538,10 +538,10 @@ namespace Q9000.Classes
                     if (shiftPitch == 5)
                         strCounter = "0.00";
 
-                    measure.X = (int)(refPosition - graphics.MeasureString(strCounter, displayFont).Width - 1);
-                    measure.Y = (int)(fpAlup_y / factor -
+                    textLocation.X = (int)(refPosition - graphics.MeasureString(strCounter, displayFont).Width - 1);
+                    textLocation.Y = (int)(fpAlup_y / factor -
                                       graphics.MeasureString(strCounter, displayFont).Height * 1 / 3);
-                    TextRenderer.DrawText(graphics, strCounter, displayFont, measure, Color.Black);
+                    TextRenderer.DrawText(graphics, strCounter, displayFont, textLocation, Color.Black);
 
                 }
 
@@ -559,9 +559,9 @@ namespace Q9000.Classes
                 if (namePicture != string.Empty)
                 {
                     strCounter = namePicture + " mm";
-                    measure = new System.Drawing.Point(40, 10);
+                    textLocation = new System.Drawing.Point(40, 10);
 
-                    TextRenderer.DrawText(graphics, strCounter, displayFont, measure, Color.Black);
+                    TextRenderer.DrawText(graphics, strCounter, displayFont, textLocation, Color.Black);
                 }
             }
             catch (Exception ex)
@@ -595,7 +595,7 @@ namespace Q9000.Classes
             grpView.ScaleTransform(0.001f, 0.001f);
 
             string strMsg = "-0.04";
-            System.Drawing.Point measure = new System.Drawing.Point();
+            System.Drawing.Point textLocation = new System.Drawing.Point();
             Font displayFont = new Font("Gulim", 8, FontStyle.Regular);
 
             Pen brownPen = new Pen(Brushes.Black);
@@ -640,22 +640,22 @@ namespace Q9000.Classes
                 {
                     case ("+"):
                         displayFont = new Font("Gulim", 10, FontStyle.Regular);
-                        measure.X = System.Convert.ToInt32((fpAlup_x / 1000) - 3);
-                        measure.Y = System.Convert.ToInt32((fpAlup_y / 1000) - 5);
+                        textLocation.X = System.Convert.ToInt32((fpAlup_x / 1000) - 3);
+                        textLocation.Y = System.Convert.ToInt32((fpAlup_y / 1000) - 5);
                         break;
                     case ("x"):
                         displayFont = new Font("Gulim", 8, FontStyle.Regular);
-                        measure.X = System.Convert.ToInt32((fpAlup_x / 1000) - 1);
-                        measure.Y = System.Convert.ToInt32((fpAlup_y / 1000) - 5.5);
+                        textLocation.X = System.Convert.ToInt32((fpAlup_x / 1000) - 1);
+                        textLocation.Y = System.Convert.ToInt32((fpAlup_y / 1000) - 5.5);
                         break;
                     case ("*"):
                         displayFont = new Font("Gulim", 14, FontStyle.Regular);
-                        measure.X = System.Convert.ToInt32((fpAlup_x / 1000) - 4);
-                        measure.Y = System.Convert.ToInt32((fpAlup_y / 1000) - 8);
+                        textLocation.X = System.Convert.ToInt32((fpAlup_x / 1000) - 4);
+                        textLocation.Y = System.Convert.ToInt32((fpAlup_y / 1000) - 8);
                         break;
                 }
 
-                TextRenderer.DrawText(grpView, strMsg, displayFont, measure, brownPen.Color);
+                TextRenderer.DrawText(grpView, strMsg, displayFont, textLocation, brownPen.Color);
             }
             catch (Exception ex)
             {
@@ -710,7 +710,7 @@ namespace Q9000.Classes
 
             strMsg = string.Empty;
             Font displayFont = new Font("Segoe UI", 9, FontStyle.Regular);
-            System.Drawing.Point measure = new System.Drawing.Point();
+            System.Drawing.Point textLocation = new System.Drawing.Point();
 
             strMsg = "(" + wPosition.ToString("0") + " nm, Abs: " + wValue.ToString("0.00") + ")";
             try
@@ -734,15 +734,15 @@ namespace Q9000.Classes
                 objGraphics.DrawLine(regPen,
                     fpAlup_x, fpAldown_y, fpAlup_x1, fpAldown_y1);
 
-                measure.X = (int)objGraphics.MeasureString(strMsg, displayFont).Width;
+                textLocation.X = (int)objGraphics.MeasureString(strMsg, displayFont).Width;
                 // The label goes right of the vertical line unless it would run past the right
                 // margin, then to its left.
                 if ((fpAlup_x / 1000) < (Global.myWindow.Width
                                                  - Global.myWindow.MarginRight
-                                                 - measure.X - 10))
-                    measure.X = (int)(fpAlup_x / 1000 + 10);
+                                                 - textLocation.X - 10))
+                    textLocation.X = (int)(fpAlup_x / 1000 + 10);
                 else
-                    measure.X = (int)(fpAlup_x / 1000 - measure.X - 10);
+                    textLocation.X = (int)(fpAlup_x / 1000 - textLocation.X - 10);
 
                 fpAlup_x = (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft);
                 fpAlup_x *= 1000;
@@ -764,11 +764,11 @@ namespace Q9000.Classes
                 // The label goes 10 px below the horizontal line, or 25 px above it when within 60
                 // px of the bottom.
                 if ((fpAlup_y / 1000) < (Global.myWindow.Height - Global.myWindow.MarginBottom - 60))
-                    measure.Y = (int)(fpAlup_y / 1000 + 10);
+                    textLocation.Y = (int)(fpAlup_y / 1000 + 10);
                 else
-                    measure.Y = (int)(fpAlup_y / 1000 - 25);
+                    textLocation.Y = (int)(fpAlup_y / 1000 - 25);
 
-                TextRenderer.DrawText(objGraphics, strMsg, displayFont, measure, Color.Black);
+                TextRenderer.DrawText(objGraphics, strMsg, displayFont, textLocation, Color.Black);
             }
             catch (Exception ex)
             {
