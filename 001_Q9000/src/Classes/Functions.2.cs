@@ -58,8 +58,8 @@ namespace Q9000.Classes
         {
             int iPixel = 0;
             double dWavelength;
-            double dPixel = 0;
-            int iLastValue = 0;
+            double dPreviousWavelength = 0;
+            int iPreviousPixel = 0;
             try {
                 // The loop may evaluate pixel DataSize itself. The clamp below keeps the result at
                 // DataSize - 1 or lower.
@@ -70,13 +70,13 @@ namespace Q9000.Classes
                     dWavelength += Global.archiveCurve.Coefficient_3 * Math.Pow(iPixel, 3);
 
                     if (dWavelength < iWavelength) {
-                        dPixel = dWavelength;
-                        iLastValue = iPixel;
+                        dPreviousWavelength = dWavelength;
+                        iPreviousPixel = iPixel;
                     } else {
                         // Only a strictly larger distance picks the previous pixel, so ties go to
                         // the higher pixel.
-                        if (Math.Abs(iWavelength - dWavelength) > Math.Abs(iWavelength - dPixel)) {
-                            iPixel = iLastValue;
+                        if (Math.Abs(iWavelength - dWavelength) > Math.Abs(iWavelength - dPreviousWavelength)) {
+                            iPixel = iPreviousPixel;
                         } else if (iPixel >= Global.archiveCurve.DataSize) {
                             iPixel = (Global.archiveCurve.DataSize - 1);
                         }
@@ -193,8 +193,8 @@ namespace Q9000.Classes
                 sngY *= 1000;
 
                 for (int i = intMin + 1; i <= intMax; i++) {
-                    float sngX_New = sngX;
-                    float sngY_New = sngY;
+                    float sngX_Previous = sngX;
+                    float sngY_Previous = sngY;
                     // This uses the device's wavelength table through the wrapper, not the
                     // archiveCurve coefficients used to find intMin and intMax.
                     sngX = Convert.ToSingle(Global.wrapper.getWavelength(0, i) - Global.myWindow.MinWave);
@@ -205,7 +205,7 @@ namespace Q9000.Classes
                     sngY *= Global.myWindow.ConverterY;
                     sngY += (Global.myWindow.FrameEdge + (Global.myWindow.DrawingHeight - Global.myWindow.MarginBottom));
                     sngY *= 1000;
-                    objImage.DrawLine(penCurve, sngX_New, sngY_New, sngX, sngY);
+                    objImage.DrawLine(penCurve, sngX_Previous, sngY_Previous, sngX, sngY);
                 }
             } catch (Exception ex) {
                 StackTrace ex_Trace = new StackTrace(ex, true);
@@ -470,19 +470,19 @@ namespace Q9000.Classes
         /// </summary>
         public static double Get_MaxAbsorbance(int numRecord, double[] data)
         {
-            double dWave = 0;
+            double dMaxAbsorbance = 0;
             int pixelBegin = WavelengthToPixel(Global.curveDictionary[numRecord].Wave_Begin);
 
             int pixelEnd = WavelengthToPixel(Global.curveDictionary[numRecord].Wave_End);
 
             if (data != null) {
                 for (int i = pixelBegin; i <= pixelEnd; i++) {
-                    if (dWave < data[i]) {
-                        dWave = data[i];
+                    if (dMaxAbsorbance < data[i]) {
+                        dMaxAbsorbance = data[i];
                     }
                 }
             }
-            return dWave;
+            return dMaxAbsorbance;
         }
 
         /// <summary>
@@ -651,7 +651,7 @@ namespace Q9000.Classes
         /// give ConverterY -260, so larger values plot higher. A max absorbance of 0 gives an
         /// infinite ConverterY.
         /// </summary>
-        public static void Draw_Line(ref Graphics objImage, float sngMaxAbsorbance, ref Pen myPan, float intWave1, float sngValue1, float intWave2, float sngValue2)
+        public static void Draw_Line(ref Graphics objImage, float sngMaxAbsorbance, ref Pen myPan, float sngWave1, float sngValue1, float sngWave2, float sngValue2)
         {
 
             objImage.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
@@ -663,7 +663,7 @@ namespace Q9000.Classes
 
             // Unlike Draw_Curve_Absorbance, MinWave is not subtracted here; the x argument is
             // scaled as given.
-            float sngX1 = intWave1;
+            float sngX1 = sngWave1;
             sngX1 *= Global.myWindow.ConverterX;
             sngX1 += (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft);
             sngX1 *= 1000;
@@ -672,7 +672,7 @@ namespace Q9000.Classes
             sngY1 += (Global.myWindow.FrameEdge + (Global.myWindow.DrawingHeight - Global.myWindow.MarginBottom));
             sngY1 *= 1000;
 
-            float sngX2 = intWave2;
+            float sngX2 = sngWave2;
             sngX2 *= Global.myWindow.ConverterX;
             sngX2 += (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft);
             sngX2 *= 1000;
@@ -684,7 +684,7 @@ namespace Q9000.Classes
             objImage.DrawLine(myPan, sngX1, sngY1, sngX2, sngY2);
         }
 
-        public static void Draw_Point(ref Graphics objImage, float sngMaxAbsorbance, ref Pen myPan, float intWave, float sngValue)
+        public static void Draw_Point(ref Graphics objImage, float sngMaxAbsorbance, ref Pen myPan, float sngWave, float sngValue)
         {
             Global.myWindow.DrawingWidth = Global.myWindow.Width - 2 * Global.myWindow.FrameEdge;
             Global.myWindow.DrawingHeight = Global.myWindow.Height - 2 * Global.myWindow.FrameEdge;
@@ -692,7 +692,7 @@ namespace Q9000.Classes
             Global.myWindow.ConverterX = (float)(Global.myWindow.DrawingWidth - Global.myWindow.MarginLeft - Global.myWindow.MarginRight) / (Global.myWindow.MaxWave - Global.myWindow.MinWave);
             Global.myWindow.ConverterY = (Global.myWindow.MarginTop + Global.myWindow.MarginBottom - Global.myWindow.DrawingHeight) / sngMaxAbsorbance;
 
-            float sngX = intWave;
+            float sngX = sngWave;
             sngX *= Global.myWindow.ConverterX;
             sngX += (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft);
             sngX *= 1000;
