@@ -463,14 +463,14 @@ namespace Q9000.Classes
         {
             Global.nameCurrentMethod = System.Reflection.MethodBase.GetCurrentMethod().Name;
             BinaryReader binaryReader = new BinaryReader(stream);
-            int num = 0;
+            int recordCount = 0;
             Global.Kinetics_Procedure procedure = new Global.Kinetics_Procedure();
             Global.Kinetics_Method kMethod = new Global.Kinetics_Method();
             procedure.method = new List<Global.Kinetics_Method>();                
             procedure.wavelength = new List<int>();
             try
             {
-                num = binaryReader.ReadInt32();
+                recordCount = binaryReader.ReadInt32();
                 procedure.name = binaryReader.ReadString();
                 procedure.description = binaryReader.ReadString();
                 string interval = binaryReader.ReadString();
@@ -533,11 +533,11 @@ namespace Q9000.Classes
                 target.method.Add(method);
             }
             target.wavelength = new List<int>();
-            int x = 0;
+            int wavelength = 0;
             for (int j = 0; j < source.waves; j++)
             {
-                x = source.wavelength[j];
-                target.wavelength.Add(x);
+                wavelength = source.wavelength[j];
+                target.wavelength.Add(wavelength);
             }
             target.name = source.name;
             target.description = source.description;
@@ -639,7 +639,7 @@ namespace Q9000.Classes
             }
         }
 
-        public static void Enable_EWF(bool isTrue)
+        public static void Enable_EWF(bool enable)
         {
             Global.nameCurrentMethod = System.Reflection.MethodBase.GetCurrentMethod().Name;
 
@@ -654,7 +654,7 @@ namespace Q9000.Classes
             process.StartInfo.CreateNoWindow = true;
             process.Start();
 
-            if (isTrue)
+            if (enable)
             {
                 LOG(Global.nameCurrentMethod, "Enable_SystemProtection");
 
@@ -1130,8 +1130,8 @@ namespace Q9000.Classes
                 // destPath must contain ".png". The PDF goes beside it with the same stem, for
                 // example "report.png" becomes "report.pdf". Without ".png", Substring throws and
                 // the error dialog is shown.
-                int i = destPath.IndexOf(".png");
-                string rootPath = destPath.Substring(0, i);
+                int extensionIndex = destPath.IndexOf(".png");
+                string rootPath = destPath.Substring(0, extensionIndex);
                 iTextSharp.text.pdf.PdfWriter.GetInstance(document, new FileStream(rootPath + ".pdf", FileMode.Create));
                 float a, b;
                 a = document.Top;
