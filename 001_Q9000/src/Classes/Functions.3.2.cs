@@ -19,7 +19,7 @@ namespace Q9000.Classes
         /// numberRecords, and adds it to the top of both tables and the chart. numberRecords goes
         /// up by one only when the scan succeeds; maxAbsorbance receives the chart ceiling.
         /// </summary>
-        public static void DataCollection_Measure(ref Int32 numberRecords, ref Int32 maxAbsorbance, DataGridView tableFull, DataGridView tablePartial, TextBox strIDNumber, TextBox strSampleID, PictureBox spectrum, PictureBox autoMeasure, PictureBox btnBlank, PictureBox btnMeasure, Label strTimeOut, Panel msgBoard, Panel pnlData, Panel pnlDataGraphic, System.Windows.Forms.Timer autoTimer, Form master)
+        public static void DataCollection_Measure(ref Int32 numberRecords, ref Int32 maxAbsorbance, DataGridView tableFull, DataGridView tablePartial, TextBox txtIDNumber, TextBox txtSampleID, PictureBox spectrum, PictureBox autoMeasure, PictureBox btnBlank, PictureBox btnMeasure, Label lblTimeOut, Panel msgBoard, Panel pnlData, Panel pnlDataGraphic, System.Windows.Forms.Timer autoTimer, Form master)
         {
             var factor = 1.0;
 
@@ -37,7 +37,7 @@ namespace Q9000.Classes
                 return;
             }
 
-            if (strSampleID.Text.Trim() == string.Empty)
+            if (txtSampleID.Text.Trim() == string.Empty)
             {
                 frmMessageBox.ShowDlg("There must be a Sample ID .", "Invalid Sample ID !", MsgBoxBtns.OK, MsgBoxIcon.Error);
                 if (!Global.isAutoMeasurement_On)
@@ -70,7 +70,7 @@ namespace Q9000.Classes
                 // The type must match exactly, so controls derived from TextBox are not cleared.
                 // The listed names are inputs kept between measurements. Every other text box is
                 // blanked, and activeTextBox ends on the last one cleared.
-                if (ReferenceEquals(obj.GetType(), strIDNumber.GetType()))
+                if (ReferenceEquals(obj.GetType(), txtIDNumber.GetType()))
                 {
                     if (
                                         obj.Name != "txtBaseline" &&
@@ -97,9 +97,9 @@ namespace Q9000.Classes
             Int32 whichPixelIndex = WavelengthToPixel(Global.waveObserved);
             bool retVal = false;
             double adjustment = 1.0;
-            int v; int iMax;
-            string msg2 = string.Empty;
-            var term = 0.0;
+            int pixel; int pixelCount;
+            string errorMsg = string.Empty;
+            var absorbance = 0.0;
             double baseline = 0.0;
             Int32 basePixelIndex = 0;
             Int32 peakAbsorbance = 0;
@@ -212,9 +212,9 @@ namespace Q9000.Classes
             retVal = DataScan_Measure(18, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
             if (!retVal)
             {
-                msg2 = "Failed on data collection.";
-                LOG(msg2);
-                frmMessageBox.ShowDlg(msg2, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                errorMsg = "Failed on data collection.";
+                LOG(errorMsg);
+                frmMessageBox.ShowDlg(errorMsg, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
             }
             else if (Global.archiveCurve.Acquisition_Mod == "Normal" && Global.controlParameter.isAutoPathMode)
             {
@@ -236,13 +236,13 @@ namespace Q9000.Classes
                     baseline = 0;
                 }
 
-                term = (Global.tempDataAbsorbance[whichPixelIndex] - baseline);
-                term *= adjustment;
+                absorbance = (Global.tempDataAbsorbance[whichPixelIndex] - baseline);
+                absorbance *= adjustment;
                 LOG("AutoPathMode", Global.controlParameter.autoPathModeType.ToString() + " (0 = OFF ; 1 = 0.5 and 0.25 ; 2 = 0.25 and 0.05 ; 3 = 0.5, 0.25, 0.05)");
-                LOG("_absorbance", term.ToString("0.00") + " (0.5 mm < " + (1.2f).ToString() + " ; " + (0.6f).ToString() + " < 0.25 mm < " + (1.5f).ToString() + ")");
+                LOG("_absorbance", absorbance.ToString("0.00") + " (0.5 mm < " + (1.2f).ToString() + " ; " + (0.6f).ToString() + " < 0.25 mm < " + (1.5f).ToString() + ")");
                 if (Global.controlParameter.autoPathModeType == 1)
                 {
-                    if (term > 1.2f)
+                    if (absorbance > 1.2f)
                     {
                         reMeasure = MoveTo(2, false);
                         Global.tempDataBlank = Global.BlankDataNormal02;
@@ -251,7 +251,7 @@ namespace Q9000.Classes
                         LOG("New Scan - 0.25 mm", "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
                     }
                 }
-                else if (term > 1.5f)
+                else if (absorbance > 1.5f)
                 {
                     reMeasure = MoveTo(5, false);
                     Global.tempDataBlank = Global.BlankDataHigh;
@@ -259,7 +259,7 @@ namespace Q9000.Classes
                     factor = 200.0;
                     LOG("New Scan - 0.05 mm", "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
                 }
-                else if (term <= 0.6f && Global.controlParameter.autoPathModeType == 3)
+                else if (absorbance <= 0.6f && Global.controlParameter.autoPathModeType == 3)
                 {
                     reMeasure = MoveTo(1, false);
                     Global.tempDataBlank = Global.BlankDataNormal05;
@@ -283,10 +283,10 @@ namespace Q9000.Classes
                     retVal = DataScan_Measure(18, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                     if (!retVal)
                     {
-                        msg2 = "Failed on data collection.";
-                        msg2 = msg2 + " (" + Global.archiveCurve.Acquisition_Mod + ")";
-                        LOG(msg2);
-                        frmMessageBox.ShowDlg(msg2, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                        errorMsg = "Failed on data collection.";
+                        errorMsg = errorMsg + " (" + Global.archiveCurve.Acquisition_Mod + ")";
+                        LOG(errorMsg);
+                        frmMessageBox.ShowDlg(errorMsg, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                     }
 
                     if (Global.controlParameter.autoPathModeType == 1)
@@ -309,13 +309,13 @@ namespace Q9000.Classes
                 if (Global.COMM.Status.Contains("AUTO_ERROR"))
                 {
                     msgBoard.Visible = false;
-                    msg2 = "Failed on data collection.";
-                    LOG("Error Code: 3008", msg2);
-                    frmMessageBox.ShowDlg(msg2, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                    errorMsg = "Failed on data collection.";
+                    LOG("Error Code: 3008", errorMsg);
+                    frmMessageBox.ShowDlg(errorMsg, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                     // Back to AUTO_IDLE
                     Global.COMM.WriteData("{AUTO_IDLE}");
                     autoTimer.Enabled = true;
-                    LOG("Error", msg2);
+                    LOG("Error", errorMsg);
                     return;
                 }
             }
@@ -326,13 +326,13 @@ namespace Q9000.Classes
                 if (Global.isDemoSystem)
                 {
                     Global.numberMeasurements -= 1;
-                    FileStream BlankStream1;
-                    string Filename1 = Global.archiveDrive + "System\\looper.dat";
-                    BlankStream1 = new FileStream(Filename1, FileMode.OpenOrCreate);
-                    BinaryWriter sw1 = new BinaryWriter(BlankStream1);
-                    sw1.Write(Global.numberMeasurements);
-                    sw1.Close();
-                    BlankStream1.Close();
+                    FileStream looperStream;
+                    string looperFile = Global.archiveDrive + "System\\looper.dat";
+                    looperStream = new FileStream(looperFile, FileMode.OpenOrCreate);
+                    BinaryWriter looperWriter = new BinaryWriter(looperStream);
+                    looperWriter.Write(Global.numberMeasurements);
+                    looperWriter.Close();
+                    looperStream.Close();
                 }
 
                 // The baseline absorbance for various wavelengths 
@@ -352,28 +352,28 @@ namespace Q9000.Classes
                 // raw 0.30 at 0.25 mm with adjustment 1.0 gives 12.0. peakAbsorbance becomes the
                 // rounded highest point inside the display window plus one, e.g. 12.3 gives 13. It
                 // starts at 0, so a curve with no positive point in the window leaves it at 0.
-                for (v = 0, iMax = Global.archiveCurve.DataSize; v < iMax; v++)
+                for (pixel = 0, pixelCount = Global.archiveCurve.DataSize; pixel < pixelCount; pixel++)
                 {
-                    term = (Global.tempDataAbsorbance[v] - baseline);
-                    term *= adjustment * factor;
-                    if ((peakAbsorbance < term))
+                    absorbance = (Global.tempDataAbsorbance[pixel] - baseline);
+                    absorbance *= adjustment * factor;
+                    if ((peakAbsorbance < absorbance))
                     {
-                        if (PixelToWavelength(v) >= Global.myWindow.MinWave)
+                        if (PixelToWavelength(pixel) >= Global.myWindow.MinWave)
                         {
-                            if (PixelToWavelength(v) <= Global.myWindow.MaxWave)
+                            if (PixelToWavelength(pixel) <= Global.myWindow.MaxWave)
                             {
-                                peakAbsorbance = Convert.ToInt32(term) + 1;
+                                peakAbsorbance = Convert.ToInt32(absorbance) + 1;
                             }
                         }
                     }
 
-                    Global.myCurveArray[v] = term;
+                    Global.myCurveArray[pixel] = absorbance;
                 }
 
                 Global.archiveCurve.Data_1 = Global.myCurveArray;
                 if (numberRecords == 0)
                 {
-                    strIDNumber.Text = "1";
+                    txtIDNumber.Text = "1";
                 }
                 else
                 {
@@ -381,15 +381,15 @@ namespace Q9000.Classes
                     // continues from that row's ID#; otherwise the current ID# text is
                     // incremented. Either way the text must parse as an integer. For example, a
                     // previous "S1" with ID# 3 followed by "S1" gives 4.
-                    if (numberRecords > 1 && strSampleID.Text.Trim() == tableFull.Rows[0].Cells[1].Value.ToString())
+                    if (numberRecords > 1 && txtSampleID.Text.Trim() == tableFull.Rows[0].Cells[1].Value.ToString())
                     {
-                        strIDNumber.Text = tableFull.Rows[0].Cells[2].Value.ToString();
+                        txtIDNumber.Text = tableFull.Rows[0].Cells[2].Value.ToString();
                     }
-                    strIDNumber.Text = (Convert.ToInt32(strIDNumber.Text) + 1).ToString();
+                    txtIDNumber.Text = (Convert.ToInt32(txtIDNumber.Text) + 1).ToString();
                 }
 
-                Global.archiveCurve.SampleName = strSampleID.Text;
-                Global.archiveCurve.SampleID = Convert.ToInt32(strIDNumber.Text);
+                Global.archiveCurve.SampleName = txtSampleID.Text;
+                Global.archiveCurve.SampleID = Convert.ToInt32(txtIDNumber.Text);
                 Global.archiveCurve.Baseline = Global.Baseline;
                 // A failed write is logged and shown, but the row and chart are still added.
                 try
@@ -398,12 +398,12 @@ namespace Q9000.Classes
                 }
                 catch (Exception ex)
                 {
-                    string logMsg1 = "Error Code: 8002";
-                    string logMsg2 = ex.Message;
-                    logMsg2 += "\t m_numberRecords = " + numberRecords.ToString();
-                    logMsg2 += "\t DictionaryCount = " + Global.curveDictionary.Count.ToString();
-                    LOG(logMsg1, logMsg2);
-                    frmMessageBox.ShowDlg(ex.Message, logMsg1, MsgBoxBtns.OK, MsgBoxIcon.Information);
+                    string errorCode = "Error Code: 8002";
+                    string errorDetail = ex.Message;
+                    errorDetail += "\t m_numberRecords = " + numberRecords.ToString();
+                    errorDetail += "\t DictionaryCount = " + Global.curveDictionary.Count.ToString();
+                    LOG(errorCode, errorDetail);
+                    frmMessageBox.ShowDlg(ex.Message, errorCode, MsgBoxBtns.OK, MsgBoxIcon.Information);
                 }
 
                 // New rows go on top, since the ID# numbering reads row 0 as the last record.
