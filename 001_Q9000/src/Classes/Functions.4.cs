@@ -118,10 +118,10 @@ namespace Q9000.Classes
                 float pdfHeight = pdfDoc.Top - pdfDoc.TopMargin;
 
                 // Chart image.
-                System.Drawing.Image picChart = screen.Image;
+                System.Drawing.Image chartImage = screen.Image;
                 // The chart is embedded as JPEG. A PictureBox with no image throws here and ends
                 // in the catch.
-                iTextSharp.text.Image bmpChart = PdfImage(picChart, System.Drawing.Imaging.ImageFormat.Jpeg);
+                iTextSharp.text.Image pdfChart = PdfImage(chartImage, System.Drawing.Imaging.ImageFormat.Jpeg);
                 
                 PdfPTable reportTable = new PdfPTable(1);
                 Phrase phraseLine = new Phrase("\r\r", fontContent);
@@ -151,10 +151,10 @@ namespace Q9000.Classes
                 pdfDoc.Add(reportTable);
 
                 // Screen capture.
-                bmpChart.Alignment = Element.ALIGN_CENTER;
+                pdfChart.Alignment = Element.ALIGN_CENTER;
                 // The chart is scaled to 80% of its natural size and is not fitted to the page.
-                bmpChart.ScalePercent(80f);
-                pdfDoc.Add(bmpChart);
+                pdfChart.ScalePercent(80f);
+                pdfDoc.Add(pdfChart);
                 pdfDoc.Add(phraseLine);
 
                 // "Acquisition Date : "
