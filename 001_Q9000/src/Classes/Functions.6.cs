@@ -58,35 +58,35 @@ namespace Q9000.Classes
 				msgBoard.Visible = true;
 				msgBoard.BringToFront();
 
-				foreach (Label x in msgBoard.Controls)
+				foreach (Label label in msgBoard.Controls)
 				{
-					if (x.Name == "lblAction")
+					if (label.Name == "lblAction")
 					{
-						x.Text = "Loading curves,  please wait . . .";
+						label.Text = "Loading curves,  please wait . . .";
 					}
 
-					if (x.Name == "lblScanType")
+					if (label.Name == "lblScanType")
 					{
-						x.Visible = false;
+						label.Visible = false;
 					}
 				}
 
 				// Lets the message panel paint before the drawing loop holds the UI thread.
 				Application.DoEvents();
 
-				int m_id = 0;
+				int curveID = 0;
 
 				for (int i = 0; i < table.SelectedRows.Count; i++)
 				{
-					m_id = Convert.ToInt32(table.SelectedRows[i].Cells[0].Value);
+					curveID = Convert.ToInt32(table.SelectedRows[i].Cells[0].Value);
 
-					Global.myCurveArray = Global.curveDictionary[m_id].Data_1;
+					Global.myCurveArray = Global.curveDictionary[curveID].Data_1;
 
 					// Colour comes from the curve ID, so a curve keeps its colour across redraws;
 					// for example ID 3 gives (120, 165, 150). Each channel is taken modulo 255,
 					// which keeps it in 0..254 for non-negative IDs, and IDs 255 apart share a
 					// colour.
-					pen.Color = Color.FromArgb((125*m_id)%255, (55*m_id)%255, (135*m_id)%255);
+					pen.Color = Color.FromArgb((125*curveID)%255, (55*curveID)%255, (135*curveID)%255);
 
 					Draw_Curve_Absorbance(gPlot, pen);
 				}
@@ -111,8 +111,8 @@ namespace Q9000.Classes
 			// come from curveDictionary[curveID].
 			Global.myCurveArray = Global.archiveCurve.Data_1;
 
-			string oSeq1 = "None";
-			string oSeq2 = "None";
+			string dyeName1 = "None";
+			string dyeName2 = "None";
 			// Used only as a type reference. The GetType comparisons match TextBox exactly, so
 			// derived text box types are skipped.
 			TextBox txt = new TextBox();
@@ -129,10 +129,10 @@ namespace Q9000.Classes
 						if (txtItem.GetType() == txt.GetType())
 						{
 							if (txtItem.Name == "txtDye1")
-								oSeq1 = txtItem.Text;
+								dyeName1 = txtItem.Text;
 
 							else if (txtItem.Name == "txtDye2")
-								oSeq2 = txtItem.Text;
+								dyeName2 = txtItem.Text;
 						}
 					}
 				}
@@ -144,7 +144,7 @@ namespace Q9000.Classes
 			int indexFar = WavelengthToPixel(230);
 
 			//	RNA:260
-			int num = WavelengthToPixel(260);
+			int indexNum = WavelengthToPixel(260);
 
 			//	e.g.: ProA280, Protein
 			int indexProa = WavelengthToPixel(280);
@@ -156,7 +156,7 @@ namespace Q9000.Classes
 			int indexTur = WavelengthToPixel(600);
 			double absorbance = Math.Round(Global.myCurveArray[indexAbs], 3);
 			double absorbanceFar = Math.Round(Global.myCurveArray[indexFar], 3);
-			double absorbanceNum = Math.Round(Global.myCurveArray[num], 3);
+			double absorbanceNum = Math.Round(Global.myCurveArray[indexNum], 3);
 			double absorbanceProA = Math.Round(Global.myCurveArray[indexProa], 3);
 			double absorbanceSol = Math.Round(Global.myCurveArray[indexSol], 3);
 			double absorbanceTur = Math.Round(Global.myCurveArray[indexTur], 3);
@@ -179,21 +179,21 @@ namespace Q9000.Classes
 			int index;
 			long extinction;
 
-			if (oSeq1 != "None")
+			if (dyeName1 != "None")
 			{
 				for (index = 0; index < Global.numberOfDyes; index++)
 				{
 					// The break leaves index on the matching dye, and the extinction read below
 					// depends on that. Without a match, wave1 keeps its 260 start.
-					if (Global.DyeArray[index].name == oSeq1)
+					if (Global.DyeArray[index].name == dyeName1)
 					{
 						wave1 = Global.DyeArray[index].wave;
 						break;
 					}
 				}
 
-				indexAbs = WavelengthToPixel(wave1);
-				abs1 = Math.Round(Global.myCurveArray[indexAbs], 3);
+				int indexDye1 = WavelengthToPixel(wave1);
+				abs1 = Math.Round(Global.myCurveArray[indexDye1], 3);
 				if (index < Global.numberOfDyes)
 				{
 					extinction = Global.DyeArray[index].extinction;
@@ -202,19 +202,19 @@ namespace Q9000.Classes
 				}
 			}
 
-			if (oSeq2 != "None")
+			if (dyeName2 != "None")
 			{
 				for (index = 0; index < Global.numberOfDyes; index++)
 				{
-					if (Global.DyeArray[index].name == oSeq2)
+					if (Global.DyeArray[index].name == dyeName2)
 					{
 						wave2 = Global.DyeArray[index].wave;
 						break;
 					}
 				}
 
-				indexAbs = WavelengthToPixel(wave2);
-				abs2 = Math.Round(Global.myCurveArray[indexAbs], 3);
+				int indexDye2 = WavelengthToPixel(wave2);
+				abs2 = Math.Round(Global.myCurveArray[indexDye2], 3);
 				if (index < Global.numberOfDyes)
 				{
 					extinction = Global.DyeArray[index].extinction;
@@ -465,7 +465,7 @@ namespace Q9000.Classes
 
 			#region Grid Presentation
 
-			int m_jcnt = 0;
+			int timeColumn = 0;
 			// Only row 0 is written, so both grids need at least one row. The columns used depend
 			// on the form.
 			_gridPartial.Rows[0].Cells[0].Value = curveID;
@@ -496,14 +496,14 @@ namespace Q9000.Classes
 			{
 				_gridFull.Rows[0].Cells[3].Value = Global.waveObserved;
 				_gridFull.Rows[0].Cells[4].Value = absorbance;
-				m_jcnt = 5;
+				timeColumn = 5;
 			}
 			else if (master.Name == "frmCell")
 			{
 				_gridFull.Rows[0].Cells[3].Value = Global.waveObserved;
 				_gridFull.Rows[0].Cells[4].Value = absorbance;
 				_gridFull.Rows[0].Cells[5].Value = absorbanceTur;
-				m_jcnt = 6;
+				timeColumn = 6;
 			}
 			else if (master.Name == "frmNucleicAcid")
 			{
@@ -516,7 +516,7 @@ namespace Q9000.Classes
 				_gridFull.Rows[0].Cells[9].Value = absorbance;
 				_gridFull.Rows[0].Cells[10].Value = absorbanceNum;
 				_gridFull.Rows[0].Cells[11].Value = absorbanceProA;
-				m_jcnt = 12;
+				timeColumn = 12;
 			}
 			else if (master.Name == "frmProA280")
 			{
@@ -528,7 +528,7 @@ namespace Q9000.Classes
 				_gridFull.Rows[0].Cells[8].Value = absorbance;
 				_gridFull.Rows[0].Cells[9].Value = absorbanceNum;
 				_gridFull.Rows[0].Cells[10].Value = absorbanceProA;
-				m_jcnt = 11;
+				timeColumn = 11;
 			}
 			else
 			{
@@ -543,28 +543,28 @@ namespace Q9000.Classes
 				_gridFull.Rows[0].Cells[9].Value = Global.waveObserved;
 				_gridFull.Rows[0].Cells[10].Value = absorbance;
 
-				_gridFull.Rows[0].Cells[11].Value = oSeq1;
+				_gridFull.Rows[0].Cells[11].Value = dyeName1;
 				_gridFull.Rows[0].Cells[12].Value = wave1;
 				_gridFull.Rows[0].Cells[13].Value = abs1;
 				_gridFull.Rows[0].Cells[14].Value = conc1;
 
-				_gridFull.Rows[0].Cells[15].Value = oSeq2;
+				_gridFull.Rows[0].Cells[15].Value = dyeName2;
 				_gridFull.Rows[0].Cells[16].Value = wave2;
 				_gridFull.Rows[0].Cells[17].Value = abs2;
 				_gridFull.Rows[0].Cells[18].Value = conc2;
 
-				m_jcnt = 19;
+				timeColumn = 19;
 			}
 
-			// m_jcnt is the column just after the last one filled for this form. History view
+			// timeColumn is the column just after the last one filled for this form. History view
 			// shows the full date, live view only the time.
 			if (Global.viewHistory)
 			{
-				_gridFull.Rows[0].Cells[m_jcnt].Value = Global.archiveCurve.Acquisition_Date.ToString("yy/MM/dd  HH:mm:ss");
+				_gridFull.Rows[0].Cells[timeColumn].Value = Global.archiveCurve.Acquisition_Date.ToString("yy/MM/dd  HH:mm:ss");
 			}
 			else
 			{
-				_gridFull.Rows[0].Cells[m_jcnt].Value = Global.archiveCurve.Acquisition_Date.ToLongTimeString();
+				_gridFull.Rows[0].Cells[timeColumn].Value = Global.archiveCurve.Acquisition_Date.ToLongTimeString();
 			}
 
 			// The scroll arrows appear only above 8 records, the number of rows the grid shows at
@@ -606,11 +606,11 @@ namespace Q9000.Classes
 		/// <summary>
 		/// Shows the pressed image only when the scale can still move, within 1..500.
 		/// </summary>
-		public static void DataNevigation_ChartResize_MouseDown(PictureBox _sender, int m_absorbance)
+		public static void DataNevigation_ChartResize_MouseDown(PictureBox _sender, int maxAbsorbance)
 		{
 			if (_sender.Name == "picDown_Abs")
 			{
-				if (m_absorbance == 1)
+				if (maxAbsorbance == 1)
 				{
 					return;
 				}
@@ -618,7 +618,7 @@ namespace Q9000.Classes
 			}
 			else if (_sender.Name == "picUp_Abs")
 			{
-				if (m_absorbance == 500)
+				if (maxAbsorbance == 500)
 				{
 					return;
 				}
@@ -632,31 +632,31 @@ namespace Q9000.Classes
 		/// Steps the absorbance scale by one within 1..500. It then rebuilds the blank axes and
 		/// shows them, so curves disappear until the next redraw.
 		/// </summary>
-		public static void DataNevigation_ChartResize_MouseUp(PictureBox _sender, PictureBox chart, ref int m_absorbance)
+		public static void DataNevigation_ChartResize_MouseUp(PictureBox _sender, PictureBox chart, ref int maxAbsorbance)
 		{
 			if (_sender.Name == "picDown_Abs")
 			{
-				if (m_absorbance == 1)
+				if (maxAbsorbance == 1)
 				{
 					return;
 				}
 
 				_sender.Image = Resources.arrayDown_disabled;
-				m_absorbance -= 1;
+				maxAbsorbance -= 1;
 			}
 			else if (_sender.Name == "picUp_Abs")
 			{
-				if (m_absorbance == 500)
+				if (maxAbsorbance == 500)
 				{
 					return;
 				}
 
 				_sender.Image = Resources.arrayUp_disabled;
-				m_absorbance += 1;
+				maxAbsorbance += 1;
 			}
 			_sender.Refresh();
 			// Replacing the blank background makes later curve redraws use the new axes.
-			Global.bgImage_Blank = Coordinate_System(m_absorbance, "10 mm");
+			Global.bgImage_Blank = Coordinate_System(maxAbsorbance, "10 mm");
 			chart.Image = Global.bgImage_Blank;
 			Global.bgImage_Chart = Global.bgImage_Blank;
 		}
@@ -670,15 +670,15 @@ namespace Q9000.Classes
 		/// mouse-up handler. Eight rows are visible, column 3 is the leftmost scroll stop, and the
 		/// right stop is five columns before the end.
 		/// </summary>
-		public static void DataNevigation_MouseDown(PictureBox _sender, int m_numberRecords, int m_indexFirstRow,
-			int m_indexFirstCell, DataGridView _gridFull)
+		public static void DataNevigation_MouseDown(PictureBox _sender, int numberRecords, int indexFirstRow,
+			int indexFirstCell, DataGridView _gridFull)
 		{
 			switch (_sender.Name)
 			{
 					#region Draging Vertical
 
 				case "picData_Up":
-					if (m_indexFirstRow <= 0)
+					if (indexFirstRow <= 0)
 					{
 						break;
 					}
@@ -686,7 +686,7 @@ namespace Q9000.Classes
 					break;
 
 				case "picData_Down":
-					if (m_indexFirstRow + 8 >= m_numberRecords)
+					if (indexFirstRow + 8 >= numberRecords)
 					{
 						break;
 					}
@@ -694,7 +694,7 @@ namespace Q9000.Classes
 					break;
 
 				case "picPage_Up":
-					if (m_indexFirstRow <= 0)
+					if (indexFirstRow <= 0)
 					{
 						break;
 					}
@@ -702,7 +702,7 @@ namespace Q9000.Classes
 					break;
 
 				case "picPage_Down":
-					if (m_indexFirstRow + 8 >= m_numberRecords)
+					if (indexFirstRow + 8 >= numberRecords)
 					{
 						break;
 					}
@@ -714,7 +714,7 @@ namespace Q9000.Classes
 					#region Draging Horizontal
 
 				case "picData_Left":
-					if (m_indexFirstCell <= 3)
+					if (indexFirstCell <= 3)
 					{
 						break;
 					}
@@ -722,7 +722,7 @@ namespace Q9000.Classes
 					break;
 
 				case "picData_Right":
-					if (m_indexFirstCell >= _gridFull.Columns.Count - 5)
+					if (indexFirstCell >= _gridFull.Columns.Count - 5)
 					{
 						break;
 					}
@@ -740,7 +740,7 @@ namespace Q9000.Classes
 		/// </summary>
 		public static void DataNevigation_MouseUp(PictureBox _sender, PictureBox picData_Down, PictureBox picData_Up,
 			PictureBox picData_Left, PictureBox picData_Right, PictureBox picPage_Down, PictureBox picPage_Up,
-			int m_numberRecords, ref int m_indexFirstRow, ref int m_indexFirstCell, DataGridView _gridFull,
+			int numberRecords, ref int indexFirstRow, ref int indexFirstCell, DataGridView _gridFull,
 			DataGridView _gridPartial)
 		{
 			switch (_sender.Name)
@@ -748,47 +748,47 @@ namespace Q9000.Classes
 					#region Draging Vertical
 
 				case "picData_Up":
-					if (m_indexFirstRow == 0)
+					if (indexFirstRow == 0)
 					{
 						return;
 					}
 
-					m_indexFirstRow -= 1;
+					indexFirstRow -= 1;
 					break;
 
 				case "picData_Down":
-					if (m_indexFirstRow + 8 >= m_numberRecords)
+					if (indexFirstRow + 8 >= numberRecords)
 					{
 						return;
 					}
 
-					m_indexFirstRow += 1;
+					indexFirstRow += 1;
 					break;
 
 				case "picPage_Up":
-					if (m_numberRecords == 0)
+					if (numberRecords == 0)
 					{
 						return;
 					}
 					// Page up is clamped at the first row.
-					m_indexFirstRow -= 8;
-					if (m_indexFirstRow < 0)
+					indexFirstRow -= 8;
+					if (indexFirstRow < 0)
 					{
-						m_indexFirstRow = 0;
+						indexFirstRow = 0;
 					}
 					break;
 
 				case "picPage_Down":
-					if (m_indexFirstRow + 8 >= m_numberRecords)
+					if (indexFirstRow + 8 >= numberRecords)
 					{
 						return;
 					}
-					m_indexFirstRow += 8;
+					indexFirstRow += 8;
 					// Page down is clamped so the last page stays full; with 20 records, row 8
 					// moves to 16 and is then clamped to 12.
-					if (m_indexFirstRow + 8 > m_numberRecords)
+					if (indexFirstRow + 8 > numberRecords)
 					{
-						m_indexFirstRow = m_numberRecords - 8;
+						indexFirstRow = numberRecords - 8;
 					}
 					break;
 
@@ -797,16 +797,16 @@ namespace Q9000.Classes
 					#region Draging Horizontal
 
 				case "picData_Left":
-					if (m_indexFirstCell <= 3)
+					if (indexFirstCell <= 3)
 					{
 						return;
 					}
-					m_indexFirstCell -= 1;
+					indexFirstCell -= 1;
 					// Each step shows or hides exactly one column, so the visible columns stay
 					// contiguous.
-					_gridFull.Columns[m_indexFirstCell].Visible = true;
+					_gridFull.Columns[indexFirstCell].Visible = true;
 
-					if (m_indexFirstCell <= 3)
+					if (indexFirstCell <= 3)
 					{
 						_sender.Image = Resources.arrayLeft_disabled;
 					}
@@ -821,17 +821,17 @@ namespace Q9000.Classes
 					break;
 
 				case "picData_Right":
-					if (m_indexFirstCell == _gridFull.Columns.Count - 5)
+					if (indexFirstCell == _gridFull.Columns.Count - 5)
 					{
 						return;
 					}
 
 					// The column is hidden before the index moves, so the old first column is the
 					// one hidden.
-					_gridFull.Columns[m_indexFirstCell].Visible = false;
-					m_indexFirstCell += 1;
+					_gridFull.Columns[indexFirstCell].Visible = false;
+					indexFirstCell += 1;
 
-					if (m_indexFirstCell == _gridFull.Columns.Count - 5)
+					if (indexFirstCell == _gridFull.Columns.Count - 5)
 					{
 						_sender.Image = Resources.arrayRight_disabled;
 					}
@@ -847,13 +847,13 @@ namespace Q9000.Classes
 
 			// Setting the first displayed row needs an existing row, so this is skipped when there
 			// are no records.
-			if (m_numberRecords > 0)
+			if (numberRecords > 0)
 			{
-				_gridFull.FirstDisplayedScrollingRowIndex = m_indexFirstRow;
-				_gridPartial.FirstDisplayedScrollingRowIndex = m_indexFirstRow;
+				_gridFull.FirstDisplayedScrollingRowIndex = indexFirstRow;
+				_gridPartial.FirstDisplayedScrollingRowIndex = indexFirstRow;
 			}
 
-			if (m_indexFirstRow == 0)
+			if (indexFirstRow == 0)
 			{
 				picData_Up.Image = Resources.arrayUp_disabled;
 				picPage_Up.Image = Properties.Resources.pageUp_disabled;
@@ -864,7 +864,7 @@ namespace Q9000.Classes
 				picPage_Up.Image = Properties.Resources.pageUp_enabled;
 			}
 
-			if (m_indexFirstRow + 8 >= m_numberRecords)
+			if (indexFirstRow + 8 >= numberRecords)
 			{
 				picData_Down.Image = Resources.arrayDown_disabled;
 				picPage_Down.Image = Properties.Resources.pageDown_disabled;
