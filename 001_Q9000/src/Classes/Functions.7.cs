@@ -142,7 +142,7 @@ namespace Q9000.Classes
             picSpectrum.Refresh();
         }
 
-        public static void DataPresentation_Data_Clear(ref int m_numberRecords, TextBox txtIDNumber,
+        public static void DataPresentation_Data_Clear(ref int numberRecords, TextBox txtIDNumber,
                                                                                 Panel pnlData, Panel pnlDataGraphic, Panel pnlMessage, DataGridView gridFull,
                                                                                 DataGridView gridPartial, PictureBox picSpectrum, PictureBox picBlank,
                                                                                 PictureBox picMeasure, PictureBox picAutoMeasure, Form master)
@@ -150,7 +150,7 @@ namespace Q9000.Classes
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
 
             // With no records there is nothing to clear and no dialog is shown.
-            if (m_numberRecords == 0)
+            if (numberRecords == 0)
                 return;
 
             DlgResult dlgResult = DlgResult.Yes;
@@ -186,7 +186,7 @@ namespace Q9000.Classes
                         // Closing the export dialog without OK keeps the data.
                         if (frmEportData.UserSelection == "OK")
                         {
-                            DataPresentation_Data_Export(frmEportData.ExportFilePath, m_numberRecords, pnlMessage, gridFull, master);
+                            DataPresentation_Data_Export(frmEportData.ExportFilePath, numberRecords, pnlMessage, gridFull, master);
                             responseToClear = Global.isDataArchived;
                         }
                         else
@@ -207,7 +207,7 @@ namespace Q9000.Classes
 
             if (responseToClear)
             {
-                DataPresentation_Form_Initialization(ref m_numberRecords, txtIDNumber, pnlData, pnlDataGraphic, gridFull,  gridPartial, picSpectrum);
+                DataPresentation_Form_Initialization(ref numberRecords, txtIDNumber, pnlData, pnlDataGraphic, gridFull,  gridPartial, picSpectrum);
                 // Form_Initialization keeps curveNameList in history view, so clear it here
                 // unconditionally.
                 Global.curveNameList.Clear();
@@ -574,29 +574,29 @@ namespace Q9000.Classes
             }
             // The text must be a non-empty integer; Convert.ToInt32 throws on an empty or
             // non-numeric string.
-            int num = Convert.ToInt32(textBox.Text);
+            int enteredValue = Convert.ToInt32(textBox.Text);
 
-            if ((textBox.Name == "txtSampleTypeValue") && (num == 0))
+            if ((textBox.Name == "txtSampleTypeValue") && (enteredValue == 0))
                 return false;
             // Only these two exact names are checked against the wavelength range. Other names
             // that contain "txtWave" pass unchecked.
             if ((textBox.Name == "txtBaseline") || (textBox.Name == "txtWave"))
             {
-                if ((num > Global.myWindow.MaxWave) || (num < Global.myWindow.MinWave))
+                if ((enteredValue > Global.myWindow.MaxWave) || (enteredValue < Global.myWindow.MinWave))
                     return false;
             }
 
             if (textBox.Name.Contains("txtWave"))
             {
-                Global.waveObserved = num;
+                Global.waveObserved = enteredValue;
                 if (numberRecords > 0)
                 {
-                    int index = WavelengthToPixel(num);
+                    int index = WavelengthToPixel(enteredValue);
                     // Key numberRecords is the newest curve, the same record shown in grid row 0.
-                    double tempDouble = Global.curveDictionary[numberRecords].Data_1[index];
-                    txtAbsorbance.Text = string.Format("{0:F3}", Math.Round(tempDouble, 3));
+                    double absorbance = Global.curveDictionary[numberRecords].Data_1[index];
+                    txtAbsorbance.Text = string.Format("{0:F3}", Math.Round(absorbance, 3));
 
-                    gridRecord_Full.Rows[0].Cells[indexWave].Value = num;
+                    gridRecord_Full.Rows[0].Cells[indexWave].Value = enteredValue;
                     gridRecord_Full.Rows[0].Cells[indexWave+1].Value = txtAbsorbance.Text;
                 }
             }
@@ -641,18 +641,18 @@ namespace Q9000.Classes
         public static void StirControl_Paint(PictureBox picStirControl, Graphics g)
         {
             // Draws the current Tag text (the stir level) centred on the button.
-            string str = picStirControl.Tag.ToString();
+            string stirLevel = picStirControl.Tag.ToString();
             Font myFont = new Font("Segoe UI", 11);
-            SizeF fontSizeF = g.MeasureString(str, myFont);
+            SizeF fontSizeF = g.MeasureString(stirLevel, myFont);
 
-            g.DrawString(str, myFont, new SolidBrush(Color.Black),
+            g.DrawString(stirLevel, myFont, new SolidBrush(Color.Black),
                     picStirControl.Width / 2 - fontSizeF.Width / 2, picStirControl.Height / 2 - fontSizeF.Height / 2);
         }
 
         public static void Color_Rectangle(int numberRecords, int indexFirstRow, DataGridView gridRecord_Partial, Graphics g)
         {
             int idNo = 0;
-            Color cPen;
+            Color swatchColor;
             int totalRows = numberRecords;
             // At most 8 swatches, one per visible row, 38 px apart. indexFirstRow + 8 must not
             // pass the grid's row count.
@@ -664,10 +664,10 @@ namespace Q9000.Classes
                 idNo = Convert.ToInt32(gridRecord_Partial.Rows[indexFirstRow + row].Cells[0].Value);
                 // The colour depends only on the record ID, so a curve keeps the same swatch while
                 // it scrolls. Example: ID 3 gives RGB (120, 165, 150).
-                cPen = Color.FromArgb((idNo * 125) % 255, (idNo * 55) % 255, (idNo * 135) % 255);
+                swatchColor = Color.FromArgb((idNo * 125) % 255, (idNo * 55) % 255, (idNo * 135) % 255);
 
                 g.DrawRectangle(new Pen(Color.White), 4, 36 + 38 * row, 13, 23);
-                g.FillRectangle(new SolidBrush(cPen), 5, 37 + 38 * row, 12, 22);
+                g.FillRectangle(new SolidBrush(swatchColor), 5, 37 + 38 * row, 12, 22);
             }
         }
 
@@ -740,25 +740,25 @@ namespace Q9000.Classes
                     author = Global.currentUID;
                 }
 
-                string m_title = string.Empty;
-                m_title = Global.formTitle;
+                string title = string.Empty;
+                title = Global.formTitle;
                 // The title must have at least 3 characters or Substring throws. A "DNA" prefix is
                 // replaced by the nucleic acid wording.
-                if (m_title.Substring(0, 3) == "DNA")
-                    m_title = "Nucleic  Aicd " + m_title.Substring(3);
-                else if (!m_title.Contains("Protein") || m_title.Contains("A280"))
+                if (title.Substring(0, 3) == "DNA")
+                    title = "Nucleic  Aicd " + title.Substring(3);
+                else if (!title.Contains("Protein") || title.Contains("A280"))
                 {
                     // Cut the title before its first '-', also dropping the character just before
                     // it. Example: "Abc - Xyz" becomes "Abc". A dash at position 0 leaves the
                     // title unchanged.
-                    int posN = m_title.IndexOf('-');
-                    if (posN > 0)
-                        m_title = m_title.Substring(0, posN - 1);
+                    int dashIndex = title.IndexOf('-');
+                    if (dashIndex > 0)
+                        title = title.Substring(0, dashIndex - 1);
                 }
 
 
                 FileInfo finfo = new FileInfo(FilePath);
-                writer.PageEvent = new ITextEvents() { Author = author, Title = m_title, PosX = shift, ShowPageNumber = Global.UserConfig.ShowPageNumber, ShowReportDate = Global.UserConfig.ShowPrintDate };
+                writer.PageEvent = new ITextEvents() { Author = author, Title = title, PosX = shift, ShowPageNumber = Global.UserConfig.ShowPageNumber, ShowReportDate = Global.UserConfig.ShowPrintDate };
 
                 doc.Open();
 
@@ -820,14 +820,14 @@ namespace Q9000.Classes
 
             if (File.Exists(tmpUpdatePath))
             {
-                XmlDocument xDoc_1 = new XmlDocument();
+                XmlDocument xDoc = new XmlDocument();
                 // With no resolver, external DTDs and entities in the file are not fetched.
-                xDoc_1.XmlResolver = null;
-                xDoc_1.Load(tmpUpdatePath);
+                xDoc.XmlResolver = null;
+                xDoc.Load(tmpUpdatePath);
 
-                XmlNodeList mNodes_1 = xDoc_1.SelectSingleNode("SW_Update").ChildNodes;
+                XmlNodeList nodeList = xDoc.SelectSingleNode("SW_Update").ChildNodes;
 
-                foreach (XmlElement xe in mNodes_1)
+                foreach (XmlElement xe in nodeList)
                 {
                     if (xe.Name == "Marker")
                     {
