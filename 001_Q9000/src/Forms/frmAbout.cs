@@ -474,21 +474,21 @@ namespace Q9000.Forms
             {
                 if (lblVersion.Text == m_newVersion)
                 {
-                    String strErr2 = "SW Update !";
-                    String strErr1 = "This will re-install the current version.";
-                    strErr1 += "\r\r";
-                    strErr1 += "Are you sure to continue ?";
-                    Functions.LOG(strErr2, strErr1);
-                    if (frmMessageBox.ShowDlg(strErr1, strErr2, MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.No) return;
+                    String strCaption = "SW Update !";
+                    String strText = "This will re-install the current version.";
+                    strText += "\r\r";
+                    strText += "Are you sure to continue ?";
+                    Functions.LOG(strCaption, strText);
+                    if (frmMessageBox.ShowDlg(strText, strCaption, MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.No) return;
                 }
                 else if (Functions.IsNewVersion(m_pathUpdate + Application.ProductName + ".exe") == -1)
                 {
-                    String strErr2 = "SW Update !";
-                    String strErr1 = "The new version is older than the current version.";
-                    strErr1 += "\r\r";
-                    strErr1 += "Are you sure to continue install ?";
-                    Functions.LOG(strErr2, strErr1);
-                    if (frmMessageBox.ShowDlg(strErr1, strErr2, MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.No) return;
+                    String strCaption = "SW Update !";
+                    String strText = "The new version is older than the current version.";
+                    strText += "\r\r";
+                    strText += "Are you sure to continue install ?";
+                    Functions.LOG(strCaption, strText);
+                    if (frmMessageBox.ShowDlg(strText, strCaption, MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.No) return;
                 }
 
                 Functions.LOG("New Version", m_newVersion);
@@ -509,12 +509,12 @@ namespace Q9000.Forms
                     System.Diagnostics.Process.Start(Path.GetFullPath(m_pathUpdate + m_UpdateApp));
                 }
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                String strErr2 = "Error";
-                String strErr1 = x.Message;
-                Functions.LOG(strErr2, strErr1);
-                frmMessageBox.ShowDlg(strErr1, strErr2, MsgBoxBtns.OK, MsgBoxIcon.Error);
+                String strCaption = "Error";
+                String strText = ex.Message;
+                Functions.LOG(strCaption, strText);
+                frmMessageBox.ShowDlg(strText, strCaption, MsgBoxBtns.OK, MsgBoxIcon.Error);
             }
         }
     }

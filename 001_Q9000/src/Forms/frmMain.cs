@@ -390,14 +390,14 @@ namespace Q9000.Forms
             Microsoft.VisualBasic.FileSystem.FileOpen(nFile, Global.archiveDrive + "System\\Dye.dat", OpenMode.Binary, OpenAccess.Read, OpenShare.LockRead, -1);
 
             //  讀入 dye.dat 染劑設定參數
-            Array temp = (Array)Global.DyeArray;
+            Array dyeData = (Array)Global.DyeArray;
 
-            Microsoft.VisualBasic.FileSystem.FileGet(nFile, ref temp, -1, false, false);
+            Microsoft.VisualBasic.FileSystem.FileGet(nFile, ref dyeData, -1, false, false);
             Microsoft.VisualBasic.FileSystem.FileClose();
 
             for (int ii = 0; ii < Global.DyeArray.Length; ii++)
             {
-                Global.DyeArray[ii] = (Global.FluorescentDye)temp.GetValue(ii);
+                Global.DyeArray[ii] = (Global.FluorescentDye)dyeData.GetValue(ii);
                 if (Global.DyeArray[ii].name == null) { break; }
 
                 Global.numberOfDyes = ii + 1;
@@ -770,14 +770,14 @@ namespace Q9000.Forms
 
         private void System_Updating()
         {
-            string t = DateTime.Now.ToString(Global.dateFormat);
+            string currentTime = DateTime.Now.ToString(Global.dateFormat);
 
             Functions.LOG("Old timezone", TimeZoneInfo.Local.DisplayName);
             Functions.Set_SystemTimeZone(m_zoneID);
             Functions.LOG("New timezone", TimeZoneInfo.Local.DisplayName);
 
-            Functions.DateTime_Change(t);
-            Functions.LOG("New time", t);
+            Functions.DateTime_Change(currentTime);
+            Functions.LOG("New time", currentTime);
 
             String timeZoneFile = @"D:\" + Application.ProductName + @"\System\TimeZone.txt";
             File.Delete(timeZoneFile);
@@ -948,7 +948,7 @@ namespace Q9000.Forms
             int progressBarHeight = pnlStatus.ClientRectangle.Height;
             int x = pnlStatus.ClientRectangle.X;
             int y = pnlStatus.ClientRectangle.Y;
-            int progressBar_X = 0;
+            int secondsRemaining = 0;
 
             if (progressBarWidth > 0 && progressBarHeight > 0)
             {
@@ -963,8 +963,8 @@ namespace Q9000.Forms
                     g.Dispose();
                 }
 
-                progressBar_X = (int)(50 * ((1.0 - m_dblLastCompletionFraction) / m_dblPBIncrementPerTimerInterval)) / 1000 + 1;
-                m_sTimeRemaining = progressBar_X == 1 ? string.Format("1 second remaining") : string.Format("{0} seconds remaining", progressBar_X);
+                secondsRemaining = (int)(50 * ((1.0 - m_dblLastCompletionFraction) / m_dblPBIncrementPerTimerInterval)) / 1000 + 1;
+                m_sTimeRemaining = secondsRemaining == 1 ? string.Format("1 second remaining") : string.Format("{0} seconds remaining", secondsRemaining);
 
             }
 
