@@ -490,12 +490,12 @@ namespace Q9000.Classes
         /// absorbance 0.5 give 20. An extinction of 0 gives infinity, or NaN when absorbance is
         /// also 0.
         /// </summary>
-        public static float Get_Fluorescence(double dAbsorbance, long lExtinction)
+        public static float Get_DyeConcentration(double dAbsorbance, long lExtinction)
         {
-            float sngFluorescence = (float)Math.Pow(10, 7);
-            sngFluorescence = sngFluorescence / lExtinction;
-            sngFluorescence = sngFluorescence * (float)dAbsorbance;
-            return sngFluorescence;
+            float sngConcentration = (float)Math.Pow(10, 7);
+            sngConcentration = sngConcentration / lExtinction;
+            sngConcentration = sngConcentration * (float)dAbsorbance;
+            return sngConcentration;
         }
 
         public static string File_SaveAs(string strFileName, string strInitialDirectory)

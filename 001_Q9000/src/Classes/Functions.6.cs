@@ -198,7 +198,7 @@ namespace Q9000.Classes
 				{
 					extinction = Global.DyeArray[index].extinction;
 					// One tenth of the rounded absorbance is passed; for example 0.250 becomes 0.025.
-					conc1 = Get_Fluorescence(abs1/10, extinction);
+					conc1 = Get_DyeConcentration(abs1/10, extinction);
 				}
 			}
 
@@ -218,7 +218,7 @@ namespace Q9000.Classes
 				if (index < Global.numberOfDyes)
 				{
 					extinction = Global.DyeArray[index].extinction;
-					conc2 = Get_Fluorescence(abs2/10, extinction);
+					conc2 = Get_DyeConcentration(abs2/10, extinction);
 				}
 			}
 

@@ -1621,9 +1621,9 @@ namespace Q9000.Forms
                 int px = Functions.WavelengthToPixel(Global.DyeArray[i].wave);
                 absValue = Math.Round(Global.myCurveArray[px], 3);
                 long extinction = Global.DyeArray[i].extinction;
-                // Functions.Get_Fluorescence receives one tenth of the rounded absorbance; a
+                // Functions.Get_DyeConcentration receives one tenth of the rounded absorbance; a
                 // reading of 0.452 is passed as 0.0452.
-                concentraion = Functions.Get_Fluorescence(absValue / 10.0F, extinction);
+                concentraion = Functions.Get_DyeConcentration(absValue / 10.0F, extinction);
 
                 txtDye1_Absorbance.Text = absValue.ToString("0.000");
                 txtDye1_Concentration.Text = concentraion.ToString("0.00");
@@ -1663,7 +1663,7 @@ namespace Q9000.Forms
                 int px = Functions.WavelengthToPixel(Global.DyeArray[i].wave);
                 absValue = Math.Round(Global.myCurveArray[px], 3);
                 long extinction = Global.DyeArray[i].extinction;
-                concentraion = Functions.Get_Fluorescence(absValue / 10.0F, extinction);
+                concentraion = Functions.Get_DyeConcentration(absValue / 10.0F, extinction);
 
                 txtDye2_Absorbance.Text = absValue.ToString("0.000");
                 txtDye2_Concentration.Text = concentraion.ToString("0.00");
