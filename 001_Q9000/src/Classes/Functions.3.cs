@@ -675,7 +675,7 @@ namespace Q9000.Classes
             process.StandardInput.WriteLine(@" shutdown -r -t 0");
         }
 
-        public static int IsNewVersion(string _newFile)
+        public static int CompareVersion(string _newFile)
         {
             System.Diagnostics.FileVersionInfo myFileVersionInfo =
             System.Diagnostics.FileVersionInfo.GetVersionInfo(_newFile);

@@ -305,7 +305,7 @@ namespace Q9000.Forms
 
                     picMyShare.Image = Q9000.Properties.Resources.radioChecked_Clean;
 
-                    m_newOnMyShare = !(Functions.IsNewVersion(progPath) == -1);
+                    m_newOnMyShare = !(Functions.CompareVersion(progPath) == -1);
 
                 }
                 else
@@ -404,7 +404,7 @@ namespace Q9000.Forms
                         lblVersion_USB.Text = verInfo.FileVersion.ToString();
                         lblTime_USB.Text = System.IO.File.GetLastWriteTime(progPath).ToString();
 
-                        m_newOnUSB = !(Functions.IsNewVersion(progPath) == -1);
+                        m_newOnUSB = !(Functions.CompareVersion(progPath) == -1);
 
                         if (lblVersion_MyShare.Text == string.Empty)
                         {
@@ -481,7 +481,7 @@ namespace Q9000.Forms
                     Functions.LOG(strCaption, strText);
                     if (frmMessageBox.ShowDlg(strText, strCaption, MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.No) return;
                 }
-                else if (Functions.IsNewVersion(m_pathUpdate + Application.ProductName + ".exe") == -1)
+                else if (Functions.CompareVersion(m_pathUpdate + Application.ProductName + ".exe") == -1)
                 {
                     String strCaption = "SW Update !";
                     String strText = "The new version is older than the current version.";

@@ -812,7 +812,7 @@ namespace Q9000.Forms
 
                 if (File.Exists(updateApp))
                 {
-                    newVersion = (Functions.IsNewVersion(updateApp) == 1);
+                    newVersion = (Functions.CompareVersion(updateApp) == 1);
                     if (newVersion)
                     {
                         Functions.LOG("Found new version @ " + updateApp);
@@ -842,7 +842,7 @@ namespace Q9000.Forms
                         Functions.LOG(@"Looking @ USB " + localPath);
                         if (File.Exists(updateApp))
                         {
-                            newVersion = (Functions.IsNewVersion(updateApp) == 1);
+                            newVersion = (Functions.CompareVersion(updateApp) == 1);
                             if (newVersion)
                             {
                                 Functions.LOG("Found new version @ " + updateApp);
