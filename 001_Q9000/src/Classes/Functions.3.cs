@@ -599,7 +599,7 @@ namespace Q9000.Classes
             return Environment.TickCount - (long)vLastInputInfo.dwTime;
         }
 
-        public static void Sleep(IntPtr hWnd)
+        public static void MonitorOff(IntPtr hWnd)
         {
             // SC_MONITORPOWER with 2 turns the display off; it does not suspend the machine.
             SendMessage(hWnd, WM_SYSCOMMAND, SC_MONITORPOWER, 2);
