@@ -60,13 +60,9 @@ namespace Q9000.Classes
                 return;
             }
 
-            string programData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            string company = Application.CompanyName;       // get the company name
-            string product = Application.ProductName;      // get the product name
-            string assemblyPath = programData + @"\" + company + @"\" + product;
             // The path is always under archiveDrive. Before the start entry has set archiveDrive,
             // this resolves to a "Log\" folder relative to the working directory.
-            assemblyPath = Global.archiveDrive + @"Log\";
+            string assemblyPath = Global.archiveDrive + @"Log\";
 
             if (!Directory.Exists(assemblyPath))
             {
@@ -104,11 +100,7 @@ namespace Q9000.Classes
                 return;
             }
 
-            string programData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            string company = Application.CompanyName;       // get the company name
-            string product = Application.ProductName;      // get the product name
-            string assemblyPath = programData + @"\" + company + @"\" + product;
-            assemblyPath = Global.archiveDrive + @"Log\";
+            string assemblyPath = Global.archiveDrive + @"Log\";
 
             if (!Directory.Exists(assemblyPath))
             {
@@ -173,11 +165,7 @@ namespace Q9000.Classes
                 log = timestamp + "  " + log;
             }
 
-            string programData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            string company = Application.CompanyName;       // get the company name
-            string product = Application.ProductName;      // get the product name
-            string assemblyPath = programData + @"\" + company + @"\" + product;
-            assemblyPath = Global.archiveDrive + @"Log\";
+            string assemblyPath = Global.archiveDrive + @"Log\";
             string logFilePath = assemblyPath + "log.txt";
 
             if (File.Exists(logFilePath))
@@ -902,8 +890,7 @@ namespace Q9000.Classes
                                     {
                                         Global.netStatus = Global.ConnectionType.iWiFi;
                                     }                                    
-                                    string ssid = wifi.ssids[i].wlanInterface.CurrentConnection.profileName;
-                                    return ssid;
+                                    return wifi.ssids[i].wlanInterface.CurrentConnection.profileName;
                                 }
                             }                            
                         }                        
@@ -936,8 +923,7 @@ namespace Q9000.Classes
                             wifi.ScanSSID();
                             if (wifi.ssids.Count > 0)
                             {
-                                String newConnectionSSID = wifi.ssids[0].wlanInterface.CurrentConnection.profileName;
-                                return newConnectionSSID;
+                                return wifi.ssids[0].wlanInterface.CurrentConnection.profileName;
                             }
                         }
                     }
@@ -1133,9 +1119,6 @@ namespace Q9000.Classes
                 int extensionIndex = destPath.IndexOf(".png");
                 string rootPath = destPath.Substring(0, extensionIndex);
                 iTextSharp.text.pdf.PdfWriter.GetInstance(document, new FileStream(rootPath + ".pdf", FileMode.Create));
-                float a, b;
-                a = document.Top;
-                b = document.TopMargin;
                 System.Drawing.Image img = screen.Image;
                 // The picture is embedded as JPEG, not as PNG.
                 iTextSharp.text.Image itextImg = PdfImage(img, System.Drawing.Imaging.ImageFormat.Jpeg);
