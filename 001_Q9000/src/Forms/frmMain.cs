@@ -390,7 +390,7 @@ namespace Q9000.Forms
             Microsoft.VisualBasic.FileSystem.FileOpen(nFile, Global.archiveDrive + "System\\Dye.dat", OpenMode.Binary, OpenAccess.Read, OpenShare.LockRead, -1);
 
             //  讀入 dye.dat 染劑設定參數
-            Array dyeData = (Array)Global.DyeArray;
+            Array dyeData = Global.DyeArray;
 
             Microsoft.VisualBasic.FileSystem.FileGet(nFile, ref dyeData, -1, false, false);
             Microsoft.VisualBasic.FileSystem.FileClose();
