@@ -90,7 +90,7 @@ namespace Q9000.Classes
                         {
                             Global.BlankDataNormal05 = Global.tempDataBlank;
                             LOG("Blank data collected at 0.5 mm");
-                            MoveTo(2, false);
+                            MoveTo(Global.GOTO_025, false);
                             retVal = DataScan_Measure(17, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                             if (!retVal)
                             {
@@ -110,7 +110,7 @@ namespace Q9000.Classes
                             // This runs even after a failed scan, so the path always returns to
                             // the rest position DataCollection_Measure starts from: position 1 for
                             // type 1, position 2 otherwise.
-                            MoveTo(1, true, master);
+                            MoveTo(Global.GOTO_05, true, master);
                         }
                         else
                         {
@@ -118,7 +118,7 @@ namespace Q9000.Classes
                             // MoveTo(5) and a scan filed as 0.05 mm.
                             Global.BlankDataNormal02 = Global.tempDataBlank;
                             LOG("Blank data collected at 0.25 mm");
-                            MoveTo(5, false);
+                            MoveTo(Global.GOTO_005, false);
                             retVal = DataScan_Measure(17, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                             if (!retVal)
                             {
@@ -139,8 +139,8 @@ namespace Q9000.Classes
                             // position 2.
                             if (Global.controlParameter.autoPathModeType == 3)
                             {
-                                MoveTo(2, true, master);
-                                MoveTo(1, false);
+                                MoveTo(Global.GOTO_025, true, master);
+                                MoveTo(Global.GOTO_05, false);
                                 retVal = DataScan_Measure(17, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                                 if (!retVal)
                                 {
@@ -160,7 +160,7 @@ namespace Q9000.Classes
 
                             // Leaves the path at position 2, where measurements start for types 2
                             // and 3.
-                            MoveTo(2, true, master);
+                            MoveTo(Global.GOTO_025, true, master);
                         }
                     }
                     else if (Global.archiveCurve.Acquisition_Mod == "High Concentration")

@@ -244,7 +244,7 @@ namespace Q9000.Classes
                 {
                     if (absorbance > 1.2f)
                     {
-                        reMeasure = MoveTo(2, false);
+                        reMeasure = MoveTo(Global.GOTO_025, false);
                         Global.tempDataBlank = Global.BlankDataNormal02;
                         adjustment = Global.controlParameter.CCE02mm;
                         factor = 40.0;
@@ -253,7 +253,7 @@ namespace Q9000.Classes
                 }
                 else if (absorbance > 1.5f)
                 {
-                    reMeasure = MoveTo(5, false);
+                    reMeasure = MoveTo(Global.GOTO_005, false);
                     Global.tempDataBlank = Global.BlankDataHigh;
                     adjustment = Global.controlParameter.CCE005mm;
                     factor = 200.0;
@@ -261,7 +261,7 @@ namespace Q9000.Classes
                 }
                 else if (absorbance <= 0.6f && Global.controlParameter.autoPathModeType == 3)
                 {
-                    reMeasure = MoveTo(1, false);
+                    reMeasure = MoveTo(Global.GOTO_05, false);
                     Global.tempDataBlank = Global.BlankDataNormal05;
                     adjustment = Global.controlParameter.CCE05mm;
                     factor = 20.0;
@@ -291,11 +291,11 @@ namespace Q9000.Classes
 
                     if (Global.controlParameter.autoPathModeType == 1)
                     {
-                        MoveTo(1, true, master);
+                        MoveTo(Global.GOTO_05, true, master);
                     }
                     else
                     {
-                        MoveTo(2, true, master);
+                        MoveTo(Global.GOTO_025, true, master);
                     }
 
                 }

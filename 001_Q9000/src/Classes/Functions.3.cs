@@ -255,15 +255,15 @@ namespace Q9000.Classes
 
             // Only positions 1, 2 and 5 map to a letter. Any other index sends the bare prefix,
             // such as "{GOTO}".
-            if (posIndex == 1)
+            if (posIndex == Global.GOTO_05)
             {
                 motorCommand = "A";
             }
-            else if (posIndex == 2)
+            else if (posIndex == Global.GOTO_025)
             {
                 motorCommand = "B";
             }
-            else if (posIndex == 5)
+            else if (posIndex == Global.GOTO_005)
             {
                 motorCommand = "C";
             }
@@ -336,15 +336,15 @@ namespace Q9000.Classes
 
             string motorCommand = string.Empty;
 
-            if (posIndex == 1)
+            if (posIndex == Global.GOTO_05)
             {
                 motorCommand = "A";
             }
-            else if (posIndex == 2)
+            else if (posIndex == Global.GOTO_025)
             {
                 motorCommand = "B";
             }
-            else if (posIndex == 5)
+            else if (posIndex == Global.GOTO_005)
             {
                 motorCommand = "C";
             }

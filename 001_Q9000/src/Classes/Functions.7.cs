@@ -542,9 +542,9 @@ namespace Q9000.Classes
             bool ok = true;
 
             if (Global.controlParameter.autoPathModeType == 1)     // short path
-                ok = MoveTo(1, true);
+                ok = MoveTo(Global.GOTO_05, true);
             else                                                        // normal path
-                ok = MoveTo(2, true);
+                ok = MoveTo(Global.GOTO_025, true);
 
             if (ok)
                 msgBoard.Visible = false;

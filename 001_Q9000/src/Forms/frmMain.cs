@@ -1064,11 +1064,11 @@ namespace Q9000.Forms
 
                         if (Global.controlParameter.autoPathModeType == 1)
                         {
-                            Functions.MoveTo(1, true, this);
+                            Functions.MoveTo(Global.GOTO_05, true, this);
                         }
                         else
                         {
-                            Functions.MoveTo(2, true, this);
+                            Functions.MoveTo(Global.GOTO_025, true, this);
                         }
                     }
 
