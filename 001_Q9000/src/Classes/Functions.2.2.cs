@@ -44,8 +44,8 @@ namespace Q9000.Classes
                 msgBoard.BringToFront();
                 // Lets the message board paint before the blocking scan.
                 Application.DoEvents();
-                Array_CleanUp(18);
-                retVal = DataScan_Measure(17, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                Array_CleanUp(Global.MEASURE_SCAN);
+                retVal = DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                 // A failed first scan leaves every stored blank and done flag as it was.
                 if (!retVal)
                 {
@@ -91,7 +91,7 @@ namespace Q9000.Classes
                             Global.BlankDataNormal05 = Global.tempDataBlank;
                             LOG("Blank data collected at 0.5 mm");
                             MoveTo(Global.GOTO_025, false);
-                            retVal = DataScan_Measure(17, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                            retVal = DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                             if (!retVal)
                             {
                                 string msg = "Failed on data collection.";
@@ -119,7 +119,7 @@ namespace Q9000.Classes
                             Global.BlankDataNormal02 = Global.tempDataBlank;
                             LOG("Blank data collected at 0.25 mm");
                             MoveTo(Global.GOTO_005, false);
-                            retVal = DataScan_Measure(17, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                            retVal = DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                             if (!retVal)
                             {
                                 string msg = "Failed on data collection.";
@@ -141,7 +141,7 @@ namespace Q9000.Classes
                             {
                                 MoveTo(Global.GOTO_025, true, master);
                                 MoveTo(Global.GOTO_05, false);
-                                retVal = DataScan_Measure(17, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                                retVal = DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                                 if (!retVal)
                                 {
                                     string msg = "Failed on data collection.";

@@ -62,7 +62,7 @@ namespace Q9000.Classes
             LOG(Global.nameCurrentMethod);
             spectrum.Image = Global.bgImage_Blank;
             Global.bgImage_Chart = spectrum.Image;
-            Array_CleanUp(18);
+            Array_CleanUp(Global.MEASURE_SCAN);
 
             // Reset digit monitor 
             foreach (Control obj in pnlData.Controls)
@@ -209,7 +209,7 @@ namespace Q9000.Classes
                 // Wait for the sample delay time
                 Thread.Sleep(500);
             }
-            retVal = DataScan_Measure(18, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+            retVal = DataScan_Measure(Global.MEASURE_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
             if (!retVal)
             {
                 errorMsg = "Failed on data collection.";
@@ -280,7 +280,7 @@ namespace Q9000.Classes
                 // and a failed rescan leaves retVal false, so no record is stored.
                 if (reMeasure)
                 {
-                    retVal = DataScan_Measure(18, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                    retVal = DataScan_Measure(Global.MEASURE_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                     if (!retVal)
                     {
                         errorMsg = "Failed on data collection.";

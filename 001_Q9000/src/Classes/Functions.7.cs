@@ -51,7 +51,7 @@ namespace Q9000.Classes
             }
             _gridFull.Rows.Clear();
             _gridPartial.Rows.Clear();
-            Array_CleanUp(18);
+            Array_CleanUp(Global.MEASURE_SCAN);
 
             // Only direct children of pnlData and of the nested pnlCommon and pnlDye panels are
             // searched, one level deep.

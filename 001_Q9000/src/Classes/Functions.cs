@@ -863,7 +863,7 @@ namespace Q9000.Classes
 
             // intType 18 keeps the blank readings and clears only the absorbance and measure
             // arrays.
-            if (18 != intType)
+            if (Global.MEASURE_SCAN != intType)
                 Array.Clear(Global.tempDataBlank, 0, Global.tempDataBlank.Length);
 
             Array.Clear(Global.tempDataAbsorbance, 0, Global.tempDataAbsorbance.Length);
