@@ -86,7 +86,7 @@ namespace Q9000.Classes
                             Global.BlankDataNormal02 = Global.tempDataBlank;
                             LOG("Blank data collected at 0.25 mm");
                         }
-                        else if (Global.controlParameter.autoPathModeType == 1)
+                        else if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                         {
                             Global.BlankDataNormal05 = Global.tempDataBlank;
                             LOG("Blank data collected at 0.5 mm");
@@ -137,7 +137,7 @@ namespace Q9000.Classes
 
                             // Type 3 also takes a 0.5 mm blank, reaching position 1 by way of
                             // position 2.
-                            if (Global.controlParameter.autoPathModeType == 3)
+                            if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005)
                             {
                                 MoveTo(Global.GOTO_025, true, master);
                                 MoveTo(Global.GOTO_05, false);

@@ -541,7 +541,7 @@ namespace Q9000.Classes
                 // 0.5 mm path), while 0.25 mm and 0.05 mm always appear. In fixed mode any path other than exactly 0.5F is
                 // reported as 0.25 mm.
                 if (Global.controlParameter.isAutoPathMode) {
-                    if (Global.controlParameter.autoPathModeType == 1 || Global.controlParameter.autoPathModeType == 3) {
+                    if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025 || Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005) {
                         rowContent = rowContent + ",CCE 0.5mm," + Global.controlParameter.CCE05mm;
                     }
                     rowContent = rowContent + ",CCE 0.25mm," + Global.controlParameter.CCE02mm;
@@ -603,7 +603,7 @@ namespace Q9000.Classes
                 m_rowContentList.Add(rowContent);
                 rowContent = "S/N," + Global.controlParameter.SystemSerialNumber;
                 if (Global.controlParameter.isAutoPathMode) {
-                    if (Global.controlParameter.autoPathModeType == 1 || Global.controlParameter.autoPathModeType == 3) {
+                    if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025 || Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005) {
                         rowContent = rowContent + ",CCE 0.5mm," + Global.controlParameter.CCE05mm;
                     }
                     rowContent = rowContent + ",CCE 0.25mm," + Global.controlParameter.CCE02mm;

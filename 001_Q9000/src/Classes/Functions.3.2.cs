@@ -167,7 +167,7 @@ namespace Q9000.Classes
                         logMsg = "Scan - 0.25 mm";
                     }
                 }
-                else if (Global.controlParameter.isAutoPathMode && Global.controlParameter.autoPathModeType == 1)
+                else if (Global.controlParameter.isAutoPathMode && Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                 {
                     // With auto path type 1 the path rests at 0.5 mm between measurements; the
                     // other types rest at 0.25 mm.
@@ -240,7 +240,7 @@ namespace Q9000.Classes
                 absorbance *= adjustment;
                 LOG("AutoPathMode", Global.controlParameter.autoPathModeType.ToString() + " (0 = OFF ; 1 = 0.5 and 0.25 ; 2 = 0.25 and 0.05 ; 3 = 0.5, 0.25, 0.05)");
                 LOG("_absorbance", absorbance.ToString("0.00") + " (0.5 mm < " + (1.2f).ToString() + " ; " + (0.6f).ToString() + " < 0.25 mm < " + (1.5f).ToString() + ")");
-                if (Global.controlParameter.autoPathModeType == 1)
+                if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                 {
                     if (absorbance > 1.2f)
                     {
@@ -259,7 +259,7 @@ namespace Q9000.Classes
                     factor = 200.0;
                     LOG("New Scan - 0.05 mm", "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
                 }
-                else if (absorbance <= 0.6f && Global.controlParameter.autoPathModeType == 3)
+                else if (absorbance <= 0.6f && Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005)
                 {
                     reMeasure = MoveTo(Global.GOTO_05, false);
                     Global.tempDataBlank = Global.BlankDataNormal05;
@@ -289,7 +289,7 @@ namespace Q9000.Classes
                         frmMessageBox.ShowDlg(errorMsg, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
                     }
 
-                    if (Global.controlParameter.autoPathModeType == 1)
+                    if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                     {
                         MoveTo(Global.GOTO_05, true, master);
                     }

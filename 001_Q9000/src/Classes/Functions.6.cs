@@ -282,8 +282,8 @@ namespace Q9000.Classes
 			{
 				// In Normal mode, only path-mode types 0 and 1 are checked, flagging at 60 or
 				// more.
-				if (Global.controlParameter.autoPathModeType == 0 || Global.controlParameter.autoPathModeType ==
-					1)
+				if (Global.controlParameter.autoPathModeType == Global.AUTO_OFF || Global.controlParameter.autoPathModeType ==
+					Global.AUTO_05_025)
 				{
 					if (comparative >= 60)
 					{

@@ -541,7 +541,7 @@ namespace Q9000.Classes
             Application.DoEvents();
             bool ok = true;
 
-            if (Global.controlParameter.autoPathModeType == 1)     // short path
+            if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)     // short path
                 ok = MoveTo(Global.GOTO_05, true);
             else                                                        // normal path
                 ok = MoveTo(Global.GOTO_025, true);

@@ -119,7 +119,7 @@ namespace Q9000.Forms
             }
             else
             {
-                if (Global.controlParameter.autoPathModeType == 1 || Global.controlParameter.autoPathModeType == 3)
+                if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025 || Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005)
                 {
                     strCCE = (Global.controlParameter.CCE05mm * 1000f).ToString().PadLeft(4, '0');
                     lblCCE.Text += strCCE;

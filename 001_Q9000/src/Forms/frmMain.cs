@@ -1062,7 +1062,7 @@ namespace Q9000.Forms
                             }
                         }
 
-                        if (Global.controlParameter.autoPathModeType == 1)
+                        if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                         {
                             Functions.MoveTo(Global.GOTO_05, true, this);
                         }
