@@ -70,7 +70,7 @@ namespace Q9000.Classes
                         // slot.
                         if (Global.isWithoutMotor)
                         {
-                            if (Global.controlParameter.FixedOpticPath == 0.5f)
+                            if (Global.controlParameter.FixedOpticPath == Global.FIXED_OPTIC_PATH_050MM)
                             {
                                 Global.BlankDataNormal05 = Global.tempDataBlank;
                                 LOG("Blank data collected at 0.5 mm");

@@ -547,7 +547,7 @@ namespace Q9000.Classes
                     rowContent = rowContent + ",CCE 0.25mm," + Global.controlParameter.CCE02mm;
                     rowContent = rowContent + ",CCE 0.05mm," + Global.controlParameter.CCE005mm;
                 } else {
-                    if (Global.controlParameter.FixedOpticPath == 0.5F) {
+                    if (Global.controlParameter.FixedOpticPath == Global.FIXED_OPTIC_PATH_050MM) {
                         rowContent = rowContent + ",CCE 0.5mm," + Global.controlParameter.CCE05mm;
                     } else {
                         rowContent = rowContent + ",CCE 0.25mm," + Global.controlParameter.CCE02mm;
@@ -609,7 +609,7 @@ namespace Q9000.Classes
                     rowContent = rowContent + ",CCE 0.25mm," + Global.controlParameter.CCE02mm;
                     rowContent = rowContent + ",CCE 0.05mm," + Global.controlParameter.CCE005mm;
                 } else {
-                    if (Global.controlParameter.FixedOpticPath == 0.5F) {
+                    if (Global.controlParameter.FixedOpticPath == Global.FIXED_OPTIC_PATH_050MM) {
                         rowContent = rowContent + ",CCE 0.5mm," + Global.controlParameter.CCE05mm;
                     } else {
                         rowContent = rowContent + ",CCE 0.25mm," + Global.controlParameter.CCE02mm;

@@ -152,7 +152,7 @@ namespace Q9000.Classes
                 // 0.5 uses the 0.5 mm blank, any other path the 0.25 mm blank.
                 if (Global.isWithoutMotor)
                 {
-                    if (Global.controlParameter.FixedOpticPath == 0.5f)
+                    if (Global.controlParameter.FixedOpticPath == Global.FIXED_OPTIC_PATH_050MM)
                     {
                         adjustment = Global.controlParameter.CCE05mm;
                         factor = 20.0;

@@ -106,7 +106,7 @@ namespace Q9000.Forms
             lblCCE.Text = strCCE;
             if (Global.isWithoutMotor)
             {
-                if (Global.controlParameter.FixedOpticPath == 0.5f)
+                if (Global.controlParameter.FixedOpticPath == Global.FIXED_OPTIC_PATH_050MM)
                 {
                     strCCE = (Global.controlParameter.CCE05mm * 1000f).ToString().PadLeft(4, '0');
                 }
