@@ -239,10 +239,10 @@ namespace Q9000.Classes
                 absorbance = (Global.tempDataAbsorbance[whichPixelIndex] - baseline);
                 absorbance *= adjustment;
                 LOG("AutoPathMode", Global.controlParameter.autoPathModeType.ToString() + " (0 = OFF ; 1 = 0.5 and 0.25 ; 2 = 0.25 and 0.05 ; 3 = 0.5, 0.25, 0.05)");
-                LOG("_absorbance", absorbance.ToString("0.00") + " (0.5 mm < " + (1.2f).ToString() + " ; " + (0.6f).ToString() + " < 0.25 mm < " + (1.5f).ToString() + ")");
+                LOG("_absorbance", absorbance.ToString("0.00") + " (0.5 mm < " + Global.MAX_ABSORBANCE_05MM.ToString() + " ; " + Global.MIN_ABSORBANCE_025MM.ToString() + " < 0.25 mm < " + Global.MAX_ABSORBANCE_025MM.ToString() + ")");
                 if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                 {
-                    if (absorbance > 1.2f)
+                    if (absorbance > Global.MAX_ABSORBANCE_05MM)
                     {
                         reMeasure = MoveTo(Global.GOTO_025, false);
                         Global.tempDataBlank = Global.BlankDataNormal02;
@@ -251,7 +251,7 @@ namespace Q9000.Classes
                         LOG("New Scan - 0.25 mm", "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
                     }
                 }
-                else if (absorbance > 1.5f)
+                else if (absorbance > Global.MAX_ABSORBANCE_025MM)
                 {
                     reMeasure = MoveTo(Global.GOTO_005, false);
                     Global.tempDataBlank = Global.BlankDataHigh;
@@ -259,7 +259,7 @@ namespace Q9000.Classes
                     factor = 200.0;
                     LOG("New Scan - 0.05 mm", "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
                 }
-                else if (absorbance <= 0.6f && Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005)
+                else if (absorbance <= Global.MIN_ABSORBANCE_025MM && Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005)
                 {
                     reMeasure = MoveTo(Global.GOTO_05, false);
                     Global.tempDataBlank = Global.BlankDataNormal05;
