@@ -140,7 +140,7 @@ namespace Q9000.Classes
             else if (Global.archiveCurve.Acquisition_Mod == "High Concentration")
             {
                 adjustment = Global.controlParameter.CCE005mm;
-                factor = 200.0;
+                factor = Global.FACTOR10MM_005MM;
                 Global.tempDataBlank = Global.BlankDataHigh;
                 logMsg = "Scan - 0.05 mm";
                 recommend = "The concentration is below the lower limit, ";
@@ -155,14 +155,14 @@ namespace Q9000.Classes
                     if (Global.controlParameter.FixedOpticPath == Global.FIXED_OPTIC_PATH_050MM)
                     {
                         adjustment = Global.controlParameter.CCE05mm;
-                        factor = 20.0;
+                        factor = Global.FACTOR10MM_05MM;
                         Global.tempDataBlank = Global.BlankDataNormal05;
                         logMsg = "Scan - 0.5 mm";
                     }
                     else
                     {
                         adjustment = Global.controlParameter.CCE02mm;
-                        factor = 40.0;
+                        factor = Global.FACTOR10MM_02MM;
                         Global.tempDataBlank = Global.BlankDataNormal02;
                         logMsg = "Scan - 0.25 mm";
                     }
@@ -172,14 +172,14 @@ namespace Q9000.Classes
                     // With auto path type 1 the path rests at 0.5 mm between measurements; the
                     // other types rest at 0.25 mm.
                     adjustment = Global.controlParameter.CCE05mm;
-                    factor = 20.0;
+                    factor = Global.FACTOR10MM_05MM;
                     Global.tempDataBlank = Global.BlankDataNormal05;
                     logMsg = "Scan - 0.5 mm";
                 }
                 else
                 {
                     adjustment = Global.controlParameter.CCE02mm;
-                    factor = 40.0;
+                    factor = Global.FACTOR10MM_02MM;
                     Global.tempDataBlank = Global.BlankDataNormal02;
                     logMsg = "Scan - 0.25 mm";
                 }
@@ -247,7 +247,7 @@ namespace Q9000.Classes
                         reMeasure = MoveTo(Global.GOTO_025, false);
                         Global.tempDataBlank = Global.BlankDataNormal02;
                         adjustment = Global.controlParameter.CCE02mm;
-                        factor = 40.0;
+                        factor = Global.FACTOR10MM_02MM;
                         LOG("New Scan - 0.25 mm", "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
                     }
                 }
@@ -256,7 +256,7 @@ namespace Q9000.Classes
                     reMeasure = MoveTo(Global.GOTO_005, false);
                     Global.tempDataBlank = Global.BlankDataHigh;
                     adjustment = Global.controlParameter.CCE005mm;
-                    factor = 200.0;
+                    factor = Global.FACTOR10MM_005MM;
                     LOG("New Scan - 0.05 mm", "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
                 }
                 else if (absorbance <= Global.MIN_ABSORBANCE_025MM && Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005)
@@ -264,7 +264,7 @@ namespace Q9000.Classes
                     reMeasure = MoveTo(Global.GOTO_05, false);
                     Global.tempDataBlank = Global.BlankDataNormal05;
                     adjustment = Global.controlParameter.CCE05mm;
-                    factor = 20.0;
+                    factor = Global.FACTOR10MM_05MM;
                     LOG("New Scan - 0.5 mm", "_adjustment = " + adjustment.ToString() + "; _factor = " + factor.ToString());
                 }
 
