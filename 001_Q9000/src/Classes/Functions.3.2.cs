@@ -412,8 +412,8 @@ namespace Q9000.Classes
                 DataPresentation_Refresh_Data(numberRecords, numberRecords, pnlData, pnlDataGraphic, tableFull, tablePartial, master);
                 // Limits the chart ceiling to 5 to 500; a curve that left peakAbsorbance at 0 gets
                 // 5.
-                if (peakAbsorbance > System.Convert.ToDouble(500))
-                    peakAbsorbance = 500;
+                if (peakAbsorbance > Global.MAX_ABSORBANCE_DISPLAY)
+                    peakAbsorbance = Global.MAX_ABSORBANCE_DISPLAY;
                 else if (peakAbsorbance < 5)
                     peakAbsorbance = 5;
                 maxAbsorbance = peakAbsorbance;

@@ -618,7 +618,7 @@ namespace Q9000.Classes
 			}
 			else if (_sender.Name == "picUp_Abs")
 			{
-				if (maxAbsorbance == 500)
+				if (maxAbsorbance == Global.MAX_ABSORBANCE_DISPLAY)
 				{
 					return;
 				}
@@ -646,7 +646,7 @@ namespace Q9000.Classes
 			}
 			else if (_sender.Name == "picUp_Abs")
 			{
-				if (maxAbsorbance == 500)
+				if (maxAbsorbance == Global.MAX_ABSORBANCE_DISPLAY)
 				{
 					return;
 				}
