@@ -608,7 +608,7 @@ namespace Q9000.Classes
                 float refPosition = grpView.MeasureString(strMsg, displayFont).Width;
                 // Deviations beyond ±0.04 cannot fit on the grid, so they are pinned at 3 % or 97
                 // % of the height and drawn red.
-                if (Math.Abs(Value - Target) > 0.04f)
+                if (Math.Abs(Value - Target) > Global.maxVariation)
                     bFarAway = true;
 
                 // Index picks the centre of one of ten equal slots right of the label column:
