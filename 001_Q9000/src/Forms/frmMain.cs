@@ -588,7 +588,7 @@ namespace Q9000.Forms
             int idx260 = Functions.WavelengthToPixel(260);
             double intensity260 = Global.pixels[idx260];
 
-            if (intensity260 < 10000 ||intensity260 > 50000 )
+            if (intensity260 < Global.INTENSITY_MINIMUM_260 ||intensity260 > Global.INTENSITY_MAXIMUM_260 )
             {
                 myError.Add(8001);
                 Global.errCode = 8001;
