@@ -623,8 +623,8 @@ namespace Q9000.Classes
                 }
                 m_rowContentList.Add(rowContent);
 
-                // Starting at 1 means the grid's last row (index rowCount - 1) is never written.
-                // With rowCount 4 the lines hold grid rows 2, 1, 0, in that order.
+                // rowCount counts the header row (row 0 of Global.dataForExport), so the grid holds
+                // rowCount - 1 rows; this writes all of them, grid rows rowCount - 2 down to 0.
                 for (int row = 1; row < rowCount; row++) {    //  V1.1.0.6-2.3.1: Must reverse order as we need descend.
                     rowContent = string.Empty;
                     for (int col = 0; col < colCount; col++) {
