@@ -485,10 +485,10 @@ namespace Q9000.Classes
         public static Bitmap Variation_Background
             (PictureBox objPicture, string namePicture)
         {
-            float fpAlup_x;
-            float fpAldown_y;
-            float fpAlup_y;
-            float fpAldown_x;
+            float lineX1;
+            float lineY1;
+            float lineX2;
+            float lineY2;
 
             float shiftRange = 0.010f;
 
@@ -525,12 +525,12 @@ namespace Q9000.Classes
                 // -0.04 in 0.01 * (5 - shiftPitch) steps.
                 for (float shiftPitch = 1; shiftPitch <= 9; shiftPitch = shiftPitch + 2)
                 {
-                    fpAlup_x = (refPosition - 3) * factor;
-                    fpAldown_y = refPosition * factor;
-                    fpAlup_y = intPicHeight * shiftPitch / 10 * factor;
-                    fpAldown_x = fpAlup_y;
+                    lineX1 = (refPosition - 3) * factor;
+                    lineX2 = refPosition * factor;
+                    lineY1 = intPicHeight * shiftPitch / 10 * factor;
+                    lineY2 = lineY1;
                     graphics.DrawLine(bPen,
-                        fpAlup_x, fpAlup_y, fpAldown_y, fpAldown_x);
+                        lineX1, lineY1, lineX2, lineY2);
 
                     strCounter = ((5 - shiftPitch) * shiftRange).ToString();
 
@@ -539,20 +539,20 @@ namespace Q9000.Classes
                         strCounter = "0.00";
 
                     textLocation.X = (int)(refPosition - graphics.MeasureString(strCounter, displayFont).Width - 1);
-                    textLocation.Y = (int)(fpAlup_y / factor -
+                    textLocation.Y = (int)(lineY1 / factor -
                                       graphics.MeasureString(strCounter, displayFont).Height * 1 / 3);
                     TextRenderer.DrawText(graphics, strCounter, displayFont, textLocation, Color.Black);
 
                 }
 
-                fpAlup_x = refPosition * factor;
-                fpAlup_y = fpAlup_x;
+                lineX1 = refPosition * factor;
+                lineX2 = lineX1;
                 // The vertical axis spans 2 % to 98 % of the height, covering all five grid lines.
-                fpAldown_y = (intPicHeight * 0.02f * factor);
-                fpAldown_x = (intPicHeight * 0.98f * factor);
+                lineY1 = (intPicHeight * 0.02f * factor);
+                lineY2 = (intPicHeight * 0.98f * factor);
 
                 graphics.DrawLine(bPen,
-                    fpAlup_x, fpAldown_y, fpAlup_y, fpAldown_x);
+                    lineX1, lineY1, lineX2, lineY2);
 
                 bPen.Dispose();
 
