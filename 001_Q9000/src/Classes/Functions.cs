@@ -583,7 +583,6 @@ namespace Q9000.Classes
             (float Value, int Index, string Symbol, float Target, Bitmap bmImage)
         {
             float fpAlup_x;
-            float fpAldown_y;
             float fpAlup_y;
             bool bFarAway = false;
 
@@ -631,8 +630,7 @@ namespace Q9000.Classes
                     brownPen.Color = Color.Black;
                 }
 
-                fpAldown_y = shiftRatio;
-                fpAlup_y = bmImage.Height * fpAldown_y * 1000;
+                fpAlup_y = bmImage.Height * shiftRatio * 1000;
 
                 strMsg = Symbol;
                 // A Symbol other than "+", "x" or "*" is drawn at (0, 0) in the 8 pt font.
