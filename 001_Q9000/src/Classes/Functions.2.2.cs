@@ -44,8 +44,8 @@ namespace Q9000.Classes
                 msgBoard.BringToFront();
                 // Lets the message board paint before the blocking scan.
                 Application.DoEvents();
-                Array_CleanUp(18);
-                retVal = DataScan_Measure(17, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                Array_CleanUp(Global.MEASURE_SCAN);
+                retVal = DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                 // A failed first scan leaves every stored blank and done flag as it was.
                 if (!retVal)
                 {
@@ -70,7 +70,7 @@ namespace Q9000.Classes
                         // slot.
                         if (Global.isWithoutMotor)
                         {
-                            if (Global.controlParameter.FixedOpticPath == 0.5f)
+                            if (Global.controlParameter.FixedOpticPath == Global.FIXED_OPTIC_PATH_050MM)
                             {
                                 Global.BlankDataNormal05 = Global.tempDataBlank;
                                 LOG("Blank data collected at 0.5 mm");
@@ -86,12 +86,12 @@ namespace Q9000.Classes
                             Global.BlankDataNormal02 = Global.tempDataBlank;
                             LOG("Blank data collected at 0.25 mm");
                         }
-                        else if (Global.controlParameter.autoPathModeType == 1)
+                        else if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                         {
                             Global.BlankDataNormal05 = Global.tempDataBlank;
                             LOG("Blank data collected at 0.5 mm");
-                            MoveTo(2, false);
-                            retVal = DataScan_Measure(17, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                            MoveTo(Global.GOTO_025, false);
+                            retVal = DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                             if (!retVal)
                             {
                                 string msg = "Failed on data collection.";
@@ -110,7 +110,7 @@ namespace Q9000.Classes
                             // This runs even after a failed scan, so the path always returns to
                             // the rest position DataCollection_Measure starts from: position 1 for
                             // type 1, position 2 otherwise.
-                            MoveTo(1, true, master);
+                            MoveTo(Global.GOTO_05, true, master);
                         }
                         else
                         {
@@ -118,8 +118,8 @@ namespace Q9000.Classes
                             // MoveTo(5) and a scan filed as 0.05 mm.
                             Global.BlankDataNormal02 = Global.tempDataBlank;
                             LOG("Blank data collected at 0.25 mm");
-                            MoveTo(5, false);
-                            retVal = DataScan_Measure(17, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                            MoveTo(Global.GOTO_005, false);
+                            retVal = DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                             if (!retVal)
                             {
                                 string msg = "Failed on data collection.";
@@ -137,11 +137,11 @@ namespace Q9000.Classes
 
                             // Type 3 also takes a 0.5 mm blank, reaching position 1 by way of
                             // position 2.
-                            if (Global.controlParameter.autoPathModeType == 3)
+                            if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005)
                             {
-                                MoveTo(2, true, master);
-                                MoveTo(1, false);
-                                retVal = DataScan_Measure(17, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
+                                MoveTo(Global.GOTO_025, true, master);
+                                MoveTo(Global.GOTO_05, false);
+                                retVal = DataScan_Measure(Global.BLANK_SCAN, Global.lightIntegrationTime, Global.BOXCAR_WIDTH, Global.SCANS_TO_AVERAGE_MEASURE);
                                 if (!retVal)
                                 {
                                     string msg = "Failed on data collection.";
@@ -160,7 +160,7 @@ namespace Q9000.Classes
 
                             // Leaves the path at position 2, where measurements start for types 2
                             // and 3.
-                            MoveTo(2, true, master);
+                            MoveTo(Global.GOTO_025, true, master);
                         }
                     }
                     else if (Global.archiveCurve.Acquisition_Mod == "High Concentration")

@@ -58,8 +58,8 @@ namespace Q9000.Classes
         {
             int iPixel = 0;
             double dWavelength;
-            double dPixel = 0;
-            int iLastValue = 0;
+            double dPreviousWavelength = 0;
+            int iPreviousPixel = 0;
             try {
                 // The loop may evaluate pixel DataSize itself. The clamp below keeps the result at
                 // DataSize - 1 or lower.
@@ -70,13 +70,13 @@ namespace Q9000.Classes
                     dWavelength += Global.archiveCurve.Coefficient_3 * Math.Pow(iPixel, 3);
 
                     if (dWavelength < iWavelength) {
-                        dPixel = dWavelength;
-                        iLastValue = iPixel;
+                        dPreviousWavelength = dWavelength;
+                        iPreviousPixel = iPixel;
                     } else {
                         // Only a strictly larger distance picks the previous pixel, so ties go to
                         // the higher pixel.
-                        if (Math.Abs(iWavelength - dWavelength) > Math.Abs(iWavelength - dPixel)) {
-                            iPixel = iLastValue;
+                        if (Math.Abs(iWavelength - dWavelength) > Math.Abs(iWavelength - dPreviousWavelength)) {
+                            iPixel = iPreviousPixel;
                         } else if (iPixel >= Global.archiveCurve.DataSize) {
                             iPixel = (Global.archiveCurve.DataSize - 1);
                         }
@@ -193,8 +193,8 @@ namespace Q9000.Classes
                 sngY *= 1000;
 
                 for (int i = intMin + 1; i <= intMax; i++) {
-                    float sngX_New = sngX;
-                    float sngY_New = sngY;
+                    float sngX_Previous = sngX;
+                    float sngY_Previous = sngY;
                     // This uses the device's wavelength table through the wrapper, not the
                     // archiveCurve coefficients used to find intMin and intMax.
                     sngX = Convert.ToSingle(Global.wrapper.getWavelength(0, i) - Global.myWindow.MinWave);
@@ -205,7 +205,7 @@ namespace Q9000.Classes
                     sngY *= Global.myWindow.ConverterY;
                     sngY += (Global.myWindow.FrameEdge + (Global.myWindow.DrawingHeight - Global.myWindow.MarginBottom));
                     sngY *= 1000;
-                    objImage.DrawLine(penCurve, sngX_New, sngY_New, sngX, sngY);
+                    objImage.DrawLine(penCurve, sngX_Previous, sngY_Previous, sngX, sngY);
                 }
             } catch (Exception ex) {
                 StackTrace ex_Trace = new StackTrace(ex, true);
@@ -470,19 +470,19 @@ namespace Q9000.Classes
         /// </summary>
         public static double Get_MaxAbsorbance(int numRecord, double[] data)
         {
-            double dWave = 0;
+            double dMaxAbsorbance = 0;
             int pixelBegin = WavelengthToPixel(Global.curveDictionary[numRecord].Wave_Begin);
 
             int pixelEnd = WavelengthToPixel(Global.curveDictionary[numRecord].Wave_End);
 
             if (data != null) {
                 for (int i = pixelBegin; i <= pixelEnd; i++) {
-                    if (dWave < data[i]) {
-                        dWave = data[i];
+                    if (dMaxAbsorbance < data[i]) {
+                        dMaxAbsorbance = data[i];
                     }
                 }
             }
-            return dWave;
+            return dMaxAbsorbance;
         }
 
         /// <summary>
@@ -490,12 +490,12 @@ namespace Q9000.Classes
         /// absorbance 0.5 give 20. An extinction of 0 gives infinity, or NaN when absorbance is
         /// also 0.
         /// </summary>
-        public static float Get_Fluorescence(double dAbsorbance, long lExtinction)
+        public static float Get_DyeConcentration(double dAbsorbance, long lExtinction)
         {
-            float sngFluorescence = (float)Math.Pow(10, 7);
-            sngFluorescence = sngFluorescence / lExtinction;
-            sngFluorescence = sngFluorescence * (float)dAbsorbance;
-            return sngFluorescence;
+            float sngConcentration = (float)Math.Pow(10, 7);
+            sngConcentration = sngConcentration / lExtinction;
+            sngConcentration = sngConcentration * (float)dAbsorbance;
+            return sngConcentration;
         }
 
         public static string File_SaveAs(string strFileName, string strInitialDirectory)
@@ -541,13 +541,13 @@ namespace Q9000.Classes
                 // 0.5 mm path), while 0.25 mm and 0.05 mm always appear. In fixed mode any path other than exactly 0.5F is
                 // reported as 0.25 mm.
                 if (Global.controlParameter.isAutoPathMode) {
-                    if (Global.controlParameter.autoPathModeType == 1 || Global.controlParameter.autoPathModeType == 3) {
+                    if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025 || Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005) {
                         rowContent = rowContent + ",CCE 0.5mm," + Global.controlParameter.CCE05mm;
                     }
                     rowContent = rowContent + ",CCE 0.25mm," + Global.controlParameter.CCE02mm;
                     rowContent = rowContent + ",CCE 0.05mm," + Global.controlParameter.CCE005mm;
                 } else {
-                    if (Global.controlParameter.FixedOpticPath == 0.5F) {
+                    if (Global.controlParameter.FixedOpticPath == Global.FIXED_OPTIC_PATH_050MM) {
                         rowContent = rowContent + ",CCE 0.5mm," + Global.controlParameter.CCE05mm;
                     } else {
                         rowContent = rowContent + ",CCE 0.25mm," + Global.controlParameter.CCE02mm;
@@ -603,13 +603,13 @@ namespace Q9000.Classes
                 m_rowContentList.Add(rowContent);
                 rowContent = "S/N," + Global.controlParameter.SystemSerialNumber;
                 if (Global.controlParameter.isAutoPathMode) {
-                    if (Global.controlParameter.autoPathModeType == 1 || Global.controlParameter.autoPathModeType == 3) {
+                    if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025 || Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005) {
                         rowContent = rowContent + ",CCE 0.5mm," + Global.controlParameter.CCE05mm;
                     }
                     rowContent = rowContent + ",CCE 0.25mm," + Global.controlParameter.CCE02mm;
                     rowContent = rowContent + ",CCE 0.05mm," + Global.controlParameter.CCE005mm;
                 } else {
-                    if (Global.controlParameter.FixedOpticPath == 0.5F) {
+                    if (Global.controlParameter.FixedOpticPath == Global.FIXED_OPTIC_PATH_050MM) {
                         rowContent = rowContent + ",CCE 0.5mm," + Global.controlParameter.CCE05mm;
                     } else {
                         rowContent = rowContent + ",CCE 0.25mm," + Global.controlParameter.CCE02mm;
@@ -623,8 +623,8 @@ namespace Q9000.Classes
                 }
                 m_rowContentList.Add(rowContent);
 
-                // Starting at 1 means the grid's last row (index rowCount - 1) is never written.
-                // With rowCount 4 the lines hold grid rows 2, 1, 0, in that order.
+                // rowCount counts the header row (row 0 of Global.dataForExport), so the grid holds
+                // rowCount - 1 rows; this writes all of them, grid rows rowCount - 2 down to 0.
                 for (int row = 1; row < rowCount; row++) {    //  V1.1.0.6-2.3.1: Must reverse order as we need descend.
                     rowContent = string.Empty;
                     for (int col = 0; col < colCount; col++) {
@@ -651,7 +651,7 @@ namespace Q9000.Classes
         /// give ConverterY -260, so larger values plot higher. A max absorbance of 0 gives an
         /// infinite ConverterY.
         /// </summary>
-        public static void Draw_Line(ref Graphics objImage, float sngMaxAbsorbance, ref Pen myPan, float intWave1, float sngValue1, float intWave2, float sngValue2)
+        public static void Draw_Line(ref Graphics objImage, float sngMaxAbsorbance, ref Pen myPan, float sngWave1, float sngValue1, float sngWave2, float sngValue2)
         {
 
             objImage.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
@@ -663,7 +663,7 @@ namespace Q9000.Classes
 
             // Unlike Draw_Curve_Absorbance, MinWave is not subtracted here; the x argument is
             // scaled as given.
-            float sngX1 = intWave1;
+            float sngX1 = sngWave1;
             sngX1 *= Global.myWindow.ConverterX;
             sngX1 += (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft);
             sngX1 *= 1000;
@@ -672,7 +672,7 @@ namespace Q9000.Classes
             sngY1 += (Global.myWindow.FrameEdge + (Global.myWindow.DrawingHeight - Global.myWindow.MarginBottom));
             sngY1 *= 1000;
 
-            float sngX2 = intWave2;
+            float sngX2 = sngWave2;
             sngX2 *= Global.myWindow.ConverterX;
             sngX2 += (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft);
             sngX2 *= 1000;
@@ -684,7 +684,7 @@ namespace Q9000.Classes
             objImage.DrawLine(myPan, sngX1, sngY1, sngX2, sngY2);
         }
 
-        public static void Draw_Point(ref Graphics objImage, float sngMaxAbsorbance, ref Pen myPan, float intWave, float sngValue)
+        public static void Draw_Point(ref Graphics objImage, float sngMaxAbsorbance, ref Pen myPan, float sngWave, float sngValue)
         {
             Global.myWindow.DrawingWidth = Global.myWindow.Width - 2 * Global.myWindow.FrameEdge;
             Global.myWindow.DrawingHeight = Global.myWindow.Height - 2 * Global.myWindow.FrameEdge;
@@ -692,7 +692,7 @@ namespace Q9000.Classes
             Global.myWindow.ConverterX = (float)(Global.myWindow.DrawingWidth - Global.myWindow.MarginLeft - Global.myWindow.MarginRight) / (Global.myWindow.MaxWave - Global.myWindow.MinWave);
             Global.myWindow.ConverterY = (Global.myWindow.MarginTop + Global.myWindow.MarginBottom - Global.myWindow.DrawingHeight) / sngMaxAbsorbance;
 
-            float sngX = intWave;
+            float sngX = sngWave;
             sngX *= Global.myWindow.ConverterX;
             sngX += (Global.myWindow.FrameEdge + Global.myWindow.MarginLeft);
             sngX *= 1000;

@@ -60,13 +60,9 @@ namespace Q9000.Classes
                 return;
             }
 
-            string programData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            string company = Application.CompanyName;       // get the company name
-            string product = Application.ProductName;      // get the product name
-            string assemblyPath = programData + @"\" + company + @"\" + product;
             // The path is always under archiveDrive. Before the start entry has set archiveDrive,
             // this resolves to a "Log\" folder relative to the working directory.
-            assemblyPath = Global.archiveDrive + @"Log\";
+            string assemblyPath = Global.archiveDrive + @"Log\";
 
             if (!Directory.Exists(assemblyPath))
             {
@@ -104,11 +100,7 @@ namespace Q9000.Classes
                 return;
             }
 
-            string programData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            string company = Application.CompanyName;       // get the company name
-            string product = Application.ProductName;      // get the product name
-            string assemblyPath = programData + @"\" + company + @"\" + product;
-            assemblyPath = Global.archiveDrive + @"Log\";
+            string assemblyPath = Global.archiveDrive + @"Log\";
 
             if (!Directory.Exists(assemblyPath))
             {
@@ -173,11 +165,7 @@ namespace Q9000.Classes
                 log = timestamp + "  " + log;
             }
 
-            string programData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            string company = Application.CompanyName;       // get the company name
-            string product = Application.ProductName;      // get the product name
-            string assemblyPath = programData + @"\" + company + @"\" + product;
-            assemblyPath = Global.archiveDrive + @"Log\";
+            string assemblyPath = Global.archiveDrive + @"Log\";
             string logFilePath = assemblyPath + "log.txt";
 
             if (File.Exists(logFilePath))
@@ -267,15 +255,15 @@ namespace Q9000.Classes
 
             // Only positions 1, 2 and 5 map to a letter. Any other index sends the bare prefix,
             // such as "{GOTO}".
-            if (posIndex == 1)
+            if (posIndex == Global.GOTO_05)
             {
                 motorCommand = "A";
             }
-            else if (posIndex == 2)
+            else if (posIndex == Global.GOTO_025)
             {
                 motorCommand = "B";
             }
-            else if (posIndex == 5)
+            else if (posIndex == Global.GOTO_005)
             {
                 motorCommand = "C";
             }
@@ -348,15 +336,15 @@ namespace Q9000.Classes
 
             string motorCommand = string.Empty;
 
-            if (posIndex == 1)
+            if (posIndex == Global.GOTO_05)
             {
                 motorCommand = "A";
             }
-            else if (posIndex == 2)
+            else if (posIndex == Global.GOTO_025)
             {
                 motorCommand = "B";
             }
-            else if (posIndex == 5)
+            else if (posIndex == Global.GOTO_005)
             {
                 motorCommand = "C";
             }
@@ -463,14 +451,14 @@ namespace Q9000.Classes
         {
             Global.nameCurrentMethod = System.Reflection.MethodBase.GetCurrentMethod().Name;
             BinaryReader binaryReader = new BinaryReader(stream);
-            int num = 0;
+            int recordCount = 0;
             Global.Kinetics_Procedure procedure = new Global.Kinetics_Procedure();
             Global.Kinetics_Method kMethod = new Global.Kinetics_Method();
             procedure.method = new List<Global.Kinetics_Method>();                
             procedure.wavelength = new List<int>();
             try
             {
-                num = binaryReader.ReadInt32();
+                recordCount = binaryReader.ReadInt32();
                 procedure.name = binaryReader.ReadString();
                 procedure.description = binaryReader.ReadString();
                 string interval = binaryReader.ReadString();
@@ -533,11 +521,11 @@ namespace Q9000.Classes
                 target.method.Add(method);
             }
             target.wavelength = new List<int>();
-            int x = 0;
+            int wavelength = 0;
             for (int j = 0; j < source.waves; j++)
             {
-                x = source.wavelength[j];
-                target.wavelength.Add(x);
+                wavelength = source.wavelength[j];
+                target.wavelength.Add(wavelength);
             }
             target.name = source.name;
             target.description = source.description;
@@ -599,7 +587,7 @@ namespace Q9000.Classes
             return Environment.TickCount - (long)vLastInputInfo.dwTime;
         }
 
-        public static void Sleep(IntPtr hWnd)
+        public static void MonitorOff(IntPtr hWnd)
         {
             // SC_MONITORPOWER with 2 turns the display off; it does not suspend the machine.
             SendMessage(hWnd, WM_SYSCOMMAND, SC_MONITORPOWER, 2);
@@ -639,7 +627,7 @@ namespace Q9000.Classes
             }
         }
 
-        public static void Enable_EWF(bool isTrue)
+        public static void Enable_EWF(bool enable)
         {
             Global.nameCurrentMethod = System.Reflection.MethodBase.GetCurrentMethod().Name;
 
@@ -654,7 +642,7 @@ namespace Q9000.Classes
             process.StartInfo.CreateNoWindow = true;
             process.Start();
 
-            if (isTrue)
+            if (enable)
             {
                 LOG(Global.nameCurrentMethod, "Enable_SystemProtection");
 
@@ -675,7 +663,7 @@ namespace Q9000.Classes
             process.StandardInput.WriteLine(@" shutdown -r -t 0");
         }
 
-        public static int IsNewVersion(string _newFile)
+        public static int CompareVersion(string _newFile)
         {
             System.Diagnostics.FileVersionInfo myFileVersionInfo =
             System.Diagnostics.FileVersionInfo.GetVersionInfo(_newFile);
@@ -902,8 +890,7 @@ namespace Q9000.Classes
                                     {
                                         Global.netStatus = Global.ConnectionType.iWiFi;
                                     }                                    
-                                    string ssid = wifi.ssids[i].wlanInterface.CurrentConnection.profileName;
-                                    return ssid;
+                                    return wifi.ssids[i].wlanInterface.CurrentConnection.profileName;
                                 }
                             }                            
                         }                        
@@ -936,8 +923,7 @@ namespace Q9000.Classes
                             wifi.ScanSSID();
                             if (wifi.ssids.Count > 0)
                             {
-                                String newConnectionSSID = wifi.ssids[0].wlanInterface.CurrentConnection.profileName;
-                                return newConnectionSSID;
+                                return wifi.ssids[0].wlanInterface.CurrentConnection.profileName;
                             }
                         }
                     }
@@ -1130,12 +1116,9 @@ namespace Q9000.Classes
                 // destPath must contain ".png". The PDF goes beside it with the same stem, for
                 // example "report.png" becomes "report.pdf". Without ".png", Substring throws and
                 // the error dialog is shown.
-                int i = destPath.IndexOf(".png");
-                string rootPath = destPath.Substring(0, i);
+                int extensionIndex = destPath.IndexOf(".png");
+                string rootPath = destPath.Substring(0, extensionIndex);
                 iTextSharp.text.pdf.PdfWriter.GetInstance(document, new FileStream(rootPath + ".pdf", FileMode.Create));
-                float a, b;
-                a = document.Top;
-                b = document.TopMargin;
                 System.Drawing.Image img = screen.Image;
                 // The picture is embedded as JPEG, not as PNG.
                 iTextSharp.text.Image itextImg = PdfImage(img, System.Drawing.Imaging.ImageFormat.Jpeg);

@@ -106,7 +106,7 @@ namespace Q9000.Forms
             lblCCE.Text = strCCE;
             if (Global.isWithoutMotor)
             {
-                if (Global.controlParameter.FixedOpticPath == 0.5f)
+                if (Global.controlParameter.FixedOpticPath == Global.FIXED_OPTIC_PATH_050MM)
                 {
                     strCCE = (Global.controlParameter.CCE05mm * 1000f).ToString().PadLeft(4, '0');
                 }
@@ -119,7 +119,7 @@ namespace Q9000.Forms
             }
             else
             {
-                if (Global.controlParameter.autoPathModeType == 1 || Global.controlParameter.autoPathModeType == 3)
+                if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025 || Global.controlParameter.autoPathModeType == Global.AUTO_05_025_005)
                 {
                     strCCE = (Global.controlParameter.CCE05mm * 1000f).ToString().PadLeft(4, '0');
                     lblCCE.Text += strCCE;
@@ -305,7 +305,7 @@ namespace Q9000.Forms
 
                     picMyShare.Image = Q9000.Properties.Resources.radioChecked_Clean;
 
-                    m_newOnMyShare = !(Functions.IsNewVersion(progPath) == -1);
+                    m_newOnMyShare = !(Functions.CompareVersion(progPath) == -1);
 
                 }
                 else
@@ -404,7 +404,7 @@ namespace Q9000.Forms
                         lblVersion_USB.Text = verInfo.FileVersion.ToString();
                         lblTime_USB.Text = System.IO.File.GetLastWriteTime(progPath).ToString();
 
-                        m_newOnUSB = !(Functions.IsNewVersion(progPath) == -1);
+                        m_newOnUSB = !(Functions.CompareVersion(progPath) == -1);
 
                         if (lblVersion_MyShare.Text == string.Empty)
                         {
@@ -474,21 +474,21 @@ namespace Q9000.Forms
             {
                 if (lblVersion.Text == m_newVersion)
                 {
-                    String strErr2 = "SW Update !";
-                    String strErr1 = "This will re-install the current version.";
-                    strErr1 += "\r\r";
-                    strErr1 += "Are you sure to continue ?";
-                    Functions.LOG(strErr2, strErr1);
-                    if (frmMessageBox.ShowDlg(strErr1, strErr2, MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.No) return;
+                    String strCaption = "SW Update !";
+                    String strText = "This will re-install the current version.";
+                    strText += "\r\r";
+                    strText += "Are you sure to continue ?";
+                    Functions.LOG(strCaption, strText);
+                    if (frmMessageBox.ShowDlg(strText, strCaption, MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.No) return;
                 }
-                else if (Functions.IsNewVersion(m_pathUpdate + Application.ProductName + ".exe") == -1)
+                else if (Functions.CompareVersion(m_pathUpdate + Application.ProductName + ".exe") == -1)
                 {
-                    String strErr2 = "SW Update !";
-                    String strErr1 = "The new version is older than the current version.";
-                    strErr1 += "\r\r";
-                    strErr1 += "Are you sure to continue install ?";
-                    Functions.LOG(strErr2, strErr1);
-                    if (frmMessageBox.ShowDlg(strErr1, strErr2, MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.No) return;
+                    String strCaption = "SW Update !";
+                    String strText = "The new version is older than the current version.";
+                    strText += "\r\r";
+                    strText += "Are you sure to continue install ?";
+                    Functions.LOG(strCaption, strText);
+                    if (frmMessageBox.ShowDlg(strText, strCaption, MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.No) return;
                 }
 
                 Functions.LOG("New Version", m_newVersion);
@@ -509,12 +509,12 @@ namespace Q9000.Forms
                     System.Diagnostics.Process.Start(Path.GetFullPath(m_pathUpdate + m_UpdateApp));
                 }
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                String strErr2 = "Error";
-                String strErr1 = x.Message;
-                Functions.LOG(strErr2, strErr1);
-                frmMessageBox.ShowDlg(strErr1, strErr2, MsgBoxBtns.OK, MsgBoxIcon.Error);
+                String strCaption = "Error";
+                String strText = ex.Message;
+                Functions.LOG(strCaption, strText);
+                frmMessageBox.ShowDlg(strText, strCaption, MsgBoxBtns.OK, MsgBoxIcon.Error);
             }
         }
     }
