@@ -162,14 +162,14 @@ namespace Q9000.Forms
             {
                 if (!Classes.Global.viewHistory)
                 {
-                    string MSG = "Commucation has been lost.";
+                    string message = "Commucation has been lost.";
 
                     if (!Classes.Global.isEngineerMode)
                     {
-                        MSG += "\r";
-                        MSG += "Please contact your service representative for \rassistance.";
+                        message += "\r";
+                        message += "Please contact your service representative for \rassistance.";
                     }
-                    frmMessageBox.ShowDlg(MSG, "Error Code: 9002", MsgBoxBtns.OK, MsgBoxIcon.Error);
+                    frmMessageBox.ShowDlg(message, "Error Code: 9002", MsgBoxBtns.OK, MsgBoxIcon.Error);
 
                     // In engineer mode the screen keeps running without a port. Otherwise it
                     // closes.
@@ -267,12 +267,12 @@ namespace Q9000.Forms
 
             if (Classes.Global.viewHistory)
             {
-                int l = Classes.Global.curveNameList[0].Length;
+                int nameLength = Classes.Global.curveNameList[0].Length;
                 // The last character of the first file name gives the mode the history was taken
                 // in. "5" means High Concentration and "c" means Cuvette, matching the suffixes
                 // that the mode switch appends to fileExtension; anything else is Normal. Each
                 // history load reopens one mode only, so the other modes are disabled.
-                string sufix = Classes.Global.curveNameList[0].Substring(l - 1);
+                string sufix = Classes.Global.curveNameList[0].Substring(nameLength - 1);
                 if (sufix == "5")
                 {
                     tsmMeasure_Normal.Enabled = false;
@@ -368,9 +368,9 @@ namespace Q9000.Forms
 
             // The range labels come from SampleTypeValue × 60, rounded by Convert.ToInt32. A value
             // of 0.5 gives "0-30 mg/mL" and ">30 mg/mL".
-            int x = Convert.ToInt32(Classes.Global.archiveCurve.SampleTypeValue * 60);
-            tsmMeasure_Normal.Text = "0-" + x.ToString() + " mg/mL";
-            tsmMeasure_High.Text= ">" + x.ToString() + " mg/mL";
+            int rangeLimit = Convert.ToInt32(Classes.Global.archiveCurve.SampleTypeValue * 60);
+            tsmMeasure_Normal.Text = "0-" + rangeLimit.ToString() + " mg/mL";
+            tsmMeasure_High.Text= ">" + rangeLimit.ToString() + " mg/mL";
 
             if (Classes.Global.isWithoutMotor || Classes.Global.controlParameter.autoPathModeType >= 2 )
             {
@@ -387,16 +387,16 @@ namespace Q9000.Forms
                 m_currentPath_Micro = "0.25 mm";
             }
 
-            string ss = string.Empty;
-            ss = Classes.Functions.LocalConnectionStatus();
-            if (ss == string.Empty)
+            string wifiStatus = string.Empty;
+            wifiStatus = Classes.Functions.LocalConnectionStatus();
+            if (wifiStatus == string.Empty)
             {
                 picWIFI.Visible = false;
             }
             else
             {
                 picWIFI.Visible = true;
-                if (ss == "No Connection")
+                if (wifiStatus == "No Connection")
                 {
                     picWIFI.Image = Q9000.Properties.Resources.wifi_off;
                 }
@@ -432,17 +432,17 @@ namespace Q9000.Forms
             if (KeyBoard_Visible())
             { return; }
 
-            PictureBox man = (PictureBox)sender;
+            PictureBox button = (PictureBox)sender;
 
-            Classes.Functions.DataNevigation_ChartResize_MouseDown(man, m_absorbance);
+            Classes.Functions.DataNevigation_ChartResize_MouseDown(button, m_absorbance);
         }
 
         private void picAbs_UpDown_MouseUp(object sender, MouseEventArgs e)
         {
-            PictureBox man = (PictureBox)sender;
+            PictureBox button = (PictureBox)sender;
             // The arrows change m_absorbance by reference. Curves are redrawn only when records
             // exist.
-            Classes.Functions.DataNevigation_ChartResize_MouseUp(man, picSpectrum, ref m_absorbance);
+            Classes.Functions.DataNevigation_ChartResize_MouseUp(button, picSpectrum, ref m_absorbance);
 
             if (m_numberRecords > 0)
             {
@@ -454,15 +454,15 @@ namespace Q9000.Forms
         private void picData_Nevigation_MouseDown(object sender, MouseEventArgs e)
         {
             Classes.Global.nameCurrentMethod = System.Reflection.MethodBase.GetCurrentMethod().Name;
-            PictureBox man = (PictureBox)sender;
-            Classes.Functions.DataNevigation_MouseDown(man, m_numberRecords, m_indexFirstRow, m_indexFirstCell, gridRecord_Full);
+            PictureBox button = (PictureBox)sender;
+            Classes.Functions.DataNevigation_MouseDown(button, m_numberRecords, m_indexFirstRow, m_indexFirstCell, gridRecord_Full);
         }
 
         private void picData_Nevigation_MouseUp(object sender, MouseEventArgs e)
         {
             Classes.Global.nameCurrentMethod = System.Reflection.MethodBase.GetCurrentMethod().Name;
-            PictureBox man = (PictureBox)sender;
-            Classes.Functions.DataNevigation_MouseUp(man, picData_Down, picData_Up, picData_Down, picData_Up, picPage_Down, picPage_Up, m_numberRecords, ref m_indexFirstRow, ref m_indexFirstCell, gridRecord_Full, gridRecord_Partial);
+            PictureBox button = (PictureBox)sender;
+            Classes.Functions.DataNevigation_MouseUp(button, picData_Down, picData_Up, picData_Down, picData_Up, picPage_Down, picPage_Up, m_numberRecords, ref m_indexFirstRow, ref m_indexFirstCell, gridRecord_Full, gridRecord_Partial);
         }
 
         private void tsmItem_Click(object sender, EventArgs e)
@@ -479,15 +479,15 @@ namespace Q9000.Forms
             if (KeyBoard_Visible())
             { return; }
 
-            ToolStripItem man = (ToolStripItem)sender;
+            ToolStripItem clickedItem = (ToolStripItem)sender;
 
             // Items with empty text act as hidden. Load blanks High when there is no motor or
             // autoPathModeType is 2 or more, and blanks Cuvette when isWithoutCuvette. Choosing
             // the current item again does nothing.
-            if (man.Text == "" || m_menuItem == man)
+            if (clickedItem.Text == "" || m_menuItem == clickedItem)
             { return; }
-            Classes.Functions.LOG(Classes.Global.nameCurrentMethod,man.Text);
-            if (man.Text == "Exit")
+            Classes.Functions.LOG(Classes.Global.nameCurrentMethod,clickedItem.Text);
+            if (clickedItem.Text == "Exit")
             {
                 Close(); return;
             }
@@ -498,17 +498,17 @@ namespace Q9000.Forms
             // is Cancel or No, the switch is abandoned.
             if (m_numberRecords > 0)
             {
-                if (man.Name == "tsmMeasure_Normal" || man.Name == "tsmMeasure_High")
+                if (clickedItem.Name == "tsmMeasure_Normal" || clickedItem.Name == "tsmMeasure_High")
                 {
                     if (Classes.Global.archiveCurve.Acquisition_Mod == "Cuvette")
                         whenDataCollected = true;
                 }
-                else if (man.Name == "tsmMeasure_Cuvette")
+                else if (clickedItem.Name == "tsmMeasure_Cuvette")
                 {
                     if (Classes.Global.archiveCurve.Acquisition_Mod != "Cuvette")
                         whenDataCollected = true;
                 }
-                else if (man.Text == "Auto")
+                else if (clickedItem.Text == "Auto")
                 {
                     if (!Classes.Global.controlParameter.isAutoPathMode)
                         whenDataCollected = true;
@@ -563,7 +563,7 @@ namespace Q9000.Forms
 
             keybd_event((byte)VirtualKeys.VK_CONTROL, MapVirtualKey((byte)VirtualKeys.VK_CONTROL, 0), 0x0002, 0);
 
-            switch (man.Name)
+            switch (clickedItem.Name)
             {
                 case "tsmMeasure_Normal":
                     Classes.Global.isBlankDone = Classes.Global.isBlankDoneNormal;
@@ -571,7 +571,7 @@ namespace Q9000.Forms
 
                     tmrBlank_TimeOut.Enabled = Classes.Global.isBlankDone;
 
-                    man.Font = new System.Drawing.Font("Segoe UI", 13.0F, System.Drawing.FontStyle.Bold);
+                    clickedItem.Font = new System.Drawing.Font("Segoe UI", 13.0F, System.Drawing.FontStyle.Bold);
                     tsmMeasure_Cuvette.Font = new System.Drawing.Font("Segoe UI", 12.0F, System.Drawing.FontStyle.Regular);
                     tsmMeasure_High.Font = new System.Drawing.Font("Segoe UI", 12.0F, System.Drawing.FontStyle.Regular);
 
@@ -627,7 +627,7 @@ namespace Q9000.Forms
                     Classes.Global.blankTime = Classes.Global.blankTimeHigh;
                     tmrBlank_TimeOut.Enabled = Classes.Global.isBlankDone;
 
-                    man.Font = new System.Drawing.Font("Segoe UI", 13.0F, System.Drawing.FontStyle.Bold);
+                    clickedItem.Font = new System.Drawing.Font("Segoe UI", 13.0F, System.Drawing.FontStyle.Bold);
                     tsmMeasure_Cuvette.Font = new System.Drawing.Font("Segoe UI", 12.0F, System.Drawing.FontStyle.Regular);
                     tsmMeasure_Normal.Font = new System.Drawing.Font("Segoe UI", 12.0F, System.Drawing.FontStyle.Regular);
 
@@ -705,7 +705,7 @@ namespace Q9000.Forms
                     pnlDataGraphic.Visible = false;
                     picGraphic.Visible = true;
 
-                    man.Font = new System.Drawing.Font("Segoe UI", 13.0F, System.Drawing.FontStyle.Bold);
+                    clickedItem.Font = new System.Drawing.Font("Segoe UI", 13.0F, System.Drawing.FontStyle.Bold);
                     tsmMeasure_High.Font = new System.Drawing.Font("Segoe UI", 12.0F, System.Drawing.FontStyle.Regular);
                     tsmMeasure_Normal.Font = new System.Drawing.Font("Segoe UI", 12.0F, System.Drawing.FontStyle.Regular);
 
@@ -812,9 +812,9 @@ namespace Q9000.Forms
 
             // Leaving cuvette mode for Normal or High switches off heating and stirring, because
             // those controls live only on the cuvette panel.
-            if (man.Name == "tsmMeasure_Normal" || man.Name == "tsmMeasure_High" || man.Name == "tsmMeasure_Cuvette")
+            if (clickedItem.Name == "tsmMeasure_Normal" || clickedItem.Name == "tsmMeasure_High" || clickedItem.Name == "tsmMeasure_Cuvette")
             {
-                if (man.Name != "tsmMeasure_Cuvette")
+                if (clickedItem.Name != "tsmMeasure_Cuvette")
                 {
                     if (m_isHeat_On)
                     {
@@ -852,17 +852,17 @@ namespace Q9000.Forms
 
             Prepare_Spectrum_Curve();
             Classes.Functions.DataPresentation_Buttons_Enable(picBlank, picMeasure, picAutoMeasure);
-            m_menuItem = man;
+            m_menuItem = clickedItem;
             picBlank.Refresh();
             picMeasure.Refresh();
             m_active_Mod = Classes.Global.archiveCurve.Acquisition_Mod;
             // Every top-level item must be a ToolStripMenuItem, or this cast throws. Only the
             // chosen item ends with Tag 1.
-            foreach (ToolStripMenuItem asd in menuStripControl.Items)
+            foreach (ToolStripMenuItem item in menuStripControl.Items)
             {
-                asd.Tag = 0;
+                item.Tag = 0;
             }
-            man.Tag = 1;
+            clickedItem.Tag = 1;
             menuStripControl.Refresh();
             m_timeEnableAccess = DateTime.Now;
         }
@@ -1031,7 +1031,7 @@ namespace Q9000.Forms
         private void picOK_MouseDown(object sender, MouseEventArgs e)
         {
             string caption = string.Empty;
-            string MSG = string.Empty;
+            string message = string.Empty;
 
             if (!m_isValid)
             {
@@ -1044,13 +1044,13 @@ namespace Q9000.Forms
                     caption = "Wrong SW nm !";
                 }
 
-                MSG = "The value should be between ";
-                MSG += Classes.Global.myWindow.MinWave.ToString();
-                MSG += " and ";
-                MSG += Classes.Global.myWindow.MaxWave.ToString();
-                MSG += ".";
+                message = "The value should be between ";
+                message += Classes.Global.myWindow.MinWave.ToString();
+                message += " and ";
+                message += Classes.Global.myWindow.MaxWave.ToString();
+                message += ".";
 
-                frmMessageBox.ShowDlg(MSG, caption, MsgBoxBtns.OK, MsgBoxIcon.Error);
+                frmMessageBox.ShowDlg(message, caption, MsgBoxBtns.OK, MsgBoxIcon.Error);
 
                 Keyboard_Digital.picOK.Image = Q9000.Properties.Resources.KeyboardBigBtn;
                 Keyboard_Digital.Visible = true;
@@ -1420,7 +1420,7 @@ namespace Q9000.Forms
             PictureBox pic = (PictureBox)sender;
 
             System.Drawing.Font stringFont = new System.Drawing.Font("Segoe UI", 11.0F);
-            System.Drawing.SolidBrush strBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
+            System.Drawing.SolidBrush textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
 
             float x, y;
 
@@ -1436,7 +1436,7 @@ namespace Q9000.Forms
                  (!Classes.Global.isAllow_DeleteCurve && pic.Tag.ToString() == "Delete Selected") ||
                  (!Classes.Global.isAllow_ExportCurve && pic.Tag.ToString() == "Export Selected")))
             {
-                strBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Gray);
+                textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Gray);
             }
 
             // If the text fits in 7/8 of the width, it is drawn centred on one line. Integer
@@ -1446,7 +1446,7 @@ namespace Q9000.Forms
             {
                 x = (((PictureBox)sender).Width - x) / 2;
                 y = (pic.Height - y) / 2;
-                e.Graphics.DrawString(pic.Tag.ToString(), stringFont, strBrush, x, y);
+                e.Graphics.DrawString(pic.Tag.ToString(), stringFont, textBrush, x, y);
             }
             else
             {
@@ -1455,7 +1455,7 @@ namespace Q9000.Forms
                 x = e.Graphics.MeasureString(strArray[0], stringFont).Width;
                 x = (((PictureBox)sender).Width - x) / 2;
                 y = (pic.Height - y) / 2 - 7;
-                e.Graphics.DrawString(strArray[0], stringFont, strBrush, x, y);
+                e.Graphics.DrawString(strArray[0], stringFont, textBrush, x, y);
 
                 int arrayVolume = strArray.Length;
                 // A tag too wide for one line must contain a space. Without one, strArray has a
@@ -1472,7 +1472,7 @@ namespace Q9000.Forms
                 x = e.Graphics.MeasureString(subString, stringFont).Width;
                 x = (((PictureBox)sender).Width - x) / 2;
                 y = (pic.Height - y) / 2 + 0;
-                e.Graphics.DrawString(subString, stringFont, strBrush, x, y);
+                e.Graphics.DrawString(subString, stringFont, textBrush, x, y);
             }
         }
 
