@@ -87,7 +87,7 @@ namespace Q9000.Forms
                 return;
             }
 
-            if ((int)frmMessageBox.ShowDlg("Are you sure to exit " + Text + " application?", "Exit", MsgBoxBtns.YesNo, MsgBoxIcon.Question) == (int)DlgResult.Yes)
+            if (frmMessageBox.ShowDlg("Are you sure to exit " + Text + " application?", "Exit", MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.Yes)
             {
                 Classes.Functions.Array_CleanUp(17);
                 Classes.Global.projectName = string.Empty;
@@ -1471,7 +1471,7 @@ namespace Q9000.Forms
 
                 x = e.Graphics.MeasureString(subString, stringFont).Width;
                 x = (((PictureBox)sender).Width - x) / 2;
-                y = (pic.Height - y) / 2 + 0;
+                y = (pic.Height - y) / 2;
                 e.Graphics.DrawString(subString, stringFont, textBrush, x, y);
             }
         }
