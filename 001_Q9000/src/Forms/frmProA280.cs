@@ -89,7 +89,7 @@ namespace Q9000.Forms
 
             if (frmMessageBox.ShowDlg("Are you sure to exit " + Text + " application?", "Exit", MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.Yes)
             {
-                Classes.Functions.Array_CleanUp(17);
+                Classes.Functions.Array_CleanUp(Classes.Global.BLANK_SCAN);
                 Classes.Global.projectName = string.Empty;
                 e.Cancel = false;
             }
@@ -127,13 +127,13 @@ namespace Q9000.Forms
                 // closes.
                 if (!m_atHome)
                 {
-                    if (Classes.Global.controlParameter.autoPathModeType == 1)
+                    if (Classes.Global.controlParameter.autoPathModeType == Classes.Global.AUTO_05_025)
                     {
-                        Classes.Functions.MoveTo(1, true);
+                        Classes.Functions.MoveTo(Classes.Global.GOTO_05, true);
                     }
                     else
                     {
-                        Classes.Functions.MoveTo(2, true);
+                        Classes.Functions.MoveTo(Classes.Global.GOTO_025, true);
                     }
                 }
             }
@@ -336,9 +336,9 @@ namespace Q9000.Forms
                         m_absorbance = (int)Classes.Global.myCurveArray[iW] + 1;
                     }
 
-                    if (m_absorbance > Convert.ToDouble(500))
+                    if (m_absorbance > Classes.Global.MAX_ABSORBANCE_DISPLAY)
                     {
-                        m_absorbance = 500;
+                        m_absorbance = Classes.Global.MAX_ABSORBANCE_DISPLAY;
                     }
 
                     Classes.Global.bgImage_Blank = Classes.Functions.Coordinate_System(m_absorbance, "10 mm");
@@ -378,7 +378,7 @@ namespace Q9000.Forms
                 tsmMeasure_Normal.Text = "Measurement";
             }
 
-            if (Classes.Global.controlParameter.autoPathModeType == 1)
+            if (Classes.Global.controlParameter.autoPathModeType == Classes.Global.AUTO_05_025)
             {
                 m_currentPath_Micro = "0.5 mm";
             }
@@ -608,11 +608,11 @@ namespace Q9000.Forms
                         Application.DoEvents();
                         if (!Classes.Global.controlParameter.isAutoPathMode)
                         {
-                            Classes.Functions.MoveTo(2, true, this);
+                            Classes.Functions.MoveTo(Classes.Global.GOTO_025, true, this);
                         }
                         else
                         {
-                            Classes.Functions.MoveTo(1, true, this);
+                            Classes.Functions.MoveTo(Classes.Global.GOTO_05, true, this);
                         }
                         pnlMessage.Visible = false;
                     }
@@ -655,7 +655,7 @@ namespace Q9000.Forms
                         lblScanType.Visible = false;
                         pnlMessage.Visible = true;
                         Application.DoEvents();
-                        Classes.Functions.MoveTo(5, true, this);
+                        Classes.Functions.MoveTo(Classes.Global.GOTO_005, true, this);
                         pnlMessage.Visible = false;
                     }
                     m_atHome = false;
@@ -731,11 +731,11 @@ namespace Q9000.Forms
                         Application.DoEvents();
                         if (!Classes.Global.controlParameter.isAutoPathMode)
                         {
-                            Classes.Functions.MoveTo(2, true, this);
+                            Classes.Functions.MoveTo(Classes.Global.GOTO_025, true, this);
                         }
                         else
                         {
-                            Classes.Functions.MoveTo(1, true, this);
+                            Classes.Functions.MoveTo(Classes.Global.GOTO_05, true, this);
                         }
                         pnlMessage.Visible = false;
                     }
