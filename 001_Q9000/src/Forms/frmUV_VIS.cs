@@ -162,12 +162,12 @@ namespace Q9000.Forms
             Global.noCommPort = !Functions.Connecting_Check();
             if (Global.noCommPort && !Global.viewHistory)
             {
-                string tempString = "Commucation has been lost.";
+                string message = "Commucation has been lost.";
                 if (!Global.isEngineerMode)
                 {
-                    tempString += "\r" + "Please contact your service representative for \rassistance.";
+                    message += "\r" + "Please contact your service representative for \rassistance.";
                 }
-                frmMessageBox.ShowDlg(tempString, "Error Code: 9002", MsgBoxBtns.OK, MsgBoxIcon.Error);
+                frmMessageBox.ShowDlg(message, "Error Code: 9002", MsgBoxBtns.OK, MsgBoxIcon.Error);
                 if (Global.isEngineerMode)
                 {
                     Functions.LOG(Global.nameCurrentMethod, "Eng: no comm port.");
@@ -961,15 +961,15 @@ namespace Q9000.Forms
 
             if (gridRecord_Partial.SelectedRows.Count > 0)
             {
-                int rowIsPicked = gridRecord_Partial.SelectedRows[0].Index;
+                int pickedRowIndex = gridRecord_Partial.SelectedRows[0].Index;
                 int pickedRecordNo = 0;
                 // The grid can hold more rows than records, so rows past the record count and rows
                 // with an empty Cells[1] are skipped.
-                if (rowIsPicked < m_numberRecords && gridRecord_Partial.Rows[rowIsPicked].Cells[1].Value != null)
+                if (pickedRowIndex < m_numberRecords && gridRecord_Partial.Rows[pickedRowIndex].Cells[1].Value != null)
                 {
                     // Same row-to-record mapping as the cell click: record number =
                     // m_numberRecords - row index.
-                    pickedRecordNo = m_numberRecords - rowIsPicked;
+                    pickedRecordNo = m_numberRecords - pickedRowIndex;
                     if (!m_isMultiLine_On)
                     {
                         Prepare_Spectrum_Curve();
@@ -1010,8 +1010,8 @@ namespace Q9000.Forms
         #region Keyboard
         private void picOK_MouseDown(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            string tempStr1 = string.Empty;
-            string tempStr2 = string.Empty;
+            string caption = string.Empty;
+            string message = string.Empty;
 
             // m_isValid is cleared by TextChanged until the entry passes the helper's check.
             // Pressing OK on an invalid value shows the allowed range, 210 to 900 nm, and keeps
@@ -1020,18 +1020,18 @@ namespace Q9000.Forms
             {
                 if (Global.activeTextBox.Name == "txtBaseline")
                 {
-                    tempStr1 = "Wrong Baseline !";
+                    caption = "Wrong Baseline !";
                 }
                 else
                 {
-                    tempStr1 = "Wrong SW nm !";
+                    caption = "Wrong SW nm !";
                 }
-                tempStr2 = "The value should be between ";
-                tempStr2 += Global.myWindow.MinWave.ToString();
-                tempStr2 += " and ";
-                tempStr2 += Global.myWindow.MaxWave.ToString();
-                tempStr2 += ".";
-                frmMessageBox.ShowDlg(tempStr2, tempStr1, MsgBoxBtns.OK, MsgBoxIcon.Error);
+                message = "The value should be between ";
+                message += Global.myWindow.MinWave.ToString();
+                message += " and ";
+                message += Global.myWindow.MaxWave.ToString();
+                message += ".";
+                frmMessageBox.ShowDlg(message, caption, MsgBoxBtns.OK, MsgBoxIcon.Error);
                 Keyboard_Digital.picOK.Image = Resources.KeyboardBigBtn;
                 Keyboard_Digital.Visible = true;
                 Keyboard_Digital.BringToFront();
@@ -1173,18 +1173,18 @@ namespace Q9000.Forms
             if (Keyboard_Digital.Visible)
             {
                 // alert
-                Color tempColor = Keyboard_Digital.BackColor;
+                Color originalColor = Keyboard_Digital.BackColor;
                 for (int n = 0; n < 3; n++)
                 {
                     Keyboard_Digital.BackColor = Color.LightBlue;
                     this.Refresh();
                     Thread.Sleep(20);
-                    Keyboard_Digital.BackColor = tempColor;
+                    Keyboard_Digital.BackColor = originalColor;
                     this.Refresh();
                     Thread.Sleep(20);
                 }
 
-                Keyboard_Digital.BackColor = tempColor;
+                Keyboard_Digital.BackColor = originalColor;
                 Global.activeTextBox.Select();
                 return true;
             }
@@ -1220,7 +1220,7 @@ namespace Q9000.Forms
 
         private void picButtons_MouseDown(object sender, MouseEventArgs e)
         {
-            PictureBox temp = (PictureBox)(sender);
+            PictureBox button = (PictureBox)(sender);
             m_timeMouseClick = DateTime.Now;
             // Taps that come within 1,000,000 ticks of the last finished action are ignored. A
             // tick is 100 ns, so that is 100 ms. Every action resets m_timeEnableAccess when it
@@ -1232,7 +1232,7 @@ namespace Q9000.Forms
                 return;
             }
 
-            if (temp.Tag.ToString().Contains("Blank") || temp.Tag.ToString().Contains("Measure"))
+            if (button.Tag.ToString().Contains("Blank") || button.Tag.ToString().Contains("Measure"))
             {
                 if (Global.isAutoMeasurement_On)
                 {
@@ -1242,25 +1242,25 @@ namespace Q9000.Forms
 
             // In history view no blank can be taken. Measure needs a blank of the current mode.
             // The data actions need their isAllow flag.
-            if (Global.viewHistory && temp.Tag.ToString() == "Blank") return;
+            if (Global.viewHistory && button.Tag.ToString() == "Blank") return;
 
-            if (!(Global.isBlankDone) && temp.Tag.ToString() == "Measure") return;
+            if (!(Global.isBlankDone) && button.Tag.ToString() == "Measure") return;
 
-            if (!(Global.isAllow_Clear) && temp.Tag.ToString() == "Clear Data") return;
+            if (!(Global.isAllow_Clear) && button.Tag.ToString() == "Clear Data") return;
 
-            if (!(Global.isAllow_DeleteCurve) && temp.Tag.ToString() == "Delete Selected") return;
-            if (!(Global.isAllow_ExportCurve) && temp.Tag.ToString() == "Export Selected") return;
+            if (!(Global.isAllow_DeleteCurve) && button.Tag.ToString() == "Delete Selected") return;
+            if (!(Global.isAllow_ExportCurve) && button.Tag.ToString() == "Export Selected") return;
 
-            if (!(Global.isAllow_ExportData) && temp.Tag.ToString() == "Export Data") return;
+            if (!(Global.isAllow_ExportData) && button.Tag.ToString() == "Export Data") return;
 
             // The handler is detached for the length of the action, so taps that queue up during
             // modal dialogs or long collection runs cannot start the same action again. It is
             // attached again at the end.
-            temp.MouseDown -= new System.Windows.Forms.MouseEventHandler(picButtons_MouseDown);
+            button.MouseDown -= new System.Windows.Forms.MouseEventHandler(picButtons_MouseDown);
 
-            temp.Image = Resources.KeyboardBigBtn_md;
-            temp.Refresh();
-            switch (temp.Tag.ToString())
+            button.Image = Resources.KeyboardBigBtn_md;
+            button.Refresh();
+            switch (button.Tag.ToString())
             {
                 case "Measure":
                     {
@@ -1273,7 +1273,7 @@ namespace Q9000.Forms
                         }
                         else
                         {
-                            temp.Image = Resources.KeyboardBigBtn;
+                            button.Image = Resources.KeyboardBigBtn;
                             break;
                         }
                     }
@@ -1289,7 +1289,7 @@ namespace Q9000.Forms
                         TopMost = false;
                         frmExportData frmExportData = new frmExportData("Data");
                         frmExportData.ShowDialog();
-                        temp.Image = Resources.KeyboardBigBtn;
+                        button.Image = Resources.KeyboardBigBtn;
                         if (frmExportData.UserSelection == "OK")
                         {
                             Data_Export(frmExportData.ExportFilePath);
@@ -1302,7 +1302,7 @@ namespace Q9000.Forms
                         TopMost = false;
                         frmExportData frmExportData = new frmExportData("Curve");
                         frmExportData.ShowDialog();
-                        temp.Image = Resources.KeyboardBigBtn;
+                        button.Image = Resources.KeyboardBigBtn;
                         if (frmExportData.UserSelection == "OK")
                         {
                             lblAction.Text = "Exporting curve data,  please wait . . .";
@@ -1321,7 +1321,7 @@ namespace Q9000.Forms
                         frmExportData frmExportData = new frmExportData("SaveScreen");
                         frmExportData.ShowDialog();
 
-                        temp.Image = Resources.KeyboardBigBtn;
+                        button.Image = Resources.KeyboardBigBtn;
                         if (frmExportData.UserSelection == "OK")
                         {
                             lblAction.Text = "This graphic has been saved.";
@@ -1342,7 +1342,7 @@ namespace Q9000.Forms
                                 TopMost = false;
                                 frmCreateProject frmCreateProject = new frmCreateProject(this.Text);
                                 frmCreateProject.ShowDialog();
-                                temp.Image = Resources.KeyboardBigBtn;
+                                button.Image = Resources.KeyboardBigBtn;
                                 TopMost = true;
                             }
 
@@ -1351,7 +1351,7 @@ namespace Q9000.Forms
                         }
                         else
                         {
-                            temp.Image = Resources.KeyboardBigBtn;
+                            button.Image = Resources.KeyboardBigBtn;
                             break;
                         }
                     }
@@ -1362,11 +1362,11 @@ namespace Q9000.Forms
                         // With no records left, Delete is shown disabled.
                         if (m_numberRecords <= 0)
                         {
-                            temp.Image = Resources.KeyboardBigBtn_disabled;
+                            button.Image = Resources.KeyboardBigBtn_disabled;
                         }
                         else
                         {
-                            temp.Image = Resources.KeyboardBigBtn;
+                            button.Image = Resources.KeyboardBigBtn;
                         }
                         break;
                     }
@@ -1374,7 +1374,7 @@ namespace Q9000.Forms
 
             m_timeEnableAccess = DateTime.Now;
 
-            temp.MouseDown += new System.Windows.Forms.MouseEventHandler(picButtons_MouseDown);
+            button.MouseDown += new System.Windows.Forms.MouseEventHandler(picButtons_MouseDown);
         }
 
         /// <summary>
@@ -1383,13 +1383,13 @@ namespace Q9000.Forms
         /// </summary>
         private void picButtons_MouseUp(object sender, MouseEventArgs e)
         {
-            PictureBox temp = (PictureBox)(sender);
+            PictureBox button = (PictureBox)(sender);
             if (pnlMessage.Visible || Keyboard_Digital.Visible || Keyboard_Full.Visible)
             {
                 return;
             }
 
-            if (temp.Tag.ToString().Contains("Blank") || temp.Tag.ToString().Contains("Measure"))
+            if (button.Tag.ToString().Contains("Blank") || button.Tag.ToString().Contains("Measure"))
             {
                 if (Global.isAutoMeasurement_On)
                 {
@@ -1397,17 +1397,17 @@ namespace Q9000.Forms
                 }
             }
 
-            if (Global.viewHistory && temp.Tag.ToString() == "Blank") return;
+            if (Global.viewHistory && button.Tag.ToString() == "Blank") return;
 
-            if (!(Global.isBlankDone) && temp.Tag.ToString() == "Measure") return;
+            if (!(Global.isBlankDone) && button.Tag.ToString() == "Measure") return;
 
-            if (!(Global.isAllow_Clear) && temp.Tag.ToString() == "Clear Data") return;
+            if (!(Global.isAllow_Clear) && button.Tag.ToString() == "Clear Data") return;
 
-            if (!(Global.isAllow_DeleteCurve) && temp.Tag.ToString() == "Delete Selected") return;
-            if (!(Global.isAllow_ExportCurve) && temp.Tag.ToString() == "Export Selected") return;
+            if (!(Global.isAllow_DeleteCurve) && button.Tag.ToString() == "Delete Selected") return;
+            if (!(Global.isAllow_ExportCurve) && button.Tag.ToString() == "Export Selected") return;
 
-            if (!(Global.isAllow_ExportData) && temp.Tag.ToString() == "Export Data") return;
-            temp.Image = Resources.KeyboardBigBtn;
+            if (!(Global.isAllow_ExportData) && button.Tag.ToString() == "Export Data") return;
+            button.Image = Resources.KeyboardBigBtn;
         }
 
         /// <summary>
@@ -1416,59 +1416,59 @@ namespace Q9000.Forms
         /// </summary>
         private void picButtons_Paint(object sender, PaintEventArgs e)
         {
-            PictureBox temp = (PictureBox)(sender);
+            PictureBox button = (PictureBox)(sender);
             Color textColor = Color.Black;
 
             Font fontSmall = new Font("Segoe UI", 11, System.Drawing.FontStyle.Regular);
-            SolidBrush aBrush = new SolidBrush(Color.Black);
+            SolidBrush textBrush = new SolidBrush(Color.Black);
             float stringWidth, stringHeight;
-            stringWidth = e.Graphics.MeasureString(temp.Tag.ToString(), fontSmall).Width;
+            stringWidth = e.Graphics.MeasureString(button.Tag.ToString(), fontSmall).Width;
             // "Bug" is measured only for a line height that covers both ascenders and descenders.
             stringHeight = e.Graphics.MeasureString("Bug", fontSmall).Height;
 
-            if ((!(Global.isBlankDone) || Global.viewHistory || Global.isAutoMeasurement_On) && temp.Tag.ToString() == "Measure"
+            if ((!(Global.isBlankDone) || Global.viewHistory || Global.isAutoMeasurement_On) && button.Tag.ToString() == "Measure"
                  ||
-                 ((Global.viewHistory || Global.isAutoMeasurement_On) && temp.Tag.ToString() == "Blank")
-                || (!(Global.isAllow_ExportData) && temp.Tag.ToString() == "Export Data")
-                || (!(Global.isAllow_Clear) && temp.Tag.ToString() == "Clear Data")
-                || (!(Global.isAllow_DeleteCurve) && temp.Tag.ToString() == "Delete Selected")
-                || (!(Global.isAllow_ExportCurve) && temp.Tag.ToString() == "Export Selected")
+                 ((Global.viewHistory || Global.isAutoMeasurement_On) && button.Tag.ToString() == "Blank")
+                || (!(Global.isAllow_ExportData) && button.Tag.ToString() == "Export Data")
+                || (!(Global.isAllow_Clear) && button.Tag.ToString() == "Clear Data")
+                || (!(Global.isAllow_DeleteCurve) && button.Tag.ToString() == "Delete Selected")
+                || (!(Global.isAllow_ExportCurve) && button.Tag.ToString() == "Export Selected")
                 )
             {
-                aBrush = new SolidBrush(Color.Gray);
+                textBrush = new SolidBrush(Color.Gray);
             }
 
             // Captions narrower than 7/8 of the button fit on one line; for a 100 px button that
             // is 100*7/8 = 87 px in integer math. Wider captions split at the first space. A
             // caption that wide must contain a space, because the second line reads element 1.
-            if (stringWidth < temp.Width * 7 / 8)
+            if (stringWidth < button.Width * 7 / 8)
             {
                 stringWidth = (((PictureBox)sender).Width - stringWidth) / 2;
-                stringHeight = (temp.Height - stringHeight) / 2;
-                e.Graphics.DrawString(temp.Tag.ToString(), fontSmall, aBrush, stringWidth, stringHeight);
+                stringHeight = (button.Height - stringHeight) / 2;
+                e.Graphics.DrawString(button.Tag.ToString(), fontSmall, textBrush, stringWidth, stringHeight);
             }
             else
             {
-                string[] splitButtonText = temp.Tag.ToString().Split(' ');
+                string[] splitButtonText = button.Tag.ToString().Split(' ');
                 stringWidth = e.Graphics.MeasureString(splitButtonText[0], fontSmall).Width;
                 stringWidth = (((PictureBox)sender).Width - stringWidth) / 2;
                 // The first line is raised 7 px above centre so the two lines sit as a pair. For
                 // example, "Export Selected" becomes "Export" over "Selected".
-                stringHeight = (temp.Height - stringHeight) / 2 - 7;
-                e.Graphics.DrawString(splitButtonText[0], fontSmall, aBrush, stringWidth, stringHeight);
+                stringHeight = (button.Height - stringHeight) / 2 - 7;
+                e.Graphics.DrawString(splitButtonText[0], fontSmall, textBrush, stringWidth, stringHeight);
                 int iMax = splitButtonText.Length;
-                string tempString2 = splitButtonText[1];
+                string secondLine = splitButtonText[1];
                 if (iMax > 2)
                 {
                     for (int i = 2; i < iMax; i++)
                     {
-                        tempString2 = tempString2 + " " + splitButtonText[i];
+                        secondLine = secondLine + " " + splitButtonText[i];
                     }
                 }
-                stringWidth = e.Graphics.MeasureString(tempString2, fontSmall).Width;
+                stringWidth = e.Graphics.MeasureString(secondLine, fontSmall).Width;
                 stringWidth = (((PictureBox)sender).Width - stringWidth) / 2;
-                stringHeight = (temp.Height - stringHeight) / 2 + 0;
-                e.Graphics.DrawString(tempString2, fontSmall, aBrush, stringWidth, stringHeight);
+                stringHeight = (button.Height - stringHeight) / 2 + 0;
+                e.Graphics.DrawString(secondLine, fontSmall, textBrush, stringWidth, stringHeight);
             }
         }
 
@@ -1611,8 +1611,8 @@ namespace Q9000.Forms
         /// </summary>
         private void tmrThermalMonitor_Tick(object sender, EventArgs e)
         {
-            string timeSE = Functions.Elapse(m_HeatingTime);
-            lblAction.Text = "Heating cuvette, Please wait ... ( " + timeSE + " )";
+            string elapsedTime = Functions.Elapse(m_HeatingTime);
+            lblAction.Text = "Heating cuvette, Please wait ... ( " + elapsedTime + " )";
             pnlMessage.Visible = true;
             if (Global.COMM.Status.Contains("HOT"))
             {
@@ -1730,11 +1730,11 @@ namespace Q9000.Forms
         /// </summary>
         private void tsmCuvette_10mm_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem picButton = (ToolStripMenuItem)(sender);
+            ToolStripMenuItem menuItem = (ToolStripMenuItem)(sender);
 
-            Functions.Cuvette_Size_Selection(picButton.Name);
+            Functions.Cuvette_Size_Selection(menuItem.Name);
 
-            tsmMeasure_Cuvette.Text = "Cuvette " + picButton.Text;
+            tsmMeasure_Cuvette.Text = "Cuvette " + menuItem.Text;
 
             Functions.DataPresentation_Buttons_Enable(picBlank, picMeasure, picAutoMeasure);
 
