@@ -1071,7 +1071,7 @@ namespace Q9000.Forms
             // as "750".
             if (!(Information.IsNumeric(e.KeyChar)))
             {
-                if ((e.KeyChar.ToString() != ".") & e.KeyChar != (char.Parse(".")) & e.KeyChar != (char.Parse("\b")))
+                if ((e.KeyChar.ToString() != ".") & e.KeyChar != '.' & e.KeyChar != '\b')
                 {
                     e.Handled = true;
                 }
@@ -1467,7 +1467,7 @@ namespace Q9000.Forms
                 }
                 stringWidth = e.Graphics.MeasureString(secondLine, fontSmall).Width;
                 stringWidth = (((PictureBox)sender).Width - stringWidth) / 2;
-                stringHeight = (button.Height - stringHeight) / 2 + 0;
+                stringHeight = (button.Height - stringHeight) / 2;
                 e.Graphics.DrawString(secondLine, fontSmall, textBrush, stringWidth, stringHeight);
             }
         }
