@@ -86,7 +86,7 @@ namespace Q9000.Forms
 
             if (frmMessageBox.ShowDlg("Are you sure to exit " + this.Text + " application?", "Exit", MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.Yes)
             {
-                Functions.Array_CleanUp(17);
+                Functions.Array_CleanUp(Global.BLANK_SCAN);
                 Global.projectName = string.Empty;
                 e.Cancel = false;
             }
@@ -128,13 +128,13 @@ namespace Q9000.Forms
                 // position 1 or 2 depending on autoPathModeType.
                 if (!m_atHome)
                 {
-                    if (Global.controlParameter.autoPathModeType == 1)
+                    if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                     {
-                        Functions.MoveTo(1, true);
+                        Functions.MoveTo(Global.GOTO_05, true);
                     }
                     else
                     {
-                        Functions.MoveTo(2, true);
+                        Functions.MoveTo(Global.GOTO_025, true);
                     }
                 }
             }
@@ -326,9 +326,9 @@ namespace Q9000.Forms
                         m_absorbance = 1 + (int)Global.myCurveArray[pixelNo_basedOne];
                     }
 
-                    if (m_absorbance > Convert.ToDouble(500))
+                    if (m_absorbance > Global.MAX_ABSORBANCE_DISPLAY)
                     {
-                        m_absorbance = 500;
+                        m_absorbance = Global.MAX_ABSORBANCE_DISPLAY;
                     }
                     Global.bgImage_Blank = Functions.Coordinate_System(m_absorbance, "10 mm");
                     picSpectrum.Image = Global.bgImage_Blank;
@@ -358,7 +358,7 @@ namespace Q9000.Forms
                 tsmMeasure_Normal.Text = "Measurement";
             }
 
-            if (Global.controlParameter.autoPathModeType == 1)
+            if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
             {
                 m_currentPath_Micro = "0.5 mm";
             }
@@ -595,11 +595,11 @@ namespace Q9000.Forms
                                 // position 1 when the auto path mode is set.
                                 if (!(Global.controlParameter.isAutoPathMode))
                                 {
-                                    Functions.MoveTo(2, true, this);
+                                    Functions.MoveTo(Global.GOTO_025, true, this);
                                 }
                                 else
                                 {
-                                    Functions.MoveTo(1, true, this);
+                                    Functions.MoveTo(Global.GOTO_05, true, this);
                                 }
                                 pnlMessage.Visible = false;
                             }
@@ -648,7 +648,7 @@ namespace Q9000.Forms
                             Application.DoEvents();
                             // Position 5 is the high-concentration position. m_atHome is cleared
                             // so that closing the form moves the carriage back.
-                            Functions.MoveTo(5, true, this);
+                            Functions.MoveTo(Global.GOTO_005, true, this);
                             pnlMessage.Visible = false;
                         }
 
@@ -721,11 +721,11 @@ namespace Q9000.Forms
                                 Application.DoEvents();
                             if (!(Global.controlParameter.isAutoPathMode))
                                 {
-                                    Functions.MoveTo(2, true, this);
+                                    Functions.MoveTo(Global.GOTO_025, true, this);
                                 }
                             else
                                 {
-                                    Functions.MoveTo(1, true, this);
+                                    Functions.MoveTo(Global.GOTO_05, true, this);
                                 }
                                 pnlMessage.Visible = false;
                             }
