@@ -230,14 +230,14 @@ namespace Q9000.Forms
 				// The mode comes from the last character of the first history file name. "5" means
 				// High Concentration and "c" means Cuvette, matching the suffixes added to
 				// Global.fileExtension in tsmItem_Click. The list must hold at least one name.
-				int i = Global.curveNameList[0].Length;
-				string s = Global.curveNameList[0].Substring(i - 1);
+				int nameLength = Global.curveNameList[0].Length;
+				string suffix = Global.curveNameList[0].Substring(nameLength - 1);
 				ToolStripDropDownItem item = null;
-				if (s == "5") {
+				if (suffix == "5") {
 					tsmMeasure_Normal.Enabled = false;
 					tsmMeasure_Cuvette.Enabled = false;
 					item = tsmMeasure_High;
-				} else if (s == "c") {
+				} else if (suffix == "c") {
 					tsmMeasure_Normal.Enabled = false;
 					tsmMeasure_High.Enabled = false;
 					pnlCuvette.Visible = false;
@@ -274,10 +274,10 @@ namespace Q9000.Forms
 					// The chart's top starts at 5 and is raised to 1 + the truncated value of the
 					// current curve array at Global.waveBasedOn, capped at 500. For example, 12.7
 					// becomes 13 and 800 becomes 500.
-					int plot = Functions.WavelengthToPixel(Global.waveBasedOn);
+					int pixelIndex = Functions.WavelengthToPixel(Global.waveBasedOn);
 					m_absorbance = 5;
-					if (m_absorbance < Global.myCurveArray[plot])
-						m_absorbance = 1 + (int)Global.myCurveArray[plot];
+					if (m_absorbance < Global.myCurveArray[pixelIndex])
+						m_absorbance = 1 + (int)Global.myCurveArray[pixelIndex];
 					if (m_absorbance > Convert.ToDouble(500))
 						m_absorbance = 500;
 
@@ -364,15 +364,15 @@ namespace Q9000.Forms
 		private void picData_Nevigation_MouseDown(object sender, MouseEventArgs e)
 		{
 			Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
-			PictureBox listingHandler = (PictureBox)sender;
-			Functions.DataNevigation_MouseDown(listingHandler, m_numberRecords, m_indexFirstRow, m_indexFirstCell, gridRecord_Full);
+			PictureBox button = (PictureBox)sender;
+			Functions.DataNevigation_MouseDown(button, m_numberRecords, m_indexFirstRow, m_indexFirstCell, gridRecord_Full);
 		}
 
 		private void picData_Nevigation_MouseUp(object sender, MouseEventArgs e)
 		{
 			Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
-			PictureBox listingHandler = (PictureBox)sender;
-			Functions.DataNevigation_MouseUp(listingHandler, picData_Down, picData_Up, picData_Down, picData_Up, picPage_Down, picPage_Up, m_numberRecords, ref m_indexFirstRow, ref m_indexFirstCell, gridRecord_Full,
+			PictureBox button = (PictureBox)sender;
+			Functions.DataNevigation_MouseUp(button, picData_Down, picData_Up, picData_Down, picData_Up, picPage_Down, picPage_Up, m_numberRecords, ref m_indexFirstRow, ref m_indexFirstCell, gridRecord_Full,
 				gridRecord_Partial);
 		}
 
@@ -386,15 +386,15 @@ namespace Q9000.Forms
 				return;
 			if (KeyBoard_Visible())
 				return;
-			ToolStripItem listingHandler = (ToolStripItem)sender;
+			ToolStripItem clickedItem = (ToolStripItem)sender;
 			// Empty-text items are ignored. Load blanks the text of High (no motor or
 			// autoPathModeType >= 2) and of Cuvette (no cuvette holder) to make those items inert.
 			// Re-selecting the active item is also ignored.
-			if (listingHandler.Text == "" || m_menuItem == listingHandler)
+			if (clickedItem.Text == "" || m_menuItem == clickedItem)
 				return;
 
-			Functions.LOG(Global.nameCurrentMethod, listingHandler.Text);
-			if (listingHandler.Text == "Exit") {
+			Functions.LOG(Global.nameCurrentMethod, clickedItem.Text);
+			if (clickedItem.Text == "Exit") {
 				Close();
 				return;
 			}
@@ -405,11 +405,11 @@ namespace Q9000.Forms
 			// across that line with records present goes through Data_Clear first, and the switch
 			// is abandoned if records still remain.
 			if (m_numberRecords > 0) {
-				if ((listingHandler.Name == "tsmMeasure_Normal" | listingHandler.Name == "tsmMeasure_High") && Global.archiveCurve.Acquisition_Mod == "Cuvette") {
+				if ((clickedItem.Name == "tsmMeasure_Normal" | clickedItem.Name == "tsmMeasure_High") && Global.archiveCurve.Acquisition_Mod == "Cuvette") {
 					recordExisting = true;
-				} else if (listingHandler.Name == "tsmMeasure_Cuvette" && Global.archiveCurve.Acquisition_Mod != "Cuvette") {
+				} else if (clickedItem.Name == "tsmMeasure_Cuvette" && Global.archiveCurve.Acquisition_Mod != "Cuvette") {
 					recordExisting = true;
-				} else if (listingHandler.Text == "Auto" && !Global.controlParameter.isAutoPathMode) {
+				} else if (clickedItem.Text == "Auto" && !Global.controlParameter.isAutoPathMode) {
 					recordExisting = true;
 				}
 
@@ -451,12 +451,12 @@ namespace Q9000.Forms
 			}
 
 			keybd_event(17, MapVirtualKey(17, 0), 2, 0);
-			switch (listingHandler.Name) {
+			switch (clickedItem.Name) {
 				case "tsmMeasure_Normal":
 					Global.isBlankDone = Global.isBlankDoneNormal;
 					Global.blankTime = Global.blankTimeNormal;
 					tmrBlank_TimeOut.Enabled = Global.isBlankDone;
-					listingHandler.Font = new Font("Segoe UI", 13, FontStyle.Bold);
+					clickedItem.Font = new Font("Segoe UI", 13, FontStyle.Bold);
 					tsmMeasure_Cuvette.Font = new Font("Segoe UI", 12, FontStyle.Regular);
 					tsmMeasure_High.Font = new Font("Segoe UI", 12, FontStyle.Regular);
 					pnlCuvette.Visible = false;
@@ -500,7 +500,7 @@ namespace Q9000.Forms
 					Global.isBlankDone = Global.isBlankDoneHigh;
 					Global.blankTime = Global.blankTimeHigh;
 					tmrBlank_TimeOut.Enabled = Global.isBlankDone;
-					listingHandler.Font = new Font("Segoe UI", 13, FontStyle.Bold);
+					clickedItem.Font = new Font("Segoe UI", 13, FontStyle.Bold);
 					tsmMeasure_Cuvette.Font = new Font("Segoe UI", 12, FontStyle.Regular);
 					tsmMeasure_Normal.Font = new Font("Segoe UI", 12, FontStyle.Regular);
 					pnlCuvette.Visible = false;
@@ -559,7 +559,7 @@ namespace Q9000.Forms
 					pnlDataGraphic.Visible = false;
 					picGraphic.Visible = true;
 
-					listingHandler.Font = new Font("Segoe UI", 13, FontStyle.Bold);
+					clickedItem.Font = new Font("Segoe UI", 13, FontStyle.Bold);
 					tsmMeasure_High.Font = new Font("Segoe UI", 12, FontStyle.Regular);
 					tsmMeasure_Normal.Font = new Font("Segoe UI", 12, FontStyle.Regular);
 		
@@ -625,10 +625,10 @@ namespace Q9000.Forms
 					picGraphic.Visible = false;
 					break;
 			}
-			if (listingHandler.Name == "tsmMeasure_Normal" | listingHandler.Name == "tsmMeasure_High" | listingHandler.Name == "tsmMeasure_Cuvette") {
+			if (clickedItem.Name == "tsmMeasure_Normal" | clickedItem.Name == "tsmMeasure_High" | clickedItem.Name == "tsmMeasure_Cuvette") {
 				// Heat and stir exist only on the cuvette panel, so switching to Normal or High
 				// turns both off on the device.
-				if (listingHandler.Name != "tsmMeasure_Cuvette") {
+				if (clickedItem.Name != "tsmMeasure_Cuvette") {
 					if (m_isHeat_On) {
 						m_isHeat_On = false;
 						picHeat.Image = Resources.OFF;
@@ -657,7 +657,7 @@ namespace Q9000.Forms
 
 			Prepare_Spectrum_Curve();
 			Functions.DataPresentation_Buttons_Enable(picBlank, picMeasure, picAutoMeasure);
-			m_menuItem = listingHandler;
+			m_menuItem = clickedItem;
 			picBlank.Refresh();
 			picMeasure.Refresh();
 			m_active_Mod = Global.archiveCurve.Acquisition_Mod;
@@ -665,7 +665,7 @@ namespace Q9000.Forms
 				item.Tag = 0;
 			}
 			// Tag 1 marks the active menu item and every other item is reset to 0 before it.
-			listingHandler.Tag = 1;
+			clickedItem.Tag = 1;
 			menuStripControl.Refresh();
 			m_timeEnableAccess = System.DateTime.Now;
 		}
@@ -778,15 +778,15 @@ namespace Q9000.Forms
 				return;
 
 			if (gridRecord_Partial.SelectedRows.Count > 0) {
-				int curveIndex = gridRecord_Partial.SelectedRows[0].Index;
-				int rowFirst = 0;
+				int rowIndex = gridRecord_Partial.SelectedRows[0].Index;
+				int recordNo = 0;
 				// This guards against rows beyond the stored records or rows without a sample ID.
 				// In multi-line mode the redraw is left to CellClick.
-				if (curveIndex < m_numberRecords && gridRecord_Partial.Rows[curveIndex].Cells[1].Value != null) {
-					rowFirst = m_numberRecords - curveIndex;
+				if (rowIndex < m_numberRecords && gridRecord_Partial.Rows[rowIndex].Cells[1].Value != null) {
+					recordNo = m_numberRecords - rowIndex;
 					if (!m_isMultiLine_On)
 						Prepare_Spectrum_Curve();
-					Global.myCurveArray = Global.curveDictionary[rowFirst].Data_1;
+					Global.myCurveArray = Global.curveDictionary[recordNo].Data_1;
 				}
 			}
 		}
@@ -968,7 +968,7 @@ namespace Q9000.Forms
 
         private void picButtons_MouseDown(object sender, MouseEventArgs e)
 		{
-			PictureBox listingHandler = (PictureBox)sender;
+			PictureBox button = (PictureBox)sender;
 			m_timeMouseClick = DateTime.Now;
 			// A tap within 1,000,000 ticks (0.1 s) of the last completed action is ignored,
 			// because m_timeEnableAccess is reset only when an action finishes.
@@ -979,36 +979,36 @@ namespace Q9000.Forms
 				return;
 
 			// Blank and Measure are locked while auto measurement is running.
-			if (listingHandler.Tag.ToString().Contains("Blank") || listingHandler.Tag.ToString().Contains("Measure")) {
+			if (button.Tag.ToString().Contains("Blank") || button.Tag.ToString().Contains("Measure")) {
 				if (Global.isAutoMeasurement_On)
 					return;
 			}
-			if (Global.viewHistory && listingHandler.Tag.ToString() == "Blank") {
+			if (Global.viewHistory && button.Tag.ToString() == "Blank") {
 				return;
-			} else if (!Global.isBlankDone && listingHandler.Tag.ToString() == "Measure") {
+			} else if (!Global.isBlankDone && button.Tag.ToString() == "Measure") {
 				return;
-			} else if (!Global.isAllow_Clear && listingHandler.Tag.ToString() == "Clear Data") {
+			} else if (!Global.isAllow_Clear && button.Tag.ToString() == "Clear Data") {
 				return;
-			} else if (!Global.isAllow_DeleteCurve && listingHandler.Tag.ToString() == "Delete Selected") {
+			} else if (!Global.isAllow_DeleteCurve && button.Tag.ToString() == "Delete Selected") {
 				return;
-			} else if (!Global.isAllow_ExportCurve && listingHandler.Tag.ToString() == "Export Selected") {
+			} else if (!Global.isAllow_ExportCurve && button.Tag.ToString() == "Export Selected") {
 				return;
-			} else if (!Global.isAllow_ExportData && listingHandler.Tag.ToString() == "Export Data") {
+			} else if (!Global.isAllow_ExportData && button.Tag.ToString() == "Export Data") {
 				return;
 			}
 			// The handler unhooks itself while the action runs and rehooks at the end. Taps that
 			// arrive during the blocking dialogs and measurements therefore cannot start a second
 			// action on the same button.
-			listingHandler.MouseDown -= picButtons_MouseDown;
-			listingHandler.Image = Resources.KeyboardBigBtn_md;
-			listingHandler.Refresh();
+			button.MouseDown -= picButtons_MouseDown;
+			button.Image = Resources.KeyboardBigBtn_md;
+			button.Refresh();
 
-			switch (listingHandler.Tag.ToString()) {
+			switch (button.Tag.ToString()) {
 				case "Measure":
 					if (Functions.IsArmClosed()) {
 						DataCollection_Measure();
 					} else {
-						listingHandler.Image = Resources.KeyboardBigBtn;
+						button.Image = Resources.KeyboardBigBtn;
 					}
 					break;
 				case "Clear Data":
@@ -1016,24 +1016,24 @@ namespace Q9000.Forms
 					break;
 				case "Export Data":
 					TopMost = false;
-					frmExportData curFile = new frmExportData("Data");
-					curFile.ShowDialog();
-					listingHandler.Image = Resources.KeyboardBigBtn;
-					if (curFile.UserSelection == "OK") {
-                        Data_Export(curFile.ExportFilePath);
+					frmExportData exportDataForm = new frmExportData("Data");
+					exportDataForm.ShowDialog();
+					button.Image = Resources.KeyboardBigBtn;
+					if (exportDataForm.UserSelection == "OK") {
+                        Data_Export(exportDataForm.ExportFilePath);
 					}
 
 					TopMost = true;
 					break;
 				case "Export Selected":
 					TopMost = false;
-					frmExportData curFile1 = new frmExportData("Curve");
-					curFile1.ShowDialog();
-					listingHandler.Image = Resources.KeyboardBigBtn;
-					if (curFile1.UserSelection == "OK") {
+					frmExportData exportCurveForm = new frmExportData("Curve");
+					exportCurveForm.ShowDialog();
+					button.Image = Resources.KeyboardBigBtn;
+					if (exportCurveForm.UserSelection == "OK") {
 						lblAction.Text = "Exporting curve data,  please wait . . .";
 						lblScanType.Visible = false;
-                        Functions.DataExport_Curve(curFile1.ExportFilePath, gridRecord_Partial, pnlMessage);
+                        Functions.DataExport_Curve(exportCurveForm.ExportFilePath, gridRecord_Partial, pnlMessage);
 					}
 
 					TopMost = true;
@@ -1041,14 +1041,14 @@ namespace Q9000.Forms
 					break;
 				case "Save Screen":
 					TopMost = false;
-					frmExportData curFile2 = new frmExportData("SaveScreen");
-					curFile2.ShowDialog();
-					listingHandler.Image = Resources.KeyboardBigBtn;
-					if (curFile2.UserSelection == "OK") {
+					frmExportData saveScreenForm = new frmExportData("SaveScreen");
+					saveScreenForm.ShowDialog();
+					button.Image = Resources.KeyboardBigBtn;
+					if (saveScreenForm.UserSelection == "OK") {
 						lblAction.Text = "This graphic has been saved.";
 						lblScanType.Visible = false;
 
-                        Functions.Screen_Capture(curFile2.ExportFilePath, this, pnlMessage);
+                        Functions.Screen_Capture(saveScreenForm.ExportFilePath, this, pnlMessage);
 					}
 					TopMost = true;
 					break;
@@ -1059,56 +1059,56 @@ namespace Q9000.Forms
 							TopMost = false;
 							frmCreateProject frmProject = new frmCreateProject(Text);
 							frmProject.ShowDialog();
-							listingHandler.Image = Resources.KeyboardBigBtn;
+							button.Image = Resources.KeyboardBigBtn;
 							TopMost = true;
 						}
 						DataCollection_Blank();
 					} else {
-						listingHandler.Image = Resources.KeyboardBigBtn;
+						button.Image = Resources.KeyboardBigBtn;
 					}
 					break;
 				case "Delete Selected":
 					DeleteSelectedRecords();
 					// The button looks disabled once no records remain.
 					if (m_numberRecords > 0) {
-						listingHandler.Image = Resources.KeyboardBigBtn;
+						button.Image = Resources.KeyboardBigBtn;
 					} else {
-						listingHandler.Image = Resources.KeyboardBigBtn_disabled;
+						button.Image = Resources.KeyboardBigBtn_disabled;
 					}
 					break;
 
 			}
 
 			m_timeEnableAccess = System.DateTime.Now;
-			listingHandler.MouseDown += picButtons_MouseDown;
+			button.MouseDown += picButtons_MouseDown;
 		}
 
 		private void picButtons_MouseUp(object sender, MouseEventArgs e)
 		{
-			PictureBox listingHandler = (PictureBox)sender;
+			PictureBox button = (PictureBox)sender;
 			if (pnlMessage.Visible || Keyboard_Digital.Visible || Keyboard_Full.Visible)
 				return;
 
-			if (listingHandler.Tag.ToString().Contains("Blank") || listingHandler.Tag.ToString().Contains("Measure")) {
+			if (button.Tag.ToString().Contains("Blank") || button.Tag.ToString().Contains("Measure")) {
 				if (Global.isAutoMeasurement_On)
 					return;
 			}
 
-			if (Global.viewHistory && listingHandler.Tag.ToString() == "Blank") {
+			if (Global.viewHistory && button.Tag.ToString() == "Blank") {
 				return;
-			} else if (!Global.isBlankDone && listingHandler.Tag.ToString() == "Measure") {
+			} else if (!Global.isBlankDone && button.Tag.ToString() == "Measure") {
 				return;
-			} else if (!Global.isAllow_Clear && listingHandler.Tag.ToString() == "Clear Data") {
+			} else if (!Global.isAllow_Clear && button.Tag.ToString() == "Clear Data") {
 				return;
-			} else if (!Global.isAllow_DeleteCurve && listingHandler.Tag.ToString() == "Delete Selected") {
+			} else if (!Global.isAllow_DeleteCurve && button.Tag.ToString() == "Delete Selected") {
 				return;
-			} else if (!Global.isAllow_ExportCurve && listingHandler.Tag.ToString() == "Export Selected") {
+			} else if (!Global.isAllow_ExportCurve && button.Tag.ToString() == "Export Selected") {
 				return;
-			} else if (!Global.isAllow_ExportData && listingHandler.Tag.ToString() == "Export Data") {
+			} else if (!Global.isAllow_ExportData && button.Tag.ToString() == "Export Data") {
 				return;
 			}
 
-			listingHandler.Image = Resources.KeyboardBigBtn;
+			button.Image = Resources.KeyboardBigBtn;
 
 		}
 
@@ -1116,13 +1116,13 @@ namespace Q9000.Forms
 		{
 
 			Font hFont = new Font("Segoe UI", 11, FontStyle.Regular);
-			SolidBrush fontColor = new SolidBrush(Color.Black);
-			PictureBox listingHandler = (PictureBox)sender;
+			SolidBrush textBrush = new SolidBrush(Color.Black);
+			PictureBox button = (PictureBox)sender;
 
 			float fontX;
 			float fontY;
 			SizeF textSize;
-			textSize = e.Graphics.MeasureString(listingHandler.Tag.ToString(), hFont);
+			textSize = e.Graphics.MeasureString(button.Tag.ToString(), hFont);
 			fontX = textSize.Width;
 			// "Bug" is measured only for line height, since it has both an ascender and a
 			// descender.
@@ -1131,45 +1131,45 @@ namespace Q9000.Forms
 
 			// Grey text marks a button whose action picButtons_MouseDown would refuse. Keep these
 			// conditions in step with those checks.
-			if ((Global.viewHistory || !Global.isBlankDone || Global.isAutoMeasurement_On) && listingHandler.Tag.ToString() == "Measure" ||
-				(Global.viewHistory || Global.isAutoMeasurement_On) && listingHandler.Tag.ToString() == "Blank" ||
-				!Global.isAllow_ExportData && listingHandler.Tag.ToString() == "Export Data" ||
-				!Global.isAllow_Clear && listingHandler.Tag.ToString() == "Clear Data" ||
-				!Global.isAllow_DeleteCurve && listingHandler.Tag.ToString() == "Delete Selected" ||
-				!Global.isAllow_ExportCurve && listingHandler.Tag.ToString() == "Export Selected") {
-				fontColor = new SolidBrush(Color.Gray);
+			if ((Global.viewHistory || !Global.isBlankDone || Global.isAutoMeasurement_On) && button.Tag.ToString() == "Measure" ||
+				(Global.viewHistory || Global.isAutoMeasurement_On) && button.Tag.ToString() == "Blank" ||
+				!Global.isAllow_ExportData && button.Tag.ToString() == "Export Data" ||
+				!Global.isAllow_Clear && button.Tag.ToString() == "Clear Data" ||
+				!Global.isAllow_DeleteCurve && button.Tag.ToString() == "Delete Selected" ||
+				!Global.isAllow_ExportCurve && button.Tag.ToString() == "Export Selected") {
+				textBrush = new SolidBrush(Color.Gray);
 			}
 
 			// Labels at or above 7/8 of the width split after the first word. For a 100 px box
 			// that is 87 px. Such a tag must contain a space, because words[1] is read.
-			if (fontX < listingHandler.Width * 7 / 8) {
+			if (fontX < button.Width * 7 / 8) {
 				//single line
 				fontX = (((PictureBox)sender).Width - fontX) / 2;
-				fontY = (listingHandler.Height - fontY) / 2;
-				e.Graphics.DrawString(listingHandler.Tag.ToString(), hFont, fontColor, fontX, fontY);
+				fontY = (button.Height - fontY) / 2;
+				e.Graphics.DrawString(button.Tag.ToString(), hFont, textBrush, fontX, fontY);
 			} else {
 				//two lines
-				string[] words = listingHandler.Tag.ToString().Split(new char[] {
+				string[] words = button.Tag.ToString().Split(new char[] {
 				' '
 			});
 				textSize = e.Graphics.MeasureString(words[0], hFont);
 				fontX = textSize.Width;
 				fontX = (((PictureBox)sender).Width - fontX) / 2;
-				fontY = (listingHandler.Height - fontY) / 2 - 7;
-				e.Graphics.DrawString(words[0], hFont, fontColor, fontX, fontY);
+				fontY = (button.Height - fontY) / 2 - 7;
+				e.Graphics.DrawString(words[0], hFont, textBrush, fontX, fontY);
 
-				int lines = words.Length;
+				int wordCount = words.Length;
 				string lastLine = words[1];
-				if (lines > 2) {
-					for (int i = 2; i < lines; i++) {
+				if (wordCount > 2) {
+					for (int i = 2; i < wordCount; i++) {
 						lastLine = lastLine + " " + words[i];
 					}
 				}
 
 				fontX = e.Graphics.MeasureString(lastLine, hFont).Width;
 				fontX = (((PictureBox)sender).Width - fontX) / 2;
-				fontY = (listingHandler.Height - fontY) / 2 + 0;
-				e.Graphics.DrawString(lastLine, hFont, fontColor, fontX, fontY);
+				fontY = (button.Height - fontY) / 2 + 0;
+				e.Graphics.DrawString(lastLine, hFont, textBrush, fontX, fontY);
 			}
 
 		}
