@@ -1168,7 +1168,7 @@ namespace Q9000.Forms
 
 				fontX = e.Graphics.MeasureString(lastLine, hFont).Width;
 				fontX = (((PictureBox)sender).Width - fontX) / 2;
-				fontY = (button.Height - fontY) / 2 + 0;
+				fontY = (button.Height - fontY) / 2;
 				e.Graphics.DrawString(lastLine, hFont, textBrush, fontX, fontY);
 			}
 
@@ -1346,7 +1346,7 @@ namespace Q9000.Forms
 			picSelectAll.Image = Resources._unchecked;
 			mIsSelectAllRecords = false;
 			// Select All shows checked only when every remaining record is selected.
-			if (m_numberRecords > 0 && m_numberRecords == (0 + gridRecord_Partial.SelectedRows.Count)) {
+			if (m_numberRecords > 0 && m_numberRecords == gridRecord_Partial.SelectedRows.Count) {
 				picSelectAll.Image = Resources._checked;
 				mIsSelectAllRecords = true;
 			}
