@@ -103,7 +103,7 @@ namespace Q9000.Forms
 				return;
 
 			if (frmMessageBox.ShowDlg("Are you sure to exit " + Text + " application?", "Exit", MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.Yes) {
-				Functions.Array_CleanUp(17);
+				Functions.Array_CleanUp(Global.BLANK_SCAN);
 				Global.projectName = string.Empty;
 				e.Cancel = false;
 			} else {
@@ -135,10 +135,10 @@ namespace Q9000.Forms
 					Global.isAutoMeasurement_On = false;
 				}
 				if (!m_atHome) {
-					if (Global.controlParameter.autoPathModeType == 1)
-						Functions.MoveTo(1, true);
+					if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
+						Functions.MoveTo(Global.GOTO_05, true);
 					else {
-						Functions.MoveTo(2, true);
+						Functions.MoveTo(Global.GOTO_025, true);
 					}
 				}
 			}
@@ -278,8 +278,8 @@ namespace Q9000.Forms
 					m_absorbance = 5;
 					if (m_absorbance < Global.myCurveArray[pixelIndex])
 						m_absorbance = 1 + (int)Global.myCurveArray[pixelIndex];
-					if (m_absorbance > Convert.ToDouble(500))
-						m_absorbance = 500;
+					if (m_absorbance > Global.MAX_ABSORBANCE_DISPLAY)
+						m_absorbance = Global.MAX_ABSORBANCE_DISPLAY;
 
 					Global.bgImage_Blank = Functions.Coordinate_System(m_absorbance, "10 mm");
 					picSpectrum.Image = Global.bgImage_Blank;
@@ -302,7 +302,7 @@ namespace Q9000.Forms
 				tsmMeasure_Normal.Text = "Measurement";
 			}
 
-			if (Global.controlParameter.autoPathModeType == 1) {
+			if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025) {
 				m_currentPath_Micro = "0.5 mm";
 			} else {
 				m_currentPath_Micro = "0.25 mm";
@@ -482,9 +482,9 @@ namespace Q9000.Forms
 						pnlMessage.Visible = true;
 						Application.DoEvents();
 						if (!Global.controlParameter.isAutoPathMode) {
-							Functions.MoveTo(2, true, this);
+							Functions.MoveTo(Global.GOTO_025, true, this);
 						} else {
-							Functions.MoveTo(1, true, this);
+							Functions.MoveTo(Global.GOTO_05, true, this);
 						}
 						pnlMessage.Visible = false;
 					}
@@ -522,7 +522,7 @@ namespace Q9000.Forms
 						lblScanType.Visible = false;
 						pnlMessage.Visible = true;
 						Application.DoEvents();
-						Functions.MoveTo(5, true, this);
+						Functions.MoveTo(Global.GOTO_005, true, this);
 						pnlMessage.Visible = false;
 					}
 					m_atHome = false;
@@ -579,9 +579,9 @@ namespace Q9000.Forms
 						pnlMessage.Visible = true;
 						Application.DoEvents();
 						if (!Global.controlParameter.isAutoPathMode) {
-							Functions.MoveTo(2, true, this);
+							Functions.MoveTo(Global.GOTO_025, true, this);
 						} else {
-							Functions.MoveTo(1, true, this);
+							Functions.MoveTo(Global.GOTO_05, true, this);
 						}
 						pnlMessage.Visible = false;
 					}
