@@ -269,7 +269,7 @@ namespace Q9000.Forms
 
             if (Global.viewHistory)
             {
-                int lastCharIndex;
+                int nameLength;
                 string strLastChar;
                 ToolStripDropDownItem menuItemClicked;
 
@@ -277,8 +277,8 @@ namespace Q9000.Forms
                 // name only. "5" means High Concentration and "c" means Cuvette, matching the
                 // suffixes appended to fileExtension in tsmItem_Click. Anything else means Normal.
                 // The first name must be non-empty, or Substring(-1) throws.
-                lastCharIndex = Global.curveNameList[0].Length;
-                strLastChar = Global.curveNameList[0].Substring(lastCharIndex - 1);
+                nameLength = Global.curveNameList[0].Length;
+                strLastChar = Global.curveNameList[0].Substring(nameLength - 1);
 
                 if (strLastChar == "5")
                 {
@@ -377,9 +377,9 @@ namespace Q9000.Forms
             // The upper limit of the normal range is SampleTypeValue × 60, rounded by
             // Convert.ToInt32. For example, 1.5 gives 90, so the items read "0-90 mg/mL" and ">90
             // mg/mL".
-            int maxAbs = Convert.ToInt32(Global.archiveCurve.SampleTypeValue * 60.0F);
-            tsmMeasure_Normal.Text = "0-" + maxAbs.ToString() + " mg/mL";
-            tsmMeasure_High.Text = ">" + maxAbs.ToString() + " mg/mL";
+            int rangeLimit = Convert.ToInt32(Global.archiveCurve.SampleTypeValue * 60.0F);
+            tsmMeasure_Normal.Text = "0-" + rangeLimit.ToString() + " mg/mL";
+            tsmMeasure_High.Text = ">" + rangeLimit.ToString() + " mg/mL";
             // Emptying the High text disables that item through the empty-text check in
             // tsmItem_Click.
             if (Global.isWithoutMotor || Global.controlParameter.autoPathModeType >= 2)
@@ -1339,25 +1339,25 @@ namespace Q9000.Forms
                     break;
                 case "Export Data":
                     this.TopMost = false;
-                    frmExportData frm = new frmExportData("Data");
-                    frm.ShowDialog();
+                    frmExportData exportDataForm = new frmExportData("Data");
+                    exportDataForm.ShowDialog();
                     p.Image = Properties.Resources.KeyboardBigBtn;
-                    if (frm.UserSelection == "OK")
+                    if (exportDataForm.UserSelection == "OK")
                     {
-                        this.Data_Export(frm.ExportFilePath);
+                        this.Data_Export(exportDataForm.ExportFilePath);
                     }
                     this.TopMost = true;
                     break;
                 case "Export Selected":
                     this.TopMost = false;
-                    frmExportData frm1 = new frmExportData("Curve");
-                    frm1.ShowDialog();
+                    frmExportData exportCurveForm = new frmExportData("Curve");
+                    exportCurveForm.ShowDialog();
                     p.Image = Properties.Resources.KeyboardBigBtn;
-                    if (frm1.UserSelection == "OK")
+                    if (exportCurveForm.UserSelection == "OK")
                     {
                         lblAction.Text = "Exporting curve data,  please wait . . .";
                         lblScanType.Visible = false;
-                        Functions.DataExport_Curve(frm1.ExportFilePath, gridRecord_Partial, pnlMessage);
+                        Functions.DataExport_Curve(exportCurveForm.ExportFilePath, gridRecord_Partial, pnlMessage);
                     }
 
                     this.TopMost = true;
@@ -1368,15 +1368,15 @@ namespace Q9000.Forms
                     break;
                 case "Save Screen":
                     this.TopMost = false;
-                    frmExportData frm2 = new frmExportData("SaveScreen");
-                    frm2.ShowDialog();
+                    frmExportData saveScreenForm = new frmExportData("SaveScreen");
+                    saveScreenForm.ShowDialog();
                     p.Image = Properties.Resources.KeyboardBigBtn;
 
-                    if (frm2.UserSelection == "OK")
+                    if (saveScreenForm.UserSelection == "OK")
                     {
                         lblAction.Text = "This graphic has been saved.";
                         lblScanType.Visible = false;
-                        Functions.Screen_Capture(frm2.ExportFilePath, (Form)this, pnlMessage);
+                        Functions.Screen_Capture(saveScreenForm.ExportFilePath, (Form)this, pnlMessage);
                     }
 
                     this.TopMost = true;
