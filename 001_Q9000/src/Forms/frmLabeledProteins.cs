@@ -517,7 +517,7 @@ namespace Q9000.Forms
             // An empty menu text marks an item disabled for this instrument; it is cleared in Load
             // when there is no cuvette or no motor. Choosing the item that is already active does
             // nothing.
-            if (item.Text == "" || (object)m_menuItem == (object)item)
+            if (item.Text == "" || m_menuItem == item)
             {
                 return;
             }
@@ -1376,7 +1376,7 @@ namespace Q9000.Forms
                     {
                         lblAction.Text = "This graphic has been saved.";
                         lblScanType.Visible = false;
-                        Functions.Screen_Capture(saveScreenForm.ExportFilePath, (Form)this, pnlMessage);
+                        Functions.Screen_Capture(saveScreenForm.ExportFilePath, this, pnlMessage);
                     }
 
                     this.TopMost = true;
@@ -1537,7 +1537,7 @@ namespace Q9000.Forms
                 }
                 strWidth = e.Graphics.MeasureString(newBtnText, font1).Width;
                 strWidth = (((PictureBox)(sender)).Width - strWidth) / 2.0F;
-                strYaxis = (((PictureBox)(sender)).Height - strYaxis) / 2.0F + 0;
+                strYaxis = (((PictureBox)(sender)).Height - strYaxis) / 2.0F;
                 e.Graphics.DrawString(newBtnText, font1, bodyBrush, strWidth, strYaxis);
 
             }
