@@ -99,7 +99,7 @@ namespace Q9000.Forms
 
             if (frmMessageBox.ShowDlg("Are you sure to exit " + this.Text + " application?", "Exit", MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.Yes)
             {
-                Functions.Array_CleanUp(17);
+                Functions.Array_CleanUp(Global.BLANK_SCAN);
                 Global.projectName = String.Empty;
                 e.Cancel = false;
 
@@ -138,13 +138,13 @@ namespace Q9000.Forms
                 if (!m_atHome)
                 {
                     // The return move uses code 1 when autoPathModeType is 1 and 2 otherwise.
-                    if (Global.controlParameter.autoPathModeType == 1)
+                    if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                     {
-                        Functions.MoveTo(1, true);
+                        Functions.MoveTo(Global.GOTO_05, true);
                     }
                     else
                     {
-                        Functions.MoveTo(2, true);
+                        Functions.MoveTo(Global.GOTO_025, true);
                     }
 
                 }
@@ -343,9 +343,9 @@ namespace Q9000.Forms
                     {
                         m_absorbance = 1 + (int)Global.myCurveArray[pix];
                     }
-                    if (m_absorbance > double.Parse("500"))
+                    if (m_absorbance > Global.MAX_ABSORBANCE_DISPLAY)
                     {
-                        m_absorbance = 500;
+                        m_absorbance = Global.MAX_ABSORBANCE_DISPLAY;
                     }
 
                     Global.bgImage_Blank = Functions.Coordinate_System(m_absorbance, "10 mm");
@@ -388,7 +388,7 @@ namespace Q9000.Forms
                 tsmMeasure_Normal.Text = "Measurement";
             }
 
-            if (Global.controlParameter.autoPathModeType == 1)
+            if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
             {
                 m_currentPath_Micro = "0.5 mm";
             }
@@ -633,11 +633,11 @@ namespace Q9000.Forms
                         Application.DoEvents();
                         if (!Global.controlParameter.isAutoPathMode)
                         {
-                            Functions.MoveTo(2, true, this);
+                            Functions.MoveTo(Global.GOTO_025, true, this);
                         }
                         else
                         {
-                            Functions.MoveTo(1, true, this);
+                            Functions.MoveTo(Global.GOTO_05, true, this);
                         }
 
                         pnlMessage.Visible = false;
@@ -679,7 +679,7 @@ namespace Q9000.Forms
                         lblScanType.Visible = false;
                         pnlMessage.Visible = true;
                         Application.DoEvents();
-                        Functions.MoveTo(5, true, this);
+                        Functions.MoveTo(Global.GOTO_005, true, this);
                         pnlMessage.Visible = false;
                     }
 
@@ -748,11 +748,11 @@ namespace Q9000.Forms
                         Application.DoEvents();
                         if (!Global.controlParameter.isAutoPathMode)
                         {
-                            Functions.MoveTo(2, true, this);
+                            Functions.MoveTo(Global.GOTO_025, true, this);
                         }
                         else
                         {
-                            Functions.MoveTo(1, true, this);
+                            Functions.MoveTo(Global.GOTO_05, true, this);
                         }
                         pnlMessage.Visible = false;
                     }
