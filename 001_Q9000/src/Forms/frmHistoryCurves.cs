@@ -796,58 +796,58 @@ namespace Q9000.Forms
         /// <param name="e"></param>
         private void picApplications_Click(object sender, EventArgs e)
         {
-            PictureBox picTemp = (PictureBox)sender;
+            PictureBox clickedBox = (PictureBox)sender;
 
-            PictureBox picDateBeginDay = picBegin_Day;
+            PictureBox dayBox = picBegin_Day;
 
             int month = 1;
             int year = 2010;
-            int day = 1;//开始日期
+            int firstValue = 1;//开始日期
             int repQuantity = 28; //重复次数
 
             // A day list needs the month and year from its own Begin or End row so that
             // DaysInMonth matches that row.
-            if (picTemp.Name.Contains("Begin"))
+            if (clickedBox.Name.Contains("Begin"))
             {
                 month = Convert.ToInt32(picBegin_Month.Tag);
                 year = Convert.ToInt32(picBegin_Year.Tag);
             }
-            else if (picTemp.Name.Contains("End"))
+            else if (clickedBox.Name.Contains("End"))
             {
                 month = Convert.ToInt32(picEnd_Month.Tag);
                 year = Convert.ToInt32(picEnd_Year.Tag);
             }
 
             int fineTune = 60;
-            if (picTemp.Name == "picApplications")
+            if (clickedBox.Name == "picApplications")
             {
                 Global.popupMenu_Requestor = "Applications";
                 fineTune = 60;
             }
-            else if (picTemp.Name == "picProjects")
+            else if (clickedBox.Name == "picProjects")
             {
                 Global.popupMenu_Requestor = "Projects";
                 fineTune = -20;
             }
             else
             {
-                if (picTemp.Name.Contains("Month"))
+                if (clickedBox.Name.Contains("Month"))
                 {
                     Global.popupMenu_Requestor = "Calendar_Month";
-                    day = 1;
+                    firstValue = 1;
                     repQuantity = 12;
                 }
-                else if (picTemp.Name.Contains("Day"))
+                else if (clickedBox.Name.Contains("Day"))
                 {
                     Global.popupMenu_Requestor = "Calendar_Day";
-                    day = 1;
+                    firstValue = 1;
                     repQuantity = DateTime.DaysInMonth(year, month);
                 }
-                else if (picTemp.Name.Contains("Year"))
+                else if (clickedBox.Name.Contains("Year"))
                 {
                     Global.popupMenu_Requestor = "Calendar_Year";
-                    day = 2000;
-                    repQuantity = (DateTime.Now.Year - day) + 1;
+                    firstValue = 2000;
+                    repQuantity = (DateTime.Now.Year - firstValue) + 1;
                     if (repQuantity < 0)
                     {
                         repQuantity = 1;
@@ -861,7 +861,7 @@ namespace Q9000.Forms
 
                 for (int i = 0; i < repQuantity; i++)
                 {
-                    Global.Calendar[i] = day + i;
+                    Global.Calendar[i] = firstValue + i;
                 }
 
                 // Lists of up to 6 entries use a smaller left shift for the popup.
@@ -880,63 +880,63 @@ namespace Q9000.Forms
             this.TopMost = false;
             // The popup's Tag carries the current value in and the chosen value out. The box's Tag
             // is then both the stored value and the text drawn by the Paint handler.
-            Global.popupMenu.Tag = picTemp.Tag;
+            Global.popupMenu.Tag = clickedBox.Tag;
             // Turns form-relative coordinates into screen coordinates. This assumes the form is
             // centred on the primary screen. For a 1024-wide screen, an 800-wide form and a box at
             // Left 155 with fineTune 60, x = 112 + 155 - 60 = 207. The popup sits 3 pixels above
             // the box's bottom edge.
-            Global.popupMenu.Location = new Point(((Screen.PrimaryScreen.Bounds.Width - this.Width) / 2) + (picTemp.Left) - fineTune, ((Screen.PrimaryScreen.Bounds.Height - this.Height) / 2) + (picTemp.Bottom) - 3);
+            Global.popupMenu.Location = new Point(((Screen.PrimaryScreen.Bounds.Width - this.Width) / 2) + (clickedBox.Left) - fineTune, ((Screen.PrimaryScreen.Bounds.Height - this.Height) / 2) + (clickedBox.Bottom) - 3);
             Global.popupMenu.ShowDialog();
             this.TopMost = true;
 
             Refresh();
-            picTemp.Tag = Global.popupMenu.Tag.ToString();
-            picTemp.Refresh();
+            clickedBox.Tag = Global.popupMenu.Tag.ToString();
+            clickedBox.Refresh();
 
-            if (picTemp.Name.Contains("Month"))
+            if (clickedBox.Name.Contains("Month"))
             {
-                month = Convert.ToInt32(picTemp.Tag);
-                if (picTemp.Name == picBegin_Month.Name)
+                month = Convert.ToInt32(clickedBox.Tag);
+                if (clickedBox.Name == picBegin_Month.Name)
                 {
-                    picDateBeginDay = picBegin_Day;
+                    dayBox = picBegin_Day;
                     year = Convert.ToInt32(picBegin_Year.Tag);
                 }
                 else
                 {
-                    picDateBeginDay = picEnd_Day;
+                    dayBox = picEnd_Day;
                     year = Convert.ToInt32(picEnd_Year.Tag);
                 }
 
                 // Keeps the day valid after the month or year changes. For example, day 31
                 // followed by a switch to February 2023 becomes 28. The Tag then holds an int,
                 // which Convert.ToInt32 and ToString still handle.
-                if (Convert.ToInt32(picDateBeginDay.Tag) > DateTime.DaysInMonth(year, month))
+                if (Convert.ToInt32(dayBox.Tag) > DateTime.DaysInMonth(year, month))
                 {
-                    picDateBeginDay.Tag = DateTime.DaysInMonth(year, month);
-                    picDateBeginDay.Refresh();
+                    dayBox.Tag = DateTime.DaysInMonth(year, month);
+                    dayBox.Refresh();
                 }
             }
-            else if (picTemp.Name.Contains("Year"))
+            else if (clickedBox.Name.Contains("Year"))
             {
-                year = Convert.ToInt32(picTemp.Tag);
-                if (picTemp.Name == picBegin_Year.Name)
+                year = Convert.ToInt32(clickedBox.Tag);
+                if (clickedBox.Name == picBegin_Year.Name)
                 {
-                    picDateBeginDay = picBegin_Day;
+                    dayBox = picBegin_Day;
                     month = Convert.ToInt32(picBegin_Month.Tag);
                 }
                 else
                 {
-                    picDateBeginDay = picEnd_Day;
+                    dayBox = picEnd_Day;
                     month = Convert.ToInt32(picEnd_Month.Tag);
                 }
 
-                if (Convert.ToInt32(picDateBeginDay.Tag) > DateTime.DaysInMonth(year, month))
+                if (Convert.ToInt32(dayBox.Tag) > DateTime.DaysInMonth(year, month))
                 {
-                    picDateBeginDay.Tag = DateTime.DaysInMonth(year, month);
-                    picDateBeginDay.Refresh();
+                    dayBox.Tag = DateTime.DaysInMonth(year, month);
+                    dayBox.Refresh();
                 }
             }
-            else if (picTemp.Name == "picProjects")
+            else if (clickedBox.Name == "picProjects")
             {
                 // 当在项目发生改变时
                 for (int i = 0; i < m_projects.Length; i++)
@@ -1118,10 +1118,10 @@ namespace Q9000.Forms
 
             GetExtensionNameTypeFromApplications();//获取当前应用程序的后缀名，用于
 
-            string[] dirs = System.IO.Directory.GetFiles(m_dirctory);
+            string[] files = System.IO.Directory.GetFiles(m_dirctory);
 
 
-            foreach (string file in dirs)
+            foreach (string file in files)
             {
                 string extension = System.IO.Path.GetExtension(file);
                 if (m_isCuvetteMode)
@@ -1217,10 +1217,10 @@ namespace Q9000.Forms
 
         #region 开始日期与结束日期的比较
         /// <summary>
-        /// Parses the stamp in a file name into tDate and reports whether it falls within the
-        /// chosen start and end dates. tDate is set even when the result is false.
+        /// Parses the stamp in a file name into fileDate and reports whether it falls within the
+        /// chosen start and end dates. fileDate is set even when the result is false.
         /// </summary>
-        private bool Compare_Date(string sDate, out DateTime tDate)
+        private bool Compare_Date(string fileName, out DateTime fileDate)
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
 
@@ -1230,16 +1230,16 @@ namespace Q9000.Forms
 
             // Rebuilds the leading stamp in the parse format. For example, "20240315093045..."
             // becomes "03/15/2024 09:30:45".
-            fileDateTime = sDate.Substring(4, 2) + "/" + sDate.Substring(6, 2) + "/" + sDate.Substring(0, 4) + " "
-                         + sDate.Substring(8, 2) + ":" + sDate.Substring(10, 2) + ":" + sDate.Substring(12, 2);
+            fileDateTime = fileName.Substring(4, 2) + "/" + fileName.Substring(6, 2) + "/" + fileName.Substring(0, 4) + " "
+                         + fileName.Substring(8, 2) + ":" + fileName.Substring(10, 2) + ":" + fileName.Substring(12, 2);
 
-            fileDateTime = sDate.Substring(4, 2) + "/" + sDate.Substring(6, 2) + "/" + sDate.Substring(0, 4) + " "
-                         + sDate.Substring(8, 2) + ":" + sDate.Substring(10, 2) + ":" + sDate.Substring(12, 2);
+            fileDateTime = fileName.Substring(4, 2) + "/" + fileName.Substring(6, 2) + "/" + fileName.Substring(0, 4) + " "
+                         + fileName.Substring(8, 2) + ":" + fileName.Substring(10, 2) + ":" + fileName.Substring(12, 2);
 
             // Uses the invariant culture so the "/" and ":" separators parse the same under any
             // regional setting. If the first 14 characters are not a valid date and time,
             // ParseExact throws.
-            tDate = DateTime.ParseExact(fileDateTime, "MM/dd/yyyy HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo);
+            fileDate = DateTime.ParseExact(fileDateTime, "MM/dd/yyyy HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo);
 
             // Tags may hold single digits, such as "3". Padding to "03" is required for the
             // "MM/dd" format.
@@ -1258,13 +1258,13 @@ namespace Q9000.Forms
 
             // A file passes only when start <= stamp <= end. If the start date is later than the
             // end date, no file passes.
-            if (DateTime.Compare(beginCompareTime, tDate) == 1)
+            if (DateTime.Compare(beginCompareTime, fileDate) == 1)
             {
                 return false;
             }
 
             //-1 startDate 早于 endDate 
-            if (DateTime.Compare(endCompareTime, tDate) == -1)
+            if (DateTime.Compare(endCompareTime, fileDate) == -1)
             {
                 return false;
             }
@@ -1430,37 +1430,37 @@ namespace Q9000.Forms
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
 
-            PictureBox picTemp = (PictureBox)sender;
+            PictureBox button = (PictureBox)sender;
 
-            switch (picTemp.Name)
+            switch (button.Name)
             {
                 case "picUp":
                     if (m_indexFirstRow > 0)
                     {
-                        picTemp.Image = Properties.Resources.arrayUp_actived;
+                        button.Image = Properties.Resources.arrayUp_actived;
                     }
                     break;
                 case "picDown":
                     if (m_indexFirstRow + 6 < m_numberRecords)
                     {
-                        picTemp.Image = Properties.Resources.arrayDown_actived;
+                        button.Image = Properties.Resources.arrayDown_actived;
                     }
                     break;
                 case "picPage_Up":
                     if (m_indexFirstRow > 0)
                     {
-                        picTemp.Image = Properties.Resources.pageUp_actived;
+                        button.Image = Properties.Resources.pageUp_actived;
                     }
                     break;
                 case "picPage_Down":
                     if (m_indexFirstRow + 6 < m_numberRecords)
                     {
-                        picTemp.Image = Properties.Resources.pageDown_actived;
+                        button.Image = Properties.Resources.pageDown_actived;
                     }
                     break;
             }
 
-            picTemp.Refresh();
+            button.Refresh();
         }
         /// <summary>
         /// Moves the first visible row by one row or one page of 6 rows. It keeps the index within
@@ -1470,9 +1470,9 @@ namespace Q9000.Forms
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
 
-            PictureBox picTemp = (PictureBox)sender;
+            PictureBox button = (PictureBox)sender;
 
-            switch (picTemp.Name)
+            switch (button.Name)
             {
                 case "picUp":
                     if (m_indexFirstRow == 0)
@@ -1540,7 +1540,7 @@ namespace Q9000.Forms
                 picPage_Down.Image = Properties.Resources.pageDown_disabled;
             }
 
-            picTemp.Refresh();
+            button.Refresh();
         }
         #endregion
 
