@@ -1053,21 +1053,21 @@ namespace Q9000.Forms
                     break;
                 case "Protein BCA":
                     Global.waveBasedOn = 562;
-                    Global.proteinType = 1011;
+                    Global.proteinType = Global.PROTEIN_BCA;
                     Global.frmMyForm = new frmProteinAssay();
                     Global.frmMyForm.Text = "Protein BCA Assay";
                     Global.frmMyForm.Show();
                     break;
                 case "Protein Loway":
                     Global.waveBasedOn = 650;
-                    Global.proteinType = 1033;
+                    Global.proteinType = Global.PROTEIN_LOWRY;
                     Global.frmMyForm = new frmProteinAssay();
                     Global.frmMyForm.Text = "Protein Lowry Assay";
                     Global.frmMyForm.Show();
                     break;
                 case "Protein Bradford":
                     Global.waveBasedOn = 595;
-                    Global.proteinType = 1022;
+                    Global.proteinType = Global.PROTEIN_BRADFORD;
                     Global.frmMyForm = new frmProteinAssay();
                     Global.frmMyForm.Text = "Protein Bradford Assay";
                     Global.frmMyForm.Show();
