@@ -258,7 +258,7 @@ namespace Q9000.Forms
                 int height = pnlProgressBar.ClientRectangle.Height;
                 int left = pnlProgressBar.ClientRectangle.X;
                 int top = pnlProgressBar.ClientRectangle.Y;
-                int iUpdate = 0;
+                int secondsRemaining = 0;
 
                 // Width is the client width times the fraction, rounded down. A 368-pixel client
                 // at 0.5 gives 184.
@@ -283,11 +283,11 @@ namespace Q9000.Forms
                     // Each remaining step counts as 50 ms, and one second is added. With 100 items
                     // at half way (fraction 0.5, step 0.01): 50 * 50 / 1000 = 2.5, which truncates
                     // to 2, plus 1 gives 3 seconds.
-                    iUpdate = 1 + (int)((50.0 * ((1.0 - m_dblLastCompletionFraction) / m_dblPBIncrementPerTimerInterval)) / 1000);
+                    secondsRemaining = 1 + (int)((50.0 * ((1.0 - m_dblLastCompletionFraction) / m_dblPBIncrementPerTimerInterval)) / 1000);
 
-                    m_sTimeRemaining = (iUpdate == 1 ?
+                    m_sTimeRemaining = (secondsRemaining == 1 ?
                        string.Format("1 second remaining") :
-                       string.Format("{0} seconds remaining", iUpdate));
+                       string.Format("{0} seconds remaining", secondsRemaining));
                 }
 
                 // == Show current status
@@ -615,7 +615,7 @@ namespace Q9000.Forms
             PictureBox pic = (PictureBox)sender;
 
             pic.Image = Resources.KeyboardBigBtn;
-            int ix;
+            int offsetX;
             string strUsersPath;
 
             switch (pic.Name)
@@ -624,10 +624,10 @@ namespace Q9000.Forms
                     // The popup sits 120 pixels right of the user panel, or at no offset once
                     // there are more than 6 user folders. Its position assumes the form is centred
                     // on the primary screen.
-                    ix = 120;
+                    offsetX = 120;
                     if (m_usersAll.Length > 6)
                     {
-                        ix = 0;
+                        offsetX = 0;
                     }
 
                     Global.popupMenu_Requestor = "Users";
@@ -636,7 +636,7 @@ namespace Q9000.Forms
                     TopMost = false;
 
                     Global.popupMenu.Tag = pic.Tag;
-                    Global.popupMenu.Location = new Point((Screen.PrimaryScreen.Bounds.Width - this.Width) / 2 + pnlProject_Choice.Left + pnlUser.Left + ix,
+                    Global.popupMenu.Location = new Point((Screen.PrimaryScreen.Bounds.Width - this.Width) / 2 + pnlProject_Choice.Left + pnlUser.Left + offsetX,
                                                             (Screen.PrimaryScreen.Bounds.Height - this.Height) / 2 + pnlProject_Choice.Top + gridList_FileNames.Top - 5);
                     Global.popupMenu.ShowDialog();
                     TopMost = true;
@@ -675,7 +675,7 @@ namespace Q9000.Forms
 
             Font textFont = new Font("Segoe UI", 14, FontStyle.Regular);
 
-            SolidBrush bDrawString = new SolidBrush(Color.Black);
+            SolidBrush textBrush = new SolidBrush(Color.Black);
 
             float x;
             float y;
@@ -690,7 +690,7 @@ namespace Q9000.Forms
             y = e.Graphics.MeasureString("Bug", textFont).Height;
             y = (pictureBox.Height - y) / 2.0f;
 
-            e.Graphics.DrawString(pictureBox.Tag.ToString(), textFont, bDrawString, x, y); // Draw the string
+            e.Graphics.DrawString(pictureBox.Tag.ToString(), textFont, textBrush, x, y); // Draw the string
         }
 
         #endregion
@@ -735,10 +735,10 @@ namespace Q9000.Forms
         //                  Gird to List Folder of the Selected Directory
         //
         // ---------------------------------------------------------------
-        private void FileSelectionList_Refresh(string _path)
+        private void FileSelectionList_Refresh(string folder)
         {
 
-            if (!Directory.Exists(_path))
+            if (!Directory.Exists(folder))
             {
                 return;
             }
@@ -755,9 +755,9 @@ namespace Q9000.Forms
 
             gridList_FileNames.Rows.Clear();
 
-            int j = 0;
+            int rowIndex = 0;
 
-            DirectoryInfo dirEntry = new DirectoryInfo(_path);
+            DirectoryInfo dirEntry = new DirectoryInfo(folder);
 
             // Projects are folders, so their rows show the creation date and the total folder
             // size. Other types list files, with each name shown without its extension.
@@ -771,16 +771,16 @@ namespace Q9000.Forms
                     gridList_FileNames.Rows.Add();
 
                     // Fill row with data
-                    gridList_FileNames.Rows[j].Cells[0].Value = di.Name;
-                    gridList_FileNames.Rows[j].Cells[1].Value = di.CreationTime.ToShortDateString();
-                    gridList_FileNames.Rows[j].Cells[2].Value = "Project";
+                    gridList_FileNames.Rows[rowIndex].Cells[0].Value = di.Name;
+                    gridList_FileNames.Rows[rowIndex].Cells[1].Value = di.CreationTime.ToShortDateString();
+                    gridList_FileNames.Rows[rowIndex].Cells[2].Value = "Project";
 
-                    gridList_FileNames.Rows[j].Cells[3].Value = Functions.SizeFormatKB(Functions.GetDirectorySpace(di.FullName), 0);
+                    gridList_FileNames.Rows[rowIndex].Cells[3].Value = Functions.SizeFormatKB(Functions.GetDirectorySpace(di.FullName), 0);
 
-                    gridList_FileNames.Rows[j].Cells[4].Value = di.FullName;
-                    gridList_FileNames.Rows[j].HeaderCell.Value = (j + 1).ToString();
+                    gridList_FileNames.Rows[rowIndex].Cells[4].Value = di.FullName;
+                    gridList_FileNames.Rows[rowIndex].HeaderCell.Value = (rowIndex + 1).ToString();
 
-                    j++;
+                    rowIndex++;
                 }
             }
             else
@@ -793,10 +793,10 @@ namespace Q9000.Forms
                     gridList_FileNames.Rows.Add();
 
                     //Remove extension
-                    j = fileInfo[i].Name.LastIndexOf('.');
+                    int dotIndex = fileInfo[i].Name.LastIndexOf('.');
 
                     // Fill row with data
-                    gridList_FileNames.Rows[i].Cells[0].Value = (j < 0) ? fileInfo[i].Name : fileInfo[i].Name.Remove(j);
+                    gridList_FileNames.Rows[i].Cells[0].Value = (dotIndex < 0) ? fileInfo[i].Name : fileInfo[i].Name.Remove(dotIndex);
                     gridList_FileNames.Rows[i].Cells[1].Value = fileInfo[i].CreationTime.ToString();
                     gridList_FileNames.Rows[i].Cells[2].Value = fileInfo[i].Extension.TrimStart('.').ToUpper();
                     gridList_FileNames.Rows[i].Cells[3].Value = Functions.SizeFormatKB(fileInfo[i].Length, 0);
@@ -1050,10 +1050,10 @@ namespace Q9000.Forms
 
         private void Update_SelectionStatus()
         {
-            int selectIndexs = gridList_FileNames.SelectedRows.Count;
+            int selectedCount = gridList_FileNames.SelectedRows.Count;
 
             // All-selected needs at least one row, so an empty list never shows a ticked box.
-            m_isAllSelected = m_numberRecords > 0 && (m_numberRecords == selectIndexs);
+            m_isAllSelected = m_numberRecords > 0 && (m_numberRecords == selectedCount);
             //=================================================
 
             //  Change the checkbox
@@ -1068,7 +1068,7 @@ namespace Q9000.Forms
                 picSelectAll.Image = Resources.checkbox;
             }
 
-            lblFiles_Selected.Text = selectIndexs.ToString();
+            lblFiles_Selected.Text = selectedCount.ToString();
         }
 
         private void gridList_FileNames_CellClick(object sender, DataGridViewCellEventArgs e)
