@@ -487,8 +487,7 @@ namespace Q9000.Forms
 
             if (!Directory.Exists(dataLocation))
             {
-                iNumber = 0;
-                return iNumber;
+                return 0;
             }
 
             DirectoryInfo dirEntry = new DirectoryInfo(dataLocation);
