@@ -108,17 +108,17 @@ namespace Q9000.Forms
                 // Int16. Non-numeric text throws FormatException.
                 volumn = Convert.ToInt16(txtVolumn.Text);
             }
-            Classes.Global.Normalization _data;
+            Classes.Global.Normalization entry;
             for (int i = 0; i < nCount; i++)
             {
                 // Rows are filled in reverse order, so the last entry of dataNormal is shown at
                 // the top. With 3 entries, row 0 shows dataNormal[2].
-                _data.Id = Classes.Global.dataNormal[nCount - 1 - i].Id;
-                _data.Concentration = Classes.Global.dataNormal[nCount-1-i].Concentration;
+                entry.Id = Classes.Global.dataNormal[nCount - 1 - i].Id;
+                entry.Concentration = Classes.Global.dataNormal[nCount-1-i].Concentration;
                 gridNormalization.Rows[i].Cells[1].Value = (i + 1).ToString();
                 gridNormalization.Rows[i].Cells[2].Value = volumn;
-                gridNormalization.Rows[i].Cells[3].Value = _data.Concentration.ToString();
-                gridNormalization.Rows[i].Cells[4].Value = _data.Id;
+                gridNormalization.Rows[i].Cells[3].Value = entry.Concentration.ToString();
+                gridNormalization.Rows[i].Cells[4].Value = entry.Id;
                 // formTitle must be at least 6 characters long, or Substring throws.
                 gridNormalization.Rows[i].Cells[5].Value = Classes.Global.formTitle.Substring(6);
             }
@@ -148,7 +148,7 @@ namespace Q9000.Forms
             //
             try
             {
-                System.IO.StreamWriter objReader = new System.IO.StreamWriter(destPath);
+                System.IO.StreamWriter writer = new System.IO.StreamWriter(destPath);
 
                 // Bounded by the row count taken at Load.
                 for (int r = 0; r < m_numberRecords; r++)
@@ -165,17 +165,17 @@ namespace Q9000.Forms
                             // it as a failed export.
                             msgLine += gridNormalization.Rows[r].Cells[c].Value.ToString() + ",";
                         }
-                        objReader.WriteLine(msgLine);
+                        writer.WriteLine(msgLine);
                     }
                 }
-                objReader.Close();
-                objReader.Dispose();
+                writer.Close();
+                writer.Dispose();
             }
-            catch (Exception eLOG)
+            catch (Exception ex)
             {
-                Classes.Functions.LOG("Err: Export Normalization Data", eLOG.Message + "\r" + eLOG.StackTrace);
+                Classes.Functions.LOG("Err: Export Normalization Data", ex.Message + "\r" + ex.StackTrace);
                 pnlMessage.Visible = false;
-                frmMessageBox.ShowDlg(eLOG.Message, "Failed to Export Data", MsgBoxBtns.OK, MsgBoxIcon.Error);
+                frmMessageBox.ShowDlg(ex.Message, "Failed to Export Data", MsgBoxBtns.OK, MsgBoxIcon.Error);
                 this.Enabled = true;
                 return;
             }
