@@ -221,7 +221,7 @@ namespace Q9000.Forms
             {
                 // The tick is flipped by hand because EditProgrammatically stops the checkbox
                 // column from toggling itself.
-                gridNormalization.Rows[e.RowIndex].Cells[0].Value = (bool)!Convert.ToBoolean(gridNormalization.Rows[e.RowIndex].Cells[0].Value);
+                gridNormalization.Rows[e.RowIndex].Cells[0].Value = !Convert.ToBoolean(gridNormalization.Rows[e.RowIndex].Cells[0].Value);
             }
             // Ticked rows are renumbered 1..k in grid order and unticked rows get a blank No. For
             // example, ticks on rows 0 and 2 give "1", "", "2".
