@@ -28,23 +28,23 @@ namespace Q9000.Forms
             int i;
             // Starting at 1 leaves userArray[0] off the list unless the current UID is "Engineer";
             // grid row r then shows user r + 1.
-            int ii = 1;
+            int firstIndex = 1;
 
             if (Global.currentUID == "Engineer")
-                ii = 0;
+                firstIndex = 0;
 
             gridUser_Initial();
             gridUser.Select();
 
-            for (i = ii; i < Global.USER.NumberUsers; i++)
+            for (i = firstIndex; i < Global.USER.NumberUsers; i++)
             {
                 gridUser.Rows.Add();
                 // Column 0 holds the userArray index, not the grid row index. Change-name and
                 // delete read it back to find the user, so it has to stay in step with userArray.
-                gridUser.Rows[i - ii].Cells[0].Value = i;
-                gridUser.Rows[i - ii].Cells[1].Value = Global.userArray[i].uId;
-                gridUser.Rows[i - ii].Cells[2].Value = Global.userArray[i].uName;
-                gridUser.Rows[i - ii].Cells[3].Value = Global.userArray[i].uDate;
+                gridUser.Rows[i - firstIndex].Cells[0].Value = i;
+                gridUser.Rows[i - firstIndex].Cells[1].Value = Global.userArray[i].uId;
+                gridUser.Rows[i - firstIndex].Cells[2].Value = Global.userArray[i].uName;
+                gridUser.Rows[i - firstIndex].Cells[3].Value = Global.userArray[i].uDate;
             }
 
             lblTotalUsers.Text = "Total users :  " + gridUser.Rows.Count.ToString();
@@ -99,12 +99,12 @@ namespace Q9000.Forms
 
             // The four widths used add up to 720, the grid's width, and the grid has no scroll
             // bars.
-            int[] A = { 100, 120, 300, 200,100 };
+            int[] columnWidths = { 100, 120, 300, 200,100 };
 
-            gridUser.Columns[0].Width = A[0];
-            gridUser.Columns[1].Width = A[1];
-            gridUser.Columns[2].Width = A[2];
-            gridUser.Columns[3].Width = A[3];
+            gridUser.Columns[0].Width = columnWidths[0];
+            gridUser.Columns[1].Width = columnWidths[1];
+            gridUser.Columns[2].Width = columnWidths[2];
+            gridUser.Columns[3].Width = columnWidths[3];
 
             for (int i = 0; i <= 3; i++)
             {
@@ -165,31 +165,31 @@ namespace Q9000.Forms
         #region  Event Procedure
         private void picAdd_MouseDown(object sender, MouseEventArgs e)
         {
-            PictureBox obj = (PictureBox)sender;
-            String st = obj.Tag.ToString();
+            PictureBox button = (PictureBox)sender;
+            String action = button.Tag.ToString();
 
 
             // While the keyboard is up only Add and Exit react; the others keep their idle image.
             if (Keyboard_Full.Visible == true)
             {
-                if ((st != "Add") && (st != "Exit"))
+                if ((action != "Add") && (action != "Exit"))
                     return;
             }
 
-            obj.Image = Properties.Resources.KeyboardBigBtn_md;
+            button.Image = Properties.Resources.KeyboardBigBtn_md;
         }
         private void picAdd_MouseUp(object sender, MouseEventArgs e)
         {
-            PictureBox obj = (PictureBox)sender;
+            PictureBox button = (PictureBox)sender;
             // Restores the idle image before any early return so a press never leaves a button
             // looking held.
-            obj.Image = Properties.Resources.KeyboardBigBtn;
+            button.Image = Properties.Resources.KeyboardBigBtn;
 
-            String st = obj.Tag.ToString();
+            String action = button.Tag.ToString();
 
             if (Keyboard_Full.Visible == true)
             {
-                if ((st != "Add") && (st != "Exit"))
+                if ((action != "Add") && (action != "Exit"))
                     return;
             }
 
@@ -198,7 +198,7 @@ namespace Q9000.Forms
             // a value in column 0.
             if ((gridUser.SelectedRows.Count == 0)  ||  (gridUser.SelectedRows[0].Cells[0].Value == null))
             {
-                if ((st != "Add") && (st != "Exit"))
+                if ((action != "Add") && (action != "Exit"))
                 {
                     string msg = "No user being selected.\n\r\n";
                     msg += "Please select an user and try again.";
@@ -208,7 +208,7 @@ namespace Q9000.Forms
             }
             // Cases match the Tag strings set in the designer; a Tag with no matching case does
             // nothing.
-            switch (st)
+            switch (action)
             {
                 case "Add":   
                     User_Add();
@@ -245,18 +245,18 @@ namespace Q9000.Forms
             Font font1 = new Font("Segoe UI", 12f, FontStyle.Bold);
 
 
-            SolidBrush empColor = new SolidBrush( System.Drawing.Color.Black);
+            SolidBrush textBrush = new SolidBrush( System.Drawing.Color.Black);
 
             float x, y;
-            SizeF corner;
+            SizeF textSize;
 
-            corner = e.Graphics.MeasureString(picObj.Tag.ToString(), font1);
-            x = corner.Width;
+            textSize = e.Graphics.MeasureString(picObj.Tag.ToString(), font1);
+            x = textSize.Width;
 
              // Measuring a fixed sample gives one line height for every caption, whatever letters
              // it holds.
-             corner = e.Graphics.MeasureString("Bug", font1);
-            y = corner.Height;
+             textSize = e.Graphics.MeasureString("Bug", font1);
+            y = textSize.Height;
 
             // For the 110-pixel buttons the threshold is 110 * 7 / 8 = 96 in integer arithmetic.
             // Wider text is split on spaces, and the first two words are drawn on two lines.
@@ -268,17 +268,17 @@ namespace Q9000.Forms
                 y = picObj.Height - y;
                 y = y / 2;
 
-                e.Graphics.DrawString(picObj.Tag.ToString(), font1, empColor, x, y);
+                e.Graphics.DrawString(picObj.Tag.ToString(), font1, textBrush, x, y);
             }
 
 
             else
             {
-                string[] s1 = picObj.Tag.ToString().Split(' ');
+                string[] words = picObj.Tag.ToString().Split(' ');
 
-                SizeF N1;
-                N1 = e.Graphics.MeasureString(s1[0], font1);
-                x = N1.Width;
+                SizeF wordSize;
+                wordSize = e.Graphics.MeasureString(words[0], font1);
+                x = wordSize.Width;
 
                 x = ((PictureBox)sender).Width - x;
                 x = x / 2;
@@ -286,10 +286,10 @@ namespace Q9000.Forms
                 y = picObj.Height - y;
                 y = y / 2 - 10;
 
-                e.Graphics.DrawString(s1[0], font1, empColor, x, y);
+                e.Graphics.DrawString(words[0], font1, textBrush, x, y);
 
-                N1 = e.Graphics.MeasureString(s1[1], font1);
-                x = N1.Width;
+                wordSize = e.Graphics.MeasureString(words[1], font1);
+                x = wordSize.Width;
 
                 x = ((PictureBox)sender).Width - x;
                 x = x / 2;
@@ -299,7 +299,7 @@ namespace Q9000.Forms
                 y = picObj.Height - y;
                 y = y / 2 +0;
 
-                e.Graphics.DrawString(s1[1], font1, empColor, x, y);
+                e.Graphics.DrawString(words[1], font1, textBrush, x, y);
             }
 
         }
@@ -506,15 +506,15 @@ namespace Q9000.Forms
             gridUser.Rows.RemoveAt(i);
 
             // Update index from the index of deleted user record to the end of all rows
-            int temp = 0;
+            int storedIndex = 0;
             // After RemoveUser, any stored index above the removed one drops by one. Deleting
             // index 3 from 0..6 turns 4, 5, 6 into 3, 4, 5.
             for (int j = 0; j < gridUser.Rows.Count; j++)
             {
-                temp = Convert.ToInt32(gridUser.Rows[j].Cells[0].Value);
+                storedIndex = Convert.ToInt32(gridUser.Rows[j].Cells[0].Value);
 
-                if (temp > index)
-                    gridUser.Rows[j].Cells[0].Value = temp - 1;
+                if (storedIndex > index)
+                    gridUser.Rows[j].Cells[0].Value = storedIndex - 1;
             }
 
             // Keeps a full window of five where possible. With 8 rows and the top at 3, a delete
@@ -582,26 +582,26 @@ namespace Q9000.Forms
             if (Global.USER.NumberUsers <= 5)
                 return;
 
-            PictureBox obj = (PictureBox)sender;
+            PictureBox button = (PictureBox)sender;
 
             // MouseDown only swaps in the pressed image; the scroll itself happens on MouseUp.
-            if (obj.Name == picDown.Name)
+            if (button.Name == picDown.Name)
             {
                 // Already at the bottom when the top row plus five reaches the user count, for
                 // example 8 users with the top at 3.
                 if (Global.USER.NumberUsers <= m_indexFirstRow + 5)
                     return;
 
-                obj.Image = Properties.Resources.arrayDown_actived;
+                button.Image = Properties.Resources.arrayDown_actived;
                 goto ext;
             }
 
-            if (obj.Name == picUp.Name)
+            if (button.Name == picUp.Name)
             {
                 if (m_indexFirstRow == 0)
                     return;
 
-                obj.Image = Properties.Resources.arrayUp_actived;
+                button.Image = Properties.Resources.arrayUp_actived;
                 goto ext;
             }
 
@@ -612,25 +612,25 @@ namespace Q9000.Forms
         {
             Global.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
 
-            int nor = Global.USER.NumberUsers;
+            int userCount = Global.USER.NumberUsers;
 
             if (Keyboard_Full.Visible == true)
                 return;
 
-            if (nor <= 5)
+            if (userCount <= 5)
                 return;
 
-            PictureBox obj = (PictureBox)sender;
+            PictureBox button = (PictureBox)sender;
 
-            switch (obj.Name)
+            switch (button.Name)
             {
                 case "picDown":
-                    if (nor <= m_indexFirstRow + 5)
+                    if (userCount <= m_indexFirstRow + 5)
                         goto ext;
 
-                    obj.Image = Properties.Resources.arrayDown_enabled;
+                    button.Image = Properties.Resources.arrayDown_enabled;
 
-                    if ((nor - m_indexFirstRow) > 5)
+                    if ((userCount - m_indexFirstRow) > 5)
                         m_indexFirstRow++;
 
                     break;
@@ -639,7 +639,7 @@ namespace Q9000.Forms
                     if (m_indexFirstRow == 0)
                         goto ext;
 
-                    obj.Image = Properties.Resources.arrayUp_enabled;
+                    button.Image = Properties.Resources.arrayUp_enabled;
 
 
                     if (m_indexFirstRow > 0)
