@@ -297,7 +297,7 @@ namespace Q9000.Forms
 
                 // Reuses the first line's y, so the second line sits at (Height - firstY) / 2.
                 y = picObj.Height - y;
-                y = y / 2 +0;
+                y = y / 2;
 
                 e.Graphics.DrawString(words[1], font1, textBrush, x, y);
             }
