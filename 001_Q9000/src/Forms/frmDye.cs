@@ -141,15 +141,15 @@ namespace Q9000.Forms
             {
                 if (gridDyeList.CurrentCell.Value.ToString().Contains("E+"))
                 {
-                    string temp = gridDyeList.CurrentCell.Value.ToString();
-                    int iPosion = temp.IndexOf('E');
+                    string cellText = gridDyeList.CurrentCell.Value.ToString();
+                    int iPosion = cellText.IndexOf('E');
 
                     // Substring(iPosion + 2) skips both "E" and "+", so the exponent "005" parses
                     // as 5.
-                    long ext = (Convert.ToInt32(Convert.ToSingle(temp.Substring(0, iPosion)) 
-                        * Math.Pow(10, Convert.ToInt32(temp.Substring(iPosion + 2)))));
+                    long extinction = (Convert.ToInt32(Convert.ToSingle(cellText.Substring(0, iPosion)) 
+                        * Math.Pow(10, Convert.ToInt32(cellText.Substring(iPosion + 2)))));
 
-                    gridDyeList.CurrentCell.Value = ext;
+                    gridDyeList.CurrentCell.Value = extinction;
                 }
             }
             // Saved after the conversion above, so a restored column 2 value is the plain integer,
@@ -175,12 +175,12 @@ namespace Q9000.Forms
 
                     for (int i = 0; i < m_numberRecords; i++)
                     {
-                        string strTemp2 = gridDyeList.Rows[i].Cells[1].Value.ToString();
+                        string otherName = gridDyeList.Rows[i].Cells[1].Value.ToString();
                         if (i != e.RowIndex)
                         {
                             // Comparing with "*" + name also stops a user dye from taking the name
                             // of a built-in dye.
-                            if (name == strTemp2 || "*" + name == strTemp2)
+                            if (name == otherName || "*" + name == otherName)
                             {
                                 frmMessageBox.ShowDlg("The dye name is already used.", "Wrong Name !", MsgBoxBtns.OK, MsgBoxIcon.Information);
                             }
@@ -325,9 +325,9 @@ namespace Q9000.Forms
                         gridDyeList.Rows[i].Cells[1].Selected = true;
                         return;
                     }
-                    string Name = gridDyeList.Rows[i].Cells[1].EditedFormattedValue.ToString();
+                    string dyeName = gridDyeList.Rows[i].Cells[1].EditedFormattedValue.ToString();
                     
-                    if (Name.Trim() == "" || Name == string.Empty)
+                    if (dyeName.Trim() == "" || dyeName == string.Empty)
                     {
                         message = "The Dye Name (#" + (i + 1).ToString() + ") is required.";
                         frmMessageBox.ShowDlg(message, "Wrong Name !", MsgBoxBtns.OK, MsgBoxIcon.Error);
@@ -336,15 +336,15 @@ namespace Q9000.Forms
                         return;
                     }
 
-                    string strTemp = string.Empty;
+                    string otherName = string.Empty;
                     // Each name is checked only against rows above it, so a duplicate is reported
                     // at its lower occurrence.
                     for (int j = i - 1; j >= 0; j--)
                     {
                         if (gridDyeList.Rows[j].Cells[1].Value != null)
                         {
-                            strTemp = gridDyeList.Rows[j].Cells[1].Value.ToString();
-                            if (strTemp == Name)
+                            otherName = gridDyeList.Rows[j].Cells[1].Value.ToString();
+                            if (otherName == dyeName)
                             {
                                 message = "The Dye Name (#" + (i + 1).ToString() 
                                         + ") is already in the list (#" + (j + 1).ToString() + ").";
@@ -354,23 +354,23 @@ namespace Q9000.Forms
                         }
                     }                   
 
-                    string strTemp1 = gridDyeList.Rows[i].Cells[2].EditedFormattedValue.ToString();
-                    if (strTemp1 == "" || strTemp1 == string.Empty)
+                    string extinctionText = gridDyeList.Rows[i].Cells[2].EditedFormattedValue.ToString();
+                    if (extinctionText == "" || extinctionText == string.Empty)
                     {
                         frmMessageBox.ShowDlg("The \"1/M-cm\" value could not be empty.", 
                                               "Wrong extinction coefficient", MsgBoxBtns.OK, MsgBoxIcon.Information);
                         return;
                     }
                     // Values still in E2 text skip the "> 0" test and are converted further down.
-                    if (strTemp1.Contains("E+") == false && Convert.ToInt32(strTemp1) <= 0)
+                    if (extinctionText.Contains("E+") == false && Convert.ToInt32(extinctionText) <= 0)
                     {
                         frmMessageBox.ShowDlg("The \"1/M-cm\" value should be more than 0.", 
                                               "Wrong extinction coefficient", MsgBoxBtns.OK, MsgBoxIcon.Information);
                         return;
                     }
 
-                    string strTemp2 = gridDyeList.Rows[i].Cells[3].EditedFormattedValue.ToString();
-                    if (strTemp2 == "" || strTemp2 == string.Empty)
+                    string waveText = gridDyeList.Rows[i].Cells[3].EditedFormattedValue.ToString();
+                    if (waveText == "" || waveText == string.Empty)
                     {
                         frmMessageBox.ShowDlg("The wave length is not empty.", "Wrong Wave Length", MsgBoxBtns.OK, MsgBoxIcon.Information);
                         return;
@@ -385,10 +385,10 @@ namespace Q9000.Forms
                     }
 
 
-                    string strTemp3 = gridDyeList.Rows[i].Cells[4].EditedFormattedValue.ToString();
-                    string strTemp4 = gridDyeList.Rows[i].Cells[5].EditedFormattedValue.ToString();
+                    string percent260Text = gridDyeList.Rows[i].Cells[4].EditedFormattedValue.ToString();
+                    string percent280Text = gridDyeList.Rows[i].Cells[5].EditedFormattedValue.ToString();
 
-                    if (strTemp3 == "" || strTemp3 == string.Empty || strTemp4 == "" || strTemp4 == string.Empty)
+                    if (percent260Text == "" || percent260Text == string.Empty || percent280Text == "" || percent280Text == string.Empty)
                     {
                         frmMessageBox.ShowDlg("The value of last two columns shoudn't be empty.", "Wrong Value !", MsgBoxBtns.OK, MsgBoxIcon.Information);
                         return;
@@ -401,13 +401,13 @@ namespace Q9000.Forms
                     Global.DyeArray[i].correction260 = Convert.ToSingle(gridDyeList.Rows[i].Cells[4].EditedFormattedValue);
                     Global.DyeArray[i].correction280 = Convert.ToSingle(gridDyeList.Rows[i].Cells[5].EditedFormattedValue);
                     
-                    if (strTemp1.Contains("E+") == true)
+                    if (extinctionText.Contains("E+") == true)
                     {
-                        int position = strTemp1.IndexOf('E');
+                        int position = extinctionText.IndexOf('E');
                         // Same E2-to-integer conversion as in CellBeginEdit. Example: "2.10E+004"
                         // gives 21000.
-                        long extinction = (Convert.ToInt32((Convert.ToSingle(strTemp1.Substring(0, position)) 
-                                           * Math.Pow(10, Convert.ToInt32(strTemp1.Substring(position + 2))))));
+                        long extinction = (Convert.ToInt32((Convert.ToSingle(extinctionText.Substring(0, position)) 
+                                           * Math.Pow(10, Convert.ToInt32(extinctionText.Substring(position + 2))))));
                         Global.DyeArray[i].extinction = extinction;
                     }
                     else
@@ -429,14 +429,14 @@ namespace Q9000.Forms
             // FreeFile returns a Visual Basic file number not yet in use. FilePut below writes the
             // array in Visual Basic binary record layout, and the reader of Dye.dat must use the
             // same layout.
-            int icount = FileSystem.FreeFile();     //Open a text file
+            int fileNumber = FileSystem.FreeFile();     //Open a text file
 
             fileName = Global.archiveDrive + @"System\\Dye.dat";
-            FileSystem.FileOpen(icount, fileName,
+            FileSystem.FileOpen(fileNumber, fileName,
                                 OpenMode.Binary, OpenAccess.Write, OpenShare.LockRead, 1);
 
             // store new data and close the file
-            FileSystem.FilePut(icount, Global.DyeArray);
+            FileSystem.FilePut(fileNumber, Global.DyeArray);
             // FileClose with no arguments closes every file opened through FileSystem.FileOpen,
             // not only this one.
             FileSystem.FileClose();
@@ -506,15 +506,15 @@ namespace Q9000.Forms
             // not compared. Example: with 3 rows, "Dye4" is tried first; if it is taken, "Dye1" is
             // tried next.
             string name = "Dye" + (m_numberRecords + 1).ToString();
-            string strTemp;
+            string rowName;
             int i = 0;
             int j = 0;
 
             while(i < m_numberRecords)
             {
-                strTemp = gridDyeList.Rows[i].Cells[1].Value.ToString();
-                if (strTemp.StartsWith("***")) i++;
-                else if (strTemp == name)
+                rowName = gridDyeList.Rows[i].Cells[1].Value.ToString();
+                if (rowName.StartsWith("***")) i++;
+                else if (rowName == name)
                 {
                     j++;
                     name = "Dye" + j.ToString();
@@ -691,18 +691,18 @@ namespace Q9000.Forms
                     // Example: "1.50E+005" gives mantissa "1.50", then "150" after the dot is
                     // removed, then "150000" after padding to exponent + 1 = 6 digits. Removing
                     // index 1 assumes one digit before the dot, which E2 format always gives.
-                    string strTemp = gridDyeList.Rows[i].Cells[2].Value.ToString();
+                    string extinctionText = gridDyeList.Rows[i].Cells[2].Value.ToString();
 
-                    if (strTemp.Contains("E"))
+                    if (extinctionText.Contains("E"))
                     {
-                        int iPosion = strTemp.IndexOf("E+");
-                        int scientificPosion = Convert.ToInt32(strTemp.Substring(iPosion + 2));
-                        strTemp = strTemp.Substring(0, iPosion);
-                        strTemp = strTemp.Remove(1, 1);
-                        strTemp = strTemp.PadRight(scientificPosion+1, '0');
+                        int iPosion = extinctionText.IndexOf("E+");
+                        int exponent = Convert.ToInt32(extinctionText.Substring(iPosion + 2));
+                        extinctionText = extinctionText.Substring(0, iPosion);
+                        extinctionText = extinctionText.Remove(1, 1);
+                        extinctionText = extinctionText.PadRight(exponent+1, '0');
                     }
 
-                    if (Global.DyeArray[i].extinction != Convert.ToInt32(strTemp))
+                    if (Global.DyeArray[i].extinction != Convert.ToInt32(extinctionText))
                     {
                         return true;
                     }
