@@ -72,9 +72,9 @@ namespace Q9000.Forms
         /// </summary>
         private void picOK_Click(object sender, EventArgs e)
         {
-            PictureBox selBT = (PictureBox)sender;
+            PictureBox button = (PictureBox)sender;
 
-            if (selBT == touchCalender1.picClose)
+            if (button == touchCalender1.picClose)
             {
                 touchCalender1.Visible = false;
             }
@@ -326,11 +326,11 @@ namespace Q9000.Forms
             if (m_activeTextBox == null) return;
             if (m_activeTextBox.Name != txtWaveBeingShifted.Name) return;
 
-            string sngtemp = txtWaveBeingShifted.Text;
+            string shiftText = txtWaveBeingShifted.Text;
 
-            float a = 0.0F;
+            float shift = 0.0F;
             // An empty box or a lone sign or point would make Convert.ToSingle throw, so it is reset to "0".
-            if (sngtemp == "" || sngtemp == "-" || sngtemp == "." || sngtemp == "-.")
+            if (shiftText == "" || shiftText == "-" || shiftText == "." || shiftText == "-.")
             {
                 txtWaveBeingShifted.Text = "0";
                 return;
@@ -340,28 +340,28 @@ namespace Q9000.Forms
             // nonzero value, so zero is never shown as "-0".
             if (txtWaveBeingShifted.Text.Contains("-"))
             {
-                sngtemp = txtWaveBeingShifted.Text.Substring(1);
+                shiftText = txtWaveBeingShifted.Text.Substring(1);
 
-                a = Convert.ToSingle(sngtemp);
-                if (a == 0.0F)
+                shift = Convert.ToSingle(shiftText);
+                if (shift == 0.0F)
                 {
                     txtWaveBeingShifted.Text = "0";
                 }
                 else
                 {
-                    txtWaveBeingShifted.Text = "-" + a.ToString();
+                    txtWaveBeingShifted.Text = "-" + shift.ToString();
                 }
             }
             else
             {
-                a = Convert.ToSingle(sngtemp);
-                if (a == 0.0F)
+                shift = Convert.ToSingle(shiftText);
+                if (shift == 0.0F)
                 {
                     txtWaveBeingShifted.Text = "0";
                 }
                 else
                 {
-                    txtWaveBeingShifted.Text = a.ToString();
+                    txtWaveBeingShifted.Text = shift.ToString();
                 }
             }
         }
@@ -618,28 +618,28 @@ namespace Q9000.Forms
                 // Each character is stored as its UTF-16 code in one double. The text is padded
                 // with spaces (code 32) to the slot count, and characters past that count are
                 // dropped. For example, "Galtadex" fills slots 1–8 and slots 9–20 get 32.
-                char[] temp = txtModelName.Text.Trim().PadRight(20, ' ').ToCharArray();
+                char[] chars = txtModelName.Text.Trim().PadRight(20, ' ').ToCharArray();
                 char[] temp2 = Global.controlParameter.SystemModelName.ToCharArray();
                 for (int i = 0; i < 20; i++)
                 {
-                    Global.memoryUSB[i + 1] = Convert.ToDouble(Convert.ToInt32(temp[i]));
+                    Global.memoryUSB[i + 1] = Convert.ToDouble(Convert.ToInt32(chars[i]));
                 }
 
                 Global.controlParameter.SystemModelNumber = txtModelNumber.Text.Trim();
                 Global.strModelNumber = Global.controlParameter.SystemModelNumber;
 
                 // Same packing in ten slots: "Q9000B" fills slots 21–26 and slots 27–30 get 32.
-                temp = txtModelNumber.Text.Trim().PadRight(10, ' ').ToCharArray();
+                chars = txtModelNumber.Text.Trim().PadRight(10, ' ').ToCharArray();
                 for (int i = 0; i < 10; i++)
                 {
-                    Global.memoryUSB[i + 21] = Convert.ToDouble(Convert.ToInt32(temp[i]));
+                    Global.memoryUSB[i + 21] = Convert.ToDouble(Convert.ToInt32(chars[i]));
                 }
 
                 Global.controlParameter.SystemSerialNumber = txtSerialNumber.Text.Trim();
-                temp = txtSerialNumber.Text.Trim().PadRight(10, ' ').ToCharArray();
+                chars = txtSerialNumber.Text.Trim().PadRight(10, ' ').ToCharArray();
                 for (int i = 0; i < 10; i++)
                 {
-                    Global.memoryUSB[i + 31] = Convert.ToDouble(Convert.ToInt32(temp[i]));
+                    Global.memoryUSB[i + 31] = Convert.ToDouble(Convert.ToInt32(chars[i]));
                 }
 
                 Global.controlParameter.PCBVersion = Convert.ToInt32(txtPCBVersion.Text.Trim());
@@ -1083,14 +1083,14 @@ namespace Q9000.Forms
 
         }
 
-        private string Date_Validation(TextBox _date)
+        private string Date_Validation(TextBox dateBox)
         {
             // Returns an empty string for a valid date and the message otherwise. The year must
             // lie from 2015 to the current year. The text is parsed in the configured layout, and
             // unparsable text throws to Validation.
             string result = string.Empty;
 
-            string msgname = _date.Name;
+            string msgname = dateBox.Name;
             if (msgname.Contains("Calibrated"))
             {
                 msgname = "Calibration";
@@ -1102,9 +1102,9 @@ namespace Q9000.Forms
 
             int iDay, iMonth, iYear;
 
-            iDay = Parse_Date(_date.Text).Day;
-            iMonth = Parse_Date(_date.Text).Month;
-            iYear = Parse_Date(_date.Text).Year;
+            iDay = Parse_Date(dateBox.Text).Day;
+            iMonth = Parse_Date(dateBox.Text).Month;
+            iYear = Parse_Date(dateBox.Text).Year;
 
             if (iYear < 2015 || iYear > DateTime.Today.Year)
             {
@@ -1279,14 +1279,14 @@ namespace Q9000.Forms
         private void btnOK_EnabledChanged(object sender, EventArgs e)
         {
             // Shared by OK, Cancel and Erase: grey text marks a disabled button.
-            Button selName = (Button)sender;
-            if (selName.Enabled)
+            Button button = (Button)sender;
+            if (button.Enabled)
             {
-                selName.ForeColor = SystemColors.ControlText;
+                button.ForeColor = SystemColors.ControlText;
             }
             else
             {
-                selName.ForeColor = Color.LightGray;
+                button.ForeColor = Color.LightGray;
             }
         }
 
