@@ -619,7 +619,6 @@ namespace Q9000.Forms
                 // with spaces (code 32) to the slot count, and characters past that count are
                 // dropped. For example, "Galtadex" fills slots 1–8 and slots 9–20 get 32.
                 char[] chars = txtModelName.Text.Trim().PadRight(20, ' ').ToCharArray();
-                char[] temp2 = Global.controlParameter.SystemModelName.ToCharArray();
                 for (int i = 0; i < 20; i++)
                 {
                     Global.memoryUSB[i + 1] = Convert.ToDouble(Convert.ToInt32(chars[i]));
@@ -794,7 +793,7 @@ namespace Q9000.Forms
                     return;
                 }
 
-                if (Global.controlParameter.continuousStrobeDelay != (UInt32)Convert.ToUInt32(txtStrobeDelay.Text))
+                if (Global.controlParameter.continuousStrobeDelay != Convert.ToUInt32(txtStrobeDelay.Text))
                 {
                     btnOK.Enabled = true;
                     return;
