@@ -166,19 +166,19 @@ namespace Q9000.Forms
                 m_autoPathType = Global.controlParameter.autoPathModeType;
                 switch (Global.controlParameter.autoPathModeType)
                 {
-                    case 0:
+                    case Global.AUTO_OFF:
                         this.txtAutoPathType.Text = "OFF";
                         break;
 
-                    case 1:
+                    case Global.AUTO_05_025:
                         this.txtAutoPathType.Text = "0.5 and 0.25";
                         break;
 
-                    case 2:
+                    case Global.AUTO_025_005:
                         this.txtAutoPathType.Text = "0.25 and 0.05";
                         break;
 
-                    case 3:
+                    case Global.AUTO_05_025_005:
                         this.txtAutoPathType.Text = "0.5, 0.25, 0.05";
                         break;
                 }
@@ -257,7 +257,7 @@ namespace Q9000.Forms
             {
 
                 // Defaults for unusable stored data; both dates become today.
-                m_autoPathType = 0;
+                m_autoPathType = Global.AUTO_OFF;
                 m_isAutoPathMode = false;
                 txtAutoPathType.Enabled = false;
                 lblAutoPathType.Enabled = txtAutoPathType.Enabled;
@@ -690,7 +690,7 @@ namespace Q9000.Forms
 
                 // Slot 64 gets the code of 'T' only for type 1, and types 2 and 3 write 'F'.
                 // isAutoPathMode below is true for every type above 0.
-                if (m_autoPathType == 1)
+                if (m_autoPathType == Global.AUTO_05_025)
                 {
                     Global.memoryUSB[64] = Convert.ToDouble(Convert.ToInt32('T'));
                 }
@@ -1182,7 +1182,7 @@ namespace Q9000.Forms
             txtAutoPathType.Enabled = (txtModelName.Text == "BrateTor") ? true : false;
             lblAutoPathType.Enabled = txtAutoPathType.Enabled;
             txtAutoPathType.Text = "OFF";
-            m_autoPathType = 0;
+            m_autoPathType = Global.AUTO_OFF;
             m_isAutoPathMode = false;
             txtFixedOpticPath.Enabled = (txtModelName.Text == "BrateTor") ? false : true;
             lblFixedOpticPath.Enabled = txtFixedOpticPath.Enabled;
@@ -1250,7 +1250,7 @@ namespace Q9000.Forms
             {
                 txtModelNumber.Text = modname + "C";
                 txtAutoPathType.Text = "OFF";
-                m_autoPathType = 0;
+                m_autoPathType = Global.AUTO_OFF;
             }
             else if (txtModelNumber.Text == modname + "C")
             {
@@ -1264,7 +1264,7 @@ namespace Q9000.Forms
             {
                 txtModelNumber.Text = modname + "B";
                 txtAutoPathType.Text = "OFF";
-                m_autoPathType = 0;
+                m_autoPathType = Global.AUTO_OFF;
             }
 
             // Searches from index 4 on: "Q9000CM" gives "0CM", so an M enables auto path and
@@ -1330,22 +1330,22 @@ namespace Q9000.Forms
             if (txtAutoPathType.Text == "OFF")
             {
                 txtAutoPathType.Text = "0.5 and 0.25";
-                m_autoPathType = 1;
+                m_autoPathType = Global.AUTO_05_025;
             }
             else if (txtAutoPathType.Text == "0.5 and 0.25")
             {
                 txtAutoPathType.Text = "0.25 and 0.05";
-                m_autoPathType = 2;
+                m_autoPathType = Global.AUTO_025_005;
             }
             else if (txtAutoPathType.Text == "0.25 and 0.05")
             {
                 txtAutoPathType.Text = "0.5, 0.25, 0.05";
-                m_autoPathType = 3;
+                m_autoPathType = Global.AUTO_05_025_005;
             }
             else if (txtAutoPathType.Text == "0.5, 0.25, 0.05")
             {
                 txtAutoPathType.Text = "OFF";
-                m_autoPathType = 0;
+                m_autoPathType = Global.AUTO_OFF;
             }
 
             Track_Changes();
@@ -1358,12 +1358,12 @@ namespace Q9000.Forms
             if (txtFixedOpticPath.Text == "0.25 mm")
             {
                 txtFixedOpticPath.Text = "0.5 mm";
-                Global.sngFixedOpticPath = 0.5F;
+                Global.sngFixedOpticPath = Global.FIXED_OPTIC_PATH_050MM;
             }
             else if (txtFixedOpticPath.Text == "0.5 mm")
             {
                 txtFixedOpticPath.Text = "0.25 mm";
-                Global.sngFixedOpticPath = 0.25F;
+                Global.sngFixedOpticPath = Global.FIXED_OPTIC_PATH_025MM;
             }
 
             Track_Changes();
