@@ -328,24 +328,24 @@ namespace Q9000.Forms
             }
 
             // Outside auto path mode, the confirmation omits the 0.5 mm value.
-            errorMessage = "Please check the values entered are correct.\r\r";
+            String confirmation = "Please check the values entered are correct.\r\r";
             if (Classes.Global.controlParameter.isAutoPathMode == true)
             {
-                errorMessage += "\tCCE (";
-                errorMessage += "0.5 mm = " + txtRatio05_1.Text + ", ";
-                errorMessage += "0.25 mm = " + txtRatio02_1.Text + ", ";
-                errorMessage += "0.05 mm = " + txtRatio005_1.Text + ")";
+                confirmation += "\tCCE (";
+                confirmation += "0.5 mm = " + txtRatio05_1.Text + ", ";
+                confirmation += "0.25 mm = " + txtRatio02_1.Text + ", ";
+                confirmation += "0.05 mm = " + txtRatio005_1.Text + ")";
             }
             else
             {
-                errorMessage += "\tCCE (";
-                errorMessage += "High = " + txtRatio005_1.Text + ", ";
-                errorMessage += "Normal = " + txtRatio02_1.Text + ")";
+                confirmation += "\tCCE (";
+                confirmation += "High = " + txtRatio005_1.Text + ", ";
+                confirmation += "Normal = " + txtRatio02_1.Text + ")";
             }
-            errorMessage += "\r\tTime (";
-            errorMessage += "360 nm = " + txtTimer360_1.Text + ", ";
-            errorMessage += "850 nm = " + txtTimer850_1.Text + ")";
-            result = frmMessageBox.ShowDlg(errorMessage, "CCE Varification", MsgBoxBtns.OKCancel, MsgBoxIcon.Exclamation);
+            confirmation += "\r\tTime (";
+            confirmation += "360 nm = " + txtTimer360_1.Text + ", ";
+            confirmation += "850 nm = " + txtTimer850_1.Text + ")";
+            result = frmMessageBox.ShowDlg(confirmation, "CCE Varification", MsgBoxBtns.OKCancel, MsgBoxIcon.Exclamation);
 
             // Only OK in the confirmation saves anything; Cancel leaves controlParameter
             // unchanged.
