@@ -56,7 +56,7 @@ namespace Q9000.Forms
             // boxes are moved to fill the freed space.
             if (Classes.Global.isWithoutMotor)
             {
-                if (Classes.Global.controlParameter.FixedOpticPath == 0.5f)
+                if (Classes.Global.controlParameter.FixedOpticPath == Classes.Global.FIXED_OPTIC_PATH_050MM)
                 {
                     pnlPath_025.Visible = false;
                     pnlPath_050.Location = new Point(30, 45);
@@ -85,8 +85,8 @@ namespace Q9000.Forms
             {
                 // In auto path mode types 0 and 2, the 0.5 mm row is hidden and the other two rows
                 // move up.
-                if (Classes.Global.controlParameter.autoPathModeType == 0
-               || Classes.Global.controlParameter.autoPathModeType == 2)
+                if (Classes.Global.controlParameter.autoPathModeType == Classes.Global.AUTO_OFF
+               || Classes.Global.controlParameter.autoPathModeType == Classes.Global.AUTO_025_005)
                 {
                     pnlPath_050.Visible = false;
                     pnlPath_025.Location = new Point(30, 35);
