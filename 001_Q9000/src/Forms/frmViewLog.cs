@@ -84,72 +84,72 @@ namespace Q9000.Forms
             }
 
             // The log is read off the UI thread so the form can paint the loading panel meanwhile.
-            BackgroundWorker stade = new BackgroundWorker();
-            stade.DoWork += (ss, ee) =>
+            BackgroundWorker worker = new BackgroundWorker();
+            worker.DoWork += (ss, ee) =>
             {
                 string logFile = Global.archiveDrive + "Log\\log.txt";
-                string s = string.Empty;
+                string line = string.Empty;
 
                 //load log file to buffer
                 m_logContent = File.ReadAllLines(logFile);
                 int len = m_logContent.Length;
 
                 //dateTime
-                int dtimeName = 0;
+                int dateTimeEnd = 0;
 
                 //init buffer struct
-                MyLog sTemp = new MyLog();
-                sTemp.content = new List<string>();
+                MyLog session = new MyLog();
+                session.content = new List<string>();
                 bool isAppend = false;
 
                 //parsing buffer, make parameters
                 for (int i = 0; i < len; i++)
                 {
-                    s = m_logContent[i];
-                    if (s.Contains("started!"))     //Notice new panel
+                    line = m_logContent[i];
+                    if (line.Contains("started!"))     //Notice new panel
                     {
                         //Save old struct
                         if (isAppend == true)
                         {
-                            m_log.Add(sTemp);
-                            m_list.Add(sTemp.content);
+                            m_log.Add(session);
+                            m_list.Add(session.content);
                         }
 
-                        if (s.Contains(" AM "))
+                        if (line.Contains(" AM "))
                         {
                             // The cut keeps the text up to and including "AM" or "PM". IndexOf
                             // points at the space, and +3 covers " AM". For "10:35:28 AM Unit
                             // started!" it gives 8 + 3 = 11, so the cut is "10:35:28 AM".
-                            dtimeName = s.IndexOf(" AM ") + 3;
+                            dateTimeEnd = line.IndexOf(" AM ") + 3;
                         }
-                        else if (s.Contains(" PM "))
+                        else if (line.Contains(" PM "))
                         {
-                            dtimeName = s.IndexOf(" PM ") + 3;
+                            dateTimeEnd = line.IndexOf(" PM ") + 3;
                         }
                         else
                         {
                             // A 24-hour clock: the date and time end at the two spaces before the
                             // text.
-                            dtimeName = s.IndexOf("  ");
+                            dateTimeEnd = line.IndexOf("  ");
                         }
 
                         //Init New struct
-                        sTemp = new MyLog();
-                        sTemp.content = new List<string>();
-                        sTemp.dateTime = s.Substring(0, dtimeName);
+                        session = new MyLog();
+                        session.content = new List<string>();
+                        session.dateTime = line.Substring(0, dateTimeEnd);
                         isAppend = true;
                     }
                     else
                     {
-                        sTemp.content.Add(s);  //log content
+                        session.content.Add(line);  //log content
                     }
                 }
 
                 //save last panel parameters
                 if (len > 0)
                 {
-                    m_log.Add(sTemp);
-                    m_list.Add(sTemp.content);
+                    m_log.Add(session);
+                    m_list.Add(session.content);
                 }
 
                 //get number of panel
@@ -158,7 +158,7 @@ namespace Q9000.Forms
 
 
             //background is completed
-            stade.RunWorkerCompleted += (ss, ee) =>
+            worker.RunWorkerCompleted += (ss, ee) =>
             {
                 //bind date and time
                 for (int j = 0; j < m_numberTime; j++)
@@ -187,7 +187,7 @@ namespace Q9000.Forms
 
             };
 
-            stade.RunWorkerAsync();
+            worker.RunWorkerAsync();
 
         }
 
@@ -276,14 +276,14 @@ namespace Q9000.Forms
             gridTime.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
         }
 
-        private void Display_LogContent(int _index)
+        private void Display_LogContent(int index)
         {
             string logTime = string.Empty;
             string logText = string.Empty;
             string[] element;
             int numberText = 0;
 
-            int x = 0;  //remove time part from Text
+            int bracketIndex = 0;  //remove time part from Text
             int j = 0;  //inserts
 
             //clear all items
@@ -292,22 +292,22 @@ namespace Q9000.Forms
             // gridTime rows are inserted at the top as they are bound, so row 0 holds the last
             // session in m_log. This maps a grid row back to m_log: with 5 sessions, row 0 gives
             // m_log[4] and row 4 gives m_log[0].
-            _index = m_numberTime - _index - 1;
+            index = m_numberTime - index - 1;
 
-            numberText = m_log[_index].content.Count;   //number of element
+            numberText = m_log[index].content.Count;   //number of element
 
             //add row data to list
             for (int i = 0; i < numberText; i++)
             {
                 gridLog.Rows.Add();
 
-                logText = m_log[_index].content[i].ToString().Trim();
+                logText = m_log[index].content[i].ToString().Trim();
 
                 if (logText != string.Empty)
                 {
-                    x = logText.IndexOf("[");     //search character '['
+                    bracketIndex = logText.IndexOf("[");     //search character '['
 
-                    if (x < 0)  //not found
+                    if (bracketIndex < 0)  //not found
                     {
                         logTime = string.Empty;
                         logText = logText.ToString();
@@ -317,8 +317,8 @@ namespace Q9000.Forms
                         // The time part ends one character before '[', which drops the separator;
                         // the log part keeps the '['. "08:12:03 [IO] ready" gives "08:12:03" and
                         // "[IO] ready".
-                        logTime = logText.ToString().Substring(0, x - 1);       //get time part
-                        logText = logText.ToString().Substring(x);              //get log part
+                        logTime = logText.ToString().Substring(0, bracketIndex - 1);       //get time part
+                        logText = logText.ToString().Substring(bracketIndex);              //get log part
                     }
                 }
 
@@ -343,7 +343,7 @@ namespace Q9000.Forms
                         element = logText.Split(' ');
                     }
 
-                    string temp = string.Empty;
+                    string rowText = string.Empty;
                     int max = element.Length;
                     int k = 0;
                     int count = 0;
@@ -353,18 +353,18 @@ namespace Q9000.Forms
                     while (k < max)
                     {
                         logText = string.Empty;
-                        temp = element[k].Trim() + ", ";
+                        rowText = element[k].Trim() + ", ";
                         k++;
 
                         while (k < max - 1)
                         {
-                            logText = temp + element[k + 1].Trim();
+                            logText = rowText + element[k + 1].Trim();
 
                             length = m_graphic.MeasureString(logText, gridLog.Font).Width;
 
                             if (length > gridLog.Columns[1].Width)
                             {
-                                gridLog.Rows[i + count + j].Cells[1].Value = temp;
+                                gridLog.Rows[i + count + j].Cells[1].Value = rowText;
 
                                 gridLog.Rows.Add();
 
@@ -376,7 +376,7 @@ namespace Q9000.Forms
                             }
                             else
                             {
-                                temp = logText + ", ";
+                                rowText = logText + ", ";
                                 k++;
 
                                 if (k + 2 >= max)
@@ -691,7 +691,7 @@ namespace Q9000.Forms
             // The target is the drive root plus "log-" and the machine name. mDriveInfo is set by
             // tmrUSB_Check, which also shows btnExport only while a drive is found.
             string targetFullName = Path.Combine(mDriveInfo.RootDirectory.FullName, "log");
-            string index = string.Empty;
+            string suffix = string.Empty;
 
             targetFullName += "-" + Environment.MachineName;
 
@@ -699,18 +699,18 @@ namespace Q9000.Forms
             if (File.Exists(sourceFullName))
             {
                 //create file name to create new file
-                int tong = 1;
+                int copyNumber = 1;
 
                 // This picks the first free name: "E:\log-HOST.txt", then "E:\log-HOST(1).txt",
                 // "(2)" and so on, so an earlier export is not overwritten.
-                while (File.Exists(targetFullName + index + ".txt"))
+                while (File.Exists(targetFullName + suffix + ".txt"))
                 {
-                    index = "(" + tong.ToString() + ")";
-                    tong++;
+                    suffix = "(" + copyNumber.ToString() + ")";
+                    copyNumber++;
                 }
 
                 //process copy file
-                targetFullName += index + ".txt";
+                targetFullName += suffix + ".txt";
                 File.Copy(sourceFullName, targetFullName);
 
                 //show message to notice log saved to removable device !
