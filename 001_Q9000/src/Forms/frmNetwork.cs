@@ -520,19 +520,19 @@ namespace Q9000.Forms
             PictureBox pic = (PictureBox)sender;
             pic.Image = Properties.Resources.KeyboardBigBtn_md;
 
-            int index = 0;
+            int adapterIndex = 0;
             for (int i = 0; i < Global.numWiFi_Adapters; i++)
             {
                 if (Global.WiFi_Adapters[i] == picAdapter.Tag.ToString())
                 {
-                    index = i + 1;
+                    adapterIndex = i + 1;
                     break;
                 }
             }
             lblAction.Text = "Loading  Data ,  Please  Wait  . . .";
             pnlMessage.Visible = true;
-            if (index >= Global.numWiFi_Adapters) { index = 0; }
-            m_adapterName = Global.WiFi_Adapters[index];
+            if (adapterIndex >= Global.numWiFi_Adapters) { adapterIndex = 0; }
+            m_adapterName = Global.WiFi_Adapters[adapterIndex];
 
             gridWireless.Rows.Clear();
             this.Refresh();
@@ -542,8 +542,8 @@ namespace Q9000.Forms
             pic.Refresh();
             scanSSID(m_adapterName);
             if (gridWireless.SelectedRows.Count == 0) { pnlMessage.Visible = false; return; }
-            index = Convert.ToInt32(gridWireless.SelectedRows[0].Cells[4].Value);
-            m_SSID = m_wifi.ssids[index];
+            int ssidIndex = Convert.ToInt32(gridWireless.SelectedRows[0].Cells[4].Value);
+            m_SSID = m_wifi.ssids[ssidIndex];
 
             pnlMessage.Visible = false;
         }
