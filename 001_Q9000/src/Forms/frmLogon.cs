@@ -304,39 +304,39 @@ namespace Q9000.Forms
         {
             string currentPwd = txtPassword_Current.Text;
             string newPwd = txtPassword_New.Text;
-            string cPwd = txtPassword_Confirm.Text;
+            string confirmPwd = txtPassword_Confirm.Text;
 
-            string mMsg = string.Empty;
-            bool bFlag = false;
+            string message = string.Empty;
+            bool passwordOk = false;
 
             if (Global.USER.IsValidUser(mUidFirst, currentPwd) == false)
             {
-                mMsg = "The current password is wrong.";
+                message = "The current password is wrong.";
             }
             else if (newPwd.Length < 6)
             {
-                mMsg = "The new password is too short. Password should be 6 - 20 characters.";
+                message = "The new password is too short. Password should be 6 - 20 characters.";
             }
             else if (newPwd.Length > 20)
             {
-                mMsg = "The new password is too long. Password should be 6 - 20 characters.";
+                message = "The new password is too long. Password should be 6 - 20 characters.";
             }
             else if (newPwd.ToLower() == "password")
             {
-                mMsg = "The word of 'password' cannot be used as password.";
+                message = "The word of 'password' cannot be used as password.";
             }
-            else if (cPwd != newPwd)
+            else if (confirmPwd != newPwd)
             {
-                mMsg = "The New Passowrd and Confirm Password are not match.";
+                message = "The New Passowrd and Confirm Password are not match.";
             }
             else
             {
-                bFlag = true;
+                passwordOk = true;
             }
 
-            if (bFlag == false)
+            if (passwordOk == false)
             {
-                frmMessageBox.ShowDlg("Wrong Password !\r\n\n" + mMsg, "Change  Password !", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                frmMessageBox.ShowDlg("Wrong Password !\r\n\n" + message, "Change  Password !", MsgBoxBtns.OK, MsgBoxIcon.Information);
 
                 txtPassword_Current.Text = string.Empty;
                 txtPassword_New.Text = string.Empty;
@@ -347,17 +347,17 @@ namespace Q9000.Forms
 
             if (Global.USER.Change_Password(mUidFirst, newPwd) == true)
             {
-                mMsg = "Password is successful changed.";
+                message = "Password is successful changed.";
                 Global.currentUID = mUidFirst;
             }
             else
             {
-                mMsg = "Failed to update password.";
-                frmMessageBox.ShowDlg(mMsg, "Change  Password !", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                message = "Failed to update password.";
+                frmMessageBox.ShowDlg(message, "Change  Password !", MsgBoxBtns.OK, MsgBoxIcon.Information);
                 return false;
             }
 
-            frmMessageBox.ShowDlg(mMsg, "Change  Password !", MsgBoxBtns.OK, MsgBoxIcon.Information);
+            frmMessageBox.ShowDlg(message, "Change  Password !", MsgBoxBtns.OK, MsgBoxIcon.Information);
 
             return true;
         }
