@@ -193,8 +193,7 @@ namespace Q9000.Forms
             this.pnlSystem.Visible = false;
             this.pnlMenu_Tools.Visible = false;
             this.lblTitle.Visible = true;
-            string moduleName = this.m_moduleName;
-            switch (moduleName)
+            switch (this.m_moduleName)
             {
                 case "NucleicAcid":
                     this.pnlNucleicAcid.Visible = true;
@@ -290,8 +289,7 @@ namespace Q9000.Forms
         private void picdsDNA_Click(object sender, EventArgs e)
         {
             string formName = string.Empty;
-            string text = ((PictureBox)sender).Name;
-            switch (text)
+            switch (((PictureBox)sender).Name)
             {
                 case "picDNA_dsDNA":
                     formName = "Q9000.Forms.frmNucleicAcid";
@@ -469,8 +467,7 @@ namespace Q9000.Forms
         private void picDiagnostics_Click(object sender, EventArgs e)
         {
             string formName = string.Empty;
-            string text = ((PictureBox)sender).Name;
-            switch (text)
+            switch (((PictureBox)sender).Name)
             {
                 case "picDiagnostics":
                     formName = "Q9000.Forms.frmDiagnostics";
@@ -553,8 +550,7 @@ namespace Q9000.Forms
             {
                 return false;
             }
-            string[] array = fds;
-            foreach (string f in array)
+            foreach (string f in fds)
             {
                 string[] fs = System.IO.Directory.GetFiles(f);
                 if (fs.Length > 0)
@@ -591,8 +587,7 @@ namespace Q9000.Forms
 
         private void picdsDNA_MouseDown(object sender, MouseEventArgs e)
         {
-            string text = ((PictureBox)sender).Name;
-            switch (text)
+            switch (((PictureBox)sender).Name)
             {
                 case "picDNA_dsDNA":
                     this.picDNA_dsDNA.Image = Resources.dsDNA_down;
@@ -699,8 +694,7 @@ namespace Q9000.Forms
 
         private void picDNA_dsDNA_MouseLeave(object sender, EventArgs e)
         {
-            string text = ((PictureBox)sender).Name;
-            switch (text)
+            switch (((PictureBox)sender).Name)
             {
                 case "picDNA_dsDNA":
                     this.picDNA_dsDNA.Image = Resources.dsDNA;
