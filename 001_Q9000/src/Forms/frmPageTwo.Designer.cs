@@ -545,15 +545,15 @@ namespace Q9000.Forms
             {
                 return false;
             }
-            string[] fds = System.IO.Directory.GetDirectories(folder);
-            if (fds.Length == 0)
+            string[] projectFolders = System.IO.Directory.GetDirectories(folder);
+            if (projectFolders.Length == 0)
             {
                 return false;
             }
-            foreach (string f in fds)
+            foreach (string projectFolder in projectFolders)
             {
-                string[] fs = System.IO.Directory.GetFiles(f);
-                if (fs.Length > 0)
+                string[] files = System.IO.Directory.GetFiles(projectFolder);
+                if (files.Length > 0)
                 {
                     return true;
                 }
