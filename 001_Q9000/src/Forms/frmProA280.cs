@@ -1457,13 +1457,13 @@ namespace Q9000.Forms
                 y = (pic.Height - y) / 2 - 7;
                 e.Graphics.DrawString(strArray[0], stringFont, textBrush, x, y);
 
-                int arrayVolume = strArray.Length;
+                int wordCount = strArray.Length;
                 // A tag too wide for one line must contain a space. Without one, strArray has a
                 // single element and this index throws.
                 string subString = strArray[1];
-                if (arrayVolume > 2)
+                if (wordCount > 2)
                 {
-                    for (int i = 2; i < arrayVolume; i++)
+                    for (int i = 2; i < wordCount; i++)
                     {
                         subString = subString + " " + strArray[i];
                     }
