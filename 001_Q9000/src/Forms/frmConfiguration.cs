@@ -72,9 +72,9 @@ namespace Q9000.Forms
         /// </summary>
         private void picOK_Click(object sender, EventArgs e)
         {
-            PictureBox selBT = (PictureBox)sender;
+            PictureBox button = (PictureBox)sender;
 
-            if (selBT == touchCalender1.picClose)
+            if (button == touchCalender1.picClose)
             {
                 touchCalender1.Visible = false;
             }
@@ -166,19 +166,19 @@ namespace Q9000.Forms
                 m_autoPathType = Global.controlParameter.autoPathModeType;
                 switch (Global.controlParameter.autoPathModeType)
                 {
-                    case 0:
+                    case Global.AUTO_OFF:
                         this.txtAutoPathType.Text = "OFF";
                         break;
 
-                    case 1:
+                    case Global.AUTO_05_025:
                         this.txtAutoPathType.Text = "0.5 and 0.25";
                         break;
 
-                    case 2:
+                    case Global.AUTO_025_005:
                         this.txtAutoPathType.Text = "0.25 and 0.05";
                         break;
 
-                    case 3:
+                    case Global.AUTO_05_025_005:
                         this.txtAutoPathType.Text = "0.5, 0.25, 0.05";
                         break;
                 }
@@ -257,7 +257,7 @@ namespace Q9000.Forms
             {
 
                 // Defaults for unusable stored data; both dates become today.
-                m_autoPathType = 0;
+                m_autoPathType = Global.AUTO_OFF;
                 m_isAutoPathMode = false;
                 txtAutoPathType.Enabled = false;
                 lblAutoPathType.Enabled = txtAutoPathType.Enabled;
@@ -326,11 +326,11 @@ namespace Q9000.Forms
             if (m_activeTextBox == null) return;
             if (m_activeTextBox.Name != txtWaveBeingShifted.Name) return;
 
-            string sngtemp = txtWaveBeingShifted.Text;
+            string shiftText = txtWaveBeingShifted.Text;
 
-            float a = 0.0F;
+            float shift = 0.0F;
             // An empty box or a lone sign or point would make Convert.ToSingle throw, so it is reset to "0".
-            if (sngtemp == "" || sngtemp == "-" || sngtemp == "." || sngtemp == "-.")
+            if (shiftText == "" || shiftText == "-" || shiftText == "." || shiftText == "-.")
             {
                 txtWaveBeingShifted.Text = "0";
                 return;
@@ -340,28 +340,28 @@ namespace Q9000.Forms
             // nonzero value, so zero is never shown as "-0".
             if (txtWaveBeingShifted.Text.Contains("-"))
             {
-                sngtemp = txtWaveBeingShifted.Text.Substring(1);
+                shiftText = txtWaveBeingShifted.Text.Substring(1);
 
-                a = Convert.ToSingle(sngtemp);
-                if (a == 0.0F)
+                shift = Convert.ToSingle(shiftText);
+                if (shift == 0.0F)
                 {
                     txtWaveBeingShifted.Text = "0";
                 }
                 else
                 {
-                    txtWaveBeingShifted.Text = "-" + a.ToString();
+                    txtWaveBeingShifted.Text = "-" + shift.ToString();
                 }
             }
             else
             {
-                a = Convert.ToSingle(sngtemp);
-                if (a == 0.0F)
+                shift = Convert.ToSingle(shiftText);
+                if (shift == 0.0F)
                 {
                     txtWaveBeingShifted.Text = "0";
                 }
                 else
                 {
-                    txtWaveBeingShifted.Text = a.ToString();
+                    txtWaveBeingShifted.Text = shift.ToString();
                 }
             }
         }
@@ -618,28 +618,27 @@ namespace Q9000.Forms
                 // Each character is stored as its UTF-16 code in one double. The text is padded
                 // with spaces (code 32) to the slot count, and characters past that count are
                 // dropped. For example, "Galtadex" fills slots 1–8 and slots 9–20 get 32.
-                char[] temp = txtModelName.Text.Trim().PadRight(20, ' ').ToCharArray();
-                char[] temp2 = Global.controlParameter.SystemModelName.ToCharArray();
+                char[] chars = txtModelName.Text.Trim().PadRight(20, ' ').ToCharArray();
                 for (int i = 0; i < 20; i++)
                 {
-                    Global.memoryUSB[i + 1] = Convert.ToDouble(Convert.ToInt32(temp[i]));
+                    Global.memoryUSB[i + 1] = Convert.ToDouble(Convert.ToInt32(chars[i]));
                 }
 
                 Global.controlParameter.SystemModelNumber = txtModelNumber.Text.Trim();
                 Global.strModelNumber = Global.controlParameter.SystemModelNumber;
 
                 // Same packing in ten slots: "Q9000B" fills slots 21–26 and slots 27–30 get 32.
-                temp = txtModelNumber.Text.Trim().PadRight(10, ' ').ToCharArray();
+                chars = txtModelNumber.Text.Trim().PadRight(10, ' ').ToCharArray();
                 for (int i = 0; i < 10; i++)
                 {
-                    Global.memoryUSB[i + 21] = Convert.ToDouble(Convert.ToInt32(temp[i]));
+                    Global.memoryUSB[i + 21] = Convert.ToDouble(Convert.ToInt32(chars[i]));
                 }
 
                 Global.controlParameter.SystemSerialNumber = txtSerialNumber.Text.Trim();
-                temp = txtSerialNumber.Text.Trim().PadRight(10, ' ').ToCharArray();
+                chars = txtSerialNumber.Text.Trim().PadRight(10, ' ').ToCharArray();
                 for (int i = 0; i < 10; i++)
                 {
-                    Global.memoryUSB[i + 31] = Convert.ToDouble(Convert.ToInt32(temp[i]));
+                    Global.memoryUSB[i + 31] = Convert.ToDouble(Convert.ToInt32(chars[i]));
                 }
 
                 Global.controlParameter.PCBVersion = Convert.ToInt32(txtPCBVersion.Text.Trim());
@@ -691,7 +690,7 @@ namespace Q9000.Forms
 
                 // Slot 64 gets the code of 'T' only for type 1, and types 2 and 3 write 'F'.
                 // isAutoPathMode below is true for every type above 0.
-                if (m_autoPathType == 1)
+                if (m_autoPathType == Global.AUTO_05_025)
                 {
                     Global.memoryUSB[64] = Convert.ToDouble(Convert.ToInt32('T'));
                 }
@@ -794,7 +793,7 @@ namespace Q9000.Forms
                     return;
                 }
 
-                if (Global.controlParameter.continuousStrobeDelay != (UInt32)Convert.ToUInt32(txtStrobeDelay.Text))
+                if (Global.controlParameter.continuousStrobeDelay != Convert.ToUInt32(txtStrobeDelay.Text))
                 {
                     btnOK.Enabled = true;
                     return;
@@ -1083,14 +1082,14 @@ namespace Q9000.Forms
 
         }
 
-        private string Date_Validation(TextBox _date)
+        private string Date_Validation(TextBox dateBox)
         {
             // Returns an empty string for a valid date and the message otherwise. The year must
             // lie from 2015 to the current year. The text is parsed in the configured layout, and
             // unparsable text throws to Validation.
             string result = string.Empty;
 
-            string msgname = _date.Name;
+            string msgname = dateBox.Name;
             if (msgname.Contains("Calibrated"))
             {
                 msgname = "Calibration";
@@ -1102,9 +1101,9 @@ namespace Q9000.Forms
 
             int iDay, iMonth, iYear;
 
-            iDay = Parse_Date(_date.Text).Day;
-            iMonth = Parse_Date(_date.Text).Month;
-            iYear = Parse_Date(_date.Text).Year;
+            iDay = Parse_Date(dateBox.Text).Day;
+            iMonth = Parse_Date(dateBox.Text).Month;
+            iYear = Parse_Date(dateBox.Text).Year;
 
             if (iYear < 2015 || iYear > DateTime.Today.Year)
             {
@@ -1183,7 +1182,7 @@ namespace Q9000.Forms
             txtAutoPathType.Enabled = (txtModelName.Text == "BrateTor") ? true : false;
             lblAutoPathType.Enabled = txtAutoPathType.Enabled;
             txtAutoPathType.Text = "OFF";
-            m_autoPathType = 0;
+            m_autoPathType = Global.AUTO_OFF;
             m_isAutoPathMode = false;
             txtFixedOpticPath.Enabled = (txtModelName.Text == "BrateTor") ? false : true;
             lblFixedOpticPath.Enabled = txtFixedOpticPath.Enabled;
@@ -1251,7 +1250,7 @@ namespace Q9000.Forms
             {
                 txtModelNumber.Text = modname + "C";
                 txtAutoPathType.Text = "OFF";
-                m_autoPathType = 0;
+                m_autoPathType = Global.AUTO_OFF;
             }
             else if (txtModelNumber.Text == modname + "C")
             {
@@ -1265,7 +1264,7 @@ namespace Q9000.Forms
             {
                 txtModelNumber.Text = modname + "B";
                 txtAutoPathType.Text = "OFF";
-                m_autoPathType = 0;
+                m_autoPathType = Global.AUTO_OFF;
             }
 
             // Searches from index 4 on: "Q9000CM" gives "0CM", so an M enables auto path and
@@ -1279,14 +1278,14 @@ namespace Q9000.Forms
         private void btnOK_EnabledChanged(object sender, EventArgs e)
         {
             // Shared by OK, Cancel and Erase: grey text marks a disabled button.
-            Button selName = (Button)sender;
-            if (selName.Enabled)
+            Button button = (Button)sender;
+            if (button.Enabled)
             {
-                selName.ForeColor = SystemColors.ControlText;
+                button.ForeColor = SystemColors.ControlText;
             }
             else
             {
-                selName.ForeColor = Color.LightGray;
+                button.ForeColor = Color.LightGray;
             }
         }
 
@@ -1331,22 +1330,22 @@ namespace Q9000.Forms
             if (txtAutoPathType.Text == "OFF")
             {
                 txtAutoPathType.Text = "0.5 and 0.25";
-                m_autoPathType = 1;
+                m_autoPathType = Global.AUTO_05_025;
             }
             else if (txtAutoPathType.Text == "0.5 and 0.25")
             {
                 txtAutoPathType.Text = "0.25 and 0.05";
-                m_autoPathType = 2;
+                m_autoPathType = Global.AUTO_025_005;
             }
             else if (txtAutoPathType.Text == "0.25 and 0.05")
             {
                 txtAutoPathType.Text = "0.5, 0.25, 0.05";
-                m_autoPathType = 3;
+                m_autoPathType = Global.AUTO_05_025_005;
             }
             else if (txtAutoPathType.Text == "0.5, 0.25, 0.05")
             {
                 txtAutoPathType.Text = "OFF";
-                m_autoPathType = 0;
+                m_autoPathType = Global.AUTO_OFF;
             }
 
             Track_Changes();
@@ -1359,12 +1358,12 @@ namespace Q9000.Forms
             if (txtFixedOpticPath.Text == "0.25 mm")
             {
                 txtFixedOpticPath.Text = "0.5 mm";
-                Global.sngFixedOpticPath = 0.5F;
+                Global.sngFixedOpticPath = Global.FIXED_OPTIC_PATH_050MM;
             }
             else if (txtFixedOpticPath.Text == "0.5 mm")
             {
                 txtFixedOpticPath.Text = "0.25 mm";
-                Global.sngFixedOpticPath = 0.25F;
+                Global.sngFixedOpticPath = Global.FIXED_OPTIC_PATH_025MM;
             }
 
             Track_Changes();

@@ -99,7 +99,7 @@ namespace Q9000.Forms
 
             if (frmMessageBox.ShowDlg("Are you sure to exit " + this.Text + " application?", "Exit", MsgBoxBtns.YesNo, MsgBoxIcon.Question) == DlgResult.Yes)
             {
-                Functions.Array_CleanUp(17);
+                Functions.Array_CleanUp(Global.BLANK_SCAN);
                 Global.projectName = String.Empty;
                 e.Cancel = false;
 
@@ -138,13 +138,13 @@ namespace Q9000.Forms
                 if (!m_atHome)
                 {
                     // The return move uses code 1 when autoPathModeType is 1 and 2 otherwise.
-                    if (Global.controlParameter.autoPathModeType == 1)
+                    if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
                     {
-                        Functions.MoveTo(1, true);
+                        Functions.MoveTo(Global.GOTO_05, true);
                     }
                     else
                     {
-                        Functions.MoveTo(2, true);
+                        Functions.MoveTo(Global.GOTO_025, true);
                     }
 
                 }
@@ -269,7 +269,7 @@ namespace Q9000.Forms
 
             if (Global.viewHistory)
             {
-                int lastCharIndex;
+                int nameLength;
                 string strLastChar;
                 ToolStripDropDownItem menuItemClicked;
 
@@ -277,8 +277,8 @@ namespace Q9000.Forms
                 // name only. "5" means High Concentration and "c" means Cuvette, matching the
                 // suffixes appended to fileExtension in tsmItem_Click. Anything else means Normal.
                 // The first name must be non-empty, or Substring(-1) throws.
-                lastCharIndex = Global.curveNameList[0].Length;
-                strLastChar = Global.curveNameList[0].Substring(lastCharIndex - 1);
+                nameLength = Global.curveNameList[0].Length;
+                strLastChar = Global.curveNameList[0].Substring(nameLength - 1);
 
                 if (strLastChar == "5")
                 {
@@ -343,9 +343,9 @@ namespace Q9000.Forms
                     {
                         m_absorbance = 1 + (int)Global.myCurveArray[pix];
                     }
-                    if (m_absorbance > double.Parse("500"))
+                    if (m_absorbance > Global.MAX_ABSORBANCE_DISPLAY)
                     {
-                        m_absorbance = 500;
+                        m_absorbance = Global.MAX_ABSORBANCE_DISPLAY;
                     }
 
                     Global.bgImage_Blank = Functions.Coordinate_System(m_absorbance, "10 mm");
@@ -377,9 +377,9 @@ namespace Q9000.Forms
             // The upper limit of the normal range is SampleTypeValue × 60, rounded by
             // Convert.ToInt32. For example, 1.5 gives 90, so the items read "0-90 mg/mL" and ">90
             // mg/mL".
-            int maxAbs = Convert.ToInt32(Global.archiveCurve.SampleTypeValue * 60.0F);
-            tsmMeasure_Normal.Text = "0-" + maxAbs.ToString() + " mg/mL";
-            tsmMeasure_High.Text = ">" + maxAbs.ToString() + " mg/mL";
+            int rangeLimit = Convert.ToInt32(Global.archiveCurve.SampleTypeValue * 60.0F);
+            tsmMeasure_Normal.Text = "0-" + rangeLimit.ToString() + " mg/mL";
+            tsmMeasure_High.Text = ">" + rangeLimit.ToString() + " mg/mL";
             // Emptying the High text disables that item through the empty-text check in
             // tsmItem_Click.
             if (Global.isWithoutMotor || Global.controlParameter.autoPathModeType >= 2)
@@ -388,7 +388,7 @@ namespace Q9000.Forms
                 tsmMeasure_Normal.Text = "Measurement";
             }
 
-            if (Global.controlParameter.autoPathModeType == 1)
+            if (Global.controlParameter.autoPathModeType == Global.AUTO_05_025)
             {
                 m_currentPath_Micro = "0.5 mm";
             }
@@ -517,7 +517,7 @@ namespace Q9000.Forms
             // An empty menu text marks an item disabled for this instrument; it is cleared in Load
             // when there is no cuvette or no motor. Choosing the item that is already active does
             // nothing.
-            if (item.Text == "" || (object)m_menuItem == (object)item)
+            if (item.Text == "" || m_menuItem == item)
             {
                 return;
             }
@@ -633,11 +633,11 @@ namespace Q9000.Forms
                         Application.DoEvents();
                         if (!Global.controlParameter.isAutoPathMode)
                         {
-                            Functions.MoveTo(2, true, this);
+                            Functions.MoveTo(Global.GOTO_025, true, this);
                         }
                         else
                         {
-                            Functions.MoveTo(1, true, this);
+                            Functions.MoveTo(Global.GOTO_05, true, this);
                         }
 
                         pnlMessage.Visible = false;
@@ -679,7 +679,7 @@ namespace Q9000.Forms
                         lblScanType.Visible = false;
                         pnlMessage.Visible = true;
                         Application.DoEvents();
-                        Functions.MoveTo(5, true, this);
+                        Functions.MoveTo(Global.GOTO_005, true, this);
                         pnlMessage.Visible = false;
                     }
 
@@ -748,11 +748,11 @@ namespace Q9000.Forms
                         Application.DoEvents();
                         if (!Global.controlParameter.isAutoPathMode)
                         {
-                            Functions.MoveTo(2, true, this);
+                            Functions.MoveTo(Global.GOTO_025, true, this);
                         }
                         else
                         {
-                            Functions.MoveTo(1, true, this);
+                            Functions.MoveTo(Global.GOTO_05, true, this);
                         }
                         pnlMessage.Visible = false;
                     }
@@ -1339,25 +1339,25 @@ namespace Q9000.Forms
                     break;
                 case "Export Data":
                     this.TopMost = false;
-                    frmExportData frm = new frmExportData("Data");
-                    frm.ShowDialog();
+                    frmExportData exportDataForm = new frmExportData("Data");
+                    exportDataForm.ShowDialog();
                     p.Image = Properties.Resources.KeyboardBigBtn;
-                    if (frm.UserSelection == "OK")
+                    if (exportDataForm.UserSelection == "OK")
                     {
-                        this.Data_Export(frm.ExportFilePath);
+                        this.Data_Export(exportDataForm.ExportFilePath);
                     }
                     this.TopMost = true;
                     break;
                 case "Export Selected":
                     this.TopMost = false;
-                    frmExportData frm1 = new frmExportData("Curve");
-                    frm1.ShowDialog();
+                    frmExportData exportCurveForm = new frmExportData("Curve");
+                    exportCurveForm.ShowDialog();
                     p.Image = Properties.Resources.KeyboardBigBtn;
-                    if (frm1.UserSelection == "OK")
+                    if (exportCurveForm.UserSelection == "OK")
                     {
                         lblAction.Text = "Exporting curve data,  please wait . . .";
                         lblScanType.Visible = false;
-                        Functions.DataExport_Curve(frm1.ExportFilePath, gridRecord_Partial, pnlMessage);
+                        Functions.DataExport_Curve(exportCurveForm.ExportFilePath, gridRecord_Partial, pnlMessage);
                     }
 
                     this.TopMost = true;
@@ -1368,15 +1368,15 @@ namespace Q9000.Forms
                     break;
                 case "Save Screen":
                     this.TopMost = false;
-                    frmExportData frm2 = new frmExportData("SaveScreen");
-                    frm2.ShowDialog();
+                    frmExportData saveScreenForm = new frmExportData("SaveScreen");
+                    saveScreenForm.ShowDialog();
                     p.Image = Properties.Resources.KeyboardBigBtn;
 
-                    if (frm2.UserSelection == "OK")
+                    if (saveScreenForm.UserSelection == "OK")
                     {
                         lblAction.Text = "This graphic has been saved.";
                         lblScanType.Visible = false;
-                        Functions.Screen_Capture(frm2.ExportFilePath, (Form)this, pnlMessage);
+                        Functions.Screen_Capture(saveScreenForm.ExportFilePath, this, pnlMessage);
                     }
 
                     this.TopMost = true;
@@ -1537,7 +1537,7 @@ namespace Q9000.Forms
                 }
                 strWidth = e.Graphics.MeasureString(newBtnText, font1).Width;
                 strWidth = (((PictureBox)(sender)).Width - strWidth) / 2.0F;
-                strYaxis = (((PictureBox)(sender)).Height - strYaxis) / 2.0F + 0;
+                strYaxis = (((PictureBox)(sender)).Height - strYaxis) / 2.0F;
                 e.Graphics.DrawString(newBtnText, font1, bodyBrush, strWidth, strYaxis);
 
             }

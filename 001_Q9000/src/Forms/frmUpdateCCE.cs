@@ -56,7 +56,7 @@ namespace Q9000.Forms
             // boxes are moved to fill the freed space.
             if (Classes.Global.isWithoutMotor)
             {
-                if (Classes.Global.controlParameter.FixedOpticPath == 0.5f)
+                if (Classes.Global.controlParameter.FixedOpticPath == Classes.Global.FIXED_OPTIC_PATH_050MM)
                 {
                     pnlPath_025.Visible = false;
                     pnlPath_050.Location = new Point(30, 45);
@@ -85,8 +85,8 @@ namespace Q9000.Forms
             {
                 // In auto path mode types 0 and 2, the 0.5 mm row is hidden and the other two rows
                 // move up.
-                if (Classes.Global.controlParameter.autoPathModeType == 0
-               || Classes.Global.controlParameter.autoPathModeType == 2)
+                if (Classes.Global.controlParameter.autoPathModeType == Classes.Global.AUTO_OFF
+               || Classes.Global.controlParameter.autoPathModeType == Classes.Global.AUTO_025_005)
                 {
                     pnlPath_050.Visible = false;
                     pnlPath_025.Location = new Point(30, 35);
@@ -328,24 +328,24 @@ namespace Q9000.Forms
             }
 
             // Outside auto path mode, the confirmation omits the 0.5 mm value.
-            errorMessage = "Please check the values entered are correct.\r\r";
+            String confirmation = "Please check the values entered are correct.\r\r";
             if (Classes.Global.controlParameter.isAutoPathMode == true)
             {
-                errorMessage += "\tCCE (";
-                errorMessage += "0.5 mm = " + txtRatio05_1.Text + ", ";
-                errorMessage += "0.25 mm = " + txtRatio02_1.Text + ", ";
-                errorMessage += "0.05 mm = " + txtRatio005_1.Text + ")";
+                confirmation += "\tCCE (";
+                confirmation += "0.5 mm = " + txtRatio05_1.Text + ", ";
+                confirmation += "0.25 mm = " + txtRatio02_1.Text + ", ";
+                confirmation += "0.05 mm = " + txtRatio005_1.Text + ")";
             }
             else
             {
-                errorMessage += "\tCCE (";
-                errorMessage += "High = " + txtRatio005_1.Text + ", ";
-                errorMessage += "Normal = " + txtRatio02_1.Text + ")";
+                confirmation += "\tCCE (";
+                confirmation += "High = " + txtRatio005_1.Text + ", ";
+                confirmation += "Normal = " + txtRatio02_1.Text + ")";
             }
-            errorMessage += "\r\tTime (";
-            errorMessage += "360 nm = " + txtTimer360_1.Text + ", ";
-            errorMessage += "850 nm = " + txtTimer850_1.Text + ")";
-            result = frmMessageBox.ShowDlg(errorMessage, "CCE Varification", MsgBoxBtns.OKCancel, MsgBoxIcon.Exclamation);
+            confirmation += "\r\tTime (";
+            confirmation += "360 nm = " + txtTimer360_1.Text + ", ";
+            confirmation += "850 nm = " + txtTimer850_1.Text + ")";
+            result = frmMessageBox.ShowDlg(confirmation, "CCE Varification", MsgBoxBtns.OKCancel, MsgBoxIcon.Exclamation);
 
             // Only OK in the confirmation saves anything; Cancel leaves controlParameter
             // unchanged.
