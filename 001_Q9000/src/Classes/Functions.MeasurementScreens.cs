@@ -18,8 +18,6 @@ namespace Q9000.Classes
 {
     partial class Functions
     {
-        private static bool pdfExportFailed;
-
         /// <summary>
         /// Resets the measurement screen to an empty table. Blank flags are reset only while the
         /// form is loading, so a completed blank survives a Clear.
@@ -250,7 +248,13 @@ namespace Q9000.Classes
 
             if (Global.UserConfig.FileType == "PDF")
             {                
-                DataExport_ToFile_PDF(gridFull, destPath);                
+                if (!DataExport_ToFile_PDF(gridFull, destPath))
+                {
+                    lblScanType.Visible = true;
+                    pnlMessage.Visible = false;
+                    master.Enabled = true;
+                    return;
+                }
             }
             else
             {
@@ -277,14 +281,6 @@ namespace Q9000.Classes
                 }
                 DataExport_Table(gridFull, destPath);              
             }            
-
-            if (Global.UserConfig.FileType == "PDF" && pdfExportFailed)
-            {
-                lblScanType.Visible = true;
-                pnlMessage.Visible = false;
-                master.Enabled = true;
-                return;
-            }
 
             Global.isDataArchived = true;
 
@@ -707,9 +703,8 @@ namespace Q9000.Classes
         }
 
                         
-        public static void DataExport_ToFile_PDF(DataGridView Dv, string FilePath)
+        public static bool DataExport_ToFile_PDF(DataGridView Dv, string FilePath)
         {
-            pdfExportFailed = false;
             try
             {
                 iTextSharp.text.FontFactory.RegisterDirectories();
@@ -798,11 +793,12 @@ namespace Q9000.Classes
                 }
                 doc.Add(table);
                 doc.Close();
+                return true;
             }
             catch (IOException)
             {
-                pdfExportFailed = true;
                 frmMessageBox.ShowDlg("The selected file has been opened.", "Wrong File Name !", MsgBoxBtns.OK, MsgBoxIcon.Information);
+                return false;
             }
         }
 

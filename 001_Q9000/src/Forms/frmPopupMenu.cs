@@ -2046,9 +2046,6 @@ namespace Q9000.Forms
 
 		private void ListUpdate_Application()
 		{
-			if (m_numberItems == 0) {
-				return;
-			}
 			lblApp1.Text = m_listContents[m_index_1st];
 			if (m_numberItems > 1) {
 				lblApp2.Text = m_listContents[m_index_1st + 1];
