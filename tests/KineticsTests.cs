@@ -57,6 +57,17 @@ namespace Q9000.Tests
             };
         }
 
+        /// <summary>Picks a vector's wavelength and its two times from their lists.</summary>
+        private static void Vector(Form screen, string wave, string time1, string time2)
+        {
+            Pick(wave);
+            Instrument.Call(screen, "txtVector_Wave_Click", Instrument.Field<TextBox>(screen, "txtVector_Wave"), EventArgs.Empty);
+            Pick(time1);
+            Instrument.Call(screen, "txtVector_Time_Click", Instrument.Field<TextBox>(screen, "txtVector_Time1"), EventArgs.Empty);
+            Pick(time2);
+            Instrument.Call(screen, "txtVector_Time_Click", Instrument.Field<TextBox>(screen, "txtVector_Time2"), EventArgs.Empty);
+        }
+
         private static Label Entry(Control parent, string text)
         {
             foreach (Control c in parent.Controls)
@@ -121,12 +132,7 @@ namespace Q9000.Tests
                 // Monitor: a vector (slope) at 340 nm from 3 s to 9 s.
                 Instrument.Press(screen, "tsmMonitor", "tsmItem_Click");
                 Type(screen, "txtVector_Name", "Rise", "txtSampleID_Click");
-                Pick("340");
-                Instrument.Call(screen, "txtVector_Wave_Click", Instrument.Field<TextBox>(screen, "txtVector_Wave"), EventArgs.Empty);
-                Pick("3");
-                Instrument.Call(screen, "txtVector_Time_Click", Instrument.Field<TextBox>(screen, "txtVector_Time1"), EventArgs.Empty);
-                Pick("9");
-                Instrument.Call(screen, "txtVector_Time_Click", Instrument.Field<TextBox>(screen, "txtVector_Time2"), EventArgs.Empty);
+                Vector(screen, "340", "3", "9");
                 Instrument.Press(screen, "picVector_Add");
 
                 MeasurementTests.SaveScreen(screen);
@@ -147,6 +153,16 @@ namespace Q9000.Tests
                 Assert.True(row != null, "vector not exported");
                 MeasurementTests.Near(0.2 / 3, double.Parse(row.Split(',')[4], CultureInfo.InvariantCulture));
                 File.Delete(csv);
+
+                // Back to the Sample Procedure (260 nm alone): Fast's 500 nm is no longer
+                // monitored, so it can be added.
+                Pick("Sample Procedure");
+                Instrument.Touch(screen, "picProcedure_MouseUp", "picProcedure_Change");
+                Assert.Equal(new[] { 260 }, Global.kinetics_waveRank.ToArray());
+                Instrument.Press(screen, "tsmMonitor", "tsmItem_Click");
+                Type(screen, "txtMonitorWave_Add", "500");
+                Instrument.Press(screen, "picWave_Add");
+                Assert.Equal(new[] { 260, 500 }, Global.kinetics_waveRank.ToArray());
             });
         }
 
@@ -177,6 +193,33 @@ namespace Q9000.Tests
                 Assert.Equal("Out Off Range !", Instrument.Dialogs[Instrument.Dialogs.Count - 1][0]);
                 Assert.Contains("between 200 and 800", Instrument.LastDialog());
                 Assert.False(File.Exists(Global.archiveLocation + "Procedure/Wide.ksp"));
+                Instrument.Touch(editor, "picButtons_MouseDown", "picClose");
+
+                // Ten vectors before any scan: the grid scrolls up, and back down to the last ones.
+                Instrument.Press(screen, "tsmMonitor", "tsmItem_Click");
+                Vector(screen, "260", "0", "50");
+                for (int v = 1; v <= 10; v++)
+                {
+                    Type(screen, "txtVector_Name", "V" + v, "txtSampleID_Click");
+                    Instrument.Press(screen, "picVector_Add");
+                }
+                Instrument.Press(screen, "tsmVector", "tsmItem_Click");
+                Assert.True(Instrument.Field<Panel>(screen, "pnlNevigation").Visible, "no navigation");
+                Instrument.Touch(screen, "picData_Nevigation_MouseUp", "picData_Up");
+                Assert.Equal(0, Instrument.Field<int>(screen, "m_indexFirstRow"));
+                Instrument.Touch(screen, "picData_Nevigation_MouseUp", "picData_Down");
+                Assert.Equal(1, Instrument.Field<int>(screen, "m_indexFirstRow"));
+
+                // Exit during a run: the run is stopped before the screen closes.
+                Instrument.Press(screen, "tsmNormal", "tsmItem_Click");
+                Instrument.Sample(null);
+                Instrument.Press(screen, "picBlank");
+                Instrument.Press(screen, "picMeasure");
+                Assert.True(Instrument.Until(() => Instrument.Field<int>(screen, "m_numberRecords") == 1, 10), "no scan");
+                Instrument.Press(screen, "tsmExit", "tsmItem_Click");
+                Assert.Null(Instrument.OpenForm("frmKinetics"));
+                Assert.False(Global.isKineticsInProcessing);
+                Assert.Equal("Data collection was cancled.", Instrument.LastDialog());
             });
         }
     }

@@ -1411,6 +1411,14 @@ namespace Q9000.Forms
             pnlMessage.BringToFront();
             Refresh();
 
+            // A run in progress is stopped, and its end awaited, before the form is reset below.
+            m_isScanCanceled = true;
+            while (bgwMeasure.IsBusy)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+
             // When only viewing history, no commands are sent to the instrument. Otherwise heat,
             // stirring and auto measurement are switched off, and the carriage is moved when it is
             // not at home.
@@ -2046,13 +2054,13 @@ namespace Q9000.Forms
                     if (m_indexFirstRow > 0) _picb.Image = Q9000.Properties.Resources.arrayUp_actived;
                     break;
                 case "picData_Down":
-                    if (m_indexFirstRow + 8 < m_numberRecords) _picb.Image = Q9000.Properties.Resources.arrayDown_actived;
+                    if (m_indexFirstRow + 8 < gridVector.Rows.Count) _picb.Image = Q9000.Properties.Resources.arrayDown_actived;
                     break;
                 case "picPage_Up":
                     if (m_indexFirstRow > 0) _picb.Image = Q9000.Properties.Resources.pageUp_actived;
                     break;
                 case "picPage_Down":
-                    if (m_indexFirstRow + 8 < m_numberRecords) _picb.Image = Q9000.Properties.Resources.pageDown_actived;
+                    if (m_indexFirstRow + 8 < gridVector.Rows.Count) _picb.Image = Q9000.Properties.Resources.pageDown_actived;
                     break;
             }
 
@@ -2061,8 +2069,8 @@ namespace Q9000.Forms
         }
 
         /// <summary>
-        /// The grid shows 8 rows, and m_indexFirstRow stays between 0 and m_numberRecords − 8. Page
-        /// Down clamps so the last page is full: with 20 records, a jump from 8 to 16 is pulled
+        /// The grid shows 8 rows, and m_indexFirstRow stays between 0 and the grid's row count − 8.
+        /// Page Down clamps so the last page is full: with 20 rows, a jump from 8 to 16 is pulled
         /// back to 12.
         /// </summary>
         private void picData_Nevigation_MouseUp(object sender, MouseEventArgs e)
@@ -2078,18 +2086,18 @@ namespace Q9000.Forms
                     m_indexFirstRow--;
                     break;
                 case "picData_Down":
-                    if (m_indexFirstRow + 8 >= m_numberRecords) return;
+                    if (m_indexFirstRow + 8 >= gridVector.Rows.Count) return;
                     m_indexFirstRow++;
                     break;
                 case "picPage_Up":
-                    if (m_numberRecords == 0) return;
+                    if (gridVector.Rows.Count == 0) return;
                     m_indexFirstRow -= 8;
                     if (m_indexFirstRow < 0) m_indexFirstRow = 0;
                     break;
                 case "picPage_Down":
-                    if (m_indexFirstRow + 8 >= m_numberRecords) return;
+                    if (m_indexFirstRow + 8 >= gridVector.Rows.Count) return;
                     m_indexFirstRow += 8;
-                    if (m_indexFirstRow + 8 > m_numberRecords) m_indexFirstRow = m_numberRecords - 8;
+                    if (m_indexFirstRow + 8 > gridVector.Rows.Count) m_indexFirstRow = gridVector.Rows.Count - 8;
                     break;
             }
 
@@ -2106,7 +2114,7 @@ namespace Q9000.Forms
                 picPage_Up.Image = Q9000.Properties.Resources.pageUp_enabled;
             }
 
-            if (m_indexFirstRow + 8 >= m_numberRecords)
+            if (m_indexFirstRow + 8 >= gridVector.Rows.Count)
             {
                 picData_Down.Image = Q9000.Properties.Resources.arrayDown_disabled;
                 picPage_Down.Image = Q9000.Properties.Resources.pageDown_disabled;
@@ -2285,7 +2293,7 @@ namespace Q9000.Forms
                 frmMessageBox.ShowDlg(sMessage, "Error Code: 3008", MsgBoxBtns.OK, MsgBoxIcon.Information);
             }
 
-            m_isBlankDone = true;
+            m_isBlankDone = success;
             m_blankTime = System.DateTime.Now;
             tmrBlank_TimeOut.Enabled = true;
 
@@ -4191,10 +4199,11 @@ namespace Q9000.Forms
             }
 
             // Monitored waves come from the procedure and fill slots 0..waves-1 of
-            // m_waveMonitored.
+            // m_waveMonitored; the slots of the previous procedure's waves are freed.
             Global.kinetics_numWavesMonitored = m_kProcedure_Current.waves;
 
             Global.kinetics_waveRank.Clear();
+            Array.Clear(m_waveMonitored, 0, m_waveMonitored.Length);
             for (i = 0; i < Global.kinetics_numWavesMonitored; i++)
             {
                 m_waveMonitored[i] = m_kProcedure_Current.wavelength[i];
