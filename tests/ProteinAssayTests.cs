@@ -97,6 +97,17 @@ namespace Q9000.Tests
                 Instrument.StartToMenu();
                 Form screen = OpenBca();
                 Assert.Equal("Protein - BCA (562)", Instrument.Field<Label>(screen, "lblTitle").Text);
+
+                // Cuvette mode: the blank of the 10 mm cuvette is no blank for the 2 mm one.
+                Instrument.Press(screen, "tsmMeasure_Cuvette", "tsmItem_MouseDown");
+                Instrument.Sample(null);
+                Instrument.Press(screen, "picBlank");
+                Instrument.Call(screen, "tsmCuvette_10mm_Click", Instrument.Field<object>(screen, "tsmCuvette_2mm"), EventArgs.Empty);
+                Instrument.Sample(MeasurementTests.Bands(562, 8));
+                Instrument.Press(screen, "picMeasure");
+                Assert.Equal(0.0, Global.regression_OpticalDensity[0, 1]);
+                Instrument.Press(screen, "tsmMeasure_Normal", "tsmItem_MouseDown");
+
                 Instrument.Sample(null);
                 Instrument.Press(screen, "picBlank");
 
@@ -107,6 +118,18 @@ namespace Q9000.Tests
                 Assert.Equal("Please enter the concentration value.", Instrument.LastDialog());
                 Assert.Equal(0.0, Global.regression_OpticalDensity[1, 1]);
                 Assert.False(Instrument.Field<PictureBox>(screen, "picSample").Visible);
+
+                // The keypad open on a concentration: the stir control leaves it open, and a lone
+                // point is refused.
+                Cell(screen, 1, 1);
+                Control keypad = Instrument.Field<Control>(screen, "Keyboard_Digital");
+                Instrument.Call(screen, "picStirControl_Click", screen, EventArgs.Empty);
+                Assert.True(keypad.Visible);
+                DataGridView grid = Instrument.Field<DataGridView>(screen, "gridStandards");
+                grid.BeginEdit(false);
+                grid.EditingControl.Text = ".";
+                Tap(keypad.Controls["picOK"]);
+                Assert.Equal("This concentration data is invalid.", Instrument.LastDialog());
 
                 for (int i = 1; i < s_concentrations.Length; i++)
                     Standard(screen, i, s_concentrations[i], Line(s_concentrations[i]));

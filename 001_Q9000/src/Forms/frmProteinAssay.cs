@@ -1990,7 +1990,8 @@ namespace Q9000.Forms
                 Thread.Sleep(20);
             }
             this.Keyboard_Digital.BackColor = backColor;
-            this.m_activeTextBox.Select();
+            // The keypad may be open for a concentration cell, before any text box was touched.
+            this.m_activeTextBox?.Select();
             return true;
         }
 
@@ -2527,8 +2528,9 @@ namespace Q9000.Forms
         {
             int columnIndex = this.gridStandards.CurrentCell.ColumnIndex;
             int rowIndex = this.gridStandards.CurrentCell.RowIndex;
-            // Mono's grid ends an edit at every touch, so this also runs for the Name column.
-            if (columnIndex != 1)
+            // Mono's grid ends an edit at every touch, so this also runs for the Name column. A lone
+            // "." is left to the keypad's OK, which refuses it.
+            if (columnIndex != 1 || Convert.ToString(this.gridStandards.CurrentCell.Value).Trim() == ".")
                 return;
             double averageAbsorbance = Global.regression_OpticalDensity[rowIndex, 0];
             double concentration = Convert.ToDouble(this.gridStandards.CurrentCell.Value);
@@ -2667,6 +2669,26 @@ namespace Q9000.Forms
         private void tsmCuvette_10mm_Click(object sender, EventArgs e)
         {
             Functions.Cuvette_Size_Selection(((ToolStripItem)sender).Name);
+            // The new size's own blank and blank time (convertTo_10mm 1, 2, 5, 10 ↔ 10, 5, 2, 1 mm).
+            switch (Global.convertTo_10mm)
+            {
+                case 1:
+                    this.m_isBlankDone = this.m_isBlankDoneCuvette10mm;
+                    this.m_blankTime = this.m_blankTimeCuvette10mm;
+                    break;
+                case 2:
+                    this.m_isBlankDone = this.m_isBlankDoneCuvette5mm;
+                    this.m_blankTime = this.m_blankTimeCuvette5mm;
+                    break;
+                case 5:
+                    this.m_isBlankDone = this.m_isBlankDoneCuvette2mm;
+                    this.m_blankTime = this.m_blankTimeCuvette2mm;
+                    break;
+                case 10:
+                    this.m_isBlankDone = this.m_isBlankDoneCuvette1mm;
+                    this.m_blankTime = this.m_blankTimeCuvette1mm;
+                    break;
+            }
             this.tsmMeasure_Cuvette.Text = "Cuvette " + ((ToolStripItem)sender).Text;
             this.picButtons_Enable();
             this.lblBlank_TimeOut.Visible = false;
