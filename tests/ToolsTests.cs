@@ -212,16 +212,34 @@ namespace Q9000.Tests
             {
                 Instrument.OnUi(() =>
                 {
+                    // Two earlier sessions before this run's: one with a line that begins with its
+                    // bracket and a line wider than the log column, then one whose marker the next
+                    // marker follows at once.
+                    string[] parts = new string[30];
+                    for (int i = 0; i < parts.Length; i++) parts[i] = "part" + (i + 10);
+                    string earlier = "\n\r12/16/2026 10:00:00 AM  Q9000 started!\n[Board] {GV}\n00:02.000  [Measure] " + string.Join(", ", parts)
+                        + "\n\r12/16/2026 11:00:00 AM  Q9000 started!\n\r12/17/2026 09:00:00 AM  Q9000 started!\n";
                     Instrument.StartToMenu();
+                    File.WriteAllText(Instrument.Archive + "Log/log.txt", earlier + File.ReadAllText(Instrument.Archive + "Log/log.txt"));
                     Form log = new frmViewLog();
                     log.Show();
                     Assert.True(Instrument.Until(() => !Instrument.Field<Panel>(log, "pnlMessage").Visible, 10), "log not read");
                     DataGridView sessions = Instrument.Field<DataGridView>(log, "gridTime");
-                    Assert.Equal(1, sessions.Rows.Count);
+                    DataGridView lines = Instrument.Field<DataGridView>(log, "gridLog");
+                    Assert.Equal(3, sessions.Rows.Count);
                     string entries = string.Empty;
-                    foreach (DataGridViewRow row in Instrument.Field<DataGridView>(log, "gridLog").Rows) entries += row.Cells[1].Value + "\n";
+                    foreach (DataGridViewRow row in lines.Rows) entries += row.Cells[1].Value + "\n";
                     Assert.Contains("[frmStartup] frmStartup_Load", entries);
                     Assert.Contains("[Log On] admin", entries);
+
+                    sessions.CurrentCell = sessions.Rows[1].Cells[0];
+                    Assert.Equal(0, lines.Rows.Count);
+                    sessions.CurrentCell = sessions.Rows[2].Cells[0];
+                    entries = string.Empty;
+                    foreach (DataGridViewRow row in lines.Rows) entries += row.Cells[1].Value;
+                    Assert.True(lines.Rows.Count > 2, "the wide line not wrapped");
+                    Assert.Equal("[Board] {GV}[Measure] " + string.Join(", ", parts), entries);
+                    sessions.CurrentCell = sessions.Rows[0].Cells[0];
 
                     Button export = Instrument.Field<Button>(log, "btnExport");
                     Assert.True(Instrument.Until(() => export.Visible, 10), "no USB drive");

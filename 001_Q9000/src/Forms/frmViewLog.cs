@@ -307,7 +307,7 @@ namespace Q9000.Forms
                 {
                     bracketIndex = logText.IndexOf("[");     //search character '['
 
-                    if (bracketIndex < 0)  //not found
+                    if (bracketIndex <= 0)  //not found, or no time part before it
                     {
                         logTime = string.Empty;
                         logText = logText.ToString();
@@ -349,16 +349,17 @@ namespace Q9000.Forms
                     int count = 0;
 
                     // Pieces are joined with ", " while the measured text fits the column. On
-                    // overflow, the filled row is written and a new grid row is appended.
+                    // overflow, the filled row is written, a new grid row is appended, and the
+                    // piece that did not fit starts it.
                     while (k < max)
                     {
-                        logText = string.Empty;
+                        logText = element[k].Trim();
                         rowText = element[k].Trim() + ", ";
                         k++;
 
-                        while (k < max - 1)
+                        while (k < max)
                         {
-                            logText = rowText + element[k + 1].Trim();
+                            logText = rowText + element[k].Trim();
 
                             length = m_graphic.MeasureString(logText, gridLog.Font).Width;
 
@@ -368,7 +369,6 @@ namespace Q9000.Forms
 
                                 gridLog.Rows.Add();
 
-                                k++;
                                 // count is the number of rows added for this line.
                                 count++;
 
@@ -378,11 +378,6 @@ namespace Q9000.Forms
                             {
                                 rowText = logText + ", ";
                                 k++;
-
-                                if (k + 2 >= max)
-                                {
-                                    k = max;
-                                }
                             }
                         }
                     }
@@ -402,7 +397,7 @@ namespace Q9000.Forms
             end = gridLog.Rows.Count;
 
             //remove line empty at last
-            if (gridLog.Rows[end - 1].Cells[1].Value.ToString() == "")
+            if (end > 0 && gridLog.Rows[end - 1].Cells[1].Value.ToString() == "")
             {
                 gridLog.Rows.RemoveAt(end - 1);
             }
@@ -410,7 +405,7 @@ namespace Q9000.Forms
             end = gridLog.Rows.Count;
 
             //remove line empty at last
-            if (gridLog.Rows[end - 1].Cells[1].Value.ToString() == "")
+            if (end > 0 && gridLog.Rows[end - 1].Cells[1].Value.ToString() == "")
             {
                 gridLog.Rows.RemoveAt(end - 1);
             }
