@@ -281,6 +281,7 @@ namespace Q9000.Tests
                 Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
                 Assert.Equal("The Dye Name (#5) is required.", Instrument.LastDialog());
                 grid.Rows[4].Cells[1].Value = "MyDye";
+                grid.Rows[4].Cells[2].Value = "123456";
                 // The nm cell (550) emptied on the keypad, which Save refuses, then 600.
                 EmptyOnKeypad(dye, 3, "The wave length is not empty.").Text = "600";
                 Instrument.Touch(dye, "picButtons_MouseDown", "picSave");
@@ -315,6 +316,7 @@ namespace Q9000.Tests
                 Restart();
                 Assert.Equal(610, Global.DyeArray[4].wave);
                 Assert.Equal(0.5f, Global.DyeArray[4].correction260);
+                Assert.Equal(123456, Global.DyeArray[4].extinction);
 
                 dye = Menu("Utilities", "picDyeEditor", "frmDye");
                 grid = Instrument.Field<DataGridView>(dye, "gridDyeList");

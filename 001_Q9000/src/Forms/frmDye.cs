@@ -132,8 +132,9 @@ namespace Q9000.Forms
         }
 
         /// <summary>
-        /// Column 2 is displayed in E2 form. Before the keypad edits it, the value is turned back
-        /// into a plain integer. Example: "1.50E+005" becomes 1.50 * 10^5 = 150000.
+        /// Column 2 is displayed in E form with every significant digit (at least two decimals).
+        /// Before the keypad edits it, the value is turned back into a plain integer. Example:
+        /// "1.50E+005" becomes 1.50 * 10^5 = 150000.
         /// </summary>
         private void gridDyeList_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
@@ -215,11 +216,11 @@ namespace Q9000.Forms
                 try
                 {
                     // Columns 2 and 3 must fit an Int32. After a valid edit, column 2 goes back to
-                    // E2 display, so 150000 is shown as "1.50E+005".
+                    // E display, so 150000 is shown as "1.50E+005" and 123456 as "1.23456E+005".
                     int num = Convert.ToInt32(gridDyeList.CurrentCell.Value);
 
                     if (e.ColumnIndex == 2)
-                        gridDyeList.Rows[e.RowIndex].Cells[2].Value = string.Format("{0:E2}", num);
+                        gridDyeList.Rows[e.RowIndex].Cells[2].Value = string.Format("{0:0.00########E+000}", num);
                 }
                 catch (OverflowException)
                 {
@@ -609,7 +610,7 @@ namespace Q9000.Forms
                 // elsewhere use to recognise built-in dyes.
                 gridDyeList.Rows[m_numberRecords].Cells[1].Value = Global.DyeArray[m_numberRecords].asterisk +
                                                                    Global.DyeArray[m_numberRecords].name;
-                gridDyeList.Rows[m_numberRecords].Cells[2].Value = string.Format("{0:E2}", Global.DyeArray[m_numberRecords].extinction);
+                gridDyeList.Rows[m_numberRecords].Cells[2].Value = string.Format("{0:0.00########E+000}", Global.DyeArray[m_numberRecords].extinction);
                 gridDyeList.Rows[m_numberRecords].Cells[3].Value = Global.DyeArray[m_numberRecords].wave;
                 gridDyeList.Rows[m_numberRecords].Cells[4].Value = string.Format("{0:n2}", Global.DyeArray[m_numberRecords].correction260);
                 gridDyeList.Rows[m_numberRecords].Cells[5].Value = string.Format("{0:N2}", Global.DyeArray[m_numberRecords].correction280);
@@ -690,7 +691,7 @@ namespace Q9000.Forms
                     // Turns the E2 text back into integer text without floating-point math.
                     // Example: "1.50E+005" gives mantissa "1.50", then "150" after the dot is
                     // removed, then "150000" after padding to exponent + 1 = 6 digits. Removing
-                    // index 1 assumes one digit before the dot, which E2 format always gives.
+                    // index 1 assumes one digit before the dot, which the E format always gives.
                     string extinctionText = gridDyeList.Rows[i].Cells[2].Value.ToString();
 
                     if (extinctionText.Contains("E"))
