@@ -86,6 +86,7 @@ namespace Q9000.Tests
             Global.archiveDrive = Archive;
             Global.tempInstallation = Archive + @"_temp_installation\";
             Global.currentUID = string.Empty;
+            Global.wrongUSBinfo = Global.wrongModelName = Global.wrongModelNumber = false;
             Global.userArray = new Global.User[51];
             Global.USER = new UserManager();
             Dialogs.Clear();

@@ -243,6 +243,10 @@ namespace Q9000.Tests
                 Instrument.Touch(cfg, "btnEraseUSB_Click", "btnEraseUSB");
                 Restart();
                 Assert.True(Global.wrongUSBinfo);
+                // Erased, the model name is unknown: the detector is checked all the same.
+                Environment.SetEnvironmentVariable("Q9000_SPECTROMETER", "HR4000");
+                Assert.False((bool)Instrument.Call(new frmStartup(), "SystemConfiguration_Get"));
+                Environment.SetEnvironmentVariable("Q9000_SPECTROMETER", null);
             });
         }
 

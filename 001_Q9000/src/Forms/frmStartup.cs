@@ -267,10 +267,10 @@ namespace Q9000.Forms
 
                             Set_Default_controlParameter();
 
-                            // An unknown model name returns true at once. The default parameters
-                            // stand, and the USB device name check and the layout image loading
-                            // further down are not reached on this path.
-                            return true;
+                            // An unknown model name ends the parsing here. The catch block below
+                            // keeps the default parameters, and the USB device name check and the
+                            // layout image loading further down still run.
+                            throw new FormatException("Unknown model name: " + Classes.Global.strModelName);
                         }
                 }
 
