@@ -487,13 +487,9 @@ namespace Q9000.Forms
         private void DiagnosticReport_ToPDF(string FilePath)
         {
             // double archive data to USB
-            string archivepath = Q9000.Classes.Global.archiveDrive + @"System\" + @"report\";
-            if (!Directory.Exists(archivepath))
-            {
-                Directory.CreateDirectory(archivepath);
-            }
+            string archiveFolder = Q9000.Classes.Global.archiveDrive + @"System\" + @"report\";
             FileInfo fi = new FileInfo(FilePath);
-            archivepath += fi.Name;
+            string archivepath = archiveFolder + fi.Name;
            
             try
             {
@@ -638,7 +634,12 @@ namespace Q9000.Forms
                 // The document must be closed first so the file is complete before it is copied.
                 document.Close();
 
-                // An archive file with the same name is replaced by the new report.
+                // The report is written first, so it stands even where the archive copy fails. An
+                // archive file with the same name is replaced by the new report.
+                if (!Directory.Exists(archiveFolder))
+                {
+                    Directory.CreateDirectory(archiveFolder);
+                }
                 File.Copy(FilePath, archivepath, true);
             }
             catch (System.IO.IOException)
