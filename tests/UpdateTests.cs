@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Q9000.Classes;
 using Xunit;
@@ -118,9 +119,10 @@ namespace Q9000.Tests
         }
 
         [Fact]
-        public void OlderBuildIsNeitherOfferedAtTheStartNorByAbout()
+        public void OlderBuildIsNotOfferedAndUpdateAppFailsWithoutTheRunningProgram()
         {
             Instrument.NewArchive();
+            Process updater = null;
             try
             {
                 Publish("0.9.0.0");
@@ -133,10 +135,24 @@ namespace Q9000.Tests
                     Assert.True(Instrument.Field<Label>(about, "lblUpToday").Visible);
                     Assert.False(Instrument.Field<Button>(about, "btnUpdate").Visible);
                 });
+
+                // The release marked for UpdateApp while the program is not running: there is no
+                // program folder to install to, so the update fails and nothing restarts.
+                string ewf = Instrument.Archive + "ewf";
+                Environment.SetEnvironmentVariable("Q9000_EWF", ewf);
+                Run("cp", "-r \"" + UpdateFolder + ".\" " + TempFolder);
+                Global.tempInstallation = TempFolder;
+                Functions.UpdateMark_Set(TempFolder + "UpdateApp.exe");
+                updater = Start(TempFolder + "UpdateApp.exe");
+                Assert.False(Instrument.Until(() => updater.HasExited || File.Exists(ewf), 20), "installed and restarted");
+                Assert.Equal(TempFolder + "UpdateApp.exe", Functions.UpdateMark_Get());
+                // Its log, in the archive's log folder (Log or log: Mono finds either).
+                FileInfo log = new DirectoryInfo("/Q9000").GetFiles("log_update.txt", SearchOption.AllDirectories).OrderBy(f => f.LastWriteTime).Last();
+                Assert.EndsWith("[Update failed] Q9000 is not running.", File.ReadAllText(log.FullName).TrimEnd());
             }
             finally
             {
-                CleanUp();
+                CleanUp(updater);
             }
         }
     }

@@ -145,7 +145,15 @@ namespace Q9000_Update {
                 Begin_Update();
             };
 
+            // A failed update is shown and left as it is: the drive protection is not committed and
+            // the system is not restarted.
             back.RunWorkerCompleted += delegate(object ss, RunWorkerCompletedEventArgs ee) {
+                if(ee.Error != null) {
+                    tmrUpdate_PregrassBar.Enabled = false;
+                    LOG("Update failed", ee.Error.Message);
+                    lblMessage.Text = "Updating has failed.  " + ee.Error.Message;
+                    return;
+                }
                 m_isCompleted = true;
             };
         }
@@ -156,6 +164,10 @@ namespace Q9000_Update {
 
             LOG(m_nameCurrentMethod, "Process_Endding");
             Process_Endding();
+            // The running program's folder is where the update goes; without it there is nowhere to
+            // install.
+            if(m_destDirName == string.Empty)
+                throw new InvalidOperationException(m_appName + " is not running.");
             if(Environment.OSVersion.Platform == PlatformID.Win32NT)   // Mono has no Windows access control lists
                 SetFolderACL(m_destDirName, SystemInformation.UserName, FileSystemRights.FullControl, AccessControlType.Allow);
 
