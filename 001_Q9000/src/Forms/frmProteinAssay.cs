@@ -838,35 +838,8 @@ namespace Q9000.Forms
                         this.picExport.Visible = false;
                         break;
                     default:
-                        // The Cuvette item restores the blank for the current cuvette size
-                        // (convertTo_10mm 1, 2, 5, 10 ↔ 10, 5, 2, 1 mm).
-                        switch (Global.convertTo_10mm)
-                        {
-                            case 1:
-                                this.m_isBlankDone = this.m_isBlankDoneCuvette10mm;
-                                this.m_blankTime = this.m_blankTimeCuvette10mm;
-                                if (this.m_isBlankDone)
-                                    Global.tempDataBlank = this.m_BlankDataCuvette10mm;
-                                break;
-                            case 2:
-                                this.m_isBlankDone = this.m_isBlankDoneCuvette5mm;
-                                this.m_blankTime = this.m_blankTimeCuvette5mm;
-                                if (this.m_isBlankDone)
-                                    Global.tempDataBlank = this.m_BlankDataCuvette5mm;
-                                break;
-                            case 5:
-                                this.m_isBlankDone = this.m_isBlankDoneCuvette2mm;
-                                this.m_blankTime = this.m_blankTimeCuvette2mm;
-                                if (this.m_isBlankDone)
-                                    Global.tempDataBlank = this.m_BlankDataCuvette2mm;
-                                break;
-                            case 10:
-                                this.m_isBlankDone = this.m_isBlankDoneCuvette1mm;
-                                this.m_blankTime = this.m_blankTimeCuvette1mm;
-                                if (this.m_isBlankDone)
-                                    Global.tempDataBlank = this.m_BlankDataCuvette1mm;
-                                break;
-                        }
+                        // The Cuvette item restores the blank for the current cuvette size.
+                        this.CuvetteBlank_Restore();
                         this.tmrBlank_TimeOut.Enabled = this.m_isBlankDone;
                         this.pnlCuvette.Visible = false;
                         this.picClear.Visible = true;
@@ -2669,30 +2642,48 @@ namespace Q9000.Forms
         private void tsmCuvette_10mm_Click(object sender, EventArgs e)
         {
             Functions.Cuvette_Size_Selection(((ToolStripItem)sender).Name);
-            // The new size's own blank and blank time (convertTo_10mm 1, 2, 5, 10 ↔ 10, 5, 2, 1 mm).
+            // In Cuvette mode the new size's own blank applies.
+            if (Global.archiveCurve.Acquisition_Mod == "Cuvette")
+                this.CuvetteBlank_Restore();
+            this.tsmMeasure_Cuvette.Text = "Cuvette " + ((ToolStripItem)sender).Text;
+            this.picButtons_Enable();
+            this.lblBlank_TimeOut.Visible = false;
+            this.tmrBlank_TimeOut.Enabled = this.m_isBlankDone;
+        }
+
+        /// <summary>
+        /// Restores the blank flag, blank time and, when taken, the blank data of the current
+        /// cuvette size (convertTo_10mm 1, 2, 5, 10 ↔ 10, 5, 2, 1 mm).
+        /// </summary>
+        private void CuvetteBlank_Restore()
+        {
             switch (Global.convertTo_10mm)
             {
                 case 1:
                     this.m_isBlankDone = this.m_isBlankDoneCuvette10mm;
                     this.m_blankTime = this.m_blankTimeCuvette10mm;
+                    if (this.m_isBlankDone)
+                        Global.tempDataBlank = this.m_BlankDataCuvette10mm;
                     break;
                 case 2:
                     this.m_isBlankDone = this.m_isBlankDoneCuvette5mm;
                     this.m_blankTime = this.m_blankTimeCuvette5mm;
+                    if (this.m_isBlankDone)
+                        Global.tempDataBlank = this.m_BlankDataCuvette5mm;
                     break;
                 case 5:
                     this.m_isBlankDone = this.m_isBlankDoneCuvette2mm;
                     this.m_blankTime = this.m_blankTimeCuvette2mm;
+                    if (this.m_isBlankDone)
+                        Global.tempDataBlank = this.m_BlankDataCuvette2mm;
                     break;
                 case 10:
                     this.m_isBlankDone = this.m_isBlankDoneCuvette1mm;
                     this.m_blankTime = this.m_blankTimeCuvette1mm;
+                    if (this.m_isBlankDone)
+                        Global.tempDataBlank = this.m_BlankDataCuvette1mm;
                     break;
             }
-            this.tsmMeasure_Cuvette.Text = "Cuvette " + ((ToolStripItem)sender).Text;
-            this.picButtons_Enable();
-            this.lblBlank_TimeOut.Visible = false;
-            this.tmrBlank_TimeOut.Enabled = this.m_isBlankDone;
         }
 
         private void picStirControl_Click(object sender, EventArgs e)
