@@ -13,6 +13,11 @@ namespace Q9000.Forms
     public partial class frmDye : System.Windows.Forms.Form
     {
         /// <summary>
+        /// How column 2 shows an extinction coefficient: E form with every significant digit and
+        /// at least two decimals, so 150000 is "1.50E+005" and 123456 "1.23456E+005".
+        /// </summary>
+        private const string ExtinctionFormat = "{0:0.00########E+000}";
+        /// <summary>
         /// Index of the top visible grid row. The grid shows eight rows at a time, so the
         /// navigation code treats rows m_indexFirstRow to m_indexFirstRow + 7 as on screen.
         /// </summary>
@@ -220,7 +225,7 @@ namespace Q9000.Forms
                     int num = Convert.ToInt32(gridDyeList.CurrentCell.Value);
 
                     if (e.ColumnIndex == 2)
-                        gridDyeList.Rows[e.RowIndex].Cells[2].Value = string.Format("{0:0.00########E+000}", num);
+                        gridDyeList.Rows[e.RowIndex].Cells[2].Value = string.Format(ExtinctionFormat, num);
                 }
                 catch (OverflowException)
                 {
@@ -530,7 +535,7 @@ namespace Q9000.Forms
             gridDyeList.Rows[m_numberRecords].Cells[1].Value = name;
             // Defaults for a new dye: 150000 1/M-cm (shown as "1.50E+005"), 550 nm, and 0 for both
             // corrections.
-            gridDyeList.Rows[m_numberRecords].Cells[2].Value = string.Format("{0:E2}", 150000) ;
+            gridDyeList.Rows[m_numberRecords].Cells[2].Value = string.Format(ExtinctionFormat, 150000) ;
             gridDyeList.Rows[m_numberRecords].Cells[3].Value = 550;
             gridDyeList.Rows[m_numberRecords].Cells[4].Value = 0;
             gridDyeList.Rows[m_numberRecords].Cells[5].Value = 0;
@@ -610,7 +615,7 @@ namespace Q9000.Forms
                 // elsewhere use to recognise built-in dyes.
                 gridDyeList.Rows[m_numberRecords].Cells[1].Value = Global.DyeArray[m_numberRecords].asterisk +
                                                                    Global.DyeArray[m_numberRecords].name;
-                gridDyeList.Rows[m_numberRecords].Cells[2].Value = string.Format("{0:0.00########E+000}", Global.DyeArray[m_numberRecords].extinction);
+                gridDyeList.Rows[m_numberRecords].Cells[2].Value = string.Format(ExtinctionFormat, Global.DyeArray[m_numberRecords].extinction);
                 gridDyeList.Rows[m_numberRecords].Cells[3].Value = Global.DyeArray[m_numberRecords].wave;
                 gridDyeList.Rows[m_numberRecords].Cells[4].Value = string.Format("{0:n2}", Global.DyeArray[m_numberRecords].correction260);
                 gridDyeList.Rows[m_numberRecords].Cells[5].Value = string.Format("{0:N2}", Global.DyeArray[m_numberRecords].correction280);
