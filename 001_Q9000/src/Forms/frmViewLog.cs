@@ -354,7 +354,7 @@ namespace Q9000.Forms
                     while (k < max)
                     {
                         logText = element[k].Trim();
-                        rowText = element[k].Trim() + ", ";
+                        rowText = logText + ", ";
                         k++;
 
                         while (k < max)
